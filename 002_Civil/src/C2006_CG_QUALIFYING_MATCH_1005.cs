@@ -1,0 +1,32 @@
+using Net.Package;
+
+/// <summary>
+///请求开始晋级赛匹配
+/// </summary>
+	[CustomLuaClassAttribute]
+	[System.Reflection.ObfuscationAttribute(Exclude = true)]
+    public class C2006_CG_QUALIFYING_MATCH_1005 : ProtocolBase
+    {
+
+        /// <summary>
+        /// Request with no body; only the 2006/1005 header is sent.
+        /// </summary>
+        public C2006_CG_QUALIFYING_MATCH_1005() { }
+
+        // read from ByteStream to object
+        [DoNotToLua]
+        public override void Read(ReadNetPacket rnp)
+        {
+            rnp.ReadShort(); rnp.ReadShort(); 
+
+        }
+
+        // write from object to ByteStream
+        [DoNotToLua]
+        public override void Write(WriteNetPacket wnp)
+        {
+            wnp.Write((short)2006);
+            wnp.Write((short)1005);
+
+        }
+    }

@@ -1,0 +1,41 @@
+public enum GangEvent
+{
+    /// <summary>
+    /// Values are implicit and positional from 0; insert new members at the end to keep existing
+    /// numbers.
+    /// </summary>
+    gang_event_get_gang_info ,          //获取到帮派信息
+    gang_event_dismiss ,                //解散帮派（客户端自己解散）
+    gang_event_kick_me ,                //自己被踢出帮派（打开帮派界面推送）
+    gang_event_kick_other ,             //踢出帮派（客户端自己踢出）
+    gang_event_new_member ,             //新成员加入帮派（打开帮派界面推送）
+    gang_event_changeJob ,              //修改职位（客户端自己修改）
+    gang_event_member_online,           //有成员上线（打开帮派界面推送）
+    gang_event_new_gang,                //创建帮派
+    gang_event_member_name,             //帮派等级名字获取
+    gang_event_other_gang_dismiss,      //申请页面解散
+    gang_event_someone_apply_ourgang,   //设置页面有人申请
+    gang_event_press_dissmiss_button,   //点击发出解散
+    gang_event_get_shengyan,            //获取圣艳祠
+    gang_event_receive_shengyan,        //领取圣艳祠贡品
+    gang_event_own_mercenary,           //我持有的佣兵
+    gang_event_hold_mercenary,          //他人持有的佣兵
+    gang_event_back_mercenary,          //归还佣兵
+    /// <summary>
+    /// gang_event_all_mercenary and GC_GANG_RENT_MERCENARY carry the same comment but are separate
+    /// values, 17 and 18. Raising one does not reach listeners of the other.
+    /// </summary>
+    gang_event_all_mercenary,           //可租借的佣兵列表
+    GC_GANG_RENT_MERCENARY,             //可租借的佣兵列表
+    gang_event_mercenary,               //租用佣兵
+    gang_event_update_apply_ourgang,    //申请页面推送
+    gang_event_refresh_hall_all,        //帮派战厅信息
+    gang_event_refresh_hall_log,        //帮派战厅日志
+    gang_war_open_state,                //帮派战积分里的战斗状态
+    gang_war_leader_cmd,                //军神选择出征敌人
+    gang_war_push_command,              //推送军神出征指挥
+    gang_war_gang_rank,                 //帮派战排行（打开）
+    gang_war_player_rank,               //帮派战玩家排行（打开）
+    gang_war_gang_his_rank,             //帮派战排行（历史）
+    gang_war_player_his_rank,           //帮派战玩家排行（历史）
+}

@@ -1,0 +1,9 @@
+public enum LineupCardBoxState  
+{
+    /// <summary>
+    /// Lock is 0, so an unset box state reads as Lock.
+    /// </summary>
+    Lock,
+    NoCard,
+    HasCard,
+}

@@ -1,0 +1,19 @@
+public enum MissionEvent
+{
+    /// <summary>
+    /// Values are implicit and positional: me_get_mission is 0 and me_eye_effect is 11. New members
+    /// belong at the end.
+    /// </summary>
+    me_get_mission ,                // 获取任务
+    me_GC_MISSION_PUSH_STATUS ,     // 点击领取奖励的推送状态改变
+    me_handler_mission ,            // 提交任务
+    me_main_mission,                // 主线任务
+    me_end_dialogue,                // 结束剧情对话
+    me_broadcast_achievement,		// 广播横幅
+    me_goto_mission,				// 跳转任务
+    me_GC_MISSION_TALK,				// 通过通知中断任务检查
+    me_finish_main_mission,         // 完成主线任务推送
+    GROW_MISSION_UPDATE,            // 成长任务信息
+    DAILY_MISSION_UPDATE,			// 日常任务信息
+    me_eye_effect,                  //眼睛效果
+}

@@ -1,0 +1,14 @@
+public enum NewGuideEvent
+{
+    /// <summary>
+    /// GC_NEWGUID_REQUEST is 0 and the default; the rest follow by position.
+    /// </summary>
+    GC_NEWGUID_REQUEST,         //请求战斗
+    newguide_bigmap_move_camera_end,
+    newguide_bigmap_move_camera_to,
+    newguide_unlock,
+    newguide_finish_newguide,
+    newfuid_jumpto_card,
+    play_next_step,
+    newguide_open_view,
+}

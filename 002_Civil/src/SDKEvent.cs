@@ -1,0 +1,18 @@
+public enum SDKEvent
+{
+    /// <summary>
+    /// sdk_login is 0; append new members so existing values stay put.
+    /// </summary>
+    sdk_login,
+    sdk_login_callback,
+    sdk_pay,
+    sdk_pay_callback,
+    sdk_logout_callback,
+    sdk_login_servers_callback,
+    sdk_select_server,
+    sdk_get_servers,
+    sdk_get_notices,
+    sdk_link_sdk_failure,
+    sdk_get_server_url_callback,
+    sdk_switch_account,
+}

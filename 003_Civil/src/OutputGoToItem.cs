@@ -1,0 +1,71 @@
+using Civil.CommonItem;
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class OutputGoToItem : MonoBehaviour
+{
+	private void Awake()
+	{
+		this.labelName = base.transform.Find("Label_Name").GetComponent<UILabel>();
+		this.gridPlace = base.transform.Find("Grid").GetComponent<UIGrid>();
+		this.transPrefab = this.gridPlace.transform.Find("GoToItem");
+	}
+
+	/// <summary>
+	/// Shows at most three places for one source type. Rows are reused, added or destroyed so the
+	/// row count matches min(mList.Count, 3).
+	/// </summary>
+	public void UpdateInfo(List<Output_gotoData> mList)
+	{
+		// mList must hold at least one entry; the heading comes from the first one.
+		this.labelName.text = mList[0].function_name;
+		int num = 3;
+		int num2 = this.list_place.Count;
+		int num3 = mList.Count;
+		if (num3 > num)
+		{
+			num3 = num;
+		}
+		if (num3 > num2)
+		{
+			GameObject gameObject = null;
+			OutputGoToPlace outputGoToPlace = null;
+			for (int i = num2; i < num3; i++)
+			{
+				// The hidden "GoToItem" child of the grid is the template, so each copy is
+				// switched on after it is cloned.
+				gameObject = NGUITools.AddChild(this.gridPlace.gameObject, this.transPrefab.gameObject);
+				gameObject.gameObject.SetActive(true);
+				gameObject.name = i.ToString();
+				outputGoToPlace = NGUITools.AddMissingComponent<OutputGoToPlace>(gameObject);
+				this.list_place.Add(outputGoToPlace);
+			}
+		}
+		else
+		{
+			for (int j = num3; j < num2; j++)
+			{
+				// Destroy only takes effect at the end of the frame, so the rows are also taken
+				// out of the list right away to keep indices in step with mList.
+				UnityEngine.Object.Destroy(this.list_place[j].gameObject);
+			}
+			this.list_place.RemoveRange(num3, num2 - num3);
+		}
+		int count = this.list_place.Count;
+		for (int k = 0; k < count; k++)
+		{
+			this.list_place[k].UpdateInfo(mList[k]);
+		}
+		// Called after rows are added or removed so the grid lays out the current set.
+		this.gridPlace.Reposition();
+	}
+
+	private UILabel labelName;
+
+	private UIGrid gridPlace;
+
+	private Transform transPrefab;
+
+	private List<OutputGoToPlace> list_place = new List<OutputGoToPlace>();
+}
