@@ -16,4 +16,14 @@ public enum GameEvent
     ge_sys_props_remote,            //系统参数通知
     ge_error_info_status,           //错误信息显示状态 bool
     ge_error_info_string,           //错误信息显示
+    BATTLE_START = ge_battle_start,
+    START_BATTLE = ge_battle_start,
+    BATTLE_END = ge_battle_end,
+    BATTLE_GUIDE_RECOVER_UI_CONTROL = ge_error_info_string + 1,
+    effect_return,
+    GAME_UPDATE_NETWORK_STATE,
+    ON_LOADING_COMPLETED,
+    POOL_PUSH,
+    UI_CLOSE_RESULT,
+    UI_REMOVE_PRINT_WINDOW,
 }

@@ -23,6 +23,18 @@ public class UITool
         Skill,
 
         Card,
+
+        PickupCard = Card,
+
+        Close,
+
+        NEW_ROLE,
+
+        NEW_DRAMA_OPEN,
+
+        NEW_DRAMA_CLOSE,
+
+        POINT3D_TO_POINT2D,
     }
 
     public static bool isUiTest = false;

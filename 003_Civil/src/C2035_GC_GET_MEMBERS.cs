@@ -38,4 +38,35 @@ public int approveRule;
 ///成员列表
 ///</summary>
 public listMember[] memberList;
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp) {
+		rnp.ReadShort();
+		rnp.ReadShort();
+		this.status = rnp.ReadShort();
+		this.gangNum = rnp.ReadShort();
+		this.gangMaxNum = rnp.ReadShort();
+		this.leftCount = rnp.ReadInt();
+		this.approveRule = rnp.ReadInt();
+		int num = rnp.ReadShort();
+		this.memberList = new listMember[num];
+		for (int i = 0; i < num; i++) {
+			this.memberList[i] = new listMember();
+			this.memberList[i].Read(rnp);
+		}
+	}
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp) {
+		wnp.Write((short)2035);
+		wnp.Write((short)1058);
+		wnp.Write(this.status);
+		wnp.Write(this.gangNum);
+		wnp.Write(this.gangMaxNum);
+		wnp.Write(this.leftCount);
+		wnp.Write(this.approveRule);
+		int num = (this.memberList == null) ? 0 : this.memberList.Length;
+		wnp.Write((short)num);
+		for (int i = 0; i < num; i++) {
+			this.memberList[i].Write(wnp);
+		}
+	}
 } // end class C2035_GC_GET_MEMBERS

@@ -39,8 +39,8 @@ public class Lua_NoticePanel : LuaObject {
 	static public void reg(IntPtr l) {
 		getTypeTable(l,"NoticePanel");
 		addMember(l,SetData);
-		// DomamolDialogBase is given as the parent type, so members of that base class resolve on
+		// JallavanDialogBase is given as the parent type, so members of that base class resolve on
 		// NoticePanel instances.
-		createTypeMetatable(l,constructor, typeof(NoticePanel),typeof(DomamolDialogBase));
+		createTypeMetatable(l,constructor, typeof(NoticePanel),typeof(JallavanDialogBase));
 	}
 }

@@ -468,7 +468,7 @@ public class Lua_TroopData : SLua.LuaObject
 			TroopData self = (TroopData)SLua.LuaObject.checkSelf(l);
 			// Must read the same field that set___name writes, or a script would write a value and
 			// read a different one.
-			SLua.LuaObject.pushValue(l, self.__nca6f1ddeec46a8300f84674b);
+			SLua.LuaObject.pushValue(l, self.__name);
 			return 1;
 		}
 		catch (Exception e)
@@ -486,7 +486,7 @@ public class Lua_TroopData : SLua.LuaObject
 			TroopData self = (TroopData)SLua.LuaObject.checkSelf(l);
 			System.String v;
 			SLua.LuaObject.checkType(l, 2, out v);
-			self.__nca6f1ddeec46a8300f84674b = v;
+			self.__name = v;
 			return 0;
 		}
 		catch (Exception e)

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Activity_shop_goodsData : DataBase
+{
+}

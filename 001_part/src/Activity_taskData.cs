@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Activity_taskData : DataBase
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Big_map_eventData : DataBase
+{
+}

@@ -1,0 +1,22 @@
+using System;
+
+[Serializable]
+public class BroadcastData : DataBase
+{
+	public string info;
+	public int scope;
+	public int type;
+	public int priority;
+	public override void Read(ReadData rd){
+		info = rd.ReadString();
+		scope = rd.ReadInt();
+		type = rd.ReadInt();
+		priority = rd.ReadInt();
+	}
+	public override void Write(WriteData wd){
+		wd.Write(info);
+		wd.Write(scope);
+		wd.Write(type);
+		wd.Write(priority);
+	}
+}

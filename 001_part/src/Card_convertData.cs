@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Card_convertData : DataBase
+{
+}

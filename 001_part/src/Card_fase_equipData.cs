@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Card_fase_equipData : DataBase
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Channel_buy_times_priceData : DataBase
+{
+}

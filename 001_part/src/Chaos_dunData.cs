@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Chaos_dunData : DataBase
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Filter_name_stringData : DataBase
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Guid_battle_talkData : DataBase
+{
+}

@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class Wealth_god_buyData : DataBase
+{
+}

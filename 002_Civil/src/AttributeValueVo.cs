@@ -1,0 +1,6 @@
+/// <summary>
+/// One attribute's value, returned by IAttribute.GetAttrValue.
+/// </summary>
+public class AttributeValueVo
+{
+}

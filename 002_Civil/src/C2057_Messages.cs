@@ -1,0 +1,141 @@
+// Module 2057 messages that the callers name and no file declared: GC replies carry CmdKey =
+// module*10000+command; CG requests take the command from the name suffix.
+using System.Reflection;
+using Net.Package;
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2057_CG_CONVERT_JEWEL_MORE_1007 : ProtocolBase
+{
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2057);
+		wnp.Write((short)1007);
+	}
+}
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2057_CG_CONVERT_JEWEL_ONE_1005 : ProtocolBase
+{
+	public byte index { get; set; }
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		index = rnp.ReadByte();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2057);
+		wnp.Write((short)1005);
+		wnp.Write(index);
+	}
+}
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2057_GC_CONVERT_JEWEL : ProtocolBase
+{
+	public const int CmdKey = 20571004;
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2057);
+		wnp.Write((short)1004);
+	}
+}
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2057_GC_CONVERT_JEWEL_MORE : ProtocolBase
+{
+	public const int CmdKey = 20571008;
+
+	public short status { get; set; }
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		status = rnp.ReadShort();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2057);
+		wnp.Write((short)1008);
+		wnp.Write(status);
+	}
+}
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2057_GC_CONVERT_JEWEL_ONE : ProtocolBase
+{
+	public const int CmdKey = 20571006;
+
+	public short status { get; set; }
+	public byte index { get; set; }
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		status = rnp.ReadShort();
+		index = rnp.ReadByte();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2057);
+		wnp.Write((short)1006);
+		wnp.Write(status);
+		wnp.Write(index);
+	}
+}
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2057_GC_CONVERT_JEWEL_SYSTEM : ProtocolBase
+{
+	public const int CmdKey = 20571002;
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2057);
+		wnp.Write((short)1002);
+	}
+}

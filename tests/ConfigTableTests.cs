@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+[Collection("LSTransfer")]
+public class ConfigTableTests
+{
+	public static IEnumerable<object[]> RowTypes()
+	{
+		return typeof(DataBase).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(DataBase))).Select(t => new object[] { t.Name });
+	}
+
+	static DataBase RoundTrip(DataBase row, DataBase into)
+	{
+		var wd = new WriteData();
+		row.Write(wd);
+		var rd = new ReadData();
+		rd.SetBuffer(wd.GetData());
+		into.Read(rd);
+		Assert.False(rd.CanRead());
+		return into;
+	}
+
+	[Theory]
+	[MemberData(nameof(RowTypes))]
+	public void EveryTableRowReadsBackWhatItWrote(string typeName)
+	{
+		var stem = typeName.Substring(0, typeName.Length - "Data".Length);
+		var table = char.ToLower(stem[0]) + stem.Substring(1);
+		var row = DataBaseFactory.CreateDataBase(table) ?? DataBaseFactory.CreateDataBase(stem);
+		Assert.Equal(typeName, row?.GetType().Name);
+		var fields = row.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance);
+		for (var i = 0; i < fields.Length; i++)
+		{
+			fields[i].SetValue(row, fields[i].FieldType == typeof(int) ? i + 1 : "v" + i);
+		}
+		var back = RoundTrip(row, DataBaseFactory.CreateDataBase(table) ?? DataBaseFactory.CreateDataBase(stem));
+		foreach (var f in fields)
+		{
+			Assert.Equal(f.GetValue(row), f.GetValue(back));
+		}
+	}
+
+	[Fact]
+	public void UnknownTableNameGivesNull()
+	{
+		Assert.Null(DataBaseFactory.CreateDataBase("no_such_table"));
+		Assert.Null(DataBaseFactory.CreateDataBase("Item"));
+		Assert.Null(DataBaseFactory.CreateDataBase(null));
+	}
+
+	[Fact]
+	public void TranslatedTextResolvesOnceAndSetValueKeepsTheKey()
+	{
+		var calls = 0;
+		LSTransfer.lsGet = key => { calls++; return "text of " + key; };
+		var card = (CardData)RoundTrip(new CardData { __name = "card_name_1", __info = "" }, DataBaseFactory.CreateDataBase("card"));
+		Assert.Equal(0, calls);
+		Assert.Equal("text of card_name_1", card.name);
+		Assert.Equal("text of card_name_1", card.name);
+		Assert.Equal(1, calls);
+		card.name = "Renamed";
+		Assert.Equal("Renamed", card.name);
+		Assert.Equal(1, calls);
+		Assert.Equal("card_name_1", ((CardData)RoundTrip(card, new CardData())).__name);
+	}
+}
