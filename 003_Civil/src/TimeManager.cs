@@ -15,4 +15,12 @@ public class TimeManager
         get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + offset; }
         set { offset = value - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
     }
+
+    /// <summary>
+    /// Milliseconds as "hh:mm:ss".
+    /// </summary>
+    public static string FormatTime(long millis)
+    {
+        return TimeUtility.FormatSecTime(millis, 3);
+    }
 }

@@ -162,12 +162,14 @@ public class GameServer
 			var grown = Array.CreateInstance(type.GetElementType(), index + 1);
 			if (array != null)
 				array.CopyTo(grown, 0);
+			for (int i = array == null ? 0 : array.Length; i <= index; i++)
+				grown.SetValue(Activator.CreateInstance(type.GetElementType()), i);
 			array = grown;
 			set(array);
 		}
-		var item = array.GetValue(index) ?? Activator.CreateInstance(type.GetElementType());
-		array.SetValue(item, index);
 		if (at + 1 < path.Length)
-			Set(item, path, at + 1, value);
+			Set(array.GetValue(index), path, at + 1, value);
+		else
+			array.SetValue(Convert.ChangeType(value, type.GetElementType()), index);
 	}
 }

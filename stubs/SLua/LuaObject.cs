@@ -17,8 +17,10 @@ namespace SLua
 local R, gc = ...
 local function chk(ok, ...) if ok then return ... end error((...), 2) end
 local function wrap(f) return function(...) return chk(f(...)) end end
-local function inherit(t, p) return p and setmetatable(t, {__index = p}) or t end
-local function wrapall(t, p) for k, f in pairs(t) do t[k] = wrap(f) end return inherit(t, p) end
+local function inherit(t, p, kind)
+	return p and setmetatable(t, {__index = function(_, k) local mt = R[p] return mt and mt[kind][k] end}) or t
+end
+local function wrapall(t, p, kind) for k, f in pairs(t) do t[k] = wrap(f) end return inherit(t, p, kind) end
 local function path(name)
 	local t = _G
 	for k in name:gmatch('[^.]+') do
@@ -34,7 +36,7 @@ R['slua.plain'] = {__gc = gc, __name = 'object'}
 R['slua.new'] = function(name) return {name = name, g = {}, s = {}, m = {}, sg = {}, ss = {}, sm = {}} end
 R['slua.finish'] = function(b, ctor, p)
 	-- accessors stay raw: the metamethods check them in a tail call, so errors point at the script
-	local g, s, m = inherit(b.g, p and p.g), inherit(b.s, p and p.s), wrapall(b.m, p and p.m)
+	local g, s, m = inherit(b.g, p, 'g'), inherit(b.s, p, 's'), wrapall(b.m, p, 'm')
 	local sg, ss, sm = b.sg, b.ss, wrapall(b.sm)
 	ctor = ctor and wrap(ctor)
 	local mt = {g = g, s = s, m = m, __gc = gc, __name = b.name}
@@ -223,16 +225,13 @@ end";
 			createTypeMetatable(l, con, self, null);
 		}
 
-		/// <summary>Publishes the type table opened by getTypeTable; members not found fall back to parent's.</summary>
+		/// <summary>Publishes the type table opened by getTypeTable; members not found are looked up in parent's, once registered.</summary>
 		public static void createTypeMetatable(IntPtr l, LuaCSFunction con, Type self, Type parent)
 		{
 			var lua = L(l);
 			lua.PushCopy(-1);
 			pushFunction(lua, con);
-			if (parent != null)
-				lua.GetField(LuaRegistry.Index, metatableKey(parent));
-			else
-				lua.PushNil();
+			pushValue(l, parent == null ? null : metatableKey(parent));
 			callRegistry(lua, "slua.finish", 3);
 			lua.SetField((int)LuaRegistry.Index, metatableKey(self));
 			lua.Pop(1);

@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class GameUtils
+{
+	public enum FormatTimeType
+	{
+		HMS = 2
+	}
+
+	public static int VipLevelUpperLimit = 15;
+	public static int Hour2MillionSecond = 3600000;
+	public static int Minute2MillionSecond = 60000;
+	public static int Second2MillionSecond = 1000;
+
+	/// <summary>
+	/// Seconds as "hh:mm:ss" (type 2, HMS, is the only one the callers use).
+	/// </summary>
+	public static string GetStringHourTime(int seconds, int type = 2)
+	{
+		return TimeUtility.FormatSecTime(seconds * 1000L, 3);
+	}
+
+	public static string GetStringHourTime(int seconds, FormatTimeType type)
+	{
+		return GetStringHourTime(seconds, (int)type);
+	}
+
+	/// <summary>
+	/// Seconds in TimeUtility's types: 1 "s", 2 "mm:ss", 3 "hh:mm:ss".
+	/// </summary>
+	public static string GetStringTime(int seconds, int type)
+	{
+		return TimeUtility.FormatSecTime(seconds * 1000L, type);
+	}
+
+	/// <summary>
+	/// Moves the panels under the object up so that the lowest takes the given depth, keeping their order.
+	/// </summary>
+	public static void AdjustDepth(GameObject go, int depth)
+	{
+		UIPanel[] panels = go.GetComponentsInChildren<UIPanel>(true);
+		if (panels.Length == 0)
+		{
+			return;
+		}
+		int lowest = panels[0].depth;
+		foreach (UIPanel panel in panels)
+		{
+			lowest = Mathf.Min(lowest, panel.depth);
+		}
+		foreach (UIPanel panel in panels)
+		{
+			panel.depth += depth - lowest;
+		}
+	}
+}

@@ -1,0 +1,202 @@
+using System;
+using UnityEngine;
+
+// The screens that WindowResId registers and whose content is not in the first commit: each is the generic
+// dialog with the members that other screens call on it (their content does nothing yet).
+
+public enum RenamedNotificationType
+{
+	GangName
+}
+
+public class RankPanel : JallavanDialogBase
+{
+	public void ShowPage(int type) { }
+}
+public class RankSelectPanel : JallavanDialogBase { }
+public class RelicTipPanel : JallavanDialogBase { }
+public class CityFightPanel : JallavanDialogBase
+{
+	public void ShowFightPanel(object city, int index) { }
+}
+public class StrategosSelectPanel : JallavanDialogBase
+{
+	public void InitStrategosList(object strategos) { }
+	public void UpdateStrategos(object strategos) { }
+}
+public class VipPanel : JallavanDialogBase { }
+public class StoneMatrixPanel : JallavanDialogBase
+{
+	public static void RefreshLeftBag() { }
+	public static void ShowMainMatrix() { }
+	public void ShowHeCheng() { }
+	public void ShowFenJie() { }
+	public void ShowTujian() { }
+}
+public class StoneMatrixFenjie : JallavanDialogBase { }
+public class StoneMatrixTujian : JallavanDialogBase { }
+public class BigSailPanel : JallavanDialogBase
+{
+	public void EnterSpecialPoint(object pointId) { }
+}
+public class BigSailCityPanel : JallavanDialogBase { }
+public class BigSailSweepPanel : JallavanDialogBase { }
+public class HousePlantDetail : JallavanDialogBase { }
+public class HouseStore : JallavanDialogBase { }
+public class StorePanel : JallavanDialogBase { }
+public class BuyItemPanel : JallavanDialogBase { }
+public class GangOthersPanel : JallavanDialogBase
+{
+	public void NewGang(object gang) { }
+	public void OtherGangDissMiss(object gangId) { }
+	public void SetGangListData(object data) { }
+	public void ShowOther() { }
+}
+public class GangMissionPanel : JallavanDialogBase
+{
+	public void AcceptMission(object data) { }
+	public void MissionCompleted(object data) { }
+	public void RefreshMission(object data) { }
+	public void SetMission() { }
+	public void SetMissionData(object data) { }
+	public void ShowTip() { }
+}
+public class GangNoticePanel : JallavanDialogBase
+{
+	public void SetNotice(string notice, object noticeType) { }
+}
+public class GangMercenaryPanel : JallavanDialogBase { }
+public class GangHoldMercenaryPanel : JallavanDialogBase { }
+public class GangWar : JallavanDialogBase
+{
+	public GangWarBattleState BattleState;
+	public void Show(GangWarBattleState state, bool isApply) { BattleState = state; }
+	public void CloseButtonClick() { Close(); }
+	public void FangDa() { }
+	public void Suoxiao() { }
+	public void SetZhanDouJieShu() { }
+	public void OpenPointPanel(object pointType, int index) { }
+}
+public class GangWarSignUp : JallavanDialogBase
+{
+	public void SetState(bool isApply, bool timeOut, GangWarBattleState state) { }
+}
+public class GangWarInfo : JallavanDialogBase { }
+public class GangWarScore : JallavanDialogBase { }
+public class GangWarPointPanel : JallavanDialogBase
+{
+	public long MatchServerTime;
+	public void GangWarGetPointInfo(object data) { }
+	public void GangWarGetPointProgress(object data) { }
+	public void GangWarPushState(object data) { }
+	public void SetStateReady() { }
+	public void SetStatePiPeiZhong() { }
+}
+public class StrategosPanel : JallavanDialogBase { }
+public class StrategosEquipListPanel : JallavanDialogBase { }
+public class StrategosEquipOutPutPanel : JallavanDialogBase { }
+public class StrategosEquipSuitPanel : JallavanDialogBase { }
+public class StrategosExpUpPanel : JallavanDialogBase { }
+public class StrategosStrengthenPanel : JallavanDialogBase { }
+public class StrategosUpStartPanel : JallavanDialogBase { }
+public class GeneralDialoguePanel : JallavanDialogBase { }
+public class IntroDialoguePanel : JallavanDialogBase
+{
+	public void SetData(object data) { }
+}
+public class AchievementPanel : JallavanDialogBase { }
+public class UnifyAwardPanel : JallavanDialogBase { }
+public class PlayerInformationPanel : JallavanDialogBase
+{
+	public UILabel nameLabel;
+	public UISprite spriteIcon;
+	public UIInput editorNameInput;
+	public UIInput cdKeyInput;
+	public GameObject cdkey;
+	public GameObject editorNamePanel;
+}
+public class CruciataPanel : JallavanDialogBase
+{
+	public void SetPanel(object targetId) { }
+	public void ShowPanel() { }
+}
+public class FriendPanel : JallavanDialogBase { }
+public class FriendsGivePowerPanel : JallavanDialogBase { }
+public class VipShopPanel : JallavanDialogBase { }
+public class CardPanel : JallavanDialogBase { }
+public class CardGroupTipsPanel : JallavanDialogBase { }
+public class CardGetWayPanel : JallavanDialogBase
+{
+	public void ShowGetWayPanel(object card, bool showGetWay, bool showProperty) { }
+}
+public class CardPropertyPanel : JallavanDialogBase
+{
+	public void ShowCardProperyPanel(object card) { }
+}
+public class CardAdvanceSuccessPanel : JallavanDialogBase { }
+public class CardUpStartPanel : JallavanDialogBase { }
+public class CardMagicPanel : JallavanDialogBase
+{
+	public object posCardPanel;
+	public void ShowMagicCardPanel(object card) { }
+}
+public class CardConvertPanel : JallavanDialogBase { }
+public class QualifyingPanel : JallavanDialogBase { }
+public class QualifyingTipPanel : JallavanDialogBase { }
+public class QualifyingCardsPanel : JallavanDialogBase
+{
+	public void ShowPanel(object grade) { }
+}
+public class QualifyingSeasonStatisticsPanel : JallavanDialogBase { }
+public class QualifyingSeasonAwardTipsPanel : JallavanDialogBase { }
+public class QualifyingSeasonPanel : JallavanDialogBase { }
+public class QualifyingSeasonRankPanel : JallavanDialogBase { }
+public class QualifyingSeasonAwardPanel : JallavanDialogBase { }
+public class QualifyingSeasonHistoryPanel : JallavanDialogBase { }
+public class DialLoserPanel : JallavanDialogBase { }
+public class DialRichPanel : JallavanDialogBase { }
+public class FarmLandExchangePanel : JallavanDialogBase { }
+public class StealExchangePanel : JallavanDialogBase { }
+public class CityDiscoveryPanel : JallavanDialogBase
+{
+	public void SetCityId(object cityId) { }
+}
+public class DiscoveryEffectPanel : JallavanDialogBase { }
+public class DiscoveryAwardPanel : JallavanDialogBase { }
+public class DiscoveryResultPanel : JallavanDialogBase { }
+public class ActivityRewardPanel : JallavanDialogBase
+{
+	public void SetOutputId(object outputId, string title, bool showButton) { }
+}
+public class AreaTreasurePanel : JallavanDialogBase { }
+public class GoldenTouchPanel : JallavanDialogBase { }
+public class DailyMissionPanel : JallavanDialogBase { }
+public class RechargeGiftPanel : JallavanDialogBase { }
+public class NoPowerTipPanel : JallavanDialogBase { }
+public class NoLevelTipPanel : JallavanDialogBase { }
+public class FuBenCollectPanel : JallavanDialogBase { }
+public class MonthCardPanel : JallavanDialogBase { }
+public class CheckRoleDetailsPanel : JallavanDialogBase
+{
+	public void SetRoleDetailsData(object playerId, int type) { }
+}
+public class CruciataShadowPanel : JallavanDialogBase { }
+public class CruciataShadowAddPanel : JallavanDialogBase { }
+public class CruciataShadowTipsPanel : JallavanDialogBase { }
+public class CruciataShadowOpenBoxPanel : JallavanDialogBase { }
+public class RenamedNotificationPanel : JallavanDialogBase
+{
+	public RenamedNotificationType renamedNotifiType;
+}
+public class ContestPanel : JallavanDialogBase { }
+public class ContestAuditionPanel : JallavanDialogBase { }
+public class ContestSitePanel : JallavanDialogBase { }
+public class ContestBetOnPanel : JallavanDialogBase { }
+public class ContestTipsPanel : JallavanDialogBase { }
+public class ContestHallPanel : JallavanDialogBase { }
+public class OpenTreasureChestsPanel : JallavanDialogBase
+{
+	public Action<int> goOnOpenTreasurChest;
+	public void SetTreasureChestsData(object chestType, string title, int type, object size, object rewards, object cards) { }
+	public void SetRewardListData(object chestType, object rewards) { }
+}

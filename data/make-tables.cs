@@ -1,0 +1,32 @@
+#:project ../Civil.csproj
+// Writes the shipped config tables, data/config/<table>.bytes, through the rows' own Write: the rows one
+// after another. Run from the repository root:
+//     dotnet run --file data/make-tables.cs -p:UseArtifactsOutput=true -p:ArtifactsPath=/tmp/make-tables
+using System.IO;
+
+Save("localization",
+	new LocalizationData { id = 1, name = "notice_title", content = "Notice" },
+	new LocalizationData { id = 2, name = "common_ok", content = "OK" },
+	new LocalizationData { id = 3, name = "chonglianchangshi", content = "Retry" },
+	new LocalizationData { id = 4, name = "login_networkbusy_retry", content = "The network is busy. Try again?" },
+	new LocalizationData { id = 5, name = "queren_31", content = "Confirm" },
+	new LocalizationData { id = 6, name = "vip_recharge_function_not_open", content = "Recharge is not open yet." },
+	new LocalizationData { id = 7, name = "error_1", content = "The server is busy." },
+	new LocalizationData { id = 8, name = "error_2", content = "Not enough gold." });
+Save("errorCode",
+	new ErrorCodeData { id = 1, __tip = "error_1" },
+	new ErrorCodeData { id = 2, __tip = "error_2" });
+Save("common",
+	new CommonData { id = 701, __val = "5" },
+	new CommonData { id = 901, __val = "0" },
+	new CommonData { id = 1901, __val = "1" });
+
+static void Save(string table, params DataBase[] rows)
+{
+	var wd = new WriteData();
+	foreach (var row in rows)
+	{
+		row.Write(wd);
+	}
+	File.WriteAllBytes(Path.Combine("data", "config", table + ".bytes"), wd.GetData());
+}
