@@ -56,7 +56,7 @@ public class SettingVO
 /// <summary>
 /// The game's shared data. Members that the systems need are added with them.
 /// </summary>
-public class GlobalData
+public partial class GlobalData
 {
 	public static LoginVO LoginVo = new LoginVO();
 	public static SettingVO SettingVo = new SettingVO();

@@ -13,3 +13,4 @@ namespace Config { }
 namespace seldania.table { }
 namespace XLua { }
 namespace ExitGames.Client.Photon { }
+namespace Data.Datas { }
