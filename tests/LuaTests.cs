@@ -41,6 +41,13 @@ public class LuaTests
 	}
 
 	[Fact]
+	public void ScriptSeesTheToolkitTypesOfBindDll()
+	{
+		using var lua = new LuaState(typeof(TroopData).Assembly);
+		Assert.Equal(3L, lua.doString("return type(UIScrollBar) == 'table' and UILabel.Overflow.ResizeHeight"));
+	}
+
+	[Fact]
 	public void WrongArgumentsRaiseCatchableLuaErrors()
 	{
 		using var lua = new LuaState(typeof(TroopData).Assembly);

@@ -4,4 +4,6 @@
 public enum BattleLineupEvent
 {
 	se_selected_strategos,			// 选择锦囊
+	SELECT_STRATEGOS = se_selected_strategos,
+	ChangeStrategos,
 }

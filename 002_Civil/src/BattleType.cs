@@ -29,4 +29,5 @@ public enum BattleType
     FairPlaying = 10022,   //阵容试炼
     GangBoss = 10023,   //帮派BOSS挑战
 	Tower = 10024, //君临天下 普通
+	TowerBattle = Tower,
 }

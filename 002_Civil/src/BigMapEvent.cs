@@ -32,4 +32,7 @@ public enum BigMapEvent
     cloud_splash_finished                = 19,
     ui_slider_in_out                     = 20,//敌方出现
     ui_slider_in_out_finished            = 21,//敌方出现
+	ENTER_BIGMAP = GC_MAINMAP_JOIN,
+	LEAVE_BIGMAP = GC_MAINMAP_LEAVE,
+	INIT_BIGMAP_FINISH = 22,
 }

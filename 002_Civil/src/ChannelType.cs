@@ -11,4 +11,19 @@ public enum ChannelType
     ChannelWarGod = 4,      //军神轰鸣频道
     ChannelBackstage = 5,   //系统
     ChannelPersonal = 6,    //个人
+    NULL = ChannelNull,
+    INVALID = ChannelNull,
+    WORLD = ChanenelWorld,
+    ALL = ChanenelWorld,
+    CHANNEL_WORLD = ChanenelWorld,
+    GANG = ChannelGang,
+    Gang = ChannelGang,
+    GangUnion = ChannelGang,
+    UNION = ChannelGang,
+    PRIVATE = ChannelPrivate,
+    Privately = ChannelPrivate,
+    SYSTEM = ChannelSystem,
+    SUPPORT = ChannelWarGod,
+    BIG_WORLD = ChannelWarGod,
+    PERSONAL = ChannelPersonal,
 }

@@ -22,6 +22,17 @@ public enum ChatEvent
     chat_new_system_msg,                 //系统聊天
     chat_update_personal_list,             //个人聊天
     chat_btn_hint,                 //聊天频道按钮状态
+    chat_OpenSystemBroadcast,
+    chat_AddScrollingBroadcast,
+    UpdatedMsgList = chat_update_msg_list,
+    chat_add_new_receiveMsg = chat_update_msg_list,
+    APPEND_CHAT_MSG = chat_update_msg_list,
+    UpdatedSystemMsgList = chat_update_system_list,
+    UpdatedPersonalMsgList = chat_update_personal_list,
+    ShowChatBtnHint = chat_btn_hint,
+    SERVER_CHAT = chat_btn_hint,
+    OnSelectFriend = chat_friend_select,
+    ChatWithSomeOne = chat_open_url_by_playerid,
 }
 
 
@@ -32,7 +43,9 @@ public enum ChatInfoType
     /// </summary>
     SYSTEM = 0,
     PERSONAL = 1,
-    OTHER = 2
+    OTHER = 2,
+    System = PERSONAL,
+    RoomChat = OTHER
 }
 
 
@@ -40,5 +53,8 @@ public enum ChatType
 {
     ChatWorld = 0,      //世界聊天
     ChatBattle = 1,     //战斗聊天
-    ChatCityInner = 2   //城内聊天
+    ChatCityInner = 2,  //城内聊天
+    BATTLE = ChatBattle,
+    CityInner = ChatCityInner,
+    CityWar = ChatCityInner
 }

@@ -22,5 +22,6 @@ public enum ColosseumEvent
     /// <summary>
     /// 挑战结算
     /// </summary>
-    cs_GC_COLOSSEUM_DUN_RESULT
+    cs_GC_COLOSSEUM_DUN_RESULT,
+    OnUpdateReward
 }

@@ -9,7 +9,7 @@ public class ColosseumManager : IDispose
     private Dictionary<int, ColosseumVo> ColosseumDictionary;
     public int Times { get; set; }
     public int FreeTimes { get; set; }
-    public float CdTimes { get; set; }
+    public long CdTimes { get; set; }
     public int OutPutId { get; set; }
     /// <summary>
     /// The table loads only once. Later calls keep the existing dictionary.

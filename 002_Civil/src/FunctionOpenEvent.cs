@@ -4,4 +4,5 @@ public enum FunctionOpenEvent
     /// This is the only member, so OPEN_PVP is also the default value.
     /// </summary>
     OPEN_PVP = 0,
+    FunctionOpenInfo,
 }

@@ -12,4 +12,7 @@ public enum FunctionStateType
 	NookWeek = 407,//拜访门客
 	GM = 408,//GM按钮
 	RechagerChannel = 409,//用户中心充值渠道
+	RECHARGE = Rechager,
+	NoobWeek = NookWeek,
+	FIRST_RECHARGE_REWARDS = 410,
 }

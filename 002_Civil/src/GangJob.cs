@@ -9,4 +9,7 @@ public enum GangJob
     gjHuiZhang = 10,    //帮主
     gjFuHuiZhang = 5,   //副帮主
     gjHuiYuan = 0,      //帮众
+    PRESIDENT = gjHuiZhang,
+    CADRE = gjFuHuiZhang,
+    NORMAL = gjHuiYuan,
 }

@@ -19,4 +19,6 @@ public enum ItemType
     card_equip_piece = 12,	// 卡牌专属装备碎片
     matrixstone = 13,       //战阵道具类型
     equip_drawing = 14,     //图纸
+    stone = matrixstone,
+    Fuwen = matrixstone,
 }

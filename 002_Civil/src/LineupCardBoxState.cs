@@ -6,4 +6,10 @@ public enum LineupCardBoxState
     Lock,
     NoCard,
     HasCard,
+    BOX_LOCK = Lock,
+    BOX_OPEN_AND_NOT_CARD = NoCard,
+    BOX_OPEN_AND_HAS_CARD = HasCard,
+    DISABLE = Lock,
+    UNEQUIP = NoCard,
+    EQUIPED = HasCard,
 }

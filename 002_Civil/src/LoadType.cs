@@ -12,5 +12,7 @@ public enum LoadType
 	/// <summary>
 	/// 闯荡副本，PVP
 	/// </summary>
-	ltPvp = 1,              
+	ltPvp = 1,
+	LOAD = ltNormal,
+	PVP = ltPvp,              
 }

@@ -5,4 +5,6 @@ public enum OperationType
     /// </summary>
     Sell = 0,
     Use = 1,
+    SELL = Sell,
+    USE = Use,
 }

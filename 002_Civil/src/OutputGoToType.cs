@@ -11,4 +11,5 @@ public enum OutputGoToType
     Others = 6,
     Bigsail = 7,
     RelicFuBen = 8,
+    GoTo_Expedition,
 }

@@ -7,5 +7,12 @@ public enum OutputType
     GENERAL = 1,
     GENERAL_SKILL = 2,
     ITEM = 3,
-    TROOP_SKILL = 4
+    TROOP_SKILL = 4,
+    mergeProps,
+    GOLD,
+    card = CARD,
+    Card = CARD,
+    Item = ITEM,
+    props = ITEM,
+    Helper = ITEM,
 };

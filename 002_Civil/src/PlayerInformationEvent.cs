@@ -12,4 +12,5 @@ public enum PlayerInformationEvent
 	pie_finish_update_icon,            				// 完成更新图标
 	pie_Exit_Game,									// 退出
 	pie_BuyOrder,			  						// 支付
+	EXIT_GAME = pie_Exit_Game,
 }

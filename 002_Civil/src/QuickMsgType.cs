@@ -5,4 +5,5 @@ public enum QuickMsgType
     /// </summary>
     InBattle = 0,       //战斗中
     InWorldChanel = 1,  //世界频道
+    emotion,
 }

@@ -9,4 +9,5 @@ public enum RoleEvent
     GC_VIP_GOODS_LIST,          // VIP商品列表
     GC_VIP_RECEIVE_GOODS,       // 领取VIP商品
     GC_VIP_UPGRADE_PUSH,        // VIP升级推送
+    FIGHTING_CHANGED = 6,
 }

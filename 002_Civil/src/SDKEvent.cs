@@ -15,4 +15,11 @@ public enum SDKEvent
     sdk_link_sdk_failure,
     sdk_get_server_url_callback,
     sdk_switch_account,
+    SDK_LOGIN = sdk_login,
+    SDK_SELECT_SERVER = sdk_select_server,
+    SDK_SWITCH_ACCOUNT = sdk_switch_account,
+    SDK_NOTICE = sdk_get_notices,
+    SDK_LOGIN_ADAPTER = sdk_login_callback,
+    SDK_LOGOUT_ADAPTER = sdk_logout_callback,
+    ON_LAUNCH_URL = 12,
 }

@@ -6,4 +6,6 @@ public enum SDKLogStageType
     CityDungeon = 0,
     Chaos = 1,
     BigChannel = 2,
+    stageType_CityDungeon = CityDungeon,
+    Channel = BigChannel,
 }

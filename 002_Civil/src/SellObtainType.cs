@@ -7,4 +7,8 @@ public enum SellObtainType
     Diamond = 1,
     Ration = 2,
     CardSoul = 3,
+    sotExp,
+    sotStoreGold,
+    sotGold = Money,
+    sotDiamond = Diamond,
 }

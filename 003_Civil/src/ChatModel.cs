@@ -47,7 +47,7 @@ public class ChatModel
             // updates LastMsg, but no channel view is notified.
             if (chatData.Channel == 0)
             {
-                Messenger.Broadcast<ChannelType>(Civil.Enums.ChatEvent.chat_add_new_receiveMsg.ToString(),
+                Messenger.Broadcast<ChannelType>(ChatEvent.chat_add_new_receiveMsg.ToString(),
                     ChannelType.CHANNEL_WORLD);
                 // Only the local player's own messages are passed to the SDK log. The second
                 // argument is the same channel number that was checked above.
@@ -58,7 +58,7 @@ public class ChatModel
             }
             else if (chatData.Channel == 4)
             {
-                Messenger.Broadcast<ChannelType>(Civil.Enums.ChatEvent.chat_add_new_receiveMsg.ToString(),
+                Messenger.Broadcast<ChannelType>(ChatEvent.chat_add_new_receiveMsg.ToString(),
                     ChannelType.BIG_WORLD);
                 if (chat.playerId == GlobalData.PlayerVo.playerId)
                 {
@@ -146,7 +146,7 @@ public class ChatModel
         Messenger.Broadcast<string>("chat_new_world_msg", GlobalData.Chatvo.LastMsg);
         // msgType is cast straight to ChannelType, so the server's channel numbers must match the
         // enum values.
-        Messenger.Broadcast<ChannelType>(Civil.Enums.ChatEvent.chat_add_new_receiveMsg.ToString(),
+        Messenger.Broadcast<ChannelType>(ChatEvent.chat_add_new_receiveMsg.ToString(),
                     (ChannelType)chat.msgType);
         if (chat.sendId == GlobalData.PlayerVo.playerId)
         {
@@ -183,20 +183,20 @@ public class ChatModel
         ChatSystemData chatSysData = GlobalData.Chatvo.SetSystemData(chat);
         // The broadcast panel is opened before the message is queued or scrolled, so a listener
         // that is registered when the panel opens can take the message at once.
-        Messenger.Broadcast(Civil.Enums.ChatEvent.chat_OpenSystemBroadcast.ToString());
+        Messenger.Broadcast(ChatEvent.chat_OpenSystemBroadcast.ToString());
         if (chatSysData.Scope == 0)
         {
             // Messages only go straight to the scroller when a listener for
             // chat_AddScrollingBroadcast is registered; otherwise they queue in
             // BroadcastImportanceList. The check is needed because broadcasting with no listener
             // is not safe to assume harmless.
-            if (!Messenger.eventTable.ContainsKey(Civil.Enums.ChatEvent.chat_AddScrollingBroadcast.ToString()))
+            if (!Messenger.eventTable.ContainsKey(ChatEvent.chat_AddScrollingBroadcast.ToString()))
             {
                 GlobalData.Chatvo.BroadcastImportanceList.Add(chatSysData);
             }
             else
             {
-                Messenger.Broadcast<ChatSystemData>(Civil.Enums.ChatEvent.chat_AddScrollingBroadcast.ToString(), chatSysData);
+                Messenger.Broadcast<ChatSystemData>(ChatEvent.chat_AddScrollingBroadcast.ToString(), chatSysData);
             }
         }
         // LastMsg carries a localized prefix so that system text can be told apart in the
@@ -219,7 +219,7 @@ public class ChatModel
         }
 
         ChatSystemData chatSysData = GlobalData.Chatvo.SetSystemCommonData(chat);
-        Messenger.Broadcast(Civil.Enums.ChatEvent.chat_OpenSystemBroadcast.ToString());
+        Messenger.Broadcast(ChatEvent.chat_OpenSystemBroadcast.ToString());
         if (chatSysData.Scope == 0)
         {            
              // Scope 0 messages are stored in BroadcastCommonList, while the map scroll below runs

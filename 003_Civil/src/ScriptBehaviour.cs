@@ -6,6 +6,7 @@ using UnityEngine;
 /// Base of the game's scripts. Find(name) looks a named reference up in the view's PrefabVariable list:
 /// every object under this one, named by its path from here, typed by the first component its view gives it
 /// (none: the GameObject). A name that is not a full path matches the first object whose path ends with it.
+/// A view that gives an object FoundAsGameObject first has it found as the GameObject though it holds components.
 /// CallMethod runs a method of the object's Lua side through luaCall, which the script manager sets.
 /// </summary>
 public class ScriptBehaviour : MonoBehaviour
@@ -32,7 +33,7 @@ public class ScriptBehaviour : MonoBehaviour
 		foreach (Transform child in parent)
 		{
 			Component[] components = child.GetComponents<Component>();
-			variables.Add(new PrefabVariable { Name = prefix + child.name, value = child.gameObject, TypeName = components.Length > 1 ? components[1].GetType().Name : "GameObject" });
+			variables.Add(new PrefabVariable { Name = prefix + child.name, value = child.gameObject, TypeName = components.Length > 1 && !(components[1] is FoundAsGameObject) ? components[1].GetType().Name : "GameObject" });
 			AddVariables(child, prefix + child.name + "/");
 		}
 	}
@@ -50,3 +51,6 @@ public class ScriptBehaviour : MonoBehaviour
 	protected virtual void LateUpdate() { }
 	protected virtual void OnDestroy() { }
 }
+
+/// <summary>Marks, in a view, an object that the screen finds as its GameObject (see ScriptBehaviour.Find).</summary>
+public class FoundAsGameObject : MonoBehaviour { }

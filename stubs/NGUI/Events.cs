@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class EventDelegate
+public partial class EventDelegate
 {
 	public delegate void Callback();
 
@@ -42,7 +42,7 @@ public class EventDelegate
 	}
 }
 
-public class UICamera : MonoBehaviour
+public partial class UICamera : MonoBehaviour
 {
 	public class MouseOrTouch
 	{
@@ -133,7 +133,7 @@ public class UIEventListener : MonoBehaviour
 	public static UIEventListener Get(GameObject go) { return go.AddMissingComponent<UIEventListener>(); }
 }
 
-public class UIButtonColor : MonoBehaviour
+public class UIButtonColor : UIWidgetContainer
 {
 	public enum State { Normal, Hover, Pressed, Disabled }
 
@@ -203,7 +203,7 @@ public class UIToggle : MonoBehaviour
 	}
 }
 
-public class UIProgressBar : MonoBehaviour
+public partial class UIProgressBar : MonoBehaviour
 {
 	public static UIProgressBar current;
 
@@ -229,7 +229,7 @@ public class UISlider : UIProgressBar
 {
 }
 
-public class UIInput : MonoBehaviour
+public partial class UIInput : MonoBehaviour
 {
 	public static UIInput current;
 

@@ -66,7 +66,7 @@ public class UIGrid : MonoBehaviour
 }
 
 // Lays its children out in rows of `columns` (0: one row), each child taking the size of its widgets.
-public class UITable : MonoBehaviour
+public partial class UITable : MonoBehaviour
 {
 	public int columns;
 	public Vector2 padding;
@@ -89,7 +89,7 @@ public class UITable : MonoBehaviour
 }
 
 // Scrolling moves the view's transform and shifts its panel's clip offset the other way.
-public class UIScrollView : MonoBehaviour
+public partial class UIScrollView : MonoBehaviour
 {
 	public delegate void OnDragNotification();
 
@@ -200,7 +200,7 @@ public class UIDragDropRoot : MonoBehaviour
 }
 
 // A draggable item: OnDragStart starts the drag, OnDragEnd drops it on UICamera.hoveredObject.
-public class UIDragDropItem : MonoBehaviour
+public partial class UIDragDropItem : MonoBehaviour
 {
 	public bool cloneOnDrag;
 

@@ -6,7 +6,7 @@ using UnityEngine;
 // An enabled tween plays: after `delay` it runs from `from` to `to` over `duration` seconds (backwards
 // when played in reverse), then disables itself and runs onFinished. It stays at the end it reached, so
 // PlayReverse after PlayForward runs back; ResetToBeginning starts over.
-public abstract class UITweener : MonoBehaviour
+public abstract partial class UITweener : MonoBehaviour
 {
 	public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
 

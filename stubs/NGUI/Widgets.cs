@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class UIWidget : MonoBehaviour
+public partial class UIWidget : UIRect
 {
 	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
 
@@ -39,7 +39,7 @@ public class UIWidget : MonoBehaviour
 	}
 }
 
-public class UIBasicSprite : UIWidget
+public partial class UIBasicSprite : UIWidget
 {
 	public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
 	public enum Flip { Nothing, Horizontally, Vertically, Both }
@@ -66,7 +66,7 @@ public class UITexture : UIBasicSprite
 	public Texture mainTexture;
 }
 
-public class UILabel : UIWidget
+public partial class UILabel : UIWidget
 {
 	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
 
@@ -75,7 +75,7 @@ public class UILabel : UIWidget
 	public Overflow overflowMethod = Overflow.ShrinkContent;
 }
 
-public class UIPanel : MonoBehaviour
+public partial class UIPanel : MonoBehaviour
 {
 	public float alpha = 1f;
 	public int depth;
@@ -107,12 +107,12 @@ public class UIPanel : MonoBehaviour
 	}
 }
 
-public class UIRoot : MonoBehaviour
+public partial class UIRoot : MonoBehaviour
 {
 }
 
 // Keeps the lines added to a chat box (the newest last).
-public class UITextList : MonoBehaviour
+public partial class UITextList : MonoBehaviour
 {
 	public List<string> lines = new List<string>();
 

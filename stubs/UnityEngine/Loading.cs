@@ -134,9 +134,11 @@ namespace UnityEngine
 		}
 	}
 
-	// Loads file:// URLs and local paths at once; any other URL fails with an error (no network here).
+	// Loads file:// URLs and local paths at once; any other URL fails with an error (no network here),
+	// unless Respond (set by a stand-in service) gives the body for it.
 	public class WWW : YieldInstruction, IDisposable
 	{
+		public static Func<string, byte[], byte[]> Respond;
 		public WWW(string url) : this(url, (byte[])null) { }
 		public WWW(string url, WWWForm form) : this(url, form?.data) { }
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers = null) : this(url, postData) { }
@@ -144,7 +146,9 @@ namespace UnityEngine
 		{
 			this.url = url;
 			string path = url != null && url.StartsWith("file://") ? url.Substring(7) : url;
-			if (string.IsNullOrEmpty(path) || path.Contains("://")) error = "Cannot connect to destination host: " + url;
+			byte[] served = Respond?.Invoke(url, postData);
+			if (served != null) bytes = served;
+			else if (string.IsNullOrEmpty(path) || path.Contains("://")) error = "Cannot connect to destination host: " + url;
 			else if (!File.Exists(path)) error = "Couldn't open file " + path;
 			else bytes = File.ReadAllBytes(path);
 		}

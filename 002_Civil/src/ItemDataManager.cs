@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The items in the player's bag (GlobalData.ItemDataMng), and items of the "item" table by model id.
+/// </summary>
+public class ItemDataManager
+{
+	public readonly List<ItemVo> items = new List<ItemVo>();
+
+	/// <summary>
+	/// A new ItemVo of the table row modelId (not one of the bag's).
+	/// </summary>
+	public ItemVo GetItemData(int modelId)
+	{
+		return new ItemVo(modelId);
+	}
+
+	public int GetItemNumByModelId(int modelId)
+	{
+		int num = 0;
+		foreach (ItemVo item in items)
+		{
+			if (item.itemModelId == modelId) num += item.numb;
+		}
+		return num;
+	}
+
+	/// <summary>
+	/// The bag's items of a type; -1 gives them all.
+	/// </summary>
+	public List<ItemVo> GetItems(int type)
+	{
+		return items.FindAll(i => type == -1 || i.type == type);
+	}
+
+	/// <summary>
+	/// An output item as an ItemVo of its model with its count.
+	/// </summary>
+	public ItemVo SetItemVo(listOutputItem output)
+	{
+		ItemVo item = GetItemData(output.itemModelId);
+		item.numb = output.numb;
+		return item;
+	}
+}

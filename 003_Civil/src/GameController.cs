@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Switches scenes. EnterScene tells the listeners that the old scene exits and is destroyed, loads the
+/// engine scene of that name if one is given, makes the new scene's instance and tells them it was created
+/// and entered. LastSceneWindow is the screen to reopen on coming back from a battle.
+/// </summary>
+public class GameController : SingletonMono<GameController>, SceneEventBase
+{
+	public SceneDefinition sceneDefinition;
+	private SceneInstance sceneInstance;
+	private readonly List<SceneListener> listeners = new List<SceneListener>();
+
+	public WindowRes LastSceneWindow { get; set; }
+
+	public void AddListener(SceneListener listener)
+	{
+		if (!listeners.Contains(listener)) listeners.Add(listener);
+	}
+
+	public void RemoveListener(SceneListener listener)
+	{
+		listeners.Remove(listener);
+	}
+
+	public void EnterScene(SceneDefinition sceneDefine, string sceneName = null, LoadType loadType = LoadType.ltNormal, bool isFirst = false)
+	{
+		if (sceneInstance != null)
+		{
+			Notify(SceneEvent.seExit);
+			Notify(SceneEvent.seDestory);
+		}
+		if (!string.IsNullOrEmpty(sceneName)) Application.LoadLevel(sceneName);
+		sceneInstance = sceneDefine == SceneDefinition.sdBigMap || sceneDefine == SceneDefinition.CITY_SCENE ? new BigMapInstance()
+			: sceneDefine == SceneDefinition.sdBattle ? new WarInstance()
+			: sceneDefine == SceneDefinition.sdHomestead ? new HomesteadInstance() : new SceneInstance();
+		sceneInstance.LastSceneDefine = sceneDefinition;
+		sceneInstance.CurrentSceneDefine = sceneDefine;
+		sceneDefinition = sceneDefine;
+		Notify(SceneEvent.seCreate);
+		Notify(SceneEvent.seInto);
+	}
+
+	public SceneInstance GetSceneInstance()
+	{
+		return sceneInstance;
+	}
+
+	SceneBase SceneEventBase.GetSceneInstance()
+	{
+		return sceneInstance;
+	}
+
+	private void Notify(SceneEvent evt)
+	{
+		foreach (SceneListener listener in listeners.ToArray()) listener.Execute(evt, sceneInstance);
+	}
+}

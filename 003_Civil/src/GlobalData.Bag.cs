@@ -1,0 +1,4 @@
+public partial class GlobalData
+{
+	public static ItemDataManager ItemDataMng = new ItemDataManager();
+}

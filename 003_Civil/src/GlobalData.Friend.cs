@@ -1,0 +1,4 @@
+public partial class GlobalData
+{
+	public static FriendManager FriendManager = new FriendManager();
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The player's shop data (GlobalData.ShopData). Partial: the shop adds the members it reads in its own file.
+/// </summary>
+public partial class ShopDataVO
+{
+	/// <summary>How many times each goods id was bought.</summary>
+	public readonly Dictionary<int, int> BuyGoodsCounts = new Dictionary<int, int>();
+
+	public int GetBuyGoodsCount(int goodsId)
+	{
+		int count;
+		return BuyGoodsCounts.TryGetValue(goodsId, out count) ? count : 0;
+	}
+}

@@ -1,0 +1,5 @@
+/// <summary>The look of a tooltip message.</summary>
+public enum TipsType
+{
+	Normal
+}

@@ -1,0 +1,79 @@
+// Placeholders for the screens that WindowResId names whose first-commit files are not in the build yet
+// (each comes in with its own system). A type of the global namespace wins over one that a using brings
+// in, so a placeholder steps aside by itself as soon as its real screen joins the build; drop its line then.
+global using PendingScreens;
+
+namespace PendingScreens
+{
+	public class BagPanel : JallavanDialogBase { }
+	public class BagSellPanel : JallavanDialogBase { }
+	public class BananaExchangePanel : JallavanDialogBase { }
+	public class BattleLineupPanel : JallavanDialogBase { }
+	public class BattleMatchPanel : JallavanDialogBase { }
+	public class CardBagPanel : JallavanDialogBase { }
+	public class CardPreviewPanel : JallavanDialogBase { }
+	public class CellarPanel : JallavanDialogBase { }
+	public class ChatSelectPanel : JallavanDialogBase { }
+	public class CityInnerCallBackPanel : JallavanDialogBase { }
+	public class CityInnerPanel : JallavanDialogBase { }
+	public class CitySweepPanel : DomamolDialogBase { }
+	public class CityWarAddVitalityPanel : JallavanDialogBase { }
+	public class CityWarBannerColorPanel : JallavanDialogBase { }
+	public class CityWarLineupPanel : JallavanDialogBase { }
+	public class CityWarLogPanel : JallavanDialogBase { }
+	public class CityWarPraisePanel : JallavanDialogBase { }
+	public class CityWarRedPacketPanel : JallavanDialogBase { }
+	public class CityWarResultPanel : JallavanDialogBase { }
+	public class CityWarShopPanel : JallavanDialogBase { }
+	public class CityWarSiegePanel : JallavanDialogBase { }
+	public class CityWarVitalityPanel : JallavanDialogBase { }
+	public class ColosseumPanel : JallavanDialogBase { }
+	public class CommonRulePanel : JallavanDialogBase { }
+	public class DiscoveryTotalAwardPanel : JallavanDialogBase { }
+	public class EmailPanel : JallavanDialogBase { }
+	public class EscortPanel : JallavanDialogBase { }
+	public class FairPlayingPanel : JallavanDialogBase { }
+	public class FairPlayingStorePanel : JallavanDialogBase { }
+	public class GangApplyPanel : DomamolDialogBase { }
+	public class GangBossPanel : DomamolDialogBase { }
+	public class GangBossRankPanel : DomamolDialogBase { }
+	public class GangConditionPanel : JallavanDialogBase { }
+	public class GangCreatePanel : JallavanDialogBase { }
+	public class GangHelpPanel : JallavanDialogBase { }
+	public class GangLevelUpPanel : JallavanDialogBase { }
+	public class GangMainPanel : JallavanDialogBase { }
+	public class GangMemberPanel : DomamolDialogBase { }
+	public class GangPanel : JallavanDialogBase { }
+	public class GangRequestPanel : JallavanDialogBase { }
+	public class GangSelectIconPanel : JallavanDialogBase { }
+	public class GangShengYanHelpPanel : JallavanDialogBase { }
+	public class GangShengYanOpenPanel : JallavanDialogBase { }
+	public class GangShengYanPanel : JallavanDialogBase { }
+	public class GangShengYanRedPacketPanel : JallavanDialogBase { }
+	public class GangShengYanStatePanel : JallavanDialogBase { }
+	public class GangShopPanel : JallavanDialogBase { }
+	public class GangWorshipPanel : JallavanDialogBase { }
+	public class GoldsteinExchangePanel : JallavanDialogBase { }
+	public class MovieClipDialoguePanel : JallavanDialogBase { }
+	public class NameDialogurePanel : JallavanDialogBase { }
+	public class NoobWeekPanel : JallavanDialogBase { }
+	public class NoticePanel : JallavanDialogBase { }
+	public class NoviceRaidersPanel : JallavanDialogBase { }
+	public class OnLineRwardPanel : JallavanDialogBase { }
+	public class OutputGotoPanel : JallavanDialogBase { }
+	public class PVPOpenInfoPanel : JallavanDialogBase { }
+	public class PyramidMapPanel : JallavanDialogBase { }
+	public class PyramidRewardPanel : JallavanDialogBase { }
+	public class ScenePlotPanel : JallavanDialogBase { }
+	public class ScoopDiamondPanel : DomamolDialogBase { }
+	public class ShopPanel : DomamolDialogBase { }
+	public class StoneMatrixHecheng : WindowBase { }
+	public class StoneMatrixZhenfa : WindowBase { }
+	public class SweepAwardPanel : DomamolDialogBase { }
+	public class SweepResultPanel : DomamolDialogBase { }
+	public class TowerBoxPanel : JallavanDialogBase { }
+	public class TowerBuffPanel : JallavanDialogBase { }
+	public class TowerDungeonPanel : JallavanDialogBase { }
+	public class TowerPanel : JallavanDialogBase { }
+	public class TowerShopPanel : JallavanDialogBase { }
+}

@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The program's start with the stand-in game server answering from a script.</summary>
+static class GameSession
+{
+	static string Views([CallerFilePath] string file = "")
+	{
+		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
+	}
+
+	public static void Run(string[] script, Action play)
+	{
+		var server = new GameServer(0, script);
+		server.Start();
+		Resources.folder = Views();
+		UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
+		var boot = new GameObject("Boot");
+		boot.AddComponent<GameStart>();
+		EngineLoop.Tick(1f / 30f);
+		try
+		{
+			NetService.Server = "localhost:" + server.Port;
+			NetService.Connect();
+			play();
+		}
+		finally
+		{
+			NetService.Close();
+			server.Stop();
+			WindowStack.Instance.GetWindow(WindowResId.NoticePanel)?.Close();
+			UnityEngine.Object.DestroyImmediate(boot);
+			UnityEngine.Object.DestroyImmediate(ApplicationGlobal.UIRoot);
+		}
+	}
+
+	/// <summary>Runs frames (the start dispatches what the server sent) until done, 5 s at most.</summary>
+	public static void TickUntil(Func<bool> done)
+	{
+		var clock = Stopwatch.StartNew();
+		while (!done() && clock.ElapsedMilliseconds < 5000)
+		{
+			EngineLoop.Tick(1f / 30f);
+			System.Threading.Thread.Sleep(5);
+		}
+		Assert.True(done());
+	}
+}
+
+[Collection("Engine")]
+public class CardTests
+{
+	// Job 7: a diamond draw reaches the server; its reply stores the cards and reaches the tavern's listener.
+	[Fact]
+	public void TavernDrawStoresTheCardsAndReachesTheTavern()
+	{
+		var heard = new List<C2020_GC_PUB_DRINK>();
+		Callback<C2020_GC_PUB_DRINK> award = r => heard.Add(r);
+		Messenger.AddListener(CardSystemEvent.GC_CARD_DEAL.ToString(), award);
+		try
+		{
+			GameSession.Run(new[] { "on 20201003 20201004 cardAddList[0].cardModelId=7101 cardAddList[0]._new=1 cardAddList[0].cardStar=2 cardAddList[1].cardModelId=7102" }, () =>
+			{
+				CardModel.Instance.CG_CARD_DEAL(1, 0);
+				GameSession.TickUntil(() => heard.Count == 1);
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(CardSystemEvent.GC_CARD_DEAL.ToString(), award);
+		}
+		Assert.Equal(2, heard[0].cardAddList.Length);
+		var card = GlobalData.PlayerVo.GetCardVoByModelId(7101);
+		Assert.Equal(2, card.CardStar);
+		Assert.True(card.IsNew);
+		Assert.False(GlobalData.PlayerVo.GetCardVoByModelId(7102).IsNew);
+	}
+
+	// Jobs 7 and 13: the free-draw state lands on the player and refreshes the tavern button's badge.
+	[Fact]
+	public void FreeDrawStateRefreshesTheTavernBadge()
+	{
+		int refreshed = 0;
+		Callback refresh = () => refreshed++;
+		Messenger.AddListener(CardSystemEvent.RefreshCardData.ToString(), refresh);
+		try
+		{
+			GameSession.Run(new[] { "on 20201001 20201002 diamondTime=0 goldTime=60000 leftDiamondCount=1 goldCount=5 cupCount=3" }, () =>
+			{
+				CardModel.Instance.CG_CARD_FREE_DEAL();
+				GameSession.TickUntil(() => refreshed == 1);
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(CardSystemEvent.RefreshCardData.ToString(), refresh);
+		}
+		Assert.Equal(60000, GlobalData.PlayerVo.GoldTime);
+		Assert.Equal(1, GlobalData.PlayerVo.DiamondCount);
+		Assert.Equal(3, GlobalData.PlayerVo.cup);
+	}
+
+	// Jobs 8 and 11: bought wine tells the tavern; a refused star upgrade shows the error and reports card 0,
+	// an accepted one updates the held card.
+	[Fact]
+	public void WineAndStarUpgradeRepliesAndARefusal()
+	{
+		var stars = new List<int>();
+		int wine = 0;
+		Callback<int> star = id => stars.Add(id);
+		Callback bought = () => wine++;
+		Messenger.AddListener(CardSystemEvent.CARDSYSTEM_CARD_ADD_STAR_ADDPROPERTY.ToString(), star);
+		Messenger.AddListener(CardSystemEvent.DrawUseWineBack.ToString(), bought);
+		try
+		{
+			GameSession.Run(new[] {
+				"on 20201007 20201008",
+				"on 20076030 20076031 cardList[0].cardModelId=7201 cardList[0].cardStar=1",
+				"on 20076037 20076038 status=1",
+				"on 20076037 20076038 cardModelId=7201 cardStar=3 attrList[0].attrId=atk attrList[0].attrValue=5" }, () =>
+			{
+				CardModel.Instance.CG_PUB_BUY_WINE(2);
+				CardModel.Instance.CG_CARD_INFO();
+				GameSession.TickUntil(() => wine == 1 && GlobalData.PlayerVo.GetCardVoByModelId(7201) != null);
+				CardModel.Instance.CG_CARD_STAR_LEVEL(7201);
+				GameSession.TickUntil(() => stars.Count == 2);
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(CardSystemEvent.CARDSYSTEM_CARD_ADD_STAR_ADDPROPERTY.ToString(), star);
+			Messenger.RemoveListener(CardSystemEvent.DrawUseWineBack.ToString(), bought);
+		}
+		Assert.Equal(new[] { 0, 7201 }, stars);
+		var card = GlobalData.PlayerVo.GetCardVoByModelId(7201);
+		Assert.Equal(3, card.CardStar);
+		Assert.Equal(5f, card.tempAttrValue.GetTotalValue(card.CardAtrributeVo.GetAttributeValueVo("atk")));
+	}
+}
