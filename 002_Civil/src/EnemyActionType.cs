@@ -8,4 +8,6 @@ public enum EnemyActionType
     /// </summary>
     Use_Skill,//释放技能
     Use_Card,//使用手牌
+	Card,
+	Skill,
 }

@@ -22,4 +22,11 @@ public enum EscortEvent
     ///被拦截成功，关闭客户端战斗 
     /// </summary>
     es_GC_ESCORT_SWEEP,
+
+    SetEscortPanel = es_GC_ESCORT_SYSTEM,
+    ESCORT_REFRESH = es_GC_ESCORT_SYSTEM,
+    SetEscortResultPanel = es_GC_ESCORT_DUN_RESULT,
+    SetSweepResultPanel = es_GC_ESCORT_SWEEP,
+    ESCORT_UPDATE_SWEEP = es_GC_ESCORT_SWEEP,
+    ESCORT_VIP_UPDATE,
 }

@@ -6,4 +6,5 @@ public enum FortState
     closed = 0,
     opened = 1,
     capture = 2,
+    LOCK = closed,
 }

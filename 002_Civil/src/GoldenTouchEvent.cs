@@ -5,5 +5,8 @@ public enum GoldenTouchEvent
     /// </summary>
     GC_GOLDENTOUCH_MAIN,        //点金主界面
     GC_GOLDENTOUCH_USE,      // 点金
-    GC_ErroCode             // 服务器错误返回
+    GC_ErroCode,             // 服务器错误返回
+    GoldenTouch_Init = GC_GOLDENTOUCH_MAIN,
+    GoldenTouch_Use = GC_GOLDENTOUCH_USE,
+    GoldenTouch_UseFail = GC_ErroCode,
 }

@@ -15,4 +15,5 @@ public enum GuideNewAddListenerType
 	GET_CAN_LEVEL_UP_STRATEGOS = 9,
 	GET_CAN_LEVEL_UP_SKILL = 10,
 	CARD_CAN_STAR_UP = 11,
+	CARDLIST_CHANGE = 12,
 }

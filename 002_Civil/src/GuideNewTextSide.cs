@@ -6,4 +6,5 @@ public enum GuideNewTextSide
 	NONE = 0,
 	LEFT = 1,
 	RIGHT = 2,
+	NOT = NONE,
 }

@@ -11,4 +11,8 @@ public enum NewGuideEvent
     newfuid_jumpto_card,
     play_next_step,
     newguide_open_view,
+    NEWGUID_REQUEST = GC_NEWGUID_REQUEST,
+    MOVE_CAMERA_END = newguide_bigmap_move_camera_end,
+    OPEN_VIEW = newguide_open_view,
+    OpenWindow = 8, ShowNewGuide, NEW_CAMERA_ARRIVE, NEW_INITIATIVE_TRIGGERED, GUIDE_CURSTEP_END, GUIDE_CHECK_LOCK,
 }

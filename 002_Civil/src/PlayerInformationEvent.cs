@@ -13,4 +13,5 @@ public enum PlayerInformationEvent
 	pie_Exit_Game,									// 退出
 	pie_BuyOrder,			  						// 支付
 	EXIT_GAME = pie_Exit_Game,
+	BUY_RATION,
 }

@@ -22,4 +22,7 @@ public enum PyramidMapEvent
     /// 挑战结算
     /// </summary>
     pm_PYRAMID_DUN_RESULT,
+
+    ON_RECV_PYRAMID_DATA = pm_PYRAMID_SYSTEM,
+    ON_RECV_PYRAMID_CHEST = pm_PYRAMID_CHEST,
 }

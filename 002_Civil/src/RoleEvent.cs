@@ -10,4 +10,6 @@ public enum RoleEvent
     GC_VIP_RECEIVE_GOODS,       // 领取VIP商品
     GC_VIP_UPGRADE_PUSH,        // VIP升级推送
     FIGHTING_CHANGED = 6,
+    EVENT_EXP_CHANGE = GC_LEVEL_GET_EXP,
+    EVENT_LEVEL_CHANGE = GC_LEVEL_INFO,
 }

@@ -5,4 +5,5 @@ public enum ScoopDiamondEvent
     /// </summary>
     sd_BATTLE_DIGDIAMOND_SYSTEM,
     sd_GC_BATTLE_DIGDIAMOND,
+    UPDATE_INFO = sd_BATTLE_DIGDIAMOND_SYSTEM,
 }

@@ -15,4 +15,9 @@ public enum ShopEvent
 	gc_first_recharge,								//查询首充信息
 	gc_month_card_info,								//查询月卡信息
 	gc_receive_month_card,							//领取月卡每日奖励
+	SHOP_DATA = se_enter_shop,
+	BUY_GOODS_SUCCEED = se_buy_success,
+	MONTH_CARD_INFO = gc_month_card_info,
+	Recharge_OK,
+	BUY_MONTH_CARD_OK,
 }

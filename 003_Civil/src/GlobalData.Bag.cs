@@ -1,4 +1,5 @@
 public partial class GlobalData
 {
 	public static ItemDataManager ItemDataMng = new ItemDataManager();
+	public static StoneDataManager StoneDataMng = new StoneDataManager();
 }

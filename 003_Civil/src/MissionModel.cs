@@ -1,6 +1,7 @@
 using Civil.Data.Mission;
 using Proto;
 using System;
+using System.Collections.Generic;
 using Telnefen.Code.Logic;
 using Telnefen.Core.Base;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 /// <summary>
 /// Sends the tower's requests and keeps GlobalData.TowerDataMng in step with the replies; the screens'
@@ -43,7 +42,7 @@ public class TowerModel : BaseDataModel
 
 	private static void Refused(int status)
 	{
-		Debug.LogWarning(ErrorInfo.GetInfo(status));
+		ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
 	}
 
 	public void CG_TOWER_SYSTEM()

@@ -1,0 +1,20 @@
+/// <summary>
+/// The golden touch state (GlobalData.GoldenTouchMng): the last main-info reply and how many uses
+/// succeeded since it.
+/// </summary>
+public class GoldenTouchManager
+{
+	public C2034_GC_GOLDENTOUCH_MAIN MainInfo;
+	public int UseCount;
+
+	public void OnGoldenTouchMain(C2034_GC_GOLDENTOUCH_MAIN msg)
+	{
+		MainInfo = msg;
+		UseCount = 0;
+	}
+
+	public void OnGoldenTouchUse(C2034_GC_GOLDENTOUCH_USE msg)
+	{
+		UseCount++;
+	}
+}

@@ -1,0 +1,13 @@
+public partial class GlobalData
+{
+	public static EscortManager EscortManager = new EscortManager();
+	public static GoldenTouchManager GoldenTouchMng = new GoldenTouchManager();
+	public static PyramidDataManager PyramidDataManager = New<PyramidDataManager>();
+
+	private static T New<T>() where T : IDispose, new()
+	{
+		T made = new T();
+		made.Initialize();
+		return made;
+	}
+}

@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using Xunit;
+
+[Collection("Engine")]
+public class BagTests
+{
+	static ItemVo InBag(int modelId, int numb)
+	{
+		ItemVo item = GlobalData.ItemDataMng.GetItemData(modelId);
+		item.numb = numb;
+		return item;
+	}
+
+	// The bag's tabs list the items of one type, or all of them (-1); counts add up over stacks; an
+	// item takes its names, price and use/sell flags from its "item" row.
+	[Fact]
+	public void BagTabsFilterByTypeAndCountsAddUp()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501, type = 1, quality = 3, sell = "1", use = "0", sell_price = 20 };
+		rows[502] = new ItemData { id = 502, type = 13, sell = "", use = "1" };
+		var bag = new ItemDataManager();
+		bag.items.AddRange(new[] { InBag(501, 2), InBag(502, 1), InBag(501, 5) });
+
+		Assert.Equal(3, bag.GetItems(-1).Count);
+		Assert.Equal(new[] { 502 }, bag.GetItems((int)ItemType.stone).ConvertAll(i => i.itemModelId));
+		Assert.Empty(bag.GetItems((int)ItemType.gift));
+		Assert.Equal(7, bag.GetItemNumByModelId(501));
+		Assert.Equal(0, bag.GetItemNumByModelId(999));
+
+		ItemVo sword = bag.GetItems(1)[0];
+		Assert.True(sword.sell);
+		Assert.False(sword.use);
+		Assert.Equal(20, sword.sell_price);
+		Assert.False(bag.GetItems(13)[0].sell);
+		Assert.Equal(sword.name + "x2", sword.GetShortDescription());
+		rows.Remove(501);
+		rows.Remove(502);
+	}
+
+	[Fact]
+	public void StoneDataIsTheStonesRowOrNull()
+	{
+		Assert.Null(new StoneDataManager().GetData(123456));
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr");
+		rows[700] = new Law_stone_attrData { id = 700, level = 2, runeType = 1 };
+		var stones = new StoneDataManager();
+		Assert.Equal(1, stones.GetData(700).runeType);
+		Assert.True(stones.attrDic.ContainsKey(700));
+		rows.Remove(700);
+	}
+}
