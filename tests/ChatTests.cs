@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
@@ -102,5 +105,36 @@ public class ChatTests
 		Assert.Equal("oh **** it", text);
 		Assert.True(ChatFiltler.HasSensitiveWord("darn"));
 		Assert.False(ChatFiltler.HasSensitiveWord("fine"));
+	}
+
+	static string Views([CallerFilePath] string file = "")
+	{
+		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
+	}
+
+	// Job 10's end: the fireworks notice (ChatModel.GC_FIREWORK's "chat_bigmap_yanhua") plays the big
+	// map's fireworks for 15 s; a notice during the show starts the 15 s again.
+	[Fact]
+	public void FireworksPlayFifteenSecondsFromTheLastNotice()
+	{
+		Resources.folder = Views();
+		var panel = WindowLayer.Builder<YanHuaPanel>("UI/Chat/YanHuaPanel", WindowLayerDefinition.TOP_MOST);
+		panel.Initialize();
+		try
+		{
+			Assert.False(panel.yanhuaGo.activeSelf);
+			Messenger.Broadcast<int>("chat_bigmap_yanhua", 1);
+			Assert.True(panel.yanhuaGo.activeSelf);
+			for (int i = 0; i < 10; i++) EngineLoop.Tick(1f);
+			Messenger.Broadcast<int>("chat_bigmap_yanhua", 1);
+			for (int i = 0; i < 12; i++) EngineLoop.Tick(1f);
+			Assert.True(panel.yanhuaGo.activeSelf);
+			for (int i = 0; i < 5; i++) EngineLoop.Tick(1f);
+			Assert.False(panel.yanhuaGo.activeSelf);
+		}
+		finally
+		{
+			Object.DestroyImmediate(panel.gameObject);
+		}
 	}
 }

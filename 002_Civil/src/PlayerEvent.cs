@@ -15,4 +15,5 @@ public enum PlayerEvent
     pe_update_tween_gold,       // 更新铜币(让)
     pe_update_tween_power,      // 更新体力(让)
     pe_check_rename,            // 检查改名条件
+    GC_PLAYER_UPDATE_NAME = pe_update_player_name,
 }

@@ -14,4 +14,8 @@ public enum PlayerInformationEvent
 	pie_BuyOrder,			  						// 支付
 	EXIT_GAME = pie_Exit_Game,
 	BUY_RATION,
+	EVENT_CHANGE_NAME = pie_gc_player_update_name,
+	EDITOR_NAME = pie_gc_player_update_name,
+	UPDATE_ICON = pie_gc_player_update_icon,
+	NAME_UPDATED = pie_gc_player_update_name_after_update_data,
 }

@@ -6,7 +6,6 @@ using Google.ProtocolBuffers.Collections;
 using LuaInterface;
 using ScrollView;
 using System.Collections.Generic;
-using UIGrid = Civil.UI.Item.CivilUIGrid;
 
 using UnityEngine;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Civil.Data;
+using Card = Civil.Data.Card;
 using UnityEngine;
 
 /// <summary>

@@ -3,6 +3,5 @@
 /// </summary>
 public partial class GlobalData
 {
-	public static CitySystemVo CitySystemVo = new CitySystemVo();
-	public static GameData.CityDiscoveryDataManager CityDiscoveryDataMng = new GameData.CityDiscoveryDataManager();
+	public static GameData.CityDiscoveryDataManager CityDiscoveryDataMng = Initialized(new GameData.CityDiscoveryDataManager());
 }

@@ -31,7 +31,7 @@ public class LoginVO
 /// <summary>
 /// The player's settings.
 /// </summary>
-public class SettingVO
+public partial class SettingVO
 {
 	public bool IsOpenPushDay = true;
 	public bool IsOpenMusic = true;

@@ -10,16 +10,17 @@ public class ListCollection : List<object>
 }
 
 /// <summary>
-/// A list of rows: setting DataProvider makes one copy of ItemRenderer a row under this object, with a
-/// ComType item on it that gets the row's data and the list's eventHandler.
+/// A list of rows: setting DataProvider makes one copy of ItemRenderer a row under this object with a
+/// ComType item on it; on the next frame (after the items' Start) each gets its data and eventHandler.
 /// </summary>
 public class UIListContent : MonoBehaviour
 {
 	public Type ComType;
 	public GameObject ItemRenderer;
 	public Action<string, object> eventHandler;
-	private readonly List<GameObject> rows = new List<GameObject>();
+	private readonly List<UIItemRenderer> rows = new List<UIItemRenderer>();
 	private ListCollection dataProvider;
+	private bool pending;
 
 	public ListCollection DataProvider
 	{
@@ -27,20 +28,29 @@ public class UIListContent : MonoBehaviour
 		set
 		{
 			dataProvider = value;
-			foreach (GameObject row in rows) UnityEngine.Object.Destroy(row);
+			foreach (UIItemRenderer row in rows) if (row != null) UnityEngine.Object.Destroy(row.gameObject);
 			rows.Clear();
 			if (value == null || ItemRenderer == null || ComType == null) return;
 			foreach (object item in value)
 			{
 				GameObject row = NGUITools.AddChild(gameObject, ItemRenderer);
 				row.SetActive(true);
-				UIItemRenderer renderer = (UIItemRenderer)(row.GetComponent(ComType) ?? row.AddComponent(ComType));
-				renderer.eventHandler = eventHandler;
-				renderer.data = item;
-				rows.Add(row);
+				rows.Add((UIItemRenderer)(row.GetComponent(ComType) ?? row.AddComponent(ComType)));
 			}
+			pending = true;
 			UIGrid grid = GetComponent<UIGrid>();
 			if (grid != null) grid.Reposition();
+		}
+	}
+
+	private void Update()
+	{
+		if (!pending) return;
+		pending = false;
+		for (int i = 0; i < rows.Count; i++)
+		{
+			rows[i].eventHandler = eventHandler;
+			rows[i].data = dataProvider[i];
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace Util
 	/// <summary>
 	/// Helpers for the screens' texts and objects.
 	/// </summary>
-	public static class Instance
+	public static partial class Instance
 	{
 		private static readonly string[] colors = { "ffffff", "ff0000", "00ff00", "00b4ff", "a0a0a0", "a0522d", "fffd98" };
 

@@ -1,6 +1,6 @@
 namespace Civil.Data.Scene
 {
-	public partial class PlayerVO
+	public partial class PlayerVO : ScenePlayerVO
 	{
 		/// <summary>An experience gain; the reply's upgrade flag (1) says the player went up a level.</summary>
 		public void UpdateExp(C2021_GC_LEVEL_GET_EXP msg)

@@ -5,7 +5,6 @@ namespace Civil.Data.Scene
 	/// </summary>
 	public partial class PlayerVO
 	{
-		public long playerId;
 		public string playerName;
 		public int Level;
 

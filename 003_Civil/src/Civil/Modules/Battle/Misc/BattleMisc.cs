@@ -91,7 +91,7 @@ namespace Civil.Modules.Battle.Misc
 			{
 				case AnimState.attack1: return PlayerState.attack;
 				case AnimState.skill1: case AnimState.skill3: return PlayerState.skill;
-				case AnimState.move: case AnimState.Move: return PlayerState.move;
+				case AnimState.move: return PlayerState.move;
 				case AnimState.dead: return PlayerState.dead;
 				default: return PlayerState.idle;
 			}

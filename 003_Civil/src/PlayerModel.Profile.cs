@@ -1,0 +1,53 @@
+using Net.Package;
+
+public partial class PlayerModel
+{
+	private string requestedName;
+
+	/// <summary>Registers the rename reply; the start calls it with the other models' Init.</summary>
+	public void InitProfile()
+	{
+		NetService.Add(C2001_GC_PLAYER_UPDATE_NAME.CmdKey, GC_PLAYER_UPDATE_NAME);
+	}
+
+	/// <summary>The reply names only the player; the name is the one this client asked for.</summary>
+	private void GC_PLAYER_UPDATE_NAME(object obj)
+	{
+		var data = (C2001_GC_PLAYER_UPDATE_NAME)obj;
+		if (data.status != 0)
+		{
+			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(data.status));
+			return;
+		}
+		if (!GlobalData.PlayerVo.IsMyPlayer(data.playerId))
+			return;
+		GlobalData.PlayerVo.playerName = requestedName;
+		Messenger.Broadcast(PlayerInformationEvent.EDITOR_NAME.ToString());
+	}
+
+	public void CG_PLAYER_UPDATE_NAME(string name)
+	{
+		requestedName = name;
+		NetService.Send(new C2001_CG_PLAYER_UPDATE_NAME_121 { name = name });
+	}
+}
+
+/// <summary>The rename request (module 2001, command 121; the reply is C2001_GC_PLAYER_UPDATE_NAME).</summary>
+public class C2001_CG_PLAYER_UPDATE_NAME_121 : ProtocolBase
+{
+	public string name { get; set; }
+
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		name = rnp.ReadString();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2001);
+		wnp.Write((short)121);
+		wnp.Write(name);
+	}
+}
