@@ -49,4 +49,22 @@ public class BagTests
 		Assert.True(stones.attrDic.ContainsKey(700));
 		rows.Remove(700);
 	}
+
+	// An output row "id:type:min:max,...": type 1 an item, a range shown "min-max", a fixed 0 shown empty,
+	// "0" entries skipped; the item's name and quality come from its row.
+	[Fact]
+	public void OutputRowsListTheirRewards()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501, quality = 4 };
+		var output = new OutputDataVO();
+		output.XmlData(new New_outputData { id = 12, output_item = "501:1:2:5,0,501:1:0:0" });
+		Assert.Equal("12", output.NewOutId);
+		Assert.Equal(2, output.NewOwnLists.Count);
+		Assert.Equal(OutputType.ITEM, output.NewOwnLists[0].ItemType);
+		Assert.Equal("2-5", output.NewOwnLists[0].Number);
+		Assert.Equal("", output.NewOwnLists[1].Number);
+		Assert.Equal(4, output.NewOwnLists[0].Quality);
+		rows.Remove(501);
+	}
 }

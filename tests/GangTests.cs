@@ -1,4 +1,8 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
@@ -52,5 +56,59 @@ public class GangTests
 
 		gang.SetMembers(new C2035_GC_GET_MEMBERS { memberList = new listMember[0] });
 		Assert.Empty(gang.Members);
+	}
+
+	static void Views([CallerFilePath] string file = "")
+	{
+		Resources.folder = Path.Combine(Path.GetDirectoryName(file), "..", "views");
+	}
+
+	static string[] Rows(Transform table, string label) =>
+		Enumerable.Range(0, table.childCount).Select(table.GetChild).Where(t => t.gameObject.activeSelf)
+			.Select(t => t.Find(label).GetComponent<UILabel>().text).ToArray();
+
+	// Jobs 23 and 34: the rules dialog shows the boss rules' two rows, then the war rules' five (rows are
+	// cloned as needed), and a guild rules call hides the rows it doesn't use.
+	[Fact]
+	public void HelpDialogShowsTheRulesRowsOfEachSet()
+	{
+		Views();
+		var panel = (GangHelpPanel)WindowStack.Instance.OpenWindow(WindowResId.GangHelpPanel);
+		try
+		{
+			Transform table = panel.transform.Find("CustomGrid/table");
+			panel.GangBossHelpSet();
+			Assert.Equal(LS.Str("gang_boss_rules_title"), panel.transform.Find("Label").GetComponent<UILabel>().text);
+			Assert.Equal(new[] { LS.Str("gang_boss_rules_tab_1"), LS.Str("gang_boss_rules_tab_2") }, Rows(table, "LabelTitle"));
+			panel.GangWarHelpSet();
+			Assert.Equal(5, Rows(table, "LabelDesc").Length);
+			panel.GangHelpSet();
+			Assert.Equal(LS.Str("gang_tip_rewardDesc"), Rows(table, "LabelDesc").Last());
+			Assert.Equal(3, Rows(table, "LabelDesc").Length);
+		}
+		finally
+		{
+			panel.Close();
+		}
+	}
+
+	static listGangBoss Boss(int id, byte state) => new listGangBoss { bossId = id, state = state };
+
+	// Boss rules: with no info every boss counts as dead; one live boss makes the guild's bosses not all
+	// dead; a reward reply marks only its own boss claimed.
+	[Fact]
+	public void BossDataCountsDeadBossesAndMarksTheClaimedReward()
+	{
+		var bosses = new GangBossDataManager();
+		Assert.True(bosses.IsAllBossDie());
+		bosses.GC_GET_GANG_BOSS_INFO(new C2078_GC_GET_GANG_BOSS_INFO { gangBossList = new[] { Boss(1, 2), Boss(2, 1) } });
+		Assert.False(bosses.IsAllBossDie());
+		bosses.GC_GET_GANG_BOSS_REWARD(new C2078_GC_GET_GANG_BOSS_REWARD { bossId = 1 });
+		bosses.GC_GET_GANG_BOSS_REWARD(new C2078_GC_GET_GANG_BOSS_REWARD { bossId = 9 });
+		Assert.Equal(GangBossDataManager.REQARD_RECEIVE_STATE, bosses.GetBossInfoById(1).isReceive);
+		Assert.Equal(GangBossDataManager.REWARD_HAS_STATE, bosses.GetBossInfoById(2).isReceive);
+		Assert.Null(bosses.GetBossInfoById(9));
+		bosses.GC_GET_GANG_BOSS_INFO(new C2078_GC_GET_GANG_BOSS_INFO { gangBossList = new[] { Boss(1, 2) } });
+		Assert.True(bosses.IsAllBossDie());
 	}
 }

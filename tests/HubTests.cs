@@ -106,4 +106,127 @@ public class HubTests
 			Messenger.RemoveListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), onLevel);
 		}
 	}
+
+	static PlayerInformationPanel OpenProfile()
+	{
+		WindowStack.Instance.CloseWindow(WindowResId.PlayerInformationPanel);
+		return (PlayerInformationPanel)WindowStack.Instance.OpenWindow(WindowResId.PlayerInformationPanel);
+	}
+
+	// The last request of that command among the frames the server received.
+	static T Sent<T>(System.Collections.Generic.IEnumerable<byte[]> frames, short command) where T : ProtocolBase, new()
+	{
+		var msg = new T();
+		msg.Read(new ReadNetPacket(System.Linq.Enumerable.Last(frames, f => BitConverter.ToInt16(f, 2) == command)));
+		return msg;
+	}
+
+	// Profile job 20: the new name goes to the server; its reply renames the player and the panel.
+	[Fact]
+	public void RenameIsSentAndTheReplyRenamesThePlayer()
+	{
+		PlayerModel.Instance.InitProfile();
+		GlobalData.PlayerVo.playerId = 77;
+		GlobalData.PlayerVo.playerName = "Old";
+		var server = TowerTests.Start(new[] { "on 20010121 20010122 playerId=77" });
+		try
+		{
+			PlayerInformationPanel panel = OpenProfile();
+			Assert.Equal("Old", panel.nameLabel.text);
+			TowerTests.Click(panel, "Button_EditorName");
+			panel.editorNameInput.value = "Hero";
+			TowerTests.Click(panel, "Button_NameCommit");
+			TowerTests.Until(() => GlobalData.PlayerVo.playerName == "Hero");
+			Assert.Equal("Hero", panel.nameLabel.text);
+			Assert.False(panel.editorNamePanel.activeSelf);
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+		}
+	}
+
+	// A name longer than the limit is refused before any request, and the input is cleared.
+	[Fact]
+	public void TooLongNameIsRefusedWithoutARequest()
+	{
+		GlobalData.PlayerVo.playerName = "Old";
+		TowerTests.Stop(TowerTests.Start(new string[0]));
+		PlayerInformationPanel panel = OpenProfile();
+		TowerTests.Click(panel, "Button_EditorName");
+		panel.editorNameInput.value = "ABCDEFGHIJKLMN";
+		TowerTests.Click(panel, "Button_NameCommit");
+		Assert.Equal(LS.Str("file_cs_PlayerInformationController_1"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+		Assert.Equal("", panel.editorNameInput.value);
+		Assert.Equal("Old", GlobalData.PlayerVo.playerName);
+	}
+
+	// Profile jobs 21, 22, 24: the CDKEY goes out with the typed code; sound and music toggle and are saved
+	// as one value on close; VIP opens its panel.
+	[Fact]
+	public void CdkeySettingsAndVipGoThroughTheProfile()
+	{
+		GlobalData.SettingVo = new SettingVO { IsOpenMusic = false, IsOpenSound = false, IsOpenPushDay = false };
+		var frames = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		var server = TowerTests.Start(new string[0]);
+		server.Received += frames.Enqueue;
+		try
+		{
+			PlayerInformationPanel panel = OpenProfile();
+			TowerTests.Click(panel, "Button_Cdkey");
+			Assert.True(panel.cdkey.activeSelf);
+			panel.cdKeyInput.value = "GIFT-1";
+			TowerTests.Click(panel, "Button_CdkeyCommit");
+			Assert.False(panel.cdkey.activeSelf);
+			TowerTests.Click(panel, "Button_Sound");
+			TowerTests.Click(panel, "Button_Music");
+			TowerTests.Click(panel, "Button_Close");
+			TowerTests.Until(() => System.Linq.Enumerable.Any(frames, f => BitConverter.ToInt16(f, 2) == 8032));
+			Assert.Equal("GIFT-1", Sent<C2026_CG_CDKEY_8034>(frames, 8034).code);
+			Assert.Equal(3, Sent<C2026_CG_SETTING_OPTION_8032>(frames, 8032).option);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
+			TowerTests.Click(OpenProfile(), "Button_Vip");
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.VipPanel));
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Profile job 26: another player's details reply fills the details: cards, attributes, and the
+	// stones merged by name (5 + 3), "basept" counting as a percent.
+	[Fact]
+	public void PlayerInfoReplyFillsTheRoleDetails()
+	{
+		var rows = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr");
+		rows[701] = new Law_stone_attrData { id = 701, name = "Iron", attributes = "atk_basept_5" };
+		rows[702] = new Law_stone_attrData { id = 702, name = "Iron", attributes = "atk_base_3" };
+		GlobalData.StoneDataMng = new StoneDataManager();
+		var details = new CheckRoleDetailsVo();
+		details.Initialize();
+		ProtocolAction fill = msg => details.SetRoleInfo((C2001_GC_GET_PLAYER_INFO)msg);
+		Messenger.AddListenerProtocol(C2001_GC_GET_PLAYER_INFO.CmdKey.ToString(), fill);
+		try
+		{
+			TowerTests.Deliver(new C2001_GC_GET_PLAYER_INFO
+			{
+				playerId = 9, name = "Rival", level = 30, gangName = "", attrList = new[] { new listAttr { attrId = "atk", attrValue = 12 } },
+				playerCardList = new[] { new listPlayerCard { cardId = 1001, star = 4, quality = 2 } },
+				lawIdList = new[] { new listLawId { lawId = 701 }, new listLawId { lawId = 702 } },
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListenerProtocol(C2001_GC_GET_PLAYER_INFO.CmdKey.ToString(), fill);
+			rows.Remove(701);
+			rows.Remove(702);
+		}
+		Assert.Equal("Rival", details.PlayerName);
+		Assert.Equal(1001, Assert.Single(details.RivalCardList).CardModelId);
+		Assert.Equal(12, details.ChekStrategosAttrs.GetAttributeValueVo("atk").TotalValue);
+		StoneMatrixDescription stone = Assert.Single(details.stoneDesList);
+		Assert.Equal(8, stone.value);
+		Assert.True(stone.isPercent);
+	}
 }

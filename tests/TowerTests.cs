@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Runtime.CompilerServices;
 using Net.Package;
@@ -65,6 +67,85 @@ public class TowerTests
 		return panel;
 	}
 
+	static string Text(ScriptBehaviour window, string name) => ((UILabel)window.Find(name)).text;
+
+	// Jobs 1, 2 and 3: the tower screen asks for the tower and shows its floors and resources; a card of the
+	// current floor opens its difficulty with the defenders and rewards the server sends, then its fight.
+	[Fact]
+	public void TowerScreenShowsTheTowerAndOpensADungeonOfTheCurrentFloor()
+	{
+		var server = Start(new[] {
+			"on 20801001 20801002 currentLevel=3 levelRecord=5 energy=40 scrap=7 star=2 rune=9",
+			"on 20801003 20801004 level=3 difficulty=2 energy=5 scrap=6 rune=1 defence[0].id=70 defence[0].star=2 defence[0].quality=3",
+			"on 20801011 20801012 level=3 difficulty=2" });
+		((Dictionary<int, object>)DATA.GetItemsByFilename("CruciataEnemy"))[70] = new CruciataEnemyData { iconId = 700, quality = 3, star = 2 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("card"))[700] = new CardData { id = 700 };
+		try
+		{
+			var panel = (TowerPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerPanel);
+			Until(() => Text(panel, "Label_FuShi") == "9");
+			Assert.Equal(new[] { "40", "7", "2" }, new[] { Text(panel, "Label_NengLiang"), Text(panel, "Label_SuiPian"), Text(panel, "Label_StarNum") });
+			var floors = panel.GetComponentsInChildren<TowerLevelFloor>();
+			Assert.Equal(new[] { 2, 3, 4, 5 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
+			Assert.Equal(2f / 35f, ((UISlider)panel.Find("ProgressBar")).value, 3);
+
+			TowerLevelFloor current = floors.Single(f => f.TowerLevel == 3);
+			Click(current.GetComponentsInChildren<TowerDungenonItem>()[1], "Sprite_BG");
+			var dungeon = (TowerDungeonPanel)WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel);
+			Until(() => Text(dungeon, "Label_SuiPan") == "6");
+			Assert.Single(dungeon.GetComponentsInChildren<CommonTroopItem>());
+			Click(dungeon, "Sprite_EnterBattle");
+			Assert.Equal(LS.Str("tower_tip_shujubucunzai"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
+
+			// Job 3: with its lineup rule the dungeon goes to the lineup screen, whose start sends the fight.
+			((Dictionary<int, object>)DATA.GetItemsByFilename("tower_lineup_rule"))[4] = new Tower_lineup_ruleData { id = 4, troopCondition = "1 2", costCondition = "1 20" };
+			Deliver(new C2080_GC_TOWER_BATTLE_INFO { level = 3, difficulty = 2, lineUpRuleId = 4, buffList = new buffList[0], defence = new defenceList[0] });
+			Click(dungeon, "Sprite_EnterBattle");
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
+			Assert.Equal(BattleType.Tower, GameCommonValue.Battle);
+			GlobalData.StartFightFun();
+			Until(() => WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel) == null);
+			Assert.Equal(new[] { 3, 2 }, new[] { GlobalData.TowerDataMng.BattlBackDate.TowerLevel, GlobalData.TowerDataMng.BattlBackDate.DungeonDifficulty });
+			GlobalData.TowerDataMng.BattlBackDate.Reset();
+			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel)?.Close();
+			panel.Close();
+		}
+		finally
+		{
+			Stop(server);
+		}
+	}
+
+	// Job 7: with too few stars the star chest only previews its rewards; with enough it is opened.
+	[Fact]
+	public void StarChestPreviewsThenOpens()
+	{
+		var server = Start(new[] { "on 20801021 20801024 starId=1 rewardList[0].id=5 rewardList[0].count=1" });
+		var stars = (Dictionary<int, object>)DATA.GetItemsByFilename("tower_star");
+		stars[1] = new Tower_starData { id = 1, star = 4, outputId = 77 };
+		try
+		{
+			Assert.NotNull(TowerModel.Instance);
+			Deliver(new C2080_GC_TOWER_SYSTEM { star = 3, starTreasureId = 0, currentLevel = 1, levelClearedList = new levelClearedList[0] });
+			var panel = (TowerPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerPanel);
+			Click(panel, "Sprite_StarBox");
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.ActivityRewardPanel));
+			WindowStack.Instance.GetWindow(WindowResId.ActivityRewardPanel).Close();
+			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { star = 4 });
+			Click(panel, "Sprite_StarBox");
+			Until(() => GlobalData.TowerDataMng.StarBoxId == 1);
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel));
+			Assert.Equal("4", Text(panel, "Label_StarNum"));
+			WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel).Close();
+			panel.Close();
+		}
+		finally
+		{
+			stars.Remove(1);
+			Stop(server);
+		}
+	}
+
 	// Job 5: a chest floor's panel opens a chest; the reply updates the openings left and shows the rewards.
 	[Fact]
 	public void ChestPanelOpensAChestAndShowsTheRewards()
@@ -99,6 +180,34 @@ public class TowerTests
 			Click(ApplicationGlobal.alert, "Button_Ok");
 			Until(() => GlobalData.TowerDataMng.CurLevel == 7);
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.TowerBoxPanel));
+		}
+		finally
+		{
+			Stop(server);
+		}
+	}
+
+	// Job 6: a statue floor's buff bought with runes is marked exchanged; too few runes is refused.
+	[Fact]
+	public void StatueBuffIsExchangedWithRunes()
+	{
+		var server = Start(new[] { "on 20801007 20801008 level=9 klasse=2" });
+		try
+		{
+			Assert.NotNull(TowerModel.Instance);
+			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { rune = 10, energy = 1 });
+			Deliver(new C2080_GC_TOWER_EXCHANGE_INFO { level = 9, exchangeKlasseList = new[] {
+				new exchangeKlasseList { klasse = 1, cost = 50, type = 2, value = 3 }, new exchangeKlasseList { klasse = 2, cost = 5, type = 2, value = 4 } } });
+			var panel = (TowerBuffPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerBuffPanel);
+			panel.SetTowerLevel(9);
+			TowerBuffItem[] items = panel.GetComponentsInChildren<TowerBuffItem>();
+			Click(items[0], "Button_DuiHuan");
+			Assert.Equal(LS.Str("tower_tip_fushibuzu"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
+			Click(items[1], "Button_DuiHuan");
+			Until(() => items[1].Data.isbought == 1);
+			Assert.False(((UIButton)items[1].Find("Button_DuiHuan")).gameObject.activeSelf);
+			Assert.Equal(1, GlobalData.TowerDataMng.GetExchangeCountByLevel(9));
+			panel.Close();
 		}
 		finally
 		{

@@ -3,4 +3,10 @@
 /// </summary>
 public class AttributeValueVo
 {
+	public float TotalValue;
+
+	public void SetTotalValue(AttributeValueVo vo, float value)
+	{
+		vo.TotalValue = value;
+	}
 }

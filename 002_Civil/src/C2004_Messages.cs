@@ -760,15 +760,30 @@ public class C2004_GC_ENEMY_SKILL : ProtocolBase
 public class C2004_GC_FIGHT_INIT : ProtocolBase
 {
 	public const int CmdKey = 20041001;
+	public int battleId { get; set; }
+	public int mapId { get; set; }
+	public byte camp { get; set; }
+	public int fightScript { get; set; }
+	public byte pvp { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		battleId = rnp.ReadInt();
+		mapId = rnp.ReadInt();
+		camp = rnp.ReadByte();
+		fightScript = rnp.ReadInt();
+		pvp = rnp.ReadByte();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2004); wnp.Write((short)1001);
+		wnp.Write(battleId);
+		wnp.Write(mapId);
+		wnp.Write(camp);
+		wnp.Write(fightScript);
+		wnp.Write(pvp);
 	}
 }
 

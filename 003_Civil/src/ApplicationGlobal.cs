@@ -5,7 +5,7 @@ using UnityEngine;
 /// "UI Root" that the start scene holds; EnterGameBefore readies the session once the player has logged
 /// in. The start calls both (Lua may too, through the binding, and may replace a service).
 /// </summary>
-public class ApplicationGlobal
+public partial class ApplicationGlobal
 {
 	public static GameController gameController;
 	public static ScriptManager scriptManager;

@@ -28,9 +28,17 @@ public class BlockObj : CSharpQuadTree.IQuadObject
 {
 	private CSharpQuadTree.QuadTree<CSharpQuadTree.IQuadObject> tree;
 
+	private Rect bounds;
+
 	public BlockObj(EntityVO vo) { }
 
-	public virtual Rect Bounds { get { return new Rect(); } }
+	public virtual Rect Bounds { get { return bounds; } }
+
+	/// <summary>Puts the unit's 1x1 bounds (what the quad tree finds it by) at map point (x, y).</summary>
+	public void UpdateBounds(float x, float y)
+	{
+		bounds = new Rect(x - 0.5f, y - 0.5f, 1, 1);
+	}
 
 	public void SetQT(CSharpQuadTree.QuadTree<CSharpQuadTree.IQuadObject> qt)
 	{

@@ -1,3 +1,4 @@
+using Civil.Modules.Battle.VO;
 using System.Collections.Generic;
 using UnityEngine;
 using Divine;

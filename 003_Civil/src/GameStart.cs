@@ -1,13 +1,16 @@
 using System;
 using System.IO;
+using System.Net.Sockets;
 using System.Reflection;
+using SimpleJson;
 using UnityEngine;
 
 /// <summary>
 /// The start: the component that the engine puts in the start scene next to its "UI Root". Awake makes the
 /// services, marks the scene as the login scene (SERVER_LIST) and starts the models' handlers; Start hands
 /// over to the SDK with the launch data (ResPath.DataPath/launch.json) and has it show its announcements;
-/// Update hands the game what the server sent; once logged in, the session starts.
+/// Update hands the game what the server sent. On the server choice (SDK_SELECT_SERVER) it connects to that
+/// server of the list and logs in; once logged in the session starts, and the player's data opens the big map.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
@@ -28,6 +31,9 @@ public class GameStart : MonoBehaviour
 		WindowQueueRegister.Initialize();
 		foreach (string model in models) InitModel(model);
 		Messenger.AddListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
+		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
+		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
+		ApplicationGlobal.gameController.AddListener(BigMapInstance.MainUI);
 	}
 
 	private void Start()
@@ -44,11 +50,44 @@ public class GameStart : MonoBehaviour
 	private void OnDestroy()
 	{
 		Messenger.RemoveListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
+		Messenger.RemoveListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
+		Messenger.RemoveListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
+		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(BigMapInstance.MainUI);
+	}
+
+	/// <summary>Connects to the chosen server (LoginVo.LastServerId) of the list and sends the account's auth.</summary>
+	private void OnSelectServer()
+	{
+		LoginVO login = GlobalData.LoginVo;
+		foreach (JsonObject server in (JsonArray)SimpleJson.SimpleJson.DeserializeObject(login.Servers ?? "[]"))
+			if (server["id"].ToString() == login.LastServerId.ToString()) NetService.Server = server["ip"] + ":" + server["port"];
+		try
+		{
+			NetService.Connect();
+		}
+		catch (SocketException)
+		{
+			ApplicationGlobal.tooltip.TooltipErrorMessage(LS.StrFromXml("login_networkbusy_retry"));
+			return;
+		}
+		SDKRequest.Instance.NotifyLoginServer();
+		NetService.Send(new C2001_CG_PLATFORM_AUTH_200 { platform = login.Platform, auth_key = login.AuthKey, serverId = login.LastServerId });
 	}
 
 	private void OnAuth(object reply)
 	{
 		if (((C2001_GC_PLATFORM_AUTH)reply).status == 0) ApplicationGlobal.EnterGameBefore();
+		else ApplicationGlobal.tooltip.TooltipErrorMessage(LS.StrFromXml("login_networkbusy_retry"));
+	}
+
+	/// <summary>The player's data (status 0: the account has a player) opens the big map.</summary>
+	private void OnPlayer(object reply)
+	{
+		C2001_GC_PLAYER player = (C2001_GC_PLAYER)reply;
+		if (player.status != 0) return;
+		GlobalData.PlayerVo.playerId = player.playerId;
+		GlobalData.PlayerVo.playerName = player.playerName;
+		ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
 	}
 
 	private static void InitModel(string name)

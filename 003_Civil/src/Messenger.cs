@@ -40,11 +40,15 @@ public static class Messenger
 	public static void AddListener(string eventType, Callback handler) { Add(eventTable, eventType, handler); }
 	public static void AddListener<T>(string eventType, Callback<T> handler) { Add(eventTable, eventType, handler); }
 	public static void AddListener<T, U>(string eventType, Action<T, U> handler) { Add(eventTable, eventType, handler); }
+	public static void AddListener(string eventType, Callback2 handler) { Add(eventTable, eventType, handler); }
+	public static void AddListener(string eventType, Callback1 handler) { Add(eventTable, eventType, handler); }
 	public static void AddListener<T, U, V>(string eventType, Action<T, U, V> handler) { Add(eventTable, eventType, handler); }
 
 	public static void RemoveListener(string eventType, Callback handler) { Remove(eventTable, eventType, handler); }
 	public static void RemoveListener<T>(string eventType, Callback<T> handler) { Remove(eventTable, eventType, handler); }
 	public static void RemoveListener<T, U>(string eventType, Action<T, U> handler) { Remove(eventTable, eventType, handler); }
+	public static void RemoveListener(string eventType, Callback2 handler) { Remove(eventTable, eventType, handler); }
+	public static void RemoveListener(string eventType, Callback1 handler) { Remove(eventTable, eventType, handler); }
 	public static void RemoveListener<T, U, V>(string eventType, Action<T, U, V> handler) { Remove(eventTable, eventType, handler); }
 
 	public static void Broadcast(string eventType)
@@ -60,11 +64,13 @@ public static class Messenger
 	public static void Broadcast<T, U>(string eventType, T arg1, U arg2)
 	{
 		Get<Action<T, U>>(eventTable, eventType)?.Invoke(arg1, arg2);
+		Get<Callback2>(eventTable, eventType)?.Invoke(arg1, arg2);
 	}
 
 	public static void Broadcast<T, U, V>(string eventType, T arg1, U arg2, V arg3)
 	{
 		Get<Action<T, U, V>>(eventTable, eventType)?.Invoke(arg1, arg2, arg3);
+		Get<Callback1>(eventTable, eventType)?.Invoke(arg1, arg2, arg3);
 	}
 
 	public static void AddListenerProtocol(string protocolKey, ProtocolAction handler) { Add(protocolTable, protocolKey, handler); }

@@ -1,3 +1,4 @@
+using Civil.Modules.Battle.VO;
 using UnityEngine;
 using System.Collections.Generic;
 using System;

@@ -37,7 +37,7 @@ public static class ActionPriorityList
 /// Runs the waiting popups one at a time: when not busy it takes the first, marks itself busy and runs it;
 /// the popup clears busy when it is done.
 /// </summary>
-public class UIPriorityManager : MonoBehaviour
+public class UIPriorityManager : SingletonMono<UIPriorityManager>
 {
 	public bool busy;
 

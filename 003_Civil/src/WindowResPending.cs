@@ -8,7 +8,10 @@ namespace PendingScreens
 	public class BagPanel : JallavanDialogBase { }
 	public class BagSellPanel : JallavanDialogBase { }
 	public class BananaExchangePanel : JallavanDialogBase { }
-	public class BattleLineupPanel : JallavanDialogBase { }
+	public class BattleLineupPanel : JallavanDialogBase
+	{
+		public void SetLineupRule(int[] troopTypes, int minProvision, int maxProvision, string tip) { }
+	}
 	public class BattleMatchPanel : JallavanDialogBase { }
 	public class CardBagPanel : JallavanDialogBase { }
 	public class CardPreviewPanel : JallavanDialogBase { }
@@ -22,13 +25,11 @@ namespace PendingScreens
 	public class CityWarLineupPanel : JallavanDialogBase { }
 	public class CityWarLogPanel : JallavanDialogBase { }
 	public class CityWarPraisePanel : JallavanDialogBase { }
-	public class CityWarRedPacketPanel : JallavanDialogBase { }
 	public class CityWarResultPanel : JallavanDialogBase { }
 	public class CityWarShopPanel : JallavanDialogBase { }
 	public class CityWarSiegePanel : JallavanDialogBase { }
 	public class CityWarVitalityPanel : JallavanDialogBase { }
 	public class ColosseumPanel : JallavanDialogBase { }
-	public class CommonRulePanel : JallavanDialogBase { }
 	public class DiscoveryTotalAwardPanel : JallavanDialogBase { }
 	public class EmailPanel : JallavanDialogBase { }
 	public class EscortPanel : JallavanDialogBase { }
@@ -54,10 +55,12 @@ namespace PendingScreens
 	public class GangShopPanel : JallavanDialogBase { }
 	public class GangWorshipPanel : JallavanDialogBase { }
 	public class GoldsteinExchangePanel : JallavanDialogBase { }
+	// The home screen's button parts, until MainUIButton.cs and MainUILeftTipButton.cs can join the build.
+	public class MainUIButton : WindowControl { }
+	public class MainUILeftTipButton : WindowControl { }
 	public class MovieClipDialoguePanel : JallavanDialogBase { }
 	public class NameDialogurePanel : JallavanDialogBase { }
 	public class NoobWeekPanel : JallavanDialogBase { }
-	public class NoticePanel : JallavanDialogBase { }
 	public class NoviceRaidersPanel : JallavanDialogBase { }
 	public class OnLineRwardPanel : JallavanDialogBase { }
 	public class OutputGotoPanel : JallavanDialogBase { }
@@ -71,7 +74,6 @@ namespace PendingScreens
 	public class StoneMatrixZhenfa : WindowBase { }
 	public class SweepAwardPanel : DomamolDialogBase { }
 	public class SweepResultPanel : DomamolDialogBase { }
-	public class TowerBoxPanel : JallavanDialogBase { }
 	public class TowerBuffPanel : JallavanDialogBase { }
 	public class TowerDungeonPanel : JallavanDialogBase { }
 	public class TowerPanel : JallavanDialogBase { }

@@ -106,15 +106,6 @@ public class IntroDialoguePanel : JallavanDialogBase
 }
 public class AchievementPanel : JallavanDialogBase { }
 public class UnifyAwardPanel : JallavanDialogBase { }
-public class PlayerInformationPanel : JallavanDialogBase
-{
-	public UILabel nameLabel;
-	public UISprite spriteIcon;
-	public UIInput editorNameInput;
-	public UIInput cdKeyInput;
-	public GameObject cdkey;
-	public GameObject editorNamePanel;
-}
 public class CruciataPanel : JallavanDialogBase
 {
 	public void SetPanel(object targetId) { }

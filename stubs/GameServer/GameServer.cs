@@ -72,6 +72,7 @@ public class GameServer
 		}
 		catch (SocketException) { }
 		catch (ObjectDisposedException) { }
+		catch (InvalidOperationException) { }
 	}
 
 	void Serve(TcpClient client)

@@ -12,3 +12,5 @@ namespace Civil.Battle { }
 namespace DataModel { }
 namespace GuidanceConfig { }
 namespace ProtoBuf { }
+namespace ArpgGame.Guide { class GuidanceManager { } }
+namespace Civil.Utils.UIUtil { static class UIUtils { } }

@@ -27,7 +27,17 @@ namespace Civil.Modules.Battle.VO
 		public readonly List<Buff_S> Buffs = new List<Buff_S>();
 		public readonly List<C2004_GC_ADD_FIGHT_STATE> States = new List<C2004_GC_ADD_FIGHT_STATE>();
 
+		public BForce BType;
+		public string Name = string.Empty;
+		public string attackTemple;
+		public int TroopAiId;
+		public bool IsAttackRotation, IsHasBroken, IsBoss;
+		/// <summary>Ranges (warning, attack, view) in hundredths, attack speed, move speed in hundredths.</summary>
+		public float Wd, Sd, Vi, As, Sp;
+
 		public bool IsCall { get { return CallId > 0; } }
+		public bool IsMainBuilding { get { return BType == BForce.MAIN; } }
+		public bool IsBuilding { get { return BType == BForce.MAIN || BType == BForce.Monument; } }
 
 		/// <summary>
 		/// Takes the server's unit; the side is 1 (own) for camp 1, else 2.
@@ -49,6 +59,32 @@ namespace Civil.Modules.Battle.VO
 			TargetY = data.targetY;
 			direction = data.d;
 			BelongForce = CampId == 1 ? Force.SELF : Force.ENERMY;
+			TroopData row = DATA.GetItemInFileById("troop", TroopBaseId) as TroopData;
+			if (row != null)
+			{
+				BType = (BForce)row.troop_type;
+				Name = row.name ?? string.Empty;
+				attackTemple = row.skill_code;
+				TroopAiId = row.ai;
+				IsAttackRotation = row.rotation == 1;
+				IsHasBroken = row.broken == 1;
+				IsBoss = row.isBoss == 1;
+			}
+			if (data.troopAttrList != null)
+				foreach (listTroopAttrs attr in data.troopAttrList) SetAttr(attr.attrId, attr.attrValue);
+		}
+
+		/// <summary>Attribute keys as the server names them (wd, sd, vi, as, sp); others are ignored.</summary>
+		public void SetAttr(string id, float value)
+		{
+			switch (id)
+			{
+				case "wd": Wd = value; break;
+				case "sd": Sd = value; break;
+				case "vi": Vi = value; break;
+				case "as": As = value; break;
+				case "sp": Sp = value; break;
+			}
 		}
 
 		public void AddBuff(Buff_S buff)

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Lives on the battle camera while the battle's drops are shown.
+/// </summary>
+public class DropManager : MonoBehaviour
+{
+}
