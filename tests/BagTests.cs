@@ -67,4 +67,21 @@ public class BagTests
 		Assert.Equal(4, output.NewOwnLists[0].Quality);
 		rows.Remove(501);
 	}
+
+	// Job 10: a reward message becomes amounts, new items and one summary line; zero amounts stay out of it.
+	[Fact]
+	public void RewardMessageSumsUpForDisplay()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501 };
+		var total = new OutputTotalVO();
+		total.SetData(new C2001_GC_OUTPUT { gold = 50, outputItemList = new[] { new listOutputItem { itemModelId = 501, numb = 3 } }, outputCardList = new listOutputCard[0] });
+		Assert.Equal(50, total.Gold);
+		Assert.Equal(3, Assert.Single(total.newItemList).numb);
+		Assert.Equal(LS.Str("file_cs_GameLabelConstant_7") + LS.Str("file_cs_GameLabelConstant_3") + "x50," + total.newItemList[0].name + "x3", total.AwardString);
+		total.SetData(new C2001_GC_OUTPUT { outputItemList = new listOutputItem[0], outputCardList = new listOutputCard[0] });
+		Assert.Empty(total.newItemList);
+		Assert.Equal("", total.AwardString);
+		rows.Remove(501);
+	}
 }

@@ -164,6 +164,14 @@ public class BezierTrack : BasicTrack
 		curve = new Bezier(from, mid, mid, to);
 	}
 
+	/// <summary>From start to target over the raised mid point, in time seconds (world positions).</summary>
+	public void Init(Vector3 start, Vector3 target, Vector3 raise, float time, bool local)
+	{
+		from = start;
+		difference = raise;
+		Init(target, 1, Mathf.Max(Vector3.Distance(start, target), 0.01f) / time);
+	}
+
 	void Update()
 	{
 		if (curve == null) return;

@@ -1,3 +1,4 @@
+using Civil.Attack;
 using UnityEngine;
 using System;
 using System.Collections.Generic;
@@ -27,7 +28,7 @@ public class EffectManager : MonoBehaviour
         // Set before the dictionaries and listeners so that static calls arriving from the
         // listeners can already see Instance.
         _instance = this;        
-        _factory = new iFactory();
+        _factory = new Civil.Misc.iFactory();
         _targetBuffs = new Dictionary<int, BattleBuffController>();
         _sceneObjs = new Dictionary<int, GameObject>();
         _dropSkillBuffObjs = new Dictionary<int, GameObject>();

@@ -1,3 +1,4 @@
+using Divine;
 using UnityEngine;
 using DataModel;
 using Engine.Network;

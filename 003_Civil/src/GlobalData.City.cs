@@ -1,5 +1,5 @@
 /// <summary>
-/// The city system's data: the cities, their dungeons and sweeps, and their exploration (discovery).
+/// The city system's data: the exploration (discovery) of the cities.
 /// </summary>
 public partial class GlobalData
 {

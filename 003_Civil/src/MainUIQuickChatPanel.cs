@@ -101,6 +101,12 @@ public partial class MainUIQuickChatPanel : WindowControl
         return true;
     }
 
+    bool GetHeadScreenPos(Puppet puppet, out Vector2 pos){
+        Transform head = GameTool.FindByName(puppet.Trans, "head");
+        pos = SceneManager.Instance.SceneCamera.WorldToScreenPoint(head == null ? puppet.Position : head.position);
+        return true;
+    }
+
     /// <summary>
     /// Returns false and leaves the stored sides unchanged unless both main bases have a head
     /// screen position. The base with the smaller screen x is taken as the left side.

@@ -68,7 +68,7 @@ public class MainUIRightPvpEnemyItem : WindowControl
 		switch (vo.ActionType) {
 			case EnemyActionType.Card:
 				SpriteProxy.SetSpriteProxy(qualityIcon, ResPath.BattleAtlasPath + "Battle");
-				quality = enemyActionVO.cardVO.CardQuality;
+				quality = (byte)enemyActionVO.cardVO.CardQuality;
 
 				int cardType = enemyActionVO.cardVO.FixedData.CardAtlasType; //卡牌图片类型
 				SpriteProxy.SetCardSpriteProxy(itemIcon, cardType);

@@ -1,3 +1,4 @@
+using Divine;
 using System;
 using System.Collections.Generic;
 using Civil.Attack;

@@ -1,3 +1,4 @@
+using Divine;
 using UnityEngine;
 using System.Collections;
 using CSharpQuadTree;

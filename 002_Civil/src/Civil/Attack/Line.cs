@@ -16,6 +16,10 @@ namespace Civil.Attack
             Parse(data);
         }
 
+        /// <summary>From a towards b by d (a charges); E3: b pushed on away from a by d.</summary>
+        public static UnityEngine.Vector3 E2(UnityEngine.Vector3 a, UnityEngine.Vector3 b, float d) { return a + (b - a).normalized * d; }
+        public static UnityEngine.Vector3 E3(UnityEngine.Vector3 a, UnityEngine.Vector3 b, float d) { return b + (b - a).normalized * d; }
+
         private void Parse(string[] data, string templet = "sc=LINE,l=20,camp=1")
         {
             Build(templet);

@@ -3,7 +3,7 @@ namespace Civil.Data.Skill
 	/// <summary>
 	/// The fixed (table) data of a card, as CardVO.FixedData.
 	/// </summary>
-	public class CardSkillDataVO
+	public partial class CardSkillDataVO
 	{
 		public int CardId;
 		public string Name;

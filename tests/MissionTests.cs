@@ -1,0 +1,242 @@
+using System.Collections.Generic;
+using System.IO;
+using Net.Package;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class MissionTests
+{
+	static void Task(int id, int type)
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("task"))[id] = new TaskData { id = id, taskType = type };
+	}
+
+	static listMission Mission(int id, byte state, int cur = 0)
+	{
+		return new listMission { missionId = id, missionState = state, missionProgressList = new[] { new listMissionProgress { curProgress = cur, maxProgress = 5 } } };
+	}
+
+	// Mission lists (job 1's data): the main mission is the unfinished main one; daily ones are kept by state.
+	[Fact]
+	public void MissionListGivesTheMainMissionAndTheDailyStates()
+	{
+		Task(910001, GcMissionVo.MissionType_MAIN);
+		Task(910002, GcMissionVo.MissionType_MAIN);
+		Task(920001, GcMissionVo.MissionType_DAILY);
+		Task(920002, GcMissionVo.MissionType_DAILY);
+		var info = new C2013_GC_GET_MISSIONS
+		{
+			missionList = new[] { Mission(910001, GcMissionVo.MissionState_FINISH), Mission(910002, GcMissionVo.MissionState_WAIT_SUBMIT), Mission(920001, GcMissionVo.MissionState_WAIT_SUBMIT, 5), Mission(920002, GcMissionVo.MissionState_ACCEPT, 2) },
+			finishMissionList = new[] { new listFinishMission { missionId = 920009 } },
+		};
+		var vo = new GcMissionVo();
+		vo.InitData(info);
+		var missions = new MissionDataManager { GCMissionVo = vo };
+		Assert.Equal(910002, missions.GetMainMission().id);
+		Assert.Equal(GcMissionVo.MissionState_WAIT_SUBMIT, missions.GetPushUpMainMission().missionState);
+		Assert.Single(vo.GetMissionByTypeState(GcMissionVo.MissionType_DAILY, GcMissionVo.MissionState_ACCEPT));
+		Assert.False(vo.FinishedMissionType(GcMissionVo.MissionType_GROW));
+		vo.AddFinishMissionById(920001);
+		Assert.True(vo.FinishedMissionType(GcMissionVo.MissionType_DAILY));
+
+		var daily = new DailyMissionManager();
+		daily.Update(info);
+		Assert.Equal(new[] { 920001, 920002 }, daily.DicDailyMissions.Keys);
+		Assert.Equal(DailyMissionState.CAN_COMMIT, daily.DicDailyMissions[920001].State);
+		Assert.Equal(2, daily.DicDailyMissions[920002].ProgressNum);
+		daily.Remove(920001);
+		Assert.Single(daily.DicDailyMissions);
+	}
+
+	[Fact]
+	public void NoMainMissionWithoutAListOrWhenAllAreFinished()
+	{
+		Assert.Null(new MissionDataManager().GetMainMission());
+		Task(910003, GcMissionVo.MissionType_MAIN);
+		var vo = new GcMissionVo();
+		vo.InitData(new C2013_GC_GET_MISSIONS { missionList = new[] { Mission(910003, GcMissionVo.MissionState_FINISH) } });
+		Assert.Null(new MissionDataManager { GCMissionVo = vo }.GetMainMission());
+	}
+
+	static listWeekTasks WeekTask(int id, TaskStateType state)
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_day_task");
+		rows[id] = new Noob_week_day_taskData { id = id, dayIndex = 2, type = 1, smalltype = id / 10, priority = id % 10 };
+		return new listWeekTasks { taskId = id, state = (byte)state, targetsList = new listTargets[0] };
+	}
+
+	// Noob week day tasks (jobs 15-17's rules): each small type shows its first unclaimed task by priority,
+	// claimable first; the shop tab (9) is added when the day has goods; a submitted task gives way to the next.
+	[Fact]
+	public void NoobWeekDayShowsOneTaskForEachSmallTypeClaimableFirst()
+	{
+		var week = GlobalData.Initialized(new NoobWeekManager());
+		week.SetDayTasksData(new C2075_GC_NOOB_WEEK_DAY_INFO
+		{
+			dayIndex = 2,
+			dayTasksList = new[] { new listDayTasks { typeId = 1, weekTasksList = new[] {
+				WeekTask(9911, TaskStateType.Received), WeekTask(9912, TaskStateType.UnDone), WeekTask(9913, TaskStateType.Done),
+				WeekTask(9921, TaskStateType.Done), WeekTask(9931, TaskStateType.Received) } } },
+			dayGoodsList = new[] { new listDayGoods { goodId = 5, state = 1 } },
+		});
+		Assert.Equal(new[] { 1, 9 }, week.tabType);
+		var shown = week.GetCurDayTask((TaskType)1);
+		Assert.Equal(new[] { 9921, 9912 }, shown.ConvertAll(t => ((NoobWeekTaskVo)t).id));
+		WeekTask(9941, TaskStateType.Done);
+		((Noob_week_day_taskData)DATA.GetItemInFileById("noob_week_day_task", 9941)).dayIndex = 3;
+		Assert.Null(week.UpdateTaskData(9941));
+		Assert.Equal(2, week.UpdateTaskData(9912).dayIndex);
+		var next = week.GetCurDayTask((TaskType)1).ConvertAll(t => ((NoobWeekTaskVo)t).id);
+		next.Sort();
+		Assert.Equal(new[] { 9913, 9921 }, next);
+		Assert.Throws<KeyNotFoundException>(() => week.GetCurDayTask((TaskType)4));
+	}
+
+	// Online reward (jobs 21-22's rules): rows sort claimable, pending, claimed; a claim marks its row claimed.
+	[Fact]
+	public void OnlineRewardsSortByStateAndAClaimMovesTheRowLast()
+	{
+		OnLineRewardManage.g_Instance = null;
+		var rewards = OnLineRewardManage.GetInstance();
+		int heard = 0;
+		Callback refresh = () => heard++;
+		Messenger.AddListener(OnLineRewardManage.ONLINERWARD_GETRWARD, refresh);
+		try
+		{
+			rewards.SetRwardData(new C2073_GC_DAILY_ONLINE_TASK_INFO { listRewards = new[] {
+				new listOnlineRewards { rewardId = 1, rewardState = 2 }, new listOnlineRewards { rewardId = 2, rewardState = 0 },
+				new listOnlineRewards { rewardId = 3, rewardState = 1 }, new listOnlineRewards { rewardId = 4, rewardState = 1 } } });
+			Assert.Equal(new[] { 3, 4, 2, 1 }, rewards.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
+			rewards.SetSelectRwardData(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { rewardId = 3 });
+			Assert.Equal(new[] { 4, 2, 1, 3 }, rewards.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
+			Assert.Equal(2, heard);
+		}
+		finally
+		{
+			Messenger.RemoveListener(OnLineRewardManage.ONLINERWARD_GETRWARD, refresh);
+		}
+	}
+
+	// Job 23's rule: the countdown goes down a second each second and stops at zero.
+	[Fact]
+	public void OnlineCountdownStopsAtZero()
+	{
+		OnLineRewardManage.g_Instance = null;
+		var times = new List<long>();
+		Callback<long> tick = t => times.Add(t);
+		Messenger.AddListener(OnLineRewardManage.ONLINERWARD_CHANGETIME, tick);
+		try
+		{
+			OnLineRewardManage.GetInstance().SetLastTime(2000);
+			for (int i = 0; i < 40; i++) EngineLoop.Tick(0.1f);
+			Assert.Equal(new long[] { 1000, 0 }, times);
+		}
+		finally
+		{
+			Messenger.RemoveListener(OnLineRewardManage.ONLINERWARD_CHANGETIME, tick);
+		}
+	}
+	static void Views([CallerFilePath] string file = "")
+	{
+		Resources.folder = Path.Combine(Path.GetDirectoryName(file), "..", "views");
+		if (!ApplicationGlobal.UIRoot)
+		{
+			UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
+			ApplicationGlobal.Initialize();
+		}
+	}
+
+	static void Raider(int id, int tab, int sub, string title)
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("novice_raiders"))[id] = new Novice_raidersData { id = id, tab = tab, sub_tab = sub, title = title, desc = title + "?", button = 1, fonction_id = id * 10 };
+	}
+
+	static string[] Titles(Transform list)
+	{
+		var titles = new List<string>();
+		foreach (Transform row in list) titles.Add(row.Find("LabelTitle").GetComponent<UILabel>().text);
+		return titles.ToArray();
+	}
+
+	// Jobs 11-13: the guide book opens on its Q&A tab; a tab and a sub-tab show their resource rows, whose
+	// go button asks for the module's screen.
+	[Fact]
+	public void GuideBookShowsTabsAndTheirRowsAndAsksForAModule()
+	{
+		Views();
+		((Dictionary<int, object>)DATA.GetItemsByFilename("novice_raiders")).Clear();
+		Raider(1, 1, 0, "Q1");
+		Raider(2, 1, 0, "Q2");
+		Raider(3, 2, 1, "Gold");
+		Raider(4, 2, 2, "Cards");
+		var panel = (NoviceRaidersPanel)WindowStack.Instance.OpenWindow(WindowResId.NoviceRaidersPanel);
+		Transform tabs = panel.transform.Find("TabScrollView"), content = panel.transform.Find("ContentScrollView/ListContent");
+		try
+		{
+			Assert.Equal(new[] { "Q1", "Q2" }, Titles(content));
+			Assert.False(tabs.Find("2/SubTab/2_1").gameObject.activeSelf);
+			UICamera.Click(tabs.Find("2").gameObject);
+			EngineLoop.Tick(0.02f);
+			Assert.True(tabs.Find("2/SubTab/2_2").gameObject.activeSelf);
+			Assert.Equal(new[] { "Gold" }, Titles(content));
+			UICamera.Click(tabs.Find("2/SubTab/2_2").gameObject);
+			EngineLoop.Tick(0.02f);
+			Assert.Equal(new[] { "Cards" }, Titles(content));
+			int asked = 0;
+			System.Action<int, object> jump = (id, p) => asked = id;
+			Messenger.AddListener("jump_to_module", jump);
+			UICamera.Click(content.GetChild(0).Find("Go").gameObject);
+			Messenger.RemoveListener("jump_to_module", jump);
+			Assert.Equal(40, asked);
+		}
+		finally
+		{
+			panel.Close();
+		}
+	}
+	static void Deliver(ProtocolBase msg)
+	{
+		var s = new MemoryStream();
+		NetService.WriteFrame(s, msg);
+		NetService.Deliver(s.ToArray()[4..]);
+	}
+
+	// Jobs 22-23: the reward list is fetched from the server; a claim reply marks its row claimed, a
+	// refused one shows its error and leaves the row.
+	[Fact]
+	public void OnlineRewardListComesFromTheServerAndAClaimMarksItsRow()
+	{
+		Views();
+		OnLineRewardManage.g_Instance = null;
+		ActivityModel.Instance.Init();
+		var server = new GameServer(0, new[] { "on 20731007 20731008 listRewards[0].rewardId=1 listRewards[0].rewardState=0 listRewards[1].rewardId=2 listRewards[1].rewardState=1" });
+		server.Start();
+		NetService.Server = "localhost:" + server.Port;
+		NetService.Connect();
+		try
+		{
+			ActivityModel.Instance.CG_DAILY_ONLINE_TASK_INFO();
+			var rows = OnLineRewardManage.GetInstance();
+			var clock = System.Diagnostics.Stopwatch.StartNew();
+			while (rows.m_listOnLineRewardVo.Count < 2 && clock.ElapsedMilliseconds < 5000)
+			{
+				NetService.Dispatch();
+				System.Threading.Thread.Sleep(5);
+			}
+			Assert.Equal(new[] { 2, 1 }, rows.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
+			Deliver(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { status = 1, rewardId = 2 });
+			Assert.Equal(ErrorInfo.GetInfo(1), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+			Assert.Equal(1, rows.m_listOnLineRewardVo[0].State);
+			Deliver(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { rewardId = 2 });
+			Assert.Equal(new[] { 1, 2 }, rows.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
+			Assert.Equal(2, rows.m_listOnLineRewardVo[1].State);
+		}
+		finally
+		{
+			NetService.Close();
+			server.Stop();
+		}
+	}
+}
