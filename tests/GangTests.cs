@@ -111,4 +111,53 @@ public class GangTests
 		bosses.GC_GET_GANG_BOSS_INFO(new C2078_GC_GET_GANG_BOSS_INFO { gangBossList = new[] { Boss(1, 2) } });
 		Assert.True(bosses.IsAllBossDie());
 	}
+
+	// War jobs 37 and 42: the map draws each point's owner from the server list, crowds a spawn camp, offers
+	// attacks only on points linked to owned ones, and walks the figure to a clicked point; a click on the
+	// point it stands on stops it there.
+	[Fact]
+	public void WarMapDrawsOwnersAndWalksTheFigureToAClickedPoint()
+	{
+		Views();
+		var table = (Dictionary<int, object>)DATA.GetItemsByFilename("gang_war_point");
+		table.Clear();
+		for (int id = 0; id < 7; id++)
+			table[id] = new Gang_war_pointData { id = id, linkPoints = id < 2 ? "2 3" : "4", name = "p" + id };
+		var gang = GlobalData.GangDataMng = new GangDataManager();
+		gang.Initialize();
+		Assert.False(gang.HasGang());
+		Assert.False(gang.IsMyGang(0));
+		gang.gangId = 5;
+		for (int i = 0; i < gang.MapInfo.points.Count; i++)
+			gang.MapInfo.points[i].x = 100 * i;
+		gang.gangWarInfo.SetData(new C2062_GC_JOIN_GANG_WAR_SECEN { point = 0, attackPoint = 1 });
+		var war = (GangWar)WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel);
+		try
+		{
+			war.Show(GangWarBattleState.WAR_START, true);
+			var map = war.GetComponentInChildren<GangWarMap>();
+			map.SetGangWar(war);
+			map.SetListData(new[] { new listGangWarPoint { point = 2, gangId = 5, gangName = "Us" }, new listGangWarPoint { point = 1, gangId = 8, gangName = "Them" } });
+			Assert.Equal(5, map.PointList.Count);
+			Assert.Equal(new[] { Color.red, Color.blue, Color.white }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
+			Assert.Equal(new[] { true, false, true, false }, new[] { 2, 3, 4, 5 }.Select(map.isShowAttackBtn));
+			map.SetFuhuodianCount(0, 4);
+			Assert.Equal(4, war.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("OtherCharacterPref") && t.parent.name == "Mount2"));
+
+			map.SetChacterLoc();
+			map.JudianClick(2);
+			for (int frame = 0; frame < 120 && gang.gangWarInfo.characterInfo.curLoc != 4; frame++)
+			{
+				EngineLoop.Tick(1f / 30f);
+				map.SelfCharacterUpdate();
+			}
+			Assert.Equal(4, gang.gangWarInfo.characterInfo.curLoc);
+			map.JudianClick(2);
+			Assert.Equal(GangWarMoveState.Idle, gang.gangWarInfo.characterInfo.state);
+		}
+		finally
+		{
+			war.Close();
+		}
+	}
 }

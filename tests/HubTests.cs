@@ -229,4 +229,29 @@ public class HubTests
 		Assert.Equal(8, stone.value);
 		Assert.True(stone.isPercent);
 	}
+
+	// Friends job 27: the invite list and the stamina gifts arrive as C2009 replies (read from their
+	// frames) for FriendManager; a player who asked twice is listed once.
+	[Fact]
+	public void FriendInvitesAndGiftsFromRepliesKeepOneInviteAPlayer()
+	{
+		var friends = new FriendManager();
+		ProtocolAction invites = msg => friends.SetInviteList((C2009_GC_FRIEND_ADD_LIST)msg);
+		Messenger.AddListenerProtocol(C2009_GC_FRIEND_ADD_LIST.CmdKey.ToString(), invites);
+		ProtocolAction gifts = msg => friends.SetFriendGiveRationListData((C2009_GC_FRIEND_GET_GIVE_RATION)msg);
+		Messenger.AddListenerProtocol(C2009_GC_FRIEND_GET_GIVE_RATION.CmdKey.ToString(), gifts);
+		try
+		{
+			TowerTests.Deliver(new C2009_GC_FRIEND_ADD_LIST { friendMsgList = new[] { new listFriendMsg { playerId = 5, playerName = "Eve" }, new listFriendMsg { playerId = 5, playerName = "Eve" }, new listFriendMsg { playerId = 6, playerName = "Fay" } } });
+			TowerTests.Deliver(new C2009_GC_FRIEND_GET_GIVE_RATION { friendGiveRationList = new[] { new listFriendGiveRation { id = 1, frinedId = 6, name = "Fay" } } });
+		}
+		finally
+		{
+			Messenger.RemoveListenerProtocol(C2009_GC_FRIEND_ADD_LIST.CmdKey.ToString(), invites);
+			Messenger.RemoveListenerProtocol(C2009_GC_FRIEND_GET_GIVE_RATION.CmdKey.ToString(), gifts);
+		}
+		Assert.Equal(new long[] { 5, 6 }, friends.InviteList.ConvertAll(i => i.PlayerId));
+		Assert.True(friends.IsExistsInvite(6));
+		Assert.Equal(6, friends.GetFriendIdByFriendGiveRationListId(1));
+	}
 }

@@ -239,4 +239,26 @@ public class MissionTests
 			server.Stop();
 		}
 	}
+	// Job 10: grow missions split into in progress and claimable (the red point); an add keeps what was there;
+	// a full list stops at a missing entry.
+	[Fact]
+	public void GrowMissionsSplitIntoInProgressAndClaimable()
+	{
+		Task(930001, GcMissionVo.MissionType_GROW);
+		Task(930002, GcMissionVo.MissionType_GROW);
+		Task(930003, GcMissionVo.MissionType_GROW);
+		Task(920003, GcMissionVo.MissionType_DAILY);
+		var grow = GlobalData.Initialized(new Civil.Data.Mission.GrowMissionManager());
+		grow.Update(new C2013_GC_GET_MISSIONS { missionList = new[] { Mission(930001, GcMissionVo.MissionState_ACCEPT, 3), Mission(920003, GcMissionVo.MissionState_WAIT_SUBMIT) } });
+		Assert.Equal(new[] { 930001 }, grow.UnfinishedMissions.Keys);
+		Assert.Equal(3, grow.UnfinishedMissions[930001].ProgressNum);
+		Assert.False(grow.HasCanGetRewardMission);
+		grow.AddGrowMission(new C2013_GC_ADD_MISSION { missionAddList = new[] { new listAddMission { missionId = 930002, missionState = GcMissionVo.MissionState_WAIT_SUBMIT, missionProgressList = new[] { new listMissionProgress { curProgress = 5, maxProgress = 5 } } } } });
+		Assert.True(grow.HasCanGetRewardMission);
+		Assert.Equal(GrowMissionState.GETTING, grow.RewardMissions[930002].State);
+		Assert.Single(grow.UnfinishedMissions);
+		grow.Update(new C2013_GC_GET_MISSIONS { missionList = new[] { Mission(930003, GcMissionVo.MissionState_FINISH), null, Mission(930001, GcMissionVo.MissionState_ACCEPT) } });
+		Assert.Empty(grow.UnfinishedMissions);
+		Assert.Empty(grow.RewardMissions);
+	}
 }

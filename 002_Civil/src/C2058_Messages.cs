@@ -8,12 +8,14 @@ using Net.Package;
 public class C2058_GC_BATTLE_DIGDIAMOND : ProtocolBase
 {
 	public const int CmdKey = 20581004;
+	public short status { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -21,6 +23,7 @@ public class C2058_GC_BATTLE_DIGDIAMOND : ProtocolBase
 	{
 		wnp.Write((short)2058);
 		wnp.Write((short)1004);
+		wnp.Write(status);
 	}
 }
 
@@ -50,12 +53,20 @@ public class C2058_GC_BATTLE_DIGDIAMOND_FIGHT_FINSH : ProtocolBase
 public class C2058_GC_BATTLE_DIGDIAMOND_SYSTEM : ProtocolBase
 {
 	public const int CmdKey = 20581002;
+	public short status { get; set; }
+	public int times { get; set; }
+	public int freeTimes { get; set; }
+	public long cdTime { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		times = rnp.ReadInt();
+		freeTimes = rnp.ReadInt();
+		cdTime = rnp.ReadLong();
 	}
 
 	[DoNotToLua]
@@ -63,5 +74,39 @@ public class C2058_GC_BATTLE_DIGDIAMOND_SYSTEM : ProtocolBase
 	{
 		wnp.Write((short)2058);
 		wnp.Write((short)1002);
+		wnp.Write(status);
+		wnp.Write(times);
+		wnp.Write(freeTimes);
+		wnp.Write(cdTime);
+	}
+}
+
+public class C2058_CG_BATTLE_DIGDIAMOND_SYSTEM_1001 : ProtocolBase
+{
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2058);
+		wnp.Write((short)1001);
+	}
+}
+
+public class C2058_CG_BATTLE_DIGDIAMOND_1003 : ProtocolBase
+{
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2058);
+		wnp.Write((short)1003);
 	}
 }

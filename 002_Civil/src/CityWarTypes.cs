@@ -52,3 +52,18 @@ public static class ConfigName
 	public const string City_buy_vilatity = "city_buy_vilatity";
 	public const string Card = "card";
 }
+
+/// <summary>Whether the player owns a card (CardVO.CardAcquire: 1 owned, as the lineups read it).</summary>
+public enum CardAcquireStatus
+{
+	NotOwn = 0,
+	Own = 1,
+}
+
+/// <summary>A defensive lineup slot's state (CityWarLineupCard.State).</summary>
+public enum CardSitStatus
+{
+	EMPTY = 0,
+	LINEUPED = 1,
+	LOCKED = 2,
+}

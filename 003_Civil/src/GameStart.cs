@@ -20,7 +20,8 @@ public class GameStart : MonoBehaviour
 	/// </summary>
 	private static readonly string[] models = { "HeartModel", "LoginGameServerModel", "BigMapModel", "BigSailModel", "CardModel",
 		"ChatModel", "CitySystemDataModel", "EscortModel", "FairPlayingController", "FightModel", "GangController", "GoldenTouchModel",
-		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController" };
+		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController",
+		"ActivityModel" };
 
 	private void Awake()
 	{

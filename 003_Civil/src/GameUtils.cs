@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public class GameUtils
@@ -52,5 +54,13 @@ public class GameUtils
 		{
 			panel.depth += depth - lowest;
 		}
+	}
+
+	/// <summary>
+	/// The broadcasts ordered by priority (ascending or not); equal priorities keep their order.
+	/// </summary>
+	public static LinkedList<BroadcastVo> SortLinkedList(LinkedList<BroadcastVo> list, bool ascending)
+	{
+		return new LinkedList<BroadcastVo>(ascending ? list.OrderBy(b => b.priority) : list.OrderByDescending(b => b.priority));
 	}
 }

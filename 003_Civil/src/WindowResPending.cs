@@ -18,7 +18,10 @@ namespace PendingScreens
 	public class CellarPanel : JallavanDialogBase { }
 	public class ChatSelectPanel : JallavanDialogBase { }
 	public class CityInnerCallBackPanel : JallavanDialogBase { }
-	public class CityInnerPanel : JallavanDialogBase { }
+	public class CityInnerPanel : JallavanDialogBase
+	{
+		public void SetCityInnerData(CitySystemItemVo cityData) { }
+	}
 	public class CitySweepPanel : DomamolDialogBase { }
 	public class CityWarAddVitalityPanel : JallavanDialogBase { }
 	public class CityWarBannerColorPanel : JallavanDialogBase { }

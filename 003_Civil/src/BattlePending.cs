@@ -1,0 +1,39 @@
+// Placeholders for what the battle files name that other systems bring (result window, city, chat,
+// qualifying). A type of the global namespace wins over one that a using brings in, and a real
+// member over an extension one, so each steps aside by itself when the real one joins the build;
+// drop its line then.
+global using BattlePending;
+
+namespace BattlePending
+{
+	public class SimplyResult : WindowControl
+	{
+		public int FightType;
+	}
+	public class TowerResult : SimplyResult { }
+	public class SceneCityPanel
+	{
+		public static bool lastFightWin = true;
+	}
+	public class ChatModel
+	{
+		public static readonly ChatModel Instance = new ChatModel();
+		public void CG_SEND_FAST_CHAT(int id) { }
+	}
+	public class QualifyingEnemy
+	{
+		public string PlayerName = string.Empty;
+	}
+	public class QualifyingPending
+	{
+		public QualifyingEnemy EnemyVo = new QualifyingEnemy();
+	}
+	public static class GlobalDataPending
+	{
+		static readonly QualifyingPending qualifying = new QualifyingPending();
+		extension(GlobalData)
+		{
+			public static QualifyingPending QualifyingMng { get { return qualifying; } }
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using Civil.Data.Email;
+
+public partial class GlobalData
+{
+	public static EmailManager EmailMng = new EmailManager();
+}
