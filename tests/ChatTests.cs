@@ -137,4 +137,33 @@ public class ChatTests
 			Object.DestroyImmediate(panel.gameObject);
 		}
 	}
+
+	// Job 9's end: the marquee scrolls one message at a time; a message with a priority goes before
+	// those waiting.
+	[Fact]
+	public void TheMarqueeShowsPriorityMessagesFirst()
+	{
+		Resources.folder = Views();
+		var bar = WindowLayer.Builder<ChatScrollTooltip>("UI/Chat/ChatScrollTooltip", WindowLayerDefinition.TOP_MOST);
+		bar.Initialize();
+		bar.tweenPos.enabled = false;
+		try
+		{
+			bar.PutMsgInQueue2ScrollShow("first");
+			bar.PutMsgInQueue2ScrollShow("second");
+			bar.PutMsgInQueue2ScrollShow("urgent", 5);
+			var shown = new List<string> { bar.scrollMsgLabel.text };
+			for (int i = 0; i < 300 && bar.gameObject.activeSelf; i++)
+			{
+				EngineLoop.Tick(0.25f);
+				if (shown[shown.Count - 1] != bar.scrollMsgLabel.text) shown.Add(bar.scrollMsgLabel.text);
+			}
+			Assert.Equal(new[] { "first", "urgent", "second" }, shown);
+			Assert.False(bar.gameObject.activeSelf);
+		}
+		finally
+		{
+			Object.DestroyImmediate(bar.gameObject);
+		}
+	}
 }

@@ -16,5 +16,4 @@ public class CityWarTests
 	{
 		Assert.Equal(broadcast.ToString(), listened.ToString());
 	}
-
 }

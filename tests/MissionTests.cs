@@ -203,6 +203,30 @@ public class MissionTests
 		NetService.Deliver(s.ToArray()[4..]);
 	}
 
+	// Runs the stand-in server on a script, sends through the game's code and takes its replies until done.
+	static void Serve(string[] script, System.Action send, System.Func<bool> done)
+	{
+		var server = new GameServer(0, script);
+		server.Start();
+		NetService.Server = "localhost:" + server.Port;
+		NetService.Connect();
+		try
+		{
+			send();
+			var clock = System.Diagnostics.Stopwatch.StartNew();
+			while (!done() && clock.ElapsedMilliseconds < 5000)
+			{
+				NetService.Dispatch();
+				System.Threading.Thread.Sleep(5);
+			}
+		}
+		finally
+		{
+			NetService.Close();
+			server.Stop();
+		}
+	}
+
 	// Jobs 22-23: the reward list is fetched from the server; a claim reply marks its row claimed, a
 	// refused one shows its error and leaves the row.
 	[Fact]
@@ -211,33 +235,61 @@ public class MissionTests
 		Views();
 		OnLineRewardManage.g_Instance = null;
 		ActivityModel.Instance.Init();
-		var server = new GameServer(0, new[] { "on 20731007 20731008 listRewards[0].rewardId=1 listRewards[0].rewardState=0 listRewards[1].rewardId=2 listRewards[1].rewardState=1" });
-		server.Start();
-		NetService.Server = "localhost:" + server.Port;
-		NetService.Connect();
-		try
-		{
-			ActivityModel.Instance.CG_DAILY_ONLINE_TASK_INFO();
-			var rows = OnLineRewardManage.GetInstance();
-			var clock = System.Diagnostics.Stopwatch.StartNew();
-			while (rows.m_listOnLineRewardVo.Count < 2 && clock.ElapsedMilliseconds < 5000)
-			{
-				NetService.Dispatch();
-				System.Threading.Thread.Sleep(5);
-			}
-			Assert.Equal(new[] { 2, 1 }, rows.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
-			Deliver(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { status = 1, rewardId = 2 });
-			Assert.Equal(ErrorInfo.GetInfo(1), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
-			Assert.Equal(1, rows.m_listOnLineRewardVo[0].State);
-			Deliver(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { rewardId = 2 });
-			Assert.Equal(new[] { 1, 2 }, rows.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
-			Assert.Equal(2, rows.m_listOnLineRewardVo[1].State);
-		}
-		finally
-		{
-			NetService.Close();
-			server.Stop();
-		}
+		var rows = OnLineRewardManage.GetInstance();
+		Serve(new[] { "on 20731007 20731008 listRewards[0].rewardId=1 listRewards[0].rewardState=0 listRewards[1].rewardId=2 listRewards[1].rewardState=1" },
+			ActivityModel.Instance.CG_DAILY_ONLINE_TASK_INFO, () => rows.m_listOnLineRewardVo.Count == 2);
+		Assert.Equal(new[] { 2, 1 }, rows.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
+		Deliver(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { status = 1, rewardId = 2 });
+		Assert.Equal(ErrorInfo.GetInfo(1), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+		Assert.Equal(1, rows.m_listOnLineRewardVo[0].State);
+		Deliver(new C2073_GC_DAILY_ONLINE_RECEIVE_REWARD { rewardId = 2 });
+		Assert.Equal(new[] { 1, 2 }, rows.m_listOnLineRewardVo.ConvertAll(v => v.RwardId));
+		Assert.Equal(2, rows.m_listOnLineRewardVo[1].State);
+	}
+
+	// Jobs 1-2: the mission list comes from the server; the main mission waiting there is submitted by
+	// itself, and the main mission the server adds next becomes the current one.
+	[Fact]
+	public void MissionsLoadAndTheWaitingMainMissionIsSubmitted()
+	{
+		Views();
+		Task(910011, GcMissionVo.MissionType_MAIN);
+		Task(910012, GcMissionVo.MissionType_MAIN);
+		MissionModel.Instance.Init();
+		GlobalData.MissionDataMng.GCMissionVo = null;
+		Serve(new[] {
+			"on 20131001 20131002 missionList[0].missionId=910011 missionList[0].missionState=2",
+			"on 20131003 20131004 missionId=910011",
+			"on 20131003 20131008 missionAddList[0].missionId=910012 missionAddList[0].missionState=1" },
+			MissionModel.Instance.CG_GET_MISSIONS, () => GlobalData.MissionDataMng.GetMainMission()?.id == 910012);
+		Assert.Equal(910012, GlobalData.MissionDataMng.GetMainMission().id);
+		Assert.Equal(GcMissionVo.MissionState_FINISH, GlobalData.MissionDataMng.GCMissionVo.GetMissionById(910011).missionState);
+	}
+
+	// Job 3: the movie dialogue shows its lines one click at a time; after the last one it acknowledges the
+	// talk of the accepted main mission and closes on the server's reply.
+	[Fact]
+	public void MovieDialogueAdvancesByClicksAndAcknowledgesTheTalk()
+	{
+		Views();
+		Task(910013, GcMissionVo.MissionType_MAIN);
+		((TaskData)DATA.GetItemInFileById("task", 910013)).talkId = 77;
+		var vo = new GcMissionVo();
+		vo.InitData(new C2013_GC_GET_MISSIONS { missionList = new[] { Mission(910013, GcMissionVo.MissionState_ACCEPT) } });
+		GlobalData.MissionDataMng.GCMissionVo = vo;
+		MissionModel.Instance.Init();
+		var panel = (MovieClipDialoguePanel)WindowStack.Instance.OpenWindow(WindowResId.MovieClipDialoguePanel);
+		var label = panel.transform.Find("Label_Content").GetComponent<UILabel>();
+		panel.SetData(new DialoguePanelData { dialogueList = new List<DialogueData> { new DialogueData { content = "A" }, new DialogueData { content = "B" } } });
+		Assert.Equal("A", label.text);
+		UICamera.Click(panel.gameObject);
+		Assert.Equal("A", label.text);
+		EngineLoop.Tick(0.5f);
+		UICamera.Click(panel.gameObject);
+		Assert.Equal("B", label.text);
+		EngineLoop.Tick(0.5f);
+		Serve(new[] { "on 20131009 20131010" }, () => UICamera.Click(panel.gameObject), () => panel == null);
+		Assert.True(panel == null);
 	}
 	// Job 10: grow missions split into in progress and claimable (the red point); an add keeps what was there;
 	// a full list stops at a missing entry.

@@ -20,6 +20,7 @@ public enum ChannelType
     Gang = ChannelGang,
     GangUnion = ChannelGang,
     UNION = ChannelGang,
+    Kingdom = ChannelGang,
     PRIVATE = ChannelPrivate,
     Privately = ChannelPrivate,
     SYSTEM = ChannelSystem,

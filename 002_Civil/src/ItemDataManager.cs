@@ -42,4 +42,12 @@ public class ItemDataManager
 		item.numb = output.numb;
 		return item;
 	}
+
+	/// <summary>
+	/// The item as its equipment description reads it (ItemVo.GetStrDate).
+	/// </summary>
+	public ItemVo GetItemEquitById(int modelId)
+	{
+		return GetItemData(modelId);
+	}
 }

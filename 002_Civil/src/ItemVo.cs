@@ -1,3 +1,5 @@
+using Civil.Data.Card;
+
 /// <summary>
 /// An item: its row of the "item" table and, for an item in the bag, its id, count and slot.
 /// </summary>
@@ -51,5 +53,13 @@ public class ItemVo
 	public string GetShortDescription()
 	{
 		return name + "x" + numb;
+	}
+
+	/// <summary>
+	/// The equipment's attribute text; no card changes it here.
+	/// </summary>
+	public string GetStrDate(CardVO card)
+	{
+		return equipDesc;
 	}
 }

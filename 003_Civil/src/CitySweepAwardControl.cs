@@ -21,7 +21,7 @@ public class CitySweepAwardControl : MonoBehaviour
     {
         // The child paths below must exist in the common item prefab. A missing one would throw in
         // Awake.
-        commonItem = CommonItem.CivilCommonItem.AddCommonItem(transform.gameObject, new Vector2(0, 0));
+        commonItem = Civil.CommonItem.CivilCommonItem.AddCommonItem(transform.gameObject, new Vector2(0, 0));
         spriteQuality = commonItem.transform.FindChild("Sprite_Quality").GetComponent<UISprite>();
         spriteIcon = commonItem.transform.FindChild("Sprite_Icon").GetComponent<UISprite>();
         spriteFuwenIcon = commonItem.transform.FindChild("Sprite_Icon/Sprite_FuwenIcon").GetComponent<UISprite>();
@@ -45,7 +45,7 @@ public class CitySweepAwardControl : MonoBehaviour
         }
         else if (itemData.type == 13)
         {
-            CommonItem.CivilCommonItem.SetMatrixStoneIcon(id, spriteIcon, spriteFuwenIcon);
+            Civil.CommonItem.CivilCommonItem.SetMatrixStoneIcon(id, spriteIcon, spriteFuwenIcon);
             itemToolTipsItemManager.SetItemModuleId(id, 0, 1);
         }
         else

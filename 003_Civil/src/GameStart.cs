@@ -20,7 +20,7 @@ public class GameStart : MonoBehaviour
 	/// </summary>
 	private static readonly string[] models = { "HeartModel", "LoginGameServerModel", "BigMapModel", "BigSailModel", "CardModel",
 		"ChatModel", "CitySystemDataModel", "EscortModel", "FairPlayingController", "FightModel", "GangController", "GoldenTouchModel",
-		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController",
+		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController", "BattleLineDataModel",
 		"ActivityModel" };
 
 	private void Awake()
@@ -35,6 +35,7 @@ public class GameStart : MonoBehaviour
 		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
 		ApplicationGlobal.gameController.AddListener(BigMapInstance.MainUI);
+		ApplicationGlobal.gameController.AddListener(WarInstance.Battle);
 	}
 
 	private void Start()
@@ -54,6 +55,7 @@ public class GameStart : MonoBehaviour
 		Messenger.RemoveListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.RemoveListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
 		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(BigMapInstance.MainUI);
+		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(WarInstance.Battle);
 	}
 
 	/// <summary>Connects to the chosen server (LoginVo.LastServerId) of the list and sends the account's auth.</summary>
@@ -97,6 +99,6 @@ public class GameStart : MonoBehaviour
 		if (type == null) return;
 		FieldInfo instance = type.GetField("Instance");
 		object model = instance != null ? instance.GetValue(null) : type.GetMethod("GetInstance").Invoke(null, null);
-		type.GetMethod("Init").Invoke(model, BindingFlags.DoNotWrapExceptions, null, null, null);
+		(type.GetMethod("Init") ?? type.GetMethod("init")).Invoke(model, BindingFlags.DoNotWrapExceptions, null, null, null);
 	}
 }

@@ -63,4 +63,13 @@ public class GameUtils
 	{
 		return new LinkedList<BroadcastVo>(ascending ? list.OrderBy(b => b.priority) : list.OrderByDescending(b => b.priority));
 	}
+
+	/// <summary>A count in Chinese numerals (1 -> 一, 10 -> 十, 12 -> 十二, 25 -> 二十五), below 100.</summary>
+	public static string GetBigSimpleChaneseNumber(int n)
+	{
+		const string digits = "零一二三四五六七八九";
+		if (n < 10)
+			return digits[n].ToString();
+		return (n >= 20 ? digits[n / 10].ToString() : "") + "十" + (n % 10 > 0 ? digits[n % 10].ToString() : "");
+	}
 }

@@ -25,7 +25,7 @@ public class GangChat : WindowControl
             ShowChatContentList(instance.mainUIPanel.mainUIButton.ChatContentList);
             if (instance.chatPanel != null)
             {
-                instance.chatPanel.PlayTween(false, Civil.Event.ChannelType.Kingdom);
+                instance.chatPanel.PlayTween(false, ChannelType.Kingdom);
             }
         }
 
@@ -47,7 +47,7 @@ public class GangChat : WindowControl
         BigMapInstance instance = ApplicationGlobal.gameController.GetSceneInstance() as BigMapInstance;
         if (instance != null && instance.chatPanel != null)
         {
-            instance.chatPanel.PlayTween(true, Civil.Event.ChannelType.Kingdom);
+            instance.chatPanel.PlayTween(true, ChannelType.Kingdom);
         }
     }
 

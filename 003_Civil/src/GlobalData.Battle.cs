@@ -7,10 +7,13 @@ public partial class GlobalData
 	public static Civil.Modules.Battle.VO.DropVO DropVo = new Civil.Modules.Battle.VO.DropVO();
 	public static bool IsServerInited, IsBattleLoaded, IsBattleReady, IsBattleStart, IsBattleEnd, IsHandclasp;
 
-	/// <summary>The scene is ready once the server's init and the local path grid are both done.</summary>
+	/// <summary>
+	/// A battle that had already begun (a reconnect) is ready once the server's init and the local path
+	/// grid are both done; a new one becomes ready after the scene's count-down.
+	/// </summary>
 	public static void CheckBattleInit()
 	{
-		IsBattleReady = IsServerInited && IsBattleLoaded;
+		if (IsServerInited && IsBattleLoaded && IsBattleStart) IsBattleReady = true;
 	}
 
 	static Civil.Data.Troop.TroopsDataMng NewTroopDataMng()

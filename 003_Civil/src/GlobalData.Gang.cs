@@ -3,5 +3,5 @@
 /// </summary>
 public partial class GlobalData
 {
-	public static GangBossDataManager GangBossDataMng = new GangBossDataManager();
+	public static GangBossDataManager GangBossDataMng = Initialized(new GangBossDataManager());
 }

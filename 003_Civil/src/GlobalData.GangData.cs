@@ -3,5 +3,5 @@
 /// </summary>
 public partial class GlobalData
 {
-	public static GangDataManager GangDataMng = new GangDataManager();
+	public static GangDataManager GangDataMng = Initialized(new GangDataManager());
 }

@@ -70,8 +70,14 @@ public class DomamolDialogBase : WindowBase
 {
 }
 
-/// <summary>The generic dialog; allowMaskClick lets a click on its mask close it.</summary>
+/// <summary>The generic dialog; allowMaskClick lets a click on its mask (the dialog's root) reach OnClick.</summary>
 public class JallavanDialogBase : DomamolDialogBase
 {
 	public bool allowMaskClick;
+	public UIEventListener.VoidDelegate OnClick;
+
+	protected override void Initialize()
+	{
+		UIEventListener.Get(gameObject).onClick = go => { if (allowMaskClick && OnClick != null) OnClick(go); };
+	}
 }

@@ -11,10 +11,16 @@ namespace PendingScreens
 	public class BattleLineupPanel : JallavanDialogBase
 	{
 		public void SetLineupRule(int[] troopTypes, int minProvision, int maxProvision, string tip) { }
+		public void SetPanelInFairPlaying(System.Collections.Generic.List<Civil.Data.Strategos.StrategosItemVO> strategosList) { }
+		public void SetFairPlayingEmabattleInfo() { }
+		public void OnGCEmbattleUpdateWrong() { }
 	}
 	public class BattleMatchPanel : JallavanDialogBase { }
 	public class CardBagPanel : JallavanDialogBase { }
-	public class CardPreviewPanel : JallavanDialogBase { }
+	public class CardPreviewPanel : JallavanDialogBase
+	{
+		public void SetCardData(Civil.Data.Card.CardVO card, bool preview, int spaceX = 120) { }
+	}
 	public class CellarPanel : JallavanDialogBase { }
 	public class ChatSelectPanel : JallavanDialogBase { }
 	public class CityInnerCallBackPanel : JallavanDialogBase { }
@@ -23,17 +29,27 @@ namespace PendingScreens
 		public void SetCityInnerData(CitySystemItemVo cityData) { }
 	}
 	public class CitySweepPanel : DomamolDialogBase { }
-	public class CityWarAddVitalityPanel : JallavanDialogBase { }
+	public class CityWarAddVitalityPanel : JallavanDialogBase
+	{
+		public void SetConsumeNum() { }
+	}
 	public class CityWarBannerColorPanel : JallavanDialogBase { }
 	public class CityWarLineupPanel : JallavanDialogBase { }
-	public class CityWarLogPanel : JallavanDialogBase { }
+	public class CityWarLogPanel : JallavanDialogBase
+	{
+		public void SetCityWarLogData(C3036_GC_CITY_GET_WAR_LOGS data) { }
+		public void GetHoldRewards() { }
+		public void SetCityAddWarLog(C3036_GC_PUSH_CITY_ADD_WAR_LOG data) { }
+	}
 	public class CityWarPraisePanel : JallavanDialogBase { }
 	public class CityWarResultPanel : JallavanDialogBase { }
 	public class CityWarShopPanel : JallavanDialogBase { }
 	public class CityWarSiegePanel : JallavanDialogBase { }
-	public class CityWarVitalityPanel : JallavanDialogBase { }
+	public class CityWarVitalityPanel : JallavanDialogBase
+	{
+		public void SetVitalityNum() { }
+	}
 	public class ColosseumPanel : JallavanDialogBase { }
-	public class DiscoveryTotalAwardPanel : JallavanDialogBase { }
 	public class EmailPanel : JallavanDialogBase { }
 	public class EscortPanel : JallavanDialogBase { }
 	public class FairPlayingPanel : JallavanDialogBase { }
@@ -62,7 +78,10 @@ namespace PendingScreens
 	public class MainUIButton : WindowControl { }
 	public class MainUILeftTipButton : WindowControl { }
 	public class MovieClipDialoguePanel : JallavanDialogBase { }
-	public class NameDialogurePanel : JallavanDialogBase { }
+	public class NameDialogurePanel : JallavanDialogBase
+	{
+		public void ShowInputName(TaskData task) { }
+	}
 	public class NoobWeekPanel : JallavanDialogBase { }
 	public class NoviceRaidersPanel : JallavanDialogBase { }
 	public class OnLineRwardPanel : JallavanDialogBase { }
@@ -75,8 +94,10 @@ namespace PendingScreens
 	public class ShopPanel : DomamolDialogBase { }
 	public class StoneMatrixHecheng : WindowBase { }
 	public class StoneMatrixZhenfa : WindowBase { }
-	public class SweepAwardPanel : DomamolDialogBase { }
-	public class SweepResultPanel : DomamolDialogBase { }
+	public class SweepResultPanel : DomamolDialogBase
+	{
+		public void Show(int fromId) { }
+	}
 	public class TowerBuffPanel : JallavanDialogBase { }
 	public class TowerDungeonPanel : JallavanDialogBase { }
 	public class TowerPanel : JallavanDialogBase { }

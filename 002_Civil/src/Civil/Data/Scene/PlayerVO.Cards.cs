@@ -13,6 +13,8 @@ namespace Civil.Data.Scene
 		public long DiamondTime;
 		public long GoldTime;
 		public int DiamondCount;
+		/// <summary>The player's basis (rank score) that the fair-play shop's rank limits compare with.</summary>
+		public int Basis;
 		public int TenDiamondCount;
 		public int GoldCount;
 		public int cup;

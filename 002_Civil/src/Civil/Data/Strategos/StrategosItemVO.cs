@@ -11,6 +11,28 @@ namespace Civil.Data.Strategos
 		public int Level;
 		public int StrategosStar;
 		public int Sword;
+		/// <summary>City war: swords held and the card ids of the defending line-up.</summary>
+		public int HoldSword;
+		public int[] CityWarCards = new int[0];
+
+		public void SetCityWarCardList(int[] cardIds)
+		{
+			CityWarCards = (int[])cardIds.Clone();
+		}
+
+		/// <summary>Swords the embattle reply says the general's line-up merged.</summary>
+		public int SwordCount;
+
+		public void SetCityWarCardList(listCardModelId[] cards)
+		{
+			CityWarCards = System.Array.ConvertAll(cards, c => c.id);
+		}
+
+		public void SetCityWarCardList(C3036_GC_CITY_GET_EMBATTLE_INFO data)
+		{
+			HoldSword = data.sword;
+			CityWarCards = System.Array.ConvertAll(data.holdCards, c => c.cardId);
+		}
 
 		public int StrategosId
 		{

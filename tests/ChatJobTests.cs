@@ -35,6 +35,8 @@ public class ChatJobTests : IDisposable
 		{
 			"on 20106305 20106307 msgType=0 sendId=7 sendName=Bob msgContent=hello",
 			"on 20106308 20106309 status=2",
+			"on 20106311 20106312 id=5 modelId=3 playerId=1 playerName=Me",
+			"on 20106313 20106314 status=0",
 		});
 		server.Received += frame => { lock (sent) sent.Add(frame); };
 		server.Start();
@@ -210,5 +212,64 @@ public class ChatJobTests : IDisposable
 		UICamera.Click(Go("sendBtn"));
 		Assert.True(SingletonMono<LoggerView>.Instance.isLogger);
 		Assert.Null(Sent<C2010_CG_CHAT_SEND_6305>(20106305));
+	}
+
+	[Fact]
+	public void AQuickMessageIsSentShownAndAnsweredByTapping()
+	{
+		var fast = (Dictionary<int, object>)DATA.GetItemsByFilename("fast_chat");
+		fast[3] = new Fast_chatData { id = 3, showType = 1, content = "hi all", contentSelect = "say hi", tip = "answered" };
+		try
+		{
+			UICamera.Click(Go("quickSpriteBtn"));
+			GameObject quick = Go("quickChatView");
+			Assert.True(quick.activeSelf);
+			Transform row = quick.GetComponentInChildren<ChatQuickSelectItem>().transform;
+			Assert.Equal("say hi", row.Find("Label").GetComponent<UILabel>().text);
+			UICamera.Click(row.Find("btnSend").gameObject);
+			Assert.False(quick.activeSelf);
+			Until(() => Rows().Count == 1);
+			Assert.Equal(3, Sent<C2010_CG_SEND_FAST_CHAT_6311>(20106311).modelId);
+			Assert.Equal(new[] { "hi all" }, Rows());
+
+			Deliver(new C2010_GC_SEND_FAST_CHAT { id = 8, modelId = 3, playerId = 7, playerName = "Bob" });
+			EngineLoop.Tick(1f / 30f);
+			UICamera.Click(chat.chatContentScroll.items[1].widget.transform.Find("touxiang_zaizuo/ditu1").gameObject);
+			Until(() => Tip() == "answered");
+			Assert.Equal(8, Sent<C2010_CG_RESPONSE_FAST_CHAT_6313>(20106313).id);
+		}
+		finally
+		{
+			fast.Remove(3);
+		}
+	}
+
+	[Fact]
+	public void AFireworksNoticeGoesToTheServer()
+	{
+		ChatModel.Instance.CG_CHAT_FIRE_NOTICE();
+		Until(() => Sent<C2010_CG_CHAT_FIRE_NOTICE_6315>(20106315) != null);
+	}
+
+	[Fact]
+	public void AGoToMessageOpensItsCity()
+	{
+		var logs = (Dictionary<int, object>)DATA.GetItemsByFilename("city_war_log");
+		logs[1] = new City_war_logData { id = 1, __log = "attack" };
+		GlobalData.CitySystemVo.CityDictionary[12] = new GameData.CitySystemItemVo();
+		try
+		{
+			GlobalData.Chatvo.SetCityWarGangMsgs(new C3036_GC_CITY_MESSAGE { messageId = 1, name = "Bob", textParamsMap = new[] { new mapTextParams { paramKey = "CITY_ID_GO", paramValue = "12" } } });
+			chat.Show(ChannelType.GANG);
+			EngineLoop.Tick(1f / 30f);
+			UICamera.Click(chat.chatContentScroll.items[0].widget.transform.Find("touxiang_zaizuo/ditu1").gameObject);
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.CityInnerPanel));
+		}
+		finally
+		{
+			WindowStack.Instance.CloseWindow(WindowResId.CityInnerPanel);
+			logs.Remove(1);
+			GlobalData.CitySystemVo.CityDictionary.Remove(12);
+		}
 	}
 }
