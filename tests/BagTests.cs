@@ -1,9 +1,18 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
 public class BagTests
 {
+	// Config rows read their names through LSTransfer, which the start hands to LS.
+	public BagTests()
+	{
+		LS.Init();
+	}
+
 	static ItemVo InBag(int modelId, int numb)
 	{
 		ItemVo item = GlobalData.ItemDataMng.GetItemData(modelId);
@@ -83,5 +92,95 @@ public class BagTests
 		Assert.Empty(total.newItemList);
 		Assert.Equal("", total.AwardString);
 		rows.Remove(501);
+	}
+
+	static string Views([CallerFilePath] string file = "")
+	{
+		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
+	}
+
+	// Job 5: an item icon shows the item's sprite, quality frame and count; holding it shows its tooltip.
+	[Fact]
+	public void AnItemIconShowsItsItemAndATooltipWhileHeld()
+	{
+		Resources.folder = Views();
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501, icon = 77, quality = 4, __name = "axe" };
+		AwardVo shown = null;
+		Callback<AwardVo> show = vo => shown = vo;
+		Messenger.AddListener<AwardVo>(AwardEvent.AwardTooltipShow.ToString(), show);
+		GameObject icon = Civil.CommonItem.CivilCommonItem.CreateCommonItem(501, 3, 1);
+		try
+		{
+			Assert.Equal("77", icon.transform.Find("Sprite_Icon").GetComponent<UISprite>().spriteName);
+			Assert.Equal(Util.Instance.GetItemFrameSpriteNameByQualityV6(4), icon.transform.Find("Sprite_Quality").GetComponent<UISprite>().spriteName);
+			Assert.Equal("3", icon.transform.Find("Label_Num").GetComponent<UILabel>().text);
+			UICamera.Notify(icon, "OnPress", true);
+			Assert.Equal(LSTransfer.Get("axe"), shown.Name);
+			Assert.Equal(4, shown.Quality);
+			GameObject unknown = Civil.CommonItem.CivilCommonItem.CreateCommonItem(999, 1, 1);
+			Assert.Null(unknown.GetComponent<ItemToolTipsItemManager>());
+			Object.DestroyImmediate(unknown);
+		}
+		finally
+		{
+			Messenger.RemoveListener<AwardVo>(AwardEvent.AwardTooltipShow.ToString(), show);
+			Object.DestroyImmediate(icon);
+			rows.Remove(501);
+		}
+	}
+
+	// Job 7's data: an item's sources grouped by kind, the kinds that can be gone to first.
+	[Fact]
+	public void AnItemsSourcesListOpenKindsFirst()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("output_goto");
+		rows[1] = new Output_gotoData { id = 1, item_id = 501, type = 1, function_id = 3 };
+		rows[2] = new Output_gotoData { id = 2, item_id = 501, type = 6, function_id = 14 };
+		rows[3] = new Output_gotoData { id = 3, item_id = 502, type = 6, function_id = 19 };
+		var sources = new OutputGoToManager();
+		sources.Initialize();
+		rows.Remove(1);
+		rows.Remove(2);
+		rows.Remove(3);
+		Assert.Equal(new[] { (OutputGoToType)6, (OutputGoToType)1 }, sources.GetDataByItemId(501).GetGoToType());
+		Assert.Single(sources.GetDataByItemId(502).GetGoToTypeList((OutputGoToType)6));
+		Assert.Null(sources.GetDataByItemId(503));
+	}
+
+	static T Child<T>(GameObject parent, string name) where T : Component
+	{
+		var go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		return go.AddComponent<T>();
+	}
+
+	// Job 6: the material panel shows the item and its owned count; its compose button hides it and runs
+	// the caller's action.
+	[Fact]
+	public void TheMaterialPanelsComposeButtonRunsTheCallersAction()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501, quality = 2, __name = "ore", __info = "" };
+		var go = new GameObject("MaterialInfo");
+		foreach (var name in new[] { "Sprite_MaterialInfo_Icon", "Sprite_MaterialInfo_Frame0", "Sprite_Icon_BG", "Sprite_MaterialInfo_BG" }) Child<UISprite>(go, name);
+		foreach (var name in new[] { "Label_MaterialInfo_Name", "Label_MaterialInfo_Own", "Label_MaterialInfo_Info", "Label_MaterialInfo_Arr" }) Child<UILabel>(go, name);
+		Child<UILabel>(Child<UIButton>(go, "Button_MaterialInfo_Compound").gameObject, "Label");
+		Child<UISprite>(go.transform.Find("Sprite_MaterialInfo_Icon").gameObject, "Sprite_Fuwen_Icon");
+		var info = go.AddComponent<ItemToolTipsMaterialInfo>();
+		int composed = 0;
+		try
+		{
+			info.UpdateInfo(501, 0, () => composed++);
+			Assert.True(go.activeSelf);
+			UICamera.Click(go.transform.Find("Button_MaterialInfo_Compound").gameObject);
+			Assert.Equal(1, composed);
+			Assert.False(go.activeSelf);
+		}
+		finally
+		{
+			Object.DestroyImmediate(go);
+			rows.Remove(501);
+		}
 	}
 }

@@ -16,6 +16,11 @@ static class GameSession
 
 	public static void Run(string[] script, Action play)
 	{
+		Run(script, _ => play());
+	}
+
+	public static void Run(string[] script, Action<GameServer> play)
+	{
 		var server = new GameServer(0, script);
 		server.Start();
 		Resources.folder = Views();
@@ -27,7 +32,7 @@ static class GameSession
 		{
 			NetService.Server = "localhost:" + server.Port;
 			NetService.Connect();
-			play();
+			play(server);
 		}
 		finally
 		{

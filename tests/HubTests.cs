@@ -125,7 +125,7 @@ public class HubTests
 	[Fact]
 	public void RenameIsSentAndTheReplyRenamesThePlayer()
 	{
-		PlayerModel.Instance.InitProfile();
+		PlayerModel.Instance.Init();
 		GlobalData.PlayerVo.playerId = 77;
 		GlobalData.PlayerVo.playerName = "Old";
 		var server = TowerTests.Start(new[] { "on 20010121 20010122 playerId=77" });

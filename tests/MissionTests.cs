@@ -247,6 +247,81 @@ public class MissionTests
 		Assert.Equal(2, rows.m_listOnLineRewardVo[1].State);
 	}
 
+	// Jobs 21-22 on the screen: the window lists each reward's minutes and state; claiming the claimable row
+	// goes to the server and its reply turns the row's button into the claimed stamp.
+	[Fact]
+	public void OnlineRewardWindowListsRowsAndAClaimStampsTheRow()
+	{
+		Views();
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+		var tasks = (Dictionary<int, object>)DATA.GetItemsByFilename("daily_online_task");
+		tasks[1] = new Daily_online_taskData { id = 1, outputId = 990012, onlineTime = 1800 };
+		tasks[2] = new Daily_online_taskData { id = 2, outputId = 990012, onlineTime = 3600 };
+		GlobalData.OutputDataMng.InitData();
+		OnLineRewardManage.g_Instance = null;
+		ActivityModel.Instance.Init();
+		Deliver(new C2073_GC_DAILY_ONLINE_TASK_INFO { listRewards = new[] { new listOnlineRewards { rewardId = 1, rewardState = 0 }, new listOnlineRewards { rewardId = 2, rewardState = 1 } } });
+		var panel = WindowStack.Instance.OpenWindow(WindowResId.OnLineRwardPanel);
+		try
+		{
+			Transform first = panel.transform.Find("go_table").GetChild(0), second = panel.transform.Find("go_table").GetChild(1);
+			Assert.EndsWith(string.Format(LS.Str("zaixianjiangli_05"), "60"), first.Find("lbl_onLineTime").GetComponent<UILabel>().text);
+			Assert.False(second.Find("btn_getReward").GetComponent<BoxCollider>().enabled);
+			Assert.Equal("3", first.Find("go_table").GetChild(1).Find("CommonItem/Label_Num").GetComponent<UILabel>().text);
+			Serve(new[] { "on 20731003 20731004 rewardId=2" }, () => UICamera.Click(first.Find("btn_getReward").gameObject),
+				() => OnLineRewardManage.GetInstance().m_listOnLineRewardVo[0].RwardId == 1);
+			Assert.True(second.Find("spr_haveGet").gameObject.activeSelf);
+			Assert.False(second.Find("btn_getReward").gameObject.activeSelf);
+		}
+		finally
+		{
+			panel.Close();
+		}
+	}
+
+	// Jobs 14, 16-17: opening the event asks for its base info and marks; the chests, the day's tabs with their red
+	// points and the day's task rows with their rewards follow from the replies.
+	[Fact]
+	public void NoobWeekOpensWithChestsTabsTasksAndRedPoints()
+	{
+		Views();
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, icon = 7 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+		GlobalData.OutputDataMng.InitData();
+		var chests = (Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_week_tasks");
+		chests.Clear();
+		chests[1] = new Noob_week_week_tasksData { id = 1, TaskNum = 3, rewardOutputId = 990012 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_day_task"))[9951] = new Noob_week_day_taskData { id = 9951, dayIndex = 1, type = 1, smalltype = 995, rewardOutputId = 990012 };
+		GlobalData.NoobWeekManager = GlobalData.Initialized(new NoobWeekManager());
+		NoobWeekController.Instance.Init();
+		WindowBase panel = null;
+		Transform rows = null;
+		Serve(new[] {
+			"on 20751001 20751002 dayIndex=1 submitEndTime=99999999999999 weekTasksList[0].taskId=1 weekTasksList[0].state=2 weekTasksList[0].targetsList[0].curValue=1 weekTasksList[0].targetsList[0].maxValue=3",
+			"on 20751007 20751008 tagMarkList[0].dayTag=1 tagMarkList[0].typeMarkList[0].typeId=1",
+			"on 20751003 20751004 dayIndex=1 dayTasksList[0].typeId=1 dayTasksList[0].weekTasksList[0].taskId=9951 dayTasksList[0].weekTasksList[0].state=2" },
+			() => { panel = WindowStack.Instance.OpenWindow(WindowResId.NoobWeekPanel); rows = panel.transform.Find("ScrollViewContent"); },
+			() => rows.childCount > 0 && GlobalData.NoobWeekManager.noobWeekMarkVo.listTagMark.Count > 0);
+		try
+		{
+			EngineLoop.Tick(0.02f);
+			Assert.True(panel.transform.Find("Treasures/1/SpriteLight").gameObject.activeSelf);
+			Assert.True(panel.transform.Find("Tabs/1/SpriteHint").gameObject.activeSelf);
+			Assert.True(panel.transform.Find("Day1/SpriteHint").gameObject.activeSelf);
+			Assert.Equal("3", rows.GetChild(0).Find("Goods/OutputContainer").GetChild(0).Find("Label_Num").GetComponent<UILabel>().text);
+			// Job 17: the row's button submits the task; the reply takes it off the day's list.
+			GameObject done = panel.transform.Find("LabelTipsDone").gameObject;
+			Assert.False(done.activeSelf);
+			Serve(new[] { "on 20751009 20751010 taskId=9951" }, () => UICamera.Click(rows.GetChild(0).Find("Btn").gameObject), () => done.activeSelf);
+			Assert.True(done.activeSelf);
+		}
+		finally
+		{
+			panel.Close();
+		}
+	}
+
 	// Jobs 1-2: the mission list comes from the server; the main mission waiting there is submitted by
 	// itself, and the main mission the server adds next becomes the current one.
 	[Fact]

@@ -266,4 +266,72 @@ public class VipTests
 			TowerTests.Stop(server);
 		}
 	}
+
+	// Job 1 (data layer; ShopPanel waits on SceneEffectPanel): the shop's reply fills the recharge total and the
+	// goods bought and fires SHOP_DATA; the offers come from the recharge table; a refused reply only tips.
+	[Fact]
+	public void ShopReplyFillsTheShopData()
+	{
+		var server = TowerTests.Start(new[] { "on 20181001 20181002 rechargeDiamond=120 goodsList[0].goodsId=5 goodsList[0].num=2" });
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("recharge");
+		rows[990] = new RechargeData { id = 990, goodsId = 5, isShow = 1, vipValue = 2, currency = "6" };
+		bool shop = false;
+		Callback onShop = () => shop = true;
+		Messenger.AddListener(ShopEvent.SHOP_DATA.ToString(), onShop);
+		try
+		{
+			ShopModel.Instance.Init();
+			GlobalData.ShopData.IsRequest = false;
+			ShopModel.Instance.CG_SHOP_JOIN();
+			TowerTests.Until(() => shop);
+			Assert.True(GlobalData.ShopData.IsRequest);
+			Assert.Equal(120, GlobalData.ShopData.RechargeDiamond);
+			Assert.Equal(2, GlobalData.ShopData.GetBuyGoodsCount(5));
+			ShopVo offer = GlobalData.ShopData.GetShopDatasByType().Find(vo => vo.Id == 990);
+			Assert.True(offer.IsShow);
+			Assert.Equal(2, offer.VipLev);
+
+			GlobalData.ShopData.IsRequest = false;
+			TowerTests.Deliver(new C2018_GC_GET_GOODS { status = 9 });
+			Assert.False(GlobalData.ShopData.IsRequest);
+			Assert.Equal(ErrorInfo.GetInfo(9), Tip());
+		}
+		finally
+		{
+			Messenger.RemoveListener(ShopEvent.SHOP_DATA.ToString(), onShop);
+			rows.Remove(990);
+			GlobalData.ShopData.RechargeDiamond = 0;
+			GlobalData.ShopData.BuyGoodsCounts.Clear();
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Jobs 9, 11 and 12 (data layer; the escort screen's view and tables are not shipped): the escort's reply
+	// lists the routes and attempts; a won battle marks its route passed; a refused sweep only tips.
+	[Fact]
+	public void EscortRoutesResultAndRefusedSweep()
+	{
+		var server = TowerTests.Start(new[] { "on 20611001 20611002 times=1 freeTimes=5 ecscortList[0].modelId=1 ecscortList[0].openLevel=10" });
+		bool routes = false;
+		Callback onRoutes = () => routes = true;
+		Messenger.AddListener(EscortEvent.SetEscortPanel.ToString(), onRoutes);
+		try
+		{
+			EscortModel.Instance.Init();
+			EscortModel.Instance.CG_ESCORT_SYSTEM();
+			TowerTests.Until(() => routes);
+			Assert.Equal(new[] { 1, 5 }, new[] { GlobalData.EscortManager.userTimes, GlobalData.EscortManager.freeTimes });
+			Assert.Equal(10, GlobalData.EscortManager.GetEscortById(1).openLevel);
+			TowerTests.Deliver(new C2061_GC_ESCORT_DUN_RESULT { modelId = 1, fightResult = 1 });
+			Assert.Equal(1, GlobalData.EscortManager.GetEscortById(1).isPass);
+			TowerTests.Deliver(new C2061_GC_ESCORT_SWEEP { status = 4 });
+			Assert.Equal(ErrorInfo.GetInfo(4), Tip());
+		}
+		finally
+		{
+			Messenger.RemoveListener(EscortEvent.SetEscortPanel.ToString(), onRoutes);
+			GlobalData.EscortManager.EscortData.Clear();
+			TowerTests.Stop(server);
+		}
+	}
 }

@@ -72,4 +72,26 @@ public class GameUtils
 			return digits[n].ToString();
 		return (n >= 20 ? digits[n / 10].ToString() : "") + "十" + (n % 10 > 0 ? digits[n % 10].ToString() : "");
 	}
+
+	/// <summary>
+	/// Whether an item source can be gone to, for ordering the sources: city rows (2-4) once the city is
+	/// passed, type 6's functions 14 and 19 always, a sail point (7) once passed. Function-gated rows
+	/// read GlobalData.FunctionOpenVO, which is not in the build: they count as locked.
+	/// </summary>
+	public static bool CheckOutputGotoOpen(Output_gotoData data)
+	{
+		GameData.CitySystemItemVo city;
+		switch (data.type)
+		{
+			case 2:
+			case 3:
+			case 4:
+				return GlobalData.CitySystemVo.CityDictionary.TryGetValue(data.target_id, out city) && city.IsPassed;
+			case 6:
+				return data.function_id == 14 || data.function_id == 19;
+			case 7:
+				return GlobalData.BigSailVO.isPass(data.target_id);
+		}
+		return false;
+	}
 }

@@ -262,7 +262,7 @@ public class GangMainPanel : JallavanDialogBase
         gangHall.RefreshNoticeIfDimiss();
     }
 
-	public void OpenGangWar(GangWarBattleState gangWarBattleState,bool isApply)
+	public void OpenGangWar(GangWarBattleState gangWarBattleState,bool isApply = false)
 	{
 		WindowBase gangWarSingUpPanel = WindowStack.Instance.GetWindow (WindowResId.GangWarSignUpPanel);
 		WindowBase gangWarBattlePanel = WindowStack.Instance.GetWindow (WindowResId.GangWarPanel);

@@ -1,12 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows one entry of an output (reward) row on the common item icon it sits on: the item and its number.
+/// Shows one entry of an output (reward) row on the item icon it sits on: the item's icon and the number.
 /// </summary>
 public class OutputItemControl : MonoBehaviour
 {
 	public void SetData(OutputDataBaseVO vo)
 	{
-		NGUITools.AddMissingComponent<CommonItem>(gameObject).SetItemData(GlobalData.ItemDataMng.GetItemData(vo.outputid), vo.Number);
+		transform.Find("Sprite_Icon").GetComponent<UISprite>().spriteName = GlobalData.ItemDataMng.GetItemData(vo.outputid).icon.ToString();
+		transform.Find("Label_Num").GetComponent<UILabel>().text = vo.Number;
 	}
 }

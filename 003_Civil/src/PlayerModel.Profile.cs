@@ -5,7 +5,7 @@ public partial class PlayerModel
 	private string requestedName;
 
 	/// <summary>Registers the rename reply; the start calls it with the other models' Init.</summary>
-	public void InitProfile()
+	public void Init()
 	{
 		NetService.Add(C2001_GC_PLAYER_UPDATE_NAME.CmdKey, GC_PLAYER_UPDATE_NAME);
 	}

@@ -101,5 +101,4 @@ namespace PendingScreens
 	public class TowerBuffPanel : JallavanDialogBase { }
 	public class TowerDungeonPanel : JallavanDialogBase { }
 	public class TowerPanel : JallavanDialogBase { }
-	public class TowerShopPanel : JallavanDialogBase { }
 }

@@ -9,6 +9,8 @@ namespace Civil.Data.Scene
 		public int RemainingPurchaseFatigueTime;
 		/// <summary>Set after a recharge so the diamond counter rises step by step.</summary>
 		public bool isDiamondGrowthByStep;
+		/// <summary>The player's country (1 first): picks a country's entry of a slash-separated reward id.</summary>
+		public byte country = 1;
 
 		/// <summary>The "ration_buy" row that prices the count-th purchase of the day (null past the table).</summary>
 		public Ration_buyData GetRationBuyItemByCount(int count)
