@@ -183,4 +183,28 @@ public class BagTests
 			rows.Remove(501);
 		}
 	}
+
+	// A cost row lists its consume_item rows by id; an unknown id has no cost.
+	[Fact]
+	public void ACostListsItsItemRows()
+	{
+		var costs = (Dictionary<int, object>)DATA.GetItemsByFilename("consume");
+		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("consume_item");
+		costs[9] = new ConsumeData { id = 9, consume_gold = 100, consume_item = "31,32" };
+		items[31] = new Consume_itemData { id = 31, item_model_id = 501, number = 4 };
+		try
+		{
+			ConsumeStruct cost = GlobalData.ConsumeDataMng.GetConsumeById(9);
+			Assert.Equal(100, cost.consume_gold);
+			Assert.Equal(new List<int> { 31, 32 }, cost.consume_items);
+			Assert.Equal(4, GlobalData.ConsumeDataMng.GetConsumeItemById(31).number);
+			Assert.Null(GlobalData.ConsumeDataMng.GetConsumeItemById(32));
+			Assert.Null(GlobalData.ConsumeDataMng.GetConsumeById(10));
+		}
+		finally
+		{
+			costs.Remove(9);
+			items.Remove(31);
+		}
+	}
 }

@@ -2,6 +2,7 @@ using Action = System.Action;
 using System.Collections.Generic;
 using System.IO;
 using Civil.Modules.Battle.VO;
+using Net.Package;
 using System.Runtime.CompilerServices;
 using Civil.Const;
 using UnityEngine;
@@ -59,14 +60,15 @@ public class BattleTests
 
 	// The program's start, a fight init for map 1 (camp 1) and frames until the level and its path grid
 	// are in; play runs in the battle, which is left for the big map after.
-	static void InBattle(Action play)
+	static void InBattle(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent = null)
 	{
 		var battles = (Dictionary<int, object>)DATA.GetItemsByFilename("battle");
 		battles[1] = new BattleData { enemies = 2 };
 		try
 		{
-			GameSession.Run(new string[0], () =>
+			GameSession.Run(new string[0], server =>
 			{
+				if (sent != null) server.Received += sent.Enqueue;
 				TowerTests.Deliver(new C2004_GC_FIGHT_INIT { battleId = 1, mapId = 1, camp = 1, fightScript = 10002 });
 				GameSession.TickUntil(() => GlobalData.IsBattleLoaded);
 				play();
@@ -136,6 +138,68 @@ public class BattleTests
 		{
 			troops.Remove(101);
 		}
+	}
+
+	static EntityVO Unit(int id, int camp)
+	{
+		var vo = new EntityVO();
+		vo.SetData(new C2002_GC_ADD_TROOP { visualId = id, controlId = camp, troopBaseId = 101, x = 1, y = id, hp = 50 });
+		return vo;
+	}
+
+	static T Sent<T>(System.Collections.Concurrent.ConcurrentQueue<byte[]> frames, short command) where T : ProtocolBase, new()
+	{
+		GameSession.TickUntil(() => System.Linq.Enumerable.Any(frames, f => System.BitConverter.ToInt16(f, 2) == command));
+		var msg = new T();
+		msg.Read(new ReadNetPacket(System.Linq.Enumerable.Last(frames, f => System.BitConverter.ToInt16(f, 2) == command)));
+		return msg;
+	}
+
+	// Job 4: an own unit ordered at an enemy asks the server to attack it (the enemy's z, x); ordered to
+	// a point, it asks to go there with no target. An enemy unit's orders are not sent.
+	[Fact]
+	public void UnitOrdersGoToTheServer()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		var troops = (Dictionary<int, object>)DATA.GetItemsByFilename("troop");
+		troops[101] = new TroopData { id = 101 };
+		try
+		{
+			InBattle(() =>
+			{
+				SceneManager.Instance.OnAddTroop(Unit(7, 1));
+				SceneManager.Instance.OnAddTroop(Unit(8, 2));
+				GameSession.TickUntil(() => SceneManager.Instance.DO.Count == 2);
+				Puppet mine = SceneUtil.GetPlayer(7), enemy = SceneUtil.GetPlayer(8);
+				FightModel.Instance.SendAttack(enemy, mine);
+				mine.Do_FindPath(enemy);
+				var attack = Sent<C2004_CG_CASE_ATTACK_1004>(sent, 1004);
+				Assert.Equal(7, attack.attackId);
+				Assert.Equal(8, attack.targetId);
+				Assert.Equal(enemy.Position.z, attack.dX);
+				mine.Do_FindPath(new Vector2(2, 3));
+				GameSession.TickUntil(() => System.Linq.Enumerable.Count(sent, f => System.BitConverter.ToInt16(f, 2) == 1004) == 2);
+				attack = Sent<C2004_CG_CASE_ATTACK_1004>(sent, 1004);
+				Assert.Equal(0, attack.targetId);
+				Assert.Equal(3f, attack.dY);
+			}, sent);
+		}
+		finally
+		{
+			troops.Remove(101);
+		}
+	}
+
+	// Job 11: surrendering from the battle HUD sends the surrender.
+	[Fact]
+	public void SurrenderIsSent()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		InBattle(() =>
+		{
+			Messenger.Broadcast(BattleEvent.REQ_SURRENDER.ToString());
+			Sent<C2004_CG_SURRENDER_1024>(sent, 1024);
+		}, sent);
 	}
 
 	// A path goes round the walls and is empty when the goal is a wall.

@@ -293,6 +293,7 @@ public class MissionTests
 		chests.Clear();
 		chests[1] = new Noob_week_week_tasksData { id = 1, TaskNum = 3, rewardOutputId = 990012 };
 		((Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_day_task"))[9951] = new Noob_week_day_taskData { id = 9951, dayIndex = 1, type = 1, smalltype = 995, rewardOutputId = 990012 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_day_task"))[9961] = new Noob_week_day_taskData { id = 9961, dayIndex = 1, type = 2, smalltype = 996, name = "Win", rewardOutputId = 990012 };
 		GlobalData.NoobWeekManager = GlobalData.Initialized(new NoobWeekManager());
 		NoobWeekController.Instance.Init();
 		WindowBase panel = null;
@@ -300,7 +301,7 @@ public class MissionTests
 		Serve(new[] {
 			"on 20751001 20751002 dayIndex=1 submitEndTime=99999999999999 weekTasksList[0].taskId=1 weekTasksList[0].state=2 weekTasksList[0].targetsList[0].curValue=1 weekTasksList[0].targetsList[0].maxValue=3",
 			"on 20751007 20751008 tagMarkList[0].dayTag=1 tagMarkList[0].typeMarkList[0].typeId=1",
-			"on 20751003 20751004 dayIndex=1 dayTasksList[0].typeId=1 dayTasksList[0].weekTasksList[0].taskId=9951 dayTasksList[0].weekTasksList[0].state=2" },
+			"on 20751003 20751004 dayIndex=1 dayTasksList[0].typeId=1 dayTasksList[0].weekTasksList[0].taskId=9951 dayTasksList[0].weekTasksList[0].state=2 dayTasksList[1].typeId=2 dayTasksList[1].weekTasksList[0].taskId=9961 dayTasksList[1].weekTasksList[0].state=1" },
 			() => { panel = WindowStack.Instance.OpenWindow(WindowResId.NoobWeekPanel); rows = panel.transform.Find("ScrollViewContent"); },
 			() => rows.childCount > 0 && GlobalData.NoobWeekManager.noobWeekMarkVo.listTagMark.Count > 0);
 		try
@@ -310,6 +311,12 @@ public class MissionTests
 			Assert.True(panel.transform.Find("Tabs/1/SpriteHint").gameObject.activeSelf);
 			Assert.True(panel.transform.Find("Day1/SpriteHint").gameObject.activeSelf);
 			Assert.Equal("3", rows.GetChild(0).Find("Goods/OutputContainer").GetChild(0).Find("Label_Num").GetComponent<UILabel>().text);
+			// Job 16: another tab shows its own tasks.
+			UICamera.Click(panel.transform.Find("Tabs/2").gameObject);
+			EngineLoop.Tick(0.02f);
+			Assert.Equal("Win", rows.GetChild(0).Find("LabelName").GetComponent<UILabel>().text);
+			UICamera.Click(panel.transform.Find("Tabs/1").gameObject);
+			EngineLoop.Tick(0.02f);
 			// Job 17: the row's button submits the task; the reply takes it off the day's list.
 			GameObject done = panel.transform.Find("LabelTipsDone").gameObject;
 			Assert.False(done.activeSelf);
@@ -320,6 +327,29 @@ public class MissionTests
 		{
 			panel.Close();
 		}
+	}
+
+	// Job 9: the achievement tip shows the task's name and text and hides itself after 2 s.
+	[Fact]
+	public void AchievementTipShowsTheTaskAndHidesAfterTwoSeconds()
+	{
+		Views();
+		Task(910014, GcMissionVo.MissionType_GROW);
+		var task = (TaskData)DATA.GetItemInFileById("task", 910014);
+		task.name = "Hero";
+		task.info = "Won ten fights";
+		var go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Tooltip/AchievementCompleteTooltip"));
+		var tip = ScriptManager.Instance.WrapperScriptBehaviour<AchievementCompleteTooltip>(go);
+		tip.Initialize();
+		Assert.False(go.activeSelf);
+		tip.SetData(910014);
+		Assert.Equal("Hero", go.transform.Find("Label_Title").GetComponent<UILabel>().text);
+		Assert.True(go.activeSelf);
+		for (int i = 0; i < 15; i++) EngineLoop.Tick(0.1f);
+		Assert.True(go.activeSelf);
+		for (int i = 0; i < 6; i++) EngineLoop.Tick(0.1f);
+		Assert.False(go.activeSelf);
+		UnityEngine.Object.Destroy(go);
 	}
 
 	// Jobs 1-2: the mission list comes from the server; the main mission waiting there is submitted by
