@@ -146,4 +146,31 @@ public class CardTests
 		Assert.Equal(3, card.CardStar);
 		Assert.Equal(5f, card.tempAttrValue.GetTotalValue(card.CardAtrributeVo.GetAttributeValueVo("atk")));
 	}
+
+	// Job 2's reply: the embattle update makes its general the current one with the merged swords and cards
+	// and tells the general screens; a refused update changes nothing.
+	[Fact]
+	public void EmbattleUpdateSetsTheCurrentGeneral()
+	{
+		int updated = 0;
+		Callback update = () => updated++;
+		Messenger.AddListener(StrategosModuleEvent.STRATEGOS_UPDATE.ToString(), update);
+		try
+		{
+			GameSession.Run(new string[0], () =>
+			{
+				TowerTests.Deliver(new C2052_GC_EMBATTLE_UPDATE { strategosModelId = 5, synthesisSword = 3, cardModelIdList = new[] { new listCardModelId { id = 7101 }, new listCardModelId { id = 0 } } });
+				TowerTests.Deliver(new C2052_GC_EMBATTLE_UPDATE { status = 2, strategosModelId = 6 });
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(StrategosModuleEvent.STRATEGOS_UPDATE.ToString(), update);
+		}
+		var general = GlobalData.Strategosvo.CurrentStrategos;
+		Assert.Equal(1, updated);
+		Assert.Equal(5, general.StrategosId);
+		Assert.Equal(3, general.SwordCount);
+		Assert.Equal(new[] { 7101, 0 }, general.CityWarCards);
+	}
 }

@@ -1,0 +1,86 @@
+using Xunit;
+[Collection("Engine")]
+public class PvpTests
+{
+	// Jobs 15 and 16: the colosseum screen asks for its state and shows the attempts left; entering goes
+	// through the lineup, whose start sends the challenge; a cooldown shuts the entry, a refusal changes nothing.
+	[Fact]
+	public void ColosseumShowsAttemptsAndChallenges()
+	{
+		bool fight = false;
+		GameSession.Run(new[] { "on 20601001 20601002 times=2 freeTimes=5 tips=990012", "on 20601003 20601004" }, server =>
+		{
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+			GlobalData.OutputDataMng.InitData();
+			server.Received += frame => fight |= System.BitConverter.ToInt16(frame, 2) == 1003;
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.ColosseumPanel);
+			var times = (UILabel)panel.Find("lblTimes");
+			GameSession.TickUntil(() => times.text.EndsWith("/5)"));
+			Assert.Contains("3", times.text);
+			Assert.Equal(1, ((UnityEngine.GameObject)panel.Find("Reward")).transform.GetChild(0).childCount);
+			TowerTests.Click(panel, "btnEnter");
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
+			Assert.Equal(BattleType.ARENA_FIGHT, GameCommonValue.Battle);
+			GlobalData.StartFightFun();
+			GameSession.TickUntil(() => fight);
+			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel).Close();
+
+			TowerTests.Deliver(new C2060_GC_COLOSSEUM_SYSTEM { times = 2, freeTimes = 5, cdTime = 5000, tips = 990012 });
+			GameSession.TickUntil(() => !((UIButton)panel.Find("btnEnter")).GetComponent<UnityEngine.Collider>().enabled);
+			TowerTests.Deliver(new C2060_GC_COLOSSEUM_SYSTEM { status = 1 });
+			Assert.Equal(5000, GlobalData.ColosseumManager.CdTimes);
+			panel.Close();
+		});
+	}
+
+	// Fair play job 1: the lobby asks for its rooms; the reply loads each room's deck, shows the points left
+	// and a tile per room, locked outside its weekdays.
+	[Fact]
+	public void FairPlayLobbyShowsRoomsAndPoints()
+	{
+		GameSession.Run(new[] { "on 20771003 20771004 leftScore=40 score=10 maxScore=10 fairPlayRoomList[0].type=0 fairPlayRoomList[0].fairPlayDeck=3 fairPlayRoomList[0].joinPlayerCount=7" }, _ =>
+		{
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_play_deck"))[3] = new Fair_play_deckData { id = 3, cards = "901", strategos = "902" };
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.FairPlayingPanel);
+			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelCount")).text == "40");
+			Assert.True(((UILabel)panel.Find("LabelCountTips")).gameObject.activeSelf);
+			var tile = ((UIScrollView)panel.Find("ScrollView")).transform.Find("0");
+			Assert.True(tile.Find("SpriteLock").gameObject.activeSelf);
+			Assert.Equal(3, GlobalData.FairPlayingManager.embattleDic[0].deckId);
+			panel.Close();
+		});
+	}
+
+	// Fair play job 3: the matching screen counts the seconds and sends the match request for the chosen room
+	// at the fourth; from then on the cancel button is shut.
+	[Fact]
+	public void MatchScreenSendsTheMatchRequest()
+	{
+		bool match = false;
+		GameSession.Run(new string[0], server =>
+		{
+			server.Received += frame => match |= System.BitConverter.ToInt16(frame, 0) == 2077 && System.BitConverter.ToInt16(frame, 2) == 1005;
+			GameCommonValue.Battle = BattleType.BATTLE_TYPE_QUALIFYING;
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.BattleMatchPanel);
+			GameSession.TickUntil(() => match);
+			Assert.False(((UIButton)panel.Find("MatchBtn")).GetComponent<UnityEngine.Collider>().enabled);
+			panel.Close();
+		});
+	}
+
+	// Job 10's save: the lineup is sent as exactly the grid's slots, empty ones as card 0.
+	[Fact]
+	public void FairPlayLineupFillsEveryGridSlot()
+	{
+		var mng = new FairPlayingManager();
+		mng.Initialize();
+		var deck = new FairPlayEmbattleInfoVo { lineupGridCount = 3 };
+		deck.curCardList.Add(new Civil.Data.Card.CardVO { FightCardId = 5 });
+		deck.curCardList.Add(null);
+		mng.embattleDic.Add(0, deck);
+		Assert.Equal(new[] { 5, 0, 0 }, System.Linq.Enumerable.Select(mng.GetCurLineupRealCard(), c => c.fairPlayCardId));
+		mng.CurLevel = 1;
+		Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => mng.GetCurEmbattle());
+	}
+}
