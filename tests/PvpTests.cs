@@ -61,10 +61,14 @@ public class PvpTests
 		GameSession.Run(new string[0], server =>
 		{
 			server.Received += frame => match |= System.BitConverter.ToInt16(frame, 0) == 2077 && System.BitConverter.ToInt16(frame, 2) == 1005;
+			var talk = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("qualifying_talk");
+			talk[1] = new Qualifying_talkData { id = 1, description = "searching" };
+			talk[2] = new Qualifying_talkData { id = 2, description = "never picked" };
 			GameCommonValue.Battle = BattleType.BATTLE_TYPE_QUALIFYING;
 			var panel = WindowStack.Instance.OpenWindow(WindowResId.BattleMatchPanel);
 			GameSession.TickUntil(() => match);
 			Assert.False(((UIButton)panel.Find("MatchBtn")).GetComponent<UnityEngine.Collider>().enabled);
+			Assert.Contains("searching", ((UILabel)panel.Find("LabelWordMatch")).text);
 			panel.Close();
 		});
 	}

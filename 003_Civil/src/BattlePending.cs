@@ -15,11 +15,6 @@ namespace BattlePending
 	{
 		public static bool lastFightWin = true;
 	}
-	public class ChatModel
-	{
-		public static readonly ChatModel Instance = new ChatModel();
-		public void CG_SEND_FAST_CHAT(int id) { }
-	}
 	public class QualifyingEnemy
 	{
 		public string PlayerName = string.Empty;

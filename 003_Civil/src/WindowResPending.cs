@@ -15,25 +15,17 @@ namespace PendingScreens
 		public void SetFairPlayingEmabattleInfo() { }
 		public void OnGCEmbattleUpdateWrong() { }
 	}
-	public class BattleMatchPanel : JallavanDialogBase { }
 	public class CardBagPanel : JallavanDialogBase { }
 	public class CardPreviewPanel : JallavanDialogBase
 	{
 		public void SetCardData(Civil.Data.Card.CardVO card, bool preview, int spaceX = 120) { }
 	}
 	public class CellarPanel : JallavanDialogBase { }
-	public class ChatSelectPanel : JallavanDialogBase { }
-	public class CityInnerCallBackPanel : JallavanDialogBase { }
 	public class CityInnerPanel : JallavanDialogBase
 	{
 		public void SetCityInnerData(CitySystemItemVo cityData) { }
 	}
 	public class CitySweepPanel : DomamolDialogBase { }
-	public class CityWarAddVitalityPanel : JallavanDialogBase
-	{
-		public void SetConsumeNum() { }
-	}
-	public class CityWarBannerColorPanel : JallavanDialogBase { }
 	public class CityWarLineupPanel : JallavanDialogBase { }
 	public class CityWarLogPanel : JallavanDialogBase
 	{
@@ -42,24 +34,10 @@ namespace PendingScreens
 		public void SetCityAddWarLog(C3036_GC_PUSH_CITY_ADD_WAR_LOG data) { }
 	}
 	public class CityWarPraisePanel : JallavanDialogBase { }
-	public class CityWarResultPanel : JallavanDialogBase { }
-	public class CityWarShopPanel : JallavanDialogBase { }
 	public class CityWarSiegePanel : JallavanDialogBase { }
-	public class CityWarVitalityPanel : JallavanDialogBase
-	{
-		public void SetVitalityNum() { }
-	}
-	public class ColosseumPanel : JallavanDialogBase { }
-	public class EmailPanel : JallavanDialogBase { }
-	public class EscortPanel : JallavanDialogBase { }
-	public class FairPlayingPanel : JallavanDialogBase { }
-	public class FairPlayingStorePanel : JallavanDialogBase { }
 	public class GangApplyPanel : DomamolDialogBase { }
-	public class GangBossPanel : DomamolDialogBase { }
-	public class GangBossRankPanel : DomamolDialogBase { }
 	public class GangConditionPanel : JallavanDialogBase { }
 	public class GangCreatePanel : JallavanDialogBase { }
-	public class GangHelpPanel : JallavanDialogBase { }
 	public class GangLevelUpPanel : JallavanDialogBase { }
 	public class GangMainPanel : JallavanDialogBase { }
 	public class GangMemberPanel : DomamolDialogBase { }
@@ -77,20 +55,15 @@ namespace PendingScreens
 	// The home screen's button parts, until MainUIButton.cs and MainUILeftTipButton.cs can join the build.
 	public class MainUIButton : WindowControl { }
 	public class MainUILeftTipButton : WindowControl { }
-	public class MovieClipDialoguePanel : JallavanDialogBase { }
 	public class NameDialogurePanel : JallavanDialogBase
 	{
 		public void ShowInputName(TaskData task) { }
 	}
-	public class NoobWeekPanel : JallavanDialogBase { }
-	public class NoviceRaidersPanel : JallavanDialogBase { }
-	public class OnLineRwardPanel : JallavanDialogBase { }
 	public class OutputGotoPanel : JallavanDialogBase { }
 	public class PVPOpenInfoPanel : JallavanDialogBase { }
 	public class PyramidMapPanel : JallavanDialogBase { }
 	public class PyramidRewardPanel : JallavanDialogBase { }
 	public class ScenePlotPanel : JallavanDialogBase { }
-	public class ScoopDiamondPanel : DomamolDialogBase { }
 	public class ShopPanel : DomamolDialogBase { }
 	public class StoneMatrixHecheng : WindowBase { }
 	public class StoneMatrixZhenfa : WindowBase { }
@@ -98,7 +71,4 @@ namespace PendingScreens
 	{
 		public void Show(int fromId) { }
 	}
-	public class TowerBuffPanel : JallavanDialogBase { }
-	public class TowerDungeonPanel : JallavanDialogBase { }
-	public class TowerPanel : JallavanDialogBase { }
 }
