@@ -71,4 +71,23 @@ public class LuaTests
 		Assert.Throws<LuaException>(() => lua.doString("C2035_GC_CREATE_GANG.CmdKey = 1"));
 		Assert.Equal(4, msg.status);
 	}
+
+	[Fact]
+	public void ScriptLoadsAFileOffTheMainThread()
+	{
+		using var lua = new LuaState(typeof(TroopData).Assembly);
+		string file = Path.GetTempFileName();
+		File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+		var load = Load(lua, @"return function(path)
+			local size = -1
+			AsyncThreadLoader.Instance:AddAsyncLoadInfo(path, function(bytes) size = #bytes end)
+			AsyncThreadLoader.Instance:StartLoad(AssetLoaderSetting.AssetLoadMaxMun)
+			return function() if AsyncThreadLoader.Instance:HasLoadInfo() then return AsyncThreadLoader.Instance:GetLoadInfo(), size end end
+		end");
+		var poll = (LuaFunction)load.call(file);
+		object got = null;
+		for (int i = 0; i < 500 && got == null; i++, System.Threading.Thread.Sleep(2))
+			got = poll.call();
+		Assert.Equal(file, got);
+	}
 }
