@@ -207,4 +207,38 @@ public class BagTests
 			items.Remove(31);
 		}
 	}
+
+	// Job 1: the bag opens on all items in a 400-slot grid; a tab lists only the items of its type.
+	[Fact]
+	public void TheBagsTabsShowTheItemsOfTheirType()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501, type = 1, sell = "1", use = "0", sell_price = 20, __name = "axe" };
+		rows[502] = new ItemData { id = 502, type = 0, sell = "", use = "1" };
+		GlobalData.ItemDataMng.items.AddRange(new[] { InBag(502, 4), InBag(501, 2) });
+		var server = TowerTests.Start(new string[0]);
+		try
+		{
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.BagPanel);
+			var grid = (CustomGrid)panel.Find("gridTable");
+			TowerTests.Until(() => grid.GetItem(1) != null);
+			Assert.Equal(400, grid.GetDataLength());
+			Assert.Equal("4", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);
+			Assert.Equal(501, ((ItemVo)grid.GetItem(1).data).itemModelId);
+
+			TowerTests.Click(panel, "tabBtn4");
+			TowerTests.Until(() => grid.GetItem(1) != null);
+			Assert.Equal(501, ((ItemVo)grid.GetItem(0).data).itemModelId);
+			Assert.Null(grid.GetItem(1).data);
+			Assert.Contains(LSTransfer.Get("axe"), ((UILabel)panel.Find("lblIconName")).text);
+			panel.Close();
+		}
+		finally
+		{
+			GlobalData.ItemDataMng.items.Clear();
+			rows.Remove(501);
+			rows.Remove(502);
+			TowerTests.Stop(server);
+		}
+	}
 }

@@ -301,6 +301,30 @@ public class LoginGameTests
 		Assert.Equal("Hero", GlobalData.PlayerVo.playerName);
 	}
 
+	// Jobs 17-18: a home screen button opens its module's screen; the toggle tweens the button bar down and back up.
+	[Fact]
+	public void HomeScreenButtonOpensItsModuleAndTheToggleFoldsTheBar()
+	{
+		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
+		{
+			SignInAndChooseTheServer(NetService.Server);
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
+			MainUIButton buttons = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButton;
+			WindowStack.Instance.CloseWindow(WindowResId.PlayerInformationPanel);
+			UICamera.Click((GameObject)buttons.Find("RoleInfoButton"));
+			Assert.IsType<PlayerInformationPanel>(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
+			Transform bar = ((GameObject)buttons.Find("bottomContainer")).transform;
+			foreach (float y in new[] { 168f, -180f })
+			{
+				UICamera.Click((GameObject)buttons.Find("ToggleButton"));
+				for (int i = 0; i < 7; i++) EngineLoop.Tick(0.1f);
+				Assert.Equal(y, bar.localPosition.y, 2);
+			}
+			HeartModel.Instance.Stop();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
 	// Job 10: the big map's join and leave replies are broadcast as scene enter/exit events.
 	[Fact]
 	public void BigMapJoinAndLeaveRepliesAreBroadcast()

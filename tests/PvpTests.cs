@@ -34,6 +34,24 @@ public class PvpTests
 		});
 	}
 
+	// Qualifying job 2's data: the info reply fills QualifyingMng and places the score on the ladder's grade.
+	[Fact]
+	public void QualifyingInfoFillsTheManager()
+	{
+		GameSession.Run(new[] { "on 20061001 20061002 score=120 wins=4 nextWinNum=3" }, () =>
+		{
+			var ranks = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("rank");
+			ranks[7] = new RankData { id = 7, min_rank = 100, max_rank = 199, distance_id = 2, star = 1 };
+			QualifyingModel.Instance.CG_QUALIFYING_INFO();
+			GameSession.TickUntil(() => GlobalData.QualifyingMng.score == 120);
+			Assert.Equal(4, GlobalData.QualifyingMng.wins);
+			Assert.Equal(3, GlobalData.QualifyingMng.nextCwNum);
+			Assert.Equal(7, GlobalData.QualifyingMng.rankId);
+			Assert.Null(GlobalData.QualifyingMng.GetQualifyingVoByScore(200));
+			ranks.Remove(7);
+		});
+	}
+
 	// Fair play job 1: the lobby asks for its rooms; the reply loads each room's deck, shows the points left
 	// and a tile per room, locked outside its weekdays.
 	[Fact]

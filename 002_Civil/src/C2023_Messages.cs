@@ -71,12 +71,14 @@ public class C2023_GC_REMOVE_ITEM : ProtocolBase
 public class C2023_GC_SELL : ProtocolBase
 {
 	public const int CmdKey = 20231009;
+	public short status { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -84,6 +86,7 @@ public class C2023_GC_SELL : ProtocolBase
 	{
 		wnp.Write((short)2023);
 		wnp.Write((short)1009);
+		wnp.Write(status);
 	}
 }
 
@@ -113,12 +116,14 @@ public class C2023_GC_UPDATE_ITEM_NUMB : ProtocolBase
 public class C2023_GC_USE : ProtocolBase
 {
 	public const int CmdKey = 20231011;
+	public short status { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -126,5 +131,52 @@ public class C2023_GC_USE : ProtocolBase
 	{
 		wnp.Write((short)2023);
 		wnp.Write((short)1011);
+		wnp.Write(status);
+	}
+}
+
+/// <summary>Sells num of the bag's item itemId; answered by C2023_GC_SELL.</summary>
+public class C2023_CG_SELL_1008 : ProtocolBase
+{
+	public long itemId { get; set; }
+	public int num { get; set; }
+
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		itemId = rnp.ReadLong();
+		num = rnp.ReadInt();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2023);
+		wnp.Write((short)1008);
+		wnp.Write(itemId);
+		wnp.Write(num);
+	}
+}
+
+/// <summary>Uses num of the bag's item itemId; answered by C2023_GC_USE.</summary>
+public class C2023_CG_USE_1010 : ProtocolBase
+{
+	public long itemId { get; set; }
+	public int num { get; set; }
+
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		itemId = rnp.ReadLong();
+		num = rnp.ReadInt();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2023);
+		wnp.Write((short)1010);
+		wnp.Write(itemId);
+		wnp.Write(num);
 	}
 }

@@ -8,12 +8,20 @@ using Net.Package;
 public class C2068_GC_GET_WAR_TOP_INFO : ProtocolBase
 {
 	public const int CmdKey = 20681002;
+	public short status { get; set; }
+	public int tokenCount { get; set; }
+	public int tokenBuyCount { get; set; }
+	public int seekHelpCount { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		tokenCount = rnp.ReadInt();
+		tokenBuyCount = rnp.ReadInt();
+		seekHelpCount = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -21,6 +29,10 @@ public class C2068_GC_GET_WAR_TOP_INFO : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1002);
+		wnp.Write(status);
+		wnp.Write(tokenCount);
+		wnp.Write(tokenBuyCount);
+		wnp.Write(seekHelpCount);
 	}
 }
 

@@ -29,4 +29,9 @@ public enum CruciataShadowEvent
     ce_WAR_OPEN_ENEMY_PANEL,    // 点击敌人了
     gc_WAR_GOD_PUSH_LOG,
 	ce_OPEN_BATTLE_PANEL,	//点击前往挑战的敌人
+	BuyCount,
+	ChangeFriendShowType,
+	ShowInfo,
+	ShowShopUI,
+	ShowTeamUI,
 }

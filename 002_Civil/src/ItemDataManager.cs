@@ -26,6 +26,14 @@ public class ItemDataManager
 	}
 
 	/// <summary>
+	/// Whether a bag tab of this kind shows its red dot; nothing marks items for it yet.
+	/// </summary>
+	public bool GetItemTip(ItemBelongType type)
+	{
+		return false;
+	}
+
+	/// <summary>
 	/// The bag's items of a type; -1 gives them all.
 	/// </summary>
 	public List<ItemVo> GetItems(int type)

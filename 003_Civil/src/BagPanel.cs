@@ -195,19 +195,19 @@ public class BagPanel : JallavanDialogBase
     {
         switch (go.name)
         {
-            case "TabBtn1":
+            case "tabBtn1":
                 type = -1;
                 break;
-            case "TabBtn2":
+            case "tabBtn2":
                 type = 0;
                 break;
-            case "TabBtn3":
+            case "tabBtn3":
                 type = 5;
                 break;
-            case "TabBtn4":
+            case "tabBtn4":
                 type = 1;
                 break;
-            case "TabBtn5":
+            case "tabBtn5":
                 type = 6;
                 break;
             default:

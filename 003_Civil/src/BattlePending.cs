@@ -1,7 +1,6 @@
-// Placeholders for what the battle files name that other systems bring (result window, city, chat,
-// qualifying). A type of the global namespace wins over one that a using brings in, and a real
-// member over an extension one, so each steps aside by itself when the real one joins the build;
-// drop its line then.
+// Placeholders for what the battle files name that other systems bring (result window, city). A type
+// of the global namespace wins over one that a using brings in, and a real member over an extension one,
+// so each steps aside by itself when the real one joins the build; drop its line then.
 global using BattlePending;
 
 namespace BattlePending
@@ -14,21 +13,5 @@ namespace BattlePending
 	public class SceneCityPanel
 	{
 		public static bool lastFightWin = true;
-	}
-	public class QualifyingEnemy
-	{
-		public string PlayerName = string.Empty;
-	}
-	public class QualifyingPending
-	{
-		public QualifyingEnemy EnemyVo = new QualifyingEnemy();
-	}
-	public static class GlobalDataPending
-	{
-		static readonly QualifyingPending qualifying = new QualifyingPending();
-		extension(GlobalData)
-		{
-			public static QualifyingPending QualifyingMng { get { return qualifying; } }
-		}
 	}
 }

@@ -41,7 +41,7 @@ public class CruciataShadowTooltip : WindowControl
 		spIcon.spriteName = itemValue.icon.ToString();
 		spQulity.spriteName = Util.Instance.GetItemFrameSpriteNameByQualityV6((byte)itemValue.quality);
 		lblName.text = LS.Str(itemValue.name);
-		lblNum.text = LS.Str("拥有数") + " ：" + GlobalData.ItemDataMng.GetItemNumByModelId(itemValue.itemId);
+		lblNum.text = LS.Str("拥有数") + " ：" + GlobalData.ItemDataMng.GetItemNumByModelId((int)itemValue.itemId);
 		// '@' in equipDesc marks a line break.
 		lblShow1.text = itemValue.equipDesc.Replace("@", "\n");
 		lblShow2.text = itemValue.info;

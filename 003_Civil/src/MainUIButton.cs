@@ -260,8 +260,8 @@ public class MainUIButton : WindowControl
         Messenger.AddListener(ShopEvent.MONTH_CARD_INFO.ToString(), SetMonthCardButton);
         Messenger.AddListener(ShopEvent.BUY_MONTH_CARD_OK.ToString(), HideMonthCardEffect);
 
-        Messenger.AddListener<byte>(FirstRechargeEvent.FirstRechargeEvent.FIRSTCHARGE_STATE.ToString(), UpdataFirstRechargeBtn);
-        Messenger.AddListener<C2062_GC_GET_GANG_WAR_STATE>(GangEvent.GangEvent.GANG_WAR_START_OPEN_ACTIVITY.ToString(), ShowGangActivity);
+        Messenger.AddListener<byte>(FirstRechargeEvent.FIRSTCHARGE_STATE.ToString(), UpdataFirstRechargeBtn);
+        Messenger.AddListener<C2062_GC_GET_GANG_WAR_STATE>(GangEvent.GANG_WAR_START_OPEN_ACTIVITY.ToString(), ShowGangActivity);
         Messenger.AddListener<bool>("ShowMainMission", ShowMainMissionEffect);
         // This is a protocol listener keyed by the message id as a string. Dispose must remove it
         // with the same key.
@@ -292,8 +292,8 @@ public class MainUIButton : WindowControl
         Messenger.RemoveListener(ShopEvent.MONTH_CARD_INFO.ToString(), SetMonthCardButton);
         Messenger.RemoveListener(ShopEvent.BUY_MONTH_CARD_OK.ToString(), HideMonthCardEffect);
 
-        Messenger.RemoveListener<byte>(FirstRechargeEvent.FirstRechargeEvent.FIRSTCHARGE_STATE.ToString(), UpdataFirstRechargeBtn);
-        Messenger.RemoveListener<C2062_GC_GET_GANG_WAR_STATE>(GangEvent.GangEvent.GANG_WAR_START_OPEN_ACTIVITY.ToString(), ShowGangActivity);
+        Messenger.RemoveListener<byte>(FirstRechargeEvent.FIRSTCHARGE_STATE.ToString(), UpdataFirstRechargeBtn);
+        Messenger.RemoveListener<C2062_GC_GET_GANG_WAR_STATE>(GangEvent.GANG_WAR_START_OPEN_ACTIVITY.ToString(), ShowGangActivity);
         Messenger.RemoveListener<bool>("ShowMainMission", ShowMainMissionEffect);
         Messenger.RemoveListenerProtocol(20010146.ToString(), OnUpdateFunctionState);
         Messenger.RemoveListener<long>(OnLineRewardManage.ONLINERWARD_CHANGEBUTTONSTATE, UpdataOnLineRwardState);
@@ -572,7 +572,7 @@ public class MainUIButton : WindowControl
     private void OnShowPVP()
     {
         //检查PVP功能是否开启
-        FunctionOpenInfoVO funInfoVO = GlobalData.FunctionOpenVO;
+        FunctionOpenVO funInfoVO = GlobalData.FunctionOpenVO;
         if (funInfoVO.GetState(EFunctions.PVP))
         {
             StartCoroutine(PVPEffect());

@@ -55,3 +55,69 @@ public class MainUIWindowListener : IWindowListener
 	{
 	}
 }
+
+/// <summary>The home screen's recharge-gift part (MainUIButton's "RechargeGiftSmallPanel").</summary>
+public class RechargeGiftSmallPanel : WindowControl
+{
+}
+
+/// <summary>The home screen buttons' badge keeper, added to MainUIButton's object.</summary>
+public class RedManager : MonoBehaviour
+{
+	public MainUIButton mainUIButton;
+
+	public void Initialize()
+	{
+	}
+}
+
+/// <summary>
+/// Base of a home screen button's badge: the button's "SpriteHint" child, hidden at first and
+/// refreshed by OnUpdateRedTips.
+/// </summary>
+public class BaseRedTips : MonoBehaviour
+{
+	protected GameObject goHint;
+	protected bool isOpen;
+
+	protected virtual void Awake()
+	{
+		Transform hint = transform.Find("SpriteHint");
+		goHint = hint != null ? hint.gameObject : new GameObject("SpriteHint");
+		goHint.SetActive(false);
+	}
+
+	protected virtual void Start()
+	{
+		OnUpdateRedTips();
+	}
+
+	protected virtual void OnDestroy()
+	{
+	}
+
+	protected virtual void OnUpdateRedTips()
+	{
+	}
+}
+
+/// <summary>The daily-mission button's badge.</summary>
+public class ItemButtonDailyMission : BaseRedTips { }
+
+/// <summary>The grow-mission button's badge.</summary>
+public class ItemButtonGrowMission : BaseRedTips { }
+
+/// <summary>The collapse button's badge.</summary>
+public class RedTipsButtonToggle : BaseRedTips { }
+
+/// <summary>The homestead button's badge.</summary>
+public class RedTipsFarm : BaseRedTips { }
+
+/// <summary>The stone matrix button's badge.</summary>
+public class RedTipsStoneMatrix : BaseRedTips { }
+
+/// <summary>The bag button's badge.</summary>
+public class BagTip : BaseRedTips { }
+
+/// <summary>The strategos button's badge.</summary>
+public class StrategosTip : BaseRedTips { }

@@ -321,7 +321,7 @@ public class UICruciataShadowItem : UIItemRenderer
         List<int> list = new List<int>();
         list.Clear();
 
-        Dictionary<int, object> dic = DATA.GetItemsByFilename("war_god_buy_dun_pri");
+        Dictionary<int, object> dic = (Dictionary<int, object>)DATA.GetItemsByFilename("war_god_buy_dun_pri");
         var iter = dic.GetEnumerator();
         while (iter.MoveNext())
         {

@@ -80,7 +80,7 @@ public class UICruciataShadowPriceItem : UIItemRenderer
 
                 data.typeCount = dungenItem.count;
 
-                Dictionary<int, object> dic = DATA.GetItemsByFilename("war_god_buy_token_pri");
+                Dictionary<int, object> dic = (Dictionary<int, object>)DATA.GetItemsByFilename("war_god_buy_token_pri");
                 int cost = 0;
                 int count = GlobalData.CruciataGodDataMng.BaseData.tokenBuyCount;
                 // Sums the price of each upcoming purchase; indexes past the table reuse its last

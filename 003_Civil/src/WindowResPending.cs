@@ -5,8 +5,6 @@ global using PendingScreens;
 
 namespace PendingScreens
 {
-	public class BagPanel : JallavanDialogBase { }
-	public class BagSellPanel : JallavanDialogBase { }
 	public class BananaExchangePanel : JallavanDialogBase { }
 	public class BattleLineupPanel : JallavanDialogBase
 	{
@@ -52,9 +50,9 @@ namespace PendingScreens
 	public class GangShopPanel : JallavanDialogBase { }
 	public class GangWorshipPanel : JallavanDialogBase { }
 	public class GoldsteinExchangePanel : JallavanDialogBase { }
-	// The home screen's button parts, until MainUIButton.cs and MainUILeftTipButton.cs can join the build.
-	public class MainUIButton : WindowControl { }
+	// Until MainUILeftTipButton.cs (needs GangController) and ItemButtonDailyCard.cs (needs CardVO.State, Util.CanUpCard*) join.
 	public class MainUILeftTipButton : WindowControl { }
+	public class ItemButtonDailyCard : BaseRedTips { }
 	public class NameDialogurePanel : JallavanDialogBase
 	{
 		public void ShowInputName(TaskData task) { }

@@ -165,7 +165,6 @@ public class DailyMissionPanel : JallavanDialogBase { }
 public class RechargeGiftPanel : JallavanDialogBase { }
 public class NoPowerTipPanel : JallavanDialogBase { }
 public class NoLevelTipPanel : JallavanDialogBase { }
-public class FuBenCollectPanel : JallavanDialogBase { }
 public class MonthCardPanel : JallavanDialogBase { }
 public class CheckRoleDetailsPanel : JallavanDialogBase
 {

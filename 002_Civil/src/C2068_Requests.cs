@@ -1,0 +1,29 @@
+// Module 2068 requests on one war-god dungeon (the command is the reply's minus one): the dungeon id after the header.
+using System.Reflection;
+using Net.Package;
+
+[Obfuscation(Exclude = true)]
+public abstract class C2068_CG_WAR_GOD_DUNGEON : ProtocolBase
+{
+	protected abstract short FuncId { get; }
+	public int dungeonId { get; set; }
+
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		dungeonId = rnp.ReadInt();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2068);
+		wnp.Write(FuncId);
+		wnp.Write(dungeonId);
+	}
+}
+
+public class C2068_CG_WAR_GOD_BUY_DUNGEON_1007 : C2068_CG_WAR_GOD_DUNGEON { protected override short FuncId { get { return 1007; } } }
+public class C2068_CG_WAR_GOD_SWEEP_1011 : C2068_CG_WAR_GOD_DUNGEON { protected override short FuncId { get { return 1011; } } }
+public class C2068_CG_WAR_GOD_SEEK_HELP_1013 : C2068_CG_WAR_GOD_DUNGEON { protected override short FuncId { get { return 1013; } } }
+public class C2068_CG_WAR_GOD_GET_DUNGEON_BOX_1015 : C2068_CG_WAR_GOD_DUNGEON { protected override short FuncId { get { return 1015; } } }
