@@ -1,0 +1,294 @@
+using System;
+using Net.Package;
+using Xunit;
+
+// Dungeon hub, cruciata, big sail, homestead, profile and friends (issue 20).
+[Collection("Engine")]
+public class HubTests
+{
+	// Sends a request through the game's model, the stand-in server answers from the script, and
+	// the frames are pumped until the reply's result shows.
+	static void Run(string script, Action request, Func<bool> done)
+	{
+		var server = TowerTests.Start(new[] { script });
+		try
+		{
+			request();
+			TowerTests.Until(done);
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+		}
+	}
+
+	static HouseVO.Ground Plot(int index)
+	{
+		return GlobalData.HouseVO.grounds[index];
+	}
+
+	static void FarmWithTwoPlots()
+	{
+		HouseModel.Instance.Init();
+		GlobalData.HouseVO = new HouseVO();
+		TowerTests.Deliver(new C2047_GC_GET_FARM_INFO { openCount = 2, plantList = new[] { new listPlant { landIndex = 2, seedId = 8, endTime = 900, receiveCount = 1 } } });
+	}
+
+	// Homestead job 14: the farm info reply fills the plots (1-based land indexes).
+	[Fact]
+	public void FarmInfoFillsThePlots()
+	{
+		HouseModel.Instance.Init();
+		GlobalData.HouseVO = new HouseVO();
+		Run("on 20471001 20471002 openCount=3 plantList[0].landIndex=3 plantList[0].seedId=7 plantList[0].endTime=50",
+			() => HouseModel.Instance.CG_GET_FARM_INFO(), () => GlobalData.HouseVO.grounds.Count == 3);
+		Assert.True(Plot(0).open);
+		Assert.Equal(0, Plot(0).seedId);
+		Assert.Equal(7, Plot(2).seedId);
+		Assert.Equal(50, Plot(2).endTime);
+	}
+
+	// Homestead job 15: planting a seed on the first plot.
+	[Fact]
+	public void PlantingASeedFillsThePlot()
+	{
+		FarmWithTwoPlots();
+		Run("on 20471003 20471004 landIndex=1 seedId=4 endTime=300 receiveCount=2",
+			() => HouseModel.Instance.CG_PLANT_SEED(1, 4), () => Plot(0).seedId == 4);
+		Assert.Equal(300, Plot(0).endTime);
+	}
+
+	// Homestead jobs 16-19: harvest, open land, finish at once and clean, each on its plot.
+	[Fact]
+	public void HarvestOpenQuickFinishAndCleanChangeTheirPlot()
+	{
+		FarmWithTwoPlots();
+		Run("on 20471005 20471006 landIndex=2 receiveCount=2 rewardCount=5 endTime=1200",
+			() => HouseModel.Instance.CG_CG_RECEIVE_PLANT(2), () => Plot(1).rewardCount == 5);
+		Assert.Equal(1200, Plot(1).endTime);
+		Run("on 20471009 20471010 landIndex=2", () => HouseModel.Instance.CG_CG_QUICK_FINISH(2), () => Plot(1).endTime == 0);
+		Run("on 20471011 20471012 landIndex=2", () => HouseModel.Instance.CG_CLEAN_PLANT(2), () => Plot(1).seedId == 0);
+		Run("on 20471007 20471008 landIndex=4", () => HouseModel.Instance.CG_CG_OPEN_LAND(), () => GlobalData.HouseVO.grounds.Count == 4);
+		Assert.True(Plot(3).open);
+		Assert.False(Plot(2).open);
+	}
+
+	// A refused harvest shows the server's error and leaves the plot as it was.
+	[Fact]
+	public void RefusedHarvestShowsTheErrorAndKeepsThePlot()
+	{
+		FarmWithTwoPlots();
+		Run("on 20471005 20471006 status=3 landIndex=2 rewardCount=5",
+			() => HouseModel.Instance.CG_CG_RECEIVE_PLANT(2), () => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text == ErrorInfo.GetInfo(3));
+		Assert.Equal(0, Plot(1).rewardCount);
+		Assert.Equal(8, Plot(1).seedId);
+	}
+
+	// Profile job 25: an exp reply that went up a level raises the player's level; the level-info push follows.
+	[Fact]
+	public void ExpReplyWithUpgradeRaisesTheLevel()
+	{
+		LevelModel.Instance.Init();
+		GlobalData.PlayerVo.Level = 4;
+		bool levelInfo = false;
+		Callback onLevel = () => levelInfo = true;
+		Messenger.AddListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), onLevel);
+		try
+		{
+			Run("on 20218001 20218002", () => LevelModel.Instance.CG_LEVEL_INFO(), () => levelInfo);
+			TowerTests.Deliver(new C2021_GC_LEVEL_GET_EXP { upgrade = 0 });
+			Assert.Equal(4, GlobalData.PlayerVo.Level);
+			TowerTests.Deliver(new C2021_GC_LEVEL_GET_EXP { upgrade = 1 });
+			Assert.Equal(5, GlobalData.PlayerVo.Level);
+		}
+		finally
+		{
+			Messenger.RemoveListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), onLevel);
+		}
+	}
+
+	static PlayerInformationPanel OpenProfile()
+	{
+		WindowStack.Instance.CloseWindow(WindowResId.PlayerInformationPanel);
+		return (PlayerInformationPanel)WindowStack.Instance.OpenWindow(WindowResId.PlayerInformationPanel);
+	}
+
+	// The last request of that command among the frames the server received.
+	static T Sent<T>(System.Collections.Generic.IEnumerable<byte[]> frames, short command) where T : ProtocolBase, new()
+	{
+		var msg = new T();
+		msg.Read(new ReadNetPacket(System.Linq.Enumerable.Last(frames, f => BitConverter.ToInt16(f, 2) == command)));
+		return msg;
+	}
+
+	// Profile job 20: the new name goes to the server; its reply renames the player and the panel.
+	[Fact]
+	public void RenameIsSentAndTheReplyRenamesThePlayer()
+	{
+		PlayerModel.Instance.Init();
+		GlobalData.PlayerVo.playerId = 77;
+		GlobalData.PlayerVo.playerName = "Old";
+		var server = TowerTests.Start(new[] { "on 20010121 20010122 playerId=77" });
+		try
+		{
+			PlayerInformationPanel panel = OpenProfile();
+			Assert.Equal("Old", panel.nameLabel.text);
+			TowerTests.Click(panel, "Button_EditorName");
+			panel.editorNameInput.value = "Hero";
+			TowerTests.Click(panel, "Button_NameCommit");
+			TowerTests.Until(() => GlobalData.PlayerVo.playerName == "Hero");
+			Assert.Equal("Hero", panel.nameLabel.text);
+			Assert.False(panel.editorNamePanel.activeSelf);
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+		}
+	}
+
+	// A name longer than the limit is refused before any request, and the input is cleared.
+	[Fact]
+	public void TooLongNameIsRefusedWithoutARequest()
+	{
+		GlobalData.PlayerVo.playerName = "Old";
+		TowerTests.Stop(TowerTests.Start(new string[0]));
+		PlayerInformationPanel panel = OpenProfile();
+		TowerTests.Click(panel, "Button_EditorName");
+		panel.editorNameInput.value = "ABCDEFGHIJKLMN";
+		TowerTests.Click(panel, "Button_NameCommit");
+		Assert.Equal(LS.Str("file_cs_PlayerInformationController_1"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+		Assert.Equal("", panel.editorNameInput.value);
+		Assert.Equal("Old", GlobalData.PlayerVo.playerName);
+	}
+
+	// Profile jobs 21, 22, 24: the CDKEY goes out with the typed code; sound and music toggle and are saved
+	// as one value on close; VIP opens its panel.
+	[Fact]
+	public void CdkeySettingsAndVipGoThroughTheProfile()
+	{
+		GlobalData.SettingVo = new SettingVO { IsOpenMusic = false, IsOpenSound = false, IsOpenPushDay = false };
+		var frames = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		var server = TowerTests.Start(new string[0]);
+		server.Received += frames.Enqueue;
+		try
+		{
+			PlayerInformationPanel panel = OpenProfile();
+			TowerTests.Click(panel, "Button_Cdkey");
+			Assert.True(panel.cdkey.activeSelf);
+			panel.cdKeyInput.value = "GIFT-1";
+			TowerTests.Click(panel, "Button_CdkeyCommit");
+			Assert.False(panel.cdkey.activeSelf);
+			TowerTests.Click(panel, "Button_Sound");
+			TowerTests.Click(panel, "Button_Music");
+			TowerTests.Click(panel, "Button_Close");
+			TowerTests.Until(() => System.Linq.Enumerable.Any(frames, f => BitConverter.ToInt16(f, 2) == 8032));
+			Assert.Equal("GIFT-1", Sent<C2026_CG_CDKEY_8034>(frames, 8034).code);
+			Assert.Equal(3, Sent<C2026_CG_SETTING_OPTION_8032>(frames, 8032).option);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
+			TowerTests.Click(OpenProfile(), "Button_Vip");
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.VipPanel));
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Profile job 26: another player's details reply fills the details: cards, attributes, and the
+	// stones merged by name (5 + 3), "basept" counting as a percent.
+	[Fact]
+	public void PlayerInfoReplyFillsTheRoleDetails()
+	{
+		var rows = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr");
+		rows[701] = new Law_stone_attrData { id = 701, name = "Iron", attributes = "atk_basept_5" };
+		rows[702] = new Law_stone_attrData { id = 702, name = "Iron", attributes = "atk_base_3" };
+		GlobalData.StoneDataMng = new StoneDataManager();
+		var details = new CheckRoleDetailsVo();
+		details.Initialize();
+		ProtocolAction fill = msg => details.SetRoleInfo((C2001_GC_GET_PLAYER_INFO)msg);
+		Messenger.AddListenerProtocol(C2001_GC_GET_PLAYER_INFO.CmdKey.ToString(), fill);
+		try
+		{
+			TowerTests.Deliver(new C2001_GC_GET_PLAYER_INFO
+			{
+				playerId = 9, name = "Rival", level = 30, gangName = "", attrList = new[] { new listAttr { attrId = "atk", attrValue = 12 } },
+				playerCardList = new[] { new listPlayerCard { cardId = 1001, star = 4, quality = 2 } },
+				lawIdList = new[] { new listLawId { lawId = 701 }, new listLawId { lawId = 702 } },
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListenerProtocol(C2001_GC_GET_PLAYER_INFO.CmdKey.ToString(), fill);
+			rows.Remove(701);
+			rows.Remove(702);
+		}
+		Assert.Equal("Rival", details.PlayerName);
+		Assert.Equal(1001, Assert.Single(details.RivalCardList).CardModelId);
+		Assert.Equal(12, details.ChekStrategosAttrs.GetAttributeValueVo("atk").TotalValue);
+		StoneMatrixDescription stone = Assert.Single(details.stoneDesList);
+		Assert.Equal(8, stone.value);
+		Assert.True(stone.isPercent);
+	}
+
+	// Friends job 27: the invite list and the stamina gifts arrive as C2009 replies (read from their
+	// frames) for FriendManager; a player who asked twice is listed once.
+	[Fact]
+	public void FriendInvitesAndGiftsFromRepliesKeepOneInviteAPlayer()
+	{
+		var friends = new FriendManager();
+		ProtocolAction invites = msg => friends.SetInviteList((C2009_GC_FRIEND_ADD_LIST)msg);
+		Messenger.AddListenerProtocol(C2009_GC_FRIEND_ADD_LIST.CmdKey.ToString(), invites);
+		ProtocolAction gifts = msg => friends.SetFriendGiveRationListData((C2009_GC_FRIEND_GET_GIVE_RATION)msg);
+		Messenger.AddListenerProtocol(C2009_GC_FRIEND_GET_GIVE_RATION.CmdKey.ToString(), gifts);
+		try
+		{
+			TowerTests.Deliver(new C2009_GC_FRIEND_ADD_LIST { friendMsgList = new[] { new listFriendMsg { playerId = 5, playerName = "Eve" }, new listFriendMsg { playerId = 5, playerName = "Eve" }, new listFriendMsg { playerId = 6, playerName = "Fay" } } });
+			TowerTests.Deliver(new C2009_GC_FRIEND_GET_GIVE_RATION { friendGiveRationList = new[] { new listFriendGiveRation { id = 1, frinedId = 6, name = "Fay" } } });
+		}
+		finally
+		{
+			Messenger.RemoveListenerProtocol(C2009_GC_FRIEND_ADD_LIST.CmdKey.ToString(), invites);
+			Messenger.RemoveListenerProtocol(C2009_GC_FRIEND_GET_GIVE_RATION.CmdKey.ToString(), gifts);
+		}
+		Assert.Equal(new long[] { 5, 6 }, friends.InviteList.ConvertAll(i => i.PlayerId));
+		Assert.True(friends.IsExistsInvite(6));
+		Assert.Equal(6, friends.GetFriendIdByFriendGiveRationListId(1));
+	}
+
+	static FuBenLocalItem Dungeon(int type, int functionId, int index, int cd)
+	{
+		return new FuBenLocalItem { fuBenType = type, fuBenFunctionId = functionId, fuBenIndex = index, fuBenCdTime = cd, fuBenName = "F" + functionId };
+	}
+
+	// Hub jobs 1-2: the hub asks for the dungeons and lists them in the table's order, each with its tries or
+	// its cooldown; a cooling dungeon refuses entry with a tip, a ready one opens its screen.
+	[Fact]
+	public void DungeonHubListsTriesAndCooldownsAndEntersADungeon()
+	{
+		var local = GlobalData.FuBenCollectManager.FuBenLocalList;
+		local[901] = Dungeon(1, 2, 2, 0);
+		local[902] = Dungeon(1, 58, 1, 60);
+		var server = TowerTests.Start(new[] { "on 20671001 20671002 fubenList[0].id=901 fubenList[0].leftCount=2 fubenList[0].maxCount=3 fubenList[1].id=902 fubenList[1].maxCount=5 fubenList[1].cdTime=90500" });
+		try
+		{
+			var hub = WindowStack.Instance.OpenWindow(WindowResId.FuBenCollectPanel);
+			FuBenSingleItem[] entries = null;
+			TowerTests.Until(() => (entries = hub.GetComponentsInChildren<FuBenSingleItem>()).Length == 2);
+			Assert.Equal("F58", ((UILabel)entries[0].Find("FuBenName")).text);
+			Assert.Contains("00:01:", ((UILabel)entries[0].Find("FuBenHint")).text);
+			Assert.Equal("(" + Util.Instance.GetStringColor("2", ColorType.Green) + "/3)", ((UILabel)entries[1].Find("FuBenHint")).text);
+			UICamera.Click(entries[0].gameObject);
+			Assert.Equal(LS.Str("yiji_lengquezhong"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.EscortPanel));
+			UICamera.Click(entries[1].gameObject);
+			WindowStack.Instance.GetWindow(WindowResId.CruciataPanel).Close();
+			hub.Close();
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+			local.Remove(901);
+			local.Remove(902);
+		}
+	}
+}
