@@ -51,6 +51,7 @@ namespace PendingScreens
 	public class GangWorshipPanel : JallavanDialogBase { }
 	public class GoldsteinExchangePanel : JallavanDialogBase { }
 	// Until MainUILeftTipButton.cs (needs GangController) and ItemButtonDailyCard.cs (needs CardVO.State, Util.CanUpCard*) join.
+	public class MainUILeftTipButton : WindowControl { }
 	public class ItemButtonDailyCard : BaseRedTips { }
 	public class NameDialogurePanel : JallavanDialogBase
 	{

@@ -1,0 +1,412 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+[Collection("Engine")]
+public class LoginTests
+{
+	static void Boot([CallerFilePath] string file = "")
+	{
+		Resources.folder = Path.Combine(Path.GetDirectoryName(file), "..", "views");
+		if (ApplicationGlobal.UIRoot) return;
+		GameObject old = GameObject.Find("UI Root");
+		if (old != null) UnityEngine.Object.DestroyImmediate(old);
+		UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
+		ApplicationGlobal.Initialize();
+	}
+
+	static void TickUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 20 && !done(); i++) EngineLoop.Tick(0.1f);
+		Assert.True(done());
+	}
+
+	[Fact]
+	public void SdkLoginStoresTheTestAccountAndFetchesTheServerList()
+	{
+		Boot();
+		GlobalData.ResetLogin();
+		bool adapter = false;
+		Callback heard = () => adapter = true;
+		Messenger.AddListener(SDKEvent.SDK_LOGIN_ADAPTER.ToString(), heard);
+		SDKClass.GetInstance();
+		Messenger.Broadcast(SDKEvent.SDK_LOGIN.ToString());
+		Messenger.RemoveListener(SDKEvent.SDK_LOGIN_ADAPTER.ToString(), heard);
+
+		Assert.True(adapter);
+		Assert.Equal("tester", GlobalData.LoginVo.Userid);
+		Assert.Equal("tester-token", GlobalData.LoginVo.AuthKey);
+		TickUntil(() => GlobalData.LoginVo.LastServerId == 1);
+		Assert.Contains(SignInSdk.GameServer.Split(':')[1], GlobalData.LoginVo.Servers);
+
+		// Choosing the server reports the player to the SDK once; the login server is told without error.
+		int calls = SignInSdk.Calls.Count;
+		Messenger.Broadcast(SDKEvent.SDK_SELECT_SERVER.ToString());
+		Messenger.Broadcast(SDKEvent.SDK_SELECT_SERVER.ToString());
+		Assert.Single(SignInSdk.Calls.GetRange(calls, SignInSdk.Calls.Count - calls), c => c.StartsWith("OnUserInfo"));
+		SDKRequest.Instance.NotifyLoginServer();
+		EngineLoop.Tick(0.1f);
+	}
+
+	[Fact]
+	public void ServerListThatCannotBeFetchedIsRetriedThenAlerts()
+	{
+		Boot();
+		SDKClass.GetInstance();
+		string url = SDKPlatformParam.Instance.SdkSeverUrl;
+		SDKPlatformParam.Instance.SdkSeverUrl = "http://unserved.invalid/";
+		try
+		{
+			SDKRequest.Instance.RequestServerList();
+			TickUntil(() => ApplicationGlobal.alert.Alert.gameObject.activeSelf);
+			Assert.Equal(LS.StrFromXml("login_networkbusy_retry"), ((UILabel)ApplicationGlobal.alert.Alert.Find("Label_Msg")).text);
+		}
+		finally
+		{
+			SDKPlatformParam.Instance.SdkSeverUrl = url;
+			ApplicationGlobal.alert.Alert.gameObject.SetActive(false);
+		}
+	}
+
+	[Fact]
+	public void NoticeStacksEntriesAndCloses()
+	{
+		Boot();
+		SDKClass.GetInstance().OnNotice("[{\"title\":\"a\",\"content\":\"one\"},{\"title\":\"b\",\"content\":\"two\"}]");
+		var panel = (NoticePanel)WindowStack.Instance.GetWindow(WindowResId.NoticePanel);
+		NoticeItem[] items = panel.GetComponentsInChildren<NoticeItem>();
+		Assert.Equal(2, items.Length);
+		Assert.True(items[1].transform.localPosition.y <= items[0].transform.localPosition.y);
+		UICamera.Click((GameObject)panel.Find("Button_Certain"));
+		Assert.Null(WindowStack.Instance.GetWindow(WindowResId.NoticePanel));
+		SDKClass.GetInstance().OnNotice("[]");
+		Assert.Null(WindowStack.Instance.GetWindow(WindowResId.NoticePanel));
+	}
+
+	[Fact]
+	public void LogoutResetsTheSessionAndGoesBackToTheServerList()
+	{
+		Boot();
+		GlobalData.LoginVo.Userid = "someone";
+		ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
+		bool adapter = false;
+		Callback heard = () => adapter = true;
+		Messenger.AddListener(SDKEvent.SDK_LOGOUT_ADAPTER.ToString(), heard);
+		SDKClass.GetInstance().Logout();
+		Messenger.RemoveListener(SDKEvent.SDK_LOGOUT_ADAPTER.ToString(), heard);
+		Assert.True(adapter);
+		Assert.Null(GlobalData.LoginVo.Userid);
+		Assert.Equal(SceneDefinition.SERVER_LIST, ApplicationGlobal.gameController.sceneDefinition);
+		Assert.False(SDKClass.GetInstance().IsSdkLoginSuccess);
+	}
+
+	// Job 5: a recharge goes to the billing stand-in with the offer's first-purchase diamonds, and comes back unpaid.
+	[Fact]
+	public void RechargeIsRefusedWhileClosedThenPaidThroughTheSdkAndAnsweredUnpaid()
+	{
+		Boot();
+		SDKClass sdk = SDKClass.GetInstance();
+		GlobalData.PlayerVo.FunStatus.Clear();
+		int calls = SignInSdk.Calls.Count;
+		sdk.Pay("6", 101);
+		Assert.Equal(LS.Str("vip_recharge_function_not_open"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+		Assert.Equal(calls, SignInSdk.Calls.Count);
+
+		GlobalData.PlayerVo.FunStatus.Add(new ListFunStatus { key = (int)FunctionStateType.RECHARGE, state = 1 });
+		((Dictionary<int, object>)DATA.GetItemsByFilename("recharge"))[101] = new RechargeData { id = 101, product = "p101", addDiamond = 60, firstMultiple = 2, goodsId = 5 };
+		sdk.Pay("6", 101);
+		GlobalData.PlayerVo.FunStatus.Clear();
+		string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
+		Assert.StartsWith("OnPay ", pay);
+		Assert.Contains("\"productId\":\"p101\"", pay);
+		Assert.Contains("\"diamondNum\":120", pay);
+	}
+
+	// Jobs 7, 8: the SDK extras reach the stand-in; mask words, launch data and other params are taken in.
+	[Fact]
+	public void SdkExtrasReachTheStandInAndItsDataIsTakenIn()
+	{
+		Boot();
+		SDKClass sdk = SDKClass.GetInstance();
+		sdk.OnUserInterface("");
+		int calls = SignInSdk.Calls.Count;
+		sdk.BBS();
+		sdk.GM();
+		sdk.Push(false);
+		sdk.UpdateApp("http://update");
+		Assert.Equal(new[] { "OnUserInterface " + (int)UserInterfaceEvent.ENUM_UI_BBS + " ", "OnUserInterface " + (int)UserInterfaceEvent.ENUM_UI_GM + " " },
+			SignInSdk.Calls.GetRange(calls, 2));
+		Assert.Contains("pushSwitch", SignInSdk.Calls[calls + 2]);
+		Assert.Equal(calls + 3, SignInSdk.Calls.Count);
+
+		sdk.OnOtherParams("{\"sdkId\":7,\"gameId\":3,\"appVersion\":\"1.2\",\"extra\":\"\",\"sdkServerUrl\":\"" + SDKPlatformParam.Instance.SdkSeverUrl + "\",\"channel\":\"c\"}");
+		Assert.Equal(7, SDKPlatformParam.Instance.SdkId);
+		sdk.OnUserInterface("appUpate:1,bbs:0");
+		sdk.UpdateApp("http://update");
+		Assert.Contains("http://update", SignInSdk.Calls[SignInSdk.Calls.Count - 1]);
+		Assert.False(sdk.IsOpenUserInterface("bbs"));
+
+		sdk.OnMaskWord("[\"badword\"]");
+		TickUntil(() => ChatFiltler.HasSensitiveWord("a badword here"));
+		sdk.OnLaunchData("{\"cdnurl\":\"http://cdn/\",\"notice\":[],\"servers\":[],\"spareCdnurl\":\"http://spare/\"}");
+		Assert.Equal("http://cdn/", sdk.ServerResUrl);
+		Assert.Equal("http://spare/", sdk.SpareServerResUrl);
+		sdk.OnLaunchData("{\"notice\":[]}");
+		Assert.True(ApplicationGlobal.alert.Alert.gameObject.activeSelf);
+		ApplicationGlobal.alert.Alert.gameObject.SetActive(false);
+	}
+
+	// Job 13: a route line spreads its markers along the route; they move, take the colour and hide past the shown distance.
+	[Fact]
+	public void RouteLineMarkersMoveTakeTheColourAndHidePastTheShownDistance()
+	{
+		var marker = new GameObject("marker");
+		new GameObject("hong").transform.parent = marker.transform;
+		new GameObject("lu").transform.parent = marker.transform;
+		var line = new GameObject("route").AddComponent<RouteLine>();
+		line.obj = marker;
+		line.SetInfo(10, 5, 1);
+		line.SetShowDis(6);
+		line.SelectColor(true);
+		line.Reset();
+		RouteColorEffect[] markers = line.GetComponentsInChildren<RouteColorEffect>();
+		Assert.Equal(10, markers.Length);
+		EngineLoop.Tick(0.1f);
+		Assert.True(markers[0].transform.localPosition.z > 0);
+		Assert.True(markers[0].transform.Find("hong").gameObject.activeSelf);
+		Assert.False(markers[0].transform.Find("lu").gameObject.activeSelf);
+		Assert.False(markers[9].gameObject.activeSelf);
+		UnityEngine.Object.DestroyImmediate(line.gameObject);
+		UnityEngine.Object.DestroyImmediate(marker);
+	}
+
+	class SceneLog : SceneListener
+	{
+		public readonly List<string> log = new List<string>();
+		public void Execute(SceneEvent evt, SceneBase scene) { log.Add(evt + " " + scene.CurrentSceneDefine); }
+	}
+
+	[Fact]
+	public void EnterSceneTellsListenersAndMakesTheSceneInstance()
+	{
+		Boot();
+		var listener = new SceneLog();
+		SceneEventBase controller = ApplicationGlobal.gameController;
+		controller.EnterScene(SceneDefinition.COUNTRY_SCENE);
+		controller.AddListener(listener);
+		controller.EnterScene(SceneDefinition.WAR_SCENE);
+		controller.RemoveListener(listener);
+		Assert.Equal(new[] { "seExit sdBigMap", "seDestory sdBigMap", "seCreate sdBattle", "seInto sdBattle" }, listener.log);
+		Assert.IsType<WarInstance>(controller.GetSceneInstance());
+		Assert.Equal(SceneDefinition.sdBigMap, controller.GetSceneInstance().LastSceneDefine);
+	}
+
+	[Fact]
+	public void RulesDialogFromWindowResIdStacksRows()
+	{
+		Boot();
+		Assert.Equal("UI/Common/CommonRulePanel", WindowResId.CommonRulePanel.path);
+		var panel = (CommonRulePanel)WindowStack.Instance.OpenWindow(WindowResId.CommonRulePanel);
+		panel.SetDesData(new[] { "t1", "t2" }, new[] { "a@b", "c" }, "Rules");
+		Assert.Equal("Rules", ((UILabel)panel.Find("Label_Title")).text);
+		var rows = ((GameObject)panel.Find("Grid")).GetComponentsInChildren<UILabel>();
+		Assert.Contains(rows, l => l.text == "a\nb");
+		UICamera.Click(((UIButton)panel.Find("btnBack")).gameObject);
+		Assert.Null(WindowStack.Instance.GetWindow(WindowResId.CommonRulePanel));
+	}
+
+	class OpenLog : IWindowListener
+	{
+		public int opened;
+		public void OnOpenWindow(WindowBase w) { opened++; }
+		public void OnCloseWindow(WindowBase w) { }
+	}
+
+	[Fact]
+	public void OpenEffectByTypeTellsTheWindowStackWhenComplete()
+	{
+		Boot();
+		var window = WindowStack.Instance.OpenWindow(WindowResId.CommonRulePanel);
+		var log = new OpenLog();
+		WindowStack.Instance.AddListener(log);
+		WindowEffect effect = WindowEffectManager.Instance.GetWindowEffect(window, UIEffectType.uetOpen);
+		Assert.IsType<WindowOpenScaleEffect>(effect);
+		effect.Execute();
+		WindowStack.Instance.RemoveListener(log);
+		window.Close();
+		Assert.Equal(1, log.opened);
+	}
+
+	[Fact]
+	public void ErrorTooltipShowsTheMessageAndHidesOnEmpty()
+	{
+		Boot();
+		GameObject go = ResourceLoader.Instantiate("UI/Common/ErrorMessageTooltip", ApplicationGlobal.UIRoot);
+		var tip = go.AddComponent<ErrorMessageTooltip>();
+		tip.Initialize();
+		tip.SetData("No gold");
+		Assert.Equal("[FDE9BB]No gold[-]", ((UILabel)tip.Find("Label")).text);
+		Assert.True(tip.IsInvoking("OnWaitFor"));
+		tip.SetData("");
+		Assert.False(go.activeSelf);
+		UnityEngine.Object.DestroyImmediate(go);
+	}
+}
+
+[Collection("Engine")]
+public class LoginGameTests
+{
+	/// <summary>Signs in through the SDK with the server list naming the session's game server, then chooses the server.</summary>
+	static void SignInAndChooseTheServer(string gameServer)
+	{
+		string setting = SignInSdk.GameServer;
+		SignInSdk.GameServer = gameServer;
+		GlobalData.ResetLogin();
+		try
+		{
+			Messenger.Broadcast(SDKEvent.SDK_LOGIN.ToString());
+			GameSession.TickUntil(() => GlobalData.LoginVo.Servers != null);
+			NetService.Close();
+			Messenger.Broadcast(SDKEvent.SDK_SELECT_SERVER.ToString());
+		}
+		finally
+		{
+			SignInSdk.GameServer = setting;
+		}
+	}
+
+	// Job 3: the server choice connects to that server, logs in, and the player's data opens the big map with the home screen.
+	[Fact]
+	public void ChoosingTheServerLogsInAndOpensTheBigMapWithTheHomeScreen()
+	{
+		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
+		{
+			SignInAndChooseTheServer(NetService.Server);
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
+			var bigMap = (BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance();
+			Assert.NotNull(bigMap.mainUIPanel.mainUITooltip);
+			Assert.Same(bigMap, bigMap.mainUIPanel.instance);
+			Assert.Equal("wldSceneWindowLayer", bigMap.mainUIPanel.transform.parent.name);
+			bigMap.mainUIPanel.mainUITooltip.ShowCommonBroadcastScroll("Welcome", 1);
+			Assert.Equal("Welcome", ((UILabel)bigMap.mainUIPanel.mainUITooltip.Find("BroadcastScroll/Label")).text);
+			HeartModel.Instance.Stop();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+			Assert.Null(bigMap.mainUIPanel);
+		});
+		Assert.Equal(42, GlobalData.PlayerVo.playerId);
+		Assert.Equal("Hero", GlobalData.PlayerVo.playerName);
+	}
+
+	// Jobs 17-18: a home screen button opens its module's screen; the toggle tweens the button bar down and back up.
+	[Fact]
+	public void HomeScreenButtonOpensItsModuleAndTheToggleFoldsTheBar()
+	{
+		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
+		{
+			SignInAndChooseTheServer(NetService.Server);
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
+			MainUIButton buttons = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButton;
+			WindowStack.Instance.CloseWindow(WindowResId.PlayerInformationPanel);
+			UICamera.Click((GameObject)buttons.Find("RoleInfoButton"));
+			Assert.IsType<PlayerInformationPanel>(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
+			Transform bar = ((GameObject)buttons.Find("bottomContainer")).transform;
+			foreach (float y in new[] { 168f, -180f })
+			{
+				UICamera.Click((GameObject)buttons.Find("ToggleButton"));
+				for (int i = 0; i < 7; i++) EngineLoop.Tick(0.1f);
+				Assert.Equal(y, bar.localPosition.y, 2);
+			}
+			HeartModel.Instance.Stop();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
+	// Job 10: the big map's join and leave replies are broadcast as scene enter/exit events.
+	[Fact]
+	public void BigMapJoinAndLeaveRepliesAreBroadcast()
+	{
+		var heard = new List<string>();
+		Callback enter = () => heard.Add("enter"), leave = () => heard.Add("leave");
+		Messenger.AddListener(BigMapEvent.ENTER_BIGMAP.ToString(), enter);
+		Messenger.AddListener(BigMapEvent.LEAVE_BIGMAP.ToString(), leave);
+		try
+		{
+			GameSession.Run(new[] { "push 20146602", "push 20146612" }, () =>
+			{
+				NetService.Send(new C2001_CG_PLATFORM_AUTH_200());
+				GameSession.TickUntil(() => heard.Count == 2);
+				BigMapModel.Instance.CG_MAINMAP_LEAVE();
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(BigMapEvent.ENTER_BIGMAP.ToString(), enter);
+			Messenger.RemoveListener(BigMapEvent.LEAVE_BIGMAP.ToString(), leave);
+		}
+		Assert.Equal(new[] { "enter", "leave", "leave" }, heard);
+	}
+
+	[Fact]
+	public void RefusedAuthStaysAtTheServerListAndSaysSo()
+	{
+		GameSession.Run(new[] { "on 20010200 20010201 status=3" }, () =>
+		{
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+			ApplicationGlobal.tooltip.TooltipErrorMessage("");
+			SignInAndChooseTheServer(NetService.Server);
+			GameSession.TickUntil(() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text != "");
+			Assert.Equal(SceneDefinition.SERVER_LIST, ApplicationGlobal.gameController.sceneDefinition);
+		});
+	}
+
+	[Fact]
+	public void UnreachableServerSaysSoWithoutConnecting()
+	{
+		GameSession.Run(new string[0], () =>
+		{
+			ApplicationGlobal.tooltip.TooltipErrorMessage("");
+			var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			closed.Start();
+			int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+			closed.Stop();
+			SignInAndChooseTheServer("localhost:" + port);
+			Assert.False(NetService.Connected);
+			Assert.Equal(LS.StrFromXml("login_networkbusy_retry"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+		});
+	}
+}
+
+[Collection("Net")]
+public class LoginNetTests
+{
+	[Fact]
+	public void HeartbeatReplySetsTheServerClock()
+	{
+		var server = new GameServer(0, new[] { "on 20010131 20010132 clientTime=0 serverTime=1000000" });
+		server.Start();
+		HeartModel.Instance.Init();
+		try
+		{
+			NetService.Server = "localhost:" + server.Port;
+			NetService.Connect();
+			HeartModel.Instance.Start();
+			var clock = Stopwatch.StartNew();
+			while (TimeManager.Instance.ServerTimeNow > 100000000 && clock.ElapsedMilliseconds < 5000)
+			{
+				NetService.Dispatch();
+				System.Threading.Thread.Sleep(5);
+			}
+			Assert.InRange(TimeManager.Instance.ServerTimeNow, 1000000, 100000000);
+		}
+		finally
+		{
+			HeartModel.Instance.Stop();
+			NetService.Close();
+			server.Stop();
+		}
+	}
+}
