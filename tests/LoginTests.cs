@@ -325,6 +325,26 @@ public class LoginGameTests
 		});
 	}
 
+	// Job 21: the left tips open the mail, friend and stamina gift screens.
+	[Fact]
+	public void LeftTipsOpenTheirScreens()
+	{
+		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
+		{
+			SignInAndChooseTheServer(NetService.Server);
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
+			MainUILeftTipButton tips = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButtonLeftTip;
+			UICamera.Click((GameObject)tips.Find("Button3mail"));
+			Assert.IsType<EmailPanel>(WindowStack.Instance.GetWindow(WindowResId.EmailPanel));
+			UICamera.Click((GameObject)tips.Find("Button1Friend"));
+			Assert.IsType<FriendPanel>(WindowStack.Instance.GetWindow(WindowResId.FriendPanel));
+			UICamera.Click((GameObject)tips.Find("Button4GivePower"));
+			Assert.IsType<FriendsGivePowerPanel>(WindowStack.Instance.GetWindow(WindowResId.FriendsGivePowerPanel));
+			HeartModel.Instance.Stop();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
 	// Job 10: the big map's join and leave replies are broadcast as scene enter/exit events.
 	[Fact]
 	public void BigMapJoinAndLeaveRepliesAreBroadcast()

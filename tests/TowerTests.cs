@@ -255,6 +255,39 @@ public class TowerTests
 		Assert.False(snapshot.IsNewPassLevelFloor());
 	}
 
+	// Job 8: the tower shop asks for its list; buying a goods with enough scraps goes to the server and the
+	// reply marks it bought; too few scraps is refused.
+	[Fact]
+	public void TowerShopBuysAGoodsWithScraps()
+	{
+		var server = Start(new[] { "on 20801023 20801026", "on 20801013 20801016 status=0 id=6" });
+		var shop = (Dictionary<int, object>)DATA.GetItemsByFilename("tower_shop");
+		shop[6] = new Tower_shopData { id = 6, price = 10, buyCount = 1, outputId = 990012 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+		GlobalData.OutputDataMng.InitData();
+		try
+		{
+			Deliver(new C2080_GC_TOWER_SYSTEM { currentLevel = 2, scrap = 9, levelClearedList = new levelClearedList[0] });
+			var panel = (TowerShopPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerShopPanel);
+			EngineLoop.Tick(0.02f);
+			GameObject buy = panel.GetComponentsInChildren<TowerShopItem>().Single().transform.Find("LevelUpBtn").gameObject;
+			UICamera.Click(buy);
+			Assert.Equal(LS.Str("tower_tip_suipianbuzu"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
+			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { scrap = 10 });
+			Assert.Equal("10", Text(panel, "LabelContribute"));
+			UICamera.Click(buy);
+			Until(() => GlobalData.TowerDataMng.GetBugCountById(6) == 1);
+			Assert.False(buy.activeSelf);
+			panel.Close();
+		}
+		finally
+		{
+			shop.Remove(6);
+			Stop(server);
+		}
+	}
+
 	// The shop counts purchases (an unknown goods starts at one); an exchange marks its buff bought.
 	[Fact]
 	public void ShopAndExchangeRepliesPatchTheLists()

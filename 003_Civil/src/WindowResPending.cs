@@ -50,8 +50,7 @@ namespace PendingScreens
 	public class GangShopPanel : JallavanDialogBase { }
 	public class GangWorshipPanel : JallavanDialogBase { }
 	public class GoldsteinExchangePanel : JallavanDialogBase { }
-	// Until MainUILeftTipButton.cs (needs GangController) and ItemButtonDailyCard.cs (needs CardVO.State, Util.CanUpCard*) join.
-	public class MainUILeftTipButton : WindowControl { }
+	// Until ItemButtonDailyCard.cs (needs CardVO.State, Util.CanUpCard*) joins.
 	public class ItemButtonDailyCard : BaseRedTips { }
 	public class NameDialogurePanel : JallavanDialogBase
 	{
