@@ -241,4 +241,45 @@ public class BagTests
 			TowerTests.Stop(server);
 		}
 	}
+
+	// Jobs 7-8 (item sources): the panel shows the item's progress and a row per kind of source, the open kind
+	// first; of the war-god forts the last three stay, an unlocked one pushing out the oldest; a locked one tips why.
+	[Fact]
+	public void TheSourcePanelListsPlacesAndTipsWhyALockedOneIsShut()
+	{
+		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		items[501] = new ItemData { id = 501, quality = 2, __name = "axe" };
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("output_goto");
+		for (int i = 1; i <= 4; i++)
+			rows[i] = new Output_gotoData { id = i, item_id = 501, type = 5, target_id = 70 + i, __target_name = "fort" + i, __function_name = "forts" };
+		rows[5] = new Output_gotoData { id = 5, item_id = 501, type = 6, function_id = 14, __function_name = "suite" };
+		GlobalData.OutputGoToMng = GlobalData.Initialized(new OutputGoToManager());
+		GlobalData.CruciataVO.forts[74] = new FortData { id = 74, state = FortState.opened };
+		var server = TowerTests.Start(new string[0]);
+		try
+		{
+			var panel = (OutputGotoPanel)WindowStack.Instance.OpenWindow(WindowResId.OutputGotoPanel);
+			panel.ShowPanel(501, "3/10");
+			Assert.Equal(0.3f, ((UISlider)panel.Find("Temp_ProgressBar")).value, 3);
+			OutputGoToItem[] kinds = panel.GetComponentsInChildren<OutputGoToItem>();
+			Assert.Equal(new[] { "suite", "forts" }, System.Array.ConvertAll(kinds, k => k.transform.Find("Label_Name").GetComponent<UILabel>().text));
+			OutputGoToPlace[] forts = kinds[1].GetComponentsInChildren<OutputGoToPlace>();
+			UILabel[] names = System.Array.ConvertAll(forts, f => f.transform.Find("Label_Name").GetComponent<UILabel>());
+			Assert.Equal(new[] { "fort2", "fort3", "fort4" }, System.Array.ConvertAll(names, n => n.text));
+			Assert.Equal(Color.green, names[2].color);
+			Assert.Equal(Color.white, names[0].color);
+			UICamera.Click(forts[0].gameObject);
+			Assert.Equal(LS.Str("function_goto_03") + "fort2", ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+			panel.Close();
+		}
+		finally
+		{
+			TowerTests.Stop(server);
+			items.Remove(501);
+			for (int i = 1; i <= 5; i++)
+				rows.Remove(i);
+			GlobalData.OutputGoToMng = GlobalData.Initialized(new OutputGoToManager());
+			GlobalData.CruciataVO.forts.Remove(74);
+		}
+	}
 }

@@ -173,4 +173,138 @@ public class CardTests
 		Assert.Equal(3, general.SwordCount);
 		Assert.Equal(new[] { 7101, 0 }, general.CityWarCards);
 	}
+
+	static T Row<T>(string table, int id, T row)
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename(table))[id] = row;
+		return row;
+	}
+
+	// Job 7: the tavern asks for its free draws on opening; a gold draw's reply reveals the drawn card.
+	[Fact]
+	public void TavernShowsFreeDrawsAndRevealsAGoldDraw()
+	{
+		Row("common", 1801, new CommonData { id = 1801, __val = "3" });
+		Row("card", 7301, new CardData { id = 7301, __name = "Archer" });
+		Row("item", 0, new ItemData { id = 0, type = 11 }); // the card's piece (the card table names none)
+		GameSession.Run(new[] {
+			"on 20201001 20201002 goldTime=0 goldCount=2 diamondTime=9000 leftDiamondCount=0 cupCount=4",
+			"on 20201003 20201004 cardAddList[0].type=1 cardAddList[0].cardModelId=7301 cardAddList[0].cardStar=2" }, () =>
+		{
+			var panel = (CardBagPanel)WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
+			GameSession.TickUntil(() => GlobalData.PlayerVo.GoldCount == 2);
+			Assert.Equal("4", panel.transform.Find("labelCup").GetComponent<UILabel>().text);
+			UICamera.Click(panel.transform.Find("btnGoldBuyOne").gameObject);
+			GameSession.TickUntil(() => panel.transform.Find("panelAwardObj").gameObject.activeSelf);
+			var shown = panel.transform.Find("panelAwardObj/oneAwardObj/0");
+			Assert.Equal("7301", shown.Find("CommonItem/Sprite_Icon").GetComponent<UISprite>().spriteName);
+			Assert.True(shown.Find("Stars/Sprite1").gameObject.activeSelf);
+			Assert.False(shown.Find("Stars/Sprite2").gameObject.activeSelf);
+			panel.Close();
+		});
+	}
+
+	// Job 8: the tavern's wine button opens the cellar, a row per pub_wine row; buying with enough diamonds
+	// reaches the server, short of diamonds it asks first and sends nothing.
+	[Fact]
+	public void CellarBuysWineOnlyWithEnoughDiamonds()
+	{
+		Row("pub_wine", 2, new Pub_wineData { id = 2, diamond = 50, wineCount = 5 });
+		int bought = 0;
+		Callback wine = () => bought++;
+		Messenger.AddListener(CardSystemEvent.DrawUseWineBack.ToString(), wine);
+		try
+		{
+			GameSession.Run(new[] { "on 20201007 20201008" }, () =>
+			{
+				var bag = WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
+				UICamera.Click(bag.transform.Find("wineButton").gameObject);
+				var cellar = WindowStack.Instance.GetWindow(WindowResId.CellarPanel);
+				var row = cellar.transform.Find("CellarGrid").GetChild(0);
+				Assert.Equal("5", row.Find("LabelNum").GetComponent<UILabel>().text);
+				GlobalData.PlayerVo.diamond = 10;
+				UICamera.Click(row.Find("BuyButton").gameObject);
+				Assert.True(ApplicationGlobal.alert.Alert.gameObject.activeSelf);
+				ApplicationGlobal.alert.Alert.gameObject.SetActive(false);
+				GlobalData.PlayerVo.diamond = 50;
+				UICamera.Click(row.Find("BuyButton").gameObject);
+				GameSession.TickUntil(() => bought == 1);
+				cellar.Close();
+				bag.Close();
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(CardSystemEvent.DrawUseWineBack.ToString(), wine);
+		}
+	}
+
+	// Job 9: a troop card's preview shows a skill icon per skill of its troop row.
+	[Fact]
+	public void PreviewShowsTheTroopSkills()
+	{
+		Row("troop", 9301, new TroopData { id = 9301, card_id = "7302", skill_id = "41,42" });
+		var card = new Civil.Data.Card.CardVO { CardModelId = 7302, FixedData = new Civil.Data.Skill.CardSkillDataVO { CardId = 7302, CardType = Civil.Const.CardDataType.TROOP_CARD } };
+		GameSession.Run(new string[0], () =>
+		{
+			var panel = (CardPreviewPanel)WindowStack.Instance.OpenWindow(WindowResId.CardPreviewPanel);
+			panel.SetCardData(card, true);
+			var skills = panel.transform.Find("skills");
+			Assert.Equal(2, skills.childCount);
+			Assert.Equal("42", skills.GetChild(1).GetComponent<TroopSkill>().GetComponentInChildren<UISprite>().spriteName);
+			Assert.Equal(7302, panel.transform.Find("cardPrefab").GetComponent<CardPrefabInfoManager>().Card.CardModelId);
+			panel.Close();
+		});
+	}
+
+	// The card tooltip shows the card it is given on its big card.
+	[Fact]
+	public void CardTooltipShowsTheCard()
+	{
+		var card = new Civil.Data.Card.CardVO { CardModelId = 7303 };
+		GameSession.Run(new string[0], () =>
+		{
+			var go = ResourceLoader.Instantiate("UI/Tooltip/TooltipCardInfo");
+			var tooltip = go.AddComponent<TooltipCardInfo>();
+			tooltip.Initialize();
+			tooltip.ShowBigCardView(card);
+			Assert.Same(card, go.transform.Find("CardPrefab").GetComponent<CardPrefabInfoManager>().Card);
+			UnityEngine.Object.DestroyImmediate(go);
+		});
+	}
+
+	// Job 13: the card button badges a new (red-dot) card first; without one, a card with the pieces to rise a star.
+	[Fact]
+	public void CardButtonBadgesNewCardsBeforeUpgrades()
+	{
+		Row("card", 7401, new CardData { id = 7401 });
+		Row("card", 7402, new CardData { id = 7402 });
+		GameSession.Run(new[] { "on 20076030 20076031 cardList[0].cardModelId=7401 cardList[0].cardAcquire=1 cardList[0].cardRedHot=1 " +
+			"cardList[1].cardModelId=7402 cardList[1].cardAcquire=1 cardList[1].cardStar=2 cardList[1].cardItemNum=10 cardList[1].risingStarNum=10" }, () =>
+		{
+			CardModel.Instance.CG_CARD_INFO();
+			GameSession.TickUntil(() => GlobalData.PlayerVo.GetCardVoByModelId(7402) != null);
+		});
+		var fresh = GlobalData.PlayerVo.GetCardVoByModelId(7401);
+		foreach (var card in GlobalData.PlayerVo.GetCardsList())
+			card.FixedData.CardType = Civil.Const.CardDataType.Soldier;
+		var button = new GameObject("CardButton");
+		new GameObject("SpriteHint").transform.parent = button.transform;
+		new GameObject("SpriteNew").transform.parent = button.transform;
+		button.AddComponent<ItemButtonDailyCard>();
+		try
+		{
+			Messenger.Broadcast(CardSystemEvent.UpdateMainRedTips.ToString());
+			Assert.True(button.transform.Find("SpriteNew").gameObject.activeSelf);
+			Assert.False(button.transform.Find("SpriteHint").gameObject.activeSelf);
+			fresh.CardRedHot = 0;
+			Messenger.Broadcast(CardSystemEvent.UpdateMainRedTips.ToString());
+			Assert.False(button.transform.Find("SpriteNew").gameObject.activeSelf);
+			Assert.True(button.transform.Find("SpriteHint").gameObject.activeSelf);
+		}
+		finally
+		{
+			UnityEngine.Object.DestroyImmediate(button);
+		}
+	}
 }

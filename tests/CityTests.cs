@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using GameData;
+using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
@@ -49,16 +52,17 @@ public class CityTests
 	}
 
 	// Two groups: cities 1 and 2 (dungeons 101, 102) in group 1, city 3 (dungeon 103) in group 2 behind
-	// chest 6; roads 1-2 (5), 2-3 (4) and 1-3 (20). The game's city data then reloads from them.
+	// chest 6; roads 1-2 (5), 2-3 (4) and 1-3 (20); cities at (0,0), (30,-40), (60,0). The game's city data
+	// then reloads from them.
 	static CitySystemVo Map()
 	{
 		Table("city_group", new City_groupData { id = 1 }, new City_groupData { id = 2 });
-		Table("city", new CityData { id = 1, group = 1 }, new CityData { id = 2, group = 1, coordinate_id = 7 }, new CityData { id = 3, group = 2 });
+		Table("city", new[] { 1, 2, 3 }.Select(id => (object)new CityData { id = id, group = (id + 1) / 2, coordinate_id = id + 5, name = "City" + id }).ToArray());
 		Table("city_dungeon", new[] { 101, 102, 103 }.Select(id => (object)new City_dungeonData { id = id, city = id - 100, enemies = "" }).ToArray());
 		Table("city_chest", new City_chestData { id = 5, dungeonId = 101 }, new City_chestData { id = 6, cityGroupId = 2 });
 		Table("city_waypoint", new City_waypointData { id = 1, from = 1, to = 2, distance = 5 },
 			new City_waypointData { id = 2, from = 2, to = 3, distance = 4 }, new City_waypointData { id = 3, from = 1, to = 3, distance = 20 });
-		Table("bigmap_coordinate", new Bigmap_coordinateData { id = 7, x = 30, y = -40 });
+		Table("bigmap_coordinate", new Bigmap_coordinateData { id = 6 }, new Bigmap_coordinateData { id = 7, x = 30, y = -40 }, new Bigmap_coordinateData { id = 8, x = 60 });
 		GlobalData.CitySystemVo.Initialize();
 		GlobalData.CitySystemVo.IsInit = false;
 		CitySystemDataModel.Instance.Init();
@@ -150,6 +154,217 @@ public class CityTests
 		finally
 		{
 			TowerTests.Stop(server);
+		}
+	}
+
+	// The big map from the start with its city layer over Map()'s cities; CG_GET_CITY is answered with the
+	// player in city 1 and the given dungeons passed.
+	static void OnMap(int[] passed, string[] script, Action<ConcurrentQueue<byte[]>, SceneCityPanel> play)
+	{
+		var city = Map();
+		string getCity = "on 30361001 30361002 currentCity=1 cityGroupList[0].group=1"
+			+ string.Concat(passed.Select((id, i) => $" cityDungeonList[{i}].id={id} cityDungeonList[{i}].star=3"));
+		GameSession.Run(script.Prepend(getCity).ToArray(), server =>
+		{
+			var sent = new ConcurrentQueue<byte[]>();
+			server.Received += sent.Enqueue;
+			SingletonMono<UIPriorityManager>.Instance.Reset();
+			ApplicationGlobal.gameController.AddListener(BigMapInstance.City);
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
+			try
+			{
+				CitySystemDataModel.Instance.CG_GET_CITY();
+				GameSession.TickUntil(() => city.IsInit);
+				play(sent, ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).sceneCityPanel);
+			}
+			finally
+			{
+				ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+				ApplicationGlobal.gameController.RemoveListener(BigMapInstance.City);
+			}
+		});
+	}
+
+	static void Wait(float seconds)
+	{
+		for (float t = 0; t < seconds; t += 0.02f)
+			EngineLoop.Tick(0.02f);
+	}
+
+	static GameObject Button(CityPanelControl panel, string name) => ((Component)panel.Find(name)).gameObject;
+
+	static CityPanelControl CityPanel()
+	{
+		Wait(0.4f);
+		return LayerHolder.GetLayerRootObject(WindowLayerDefinition.City).GetComponentInChildren<CityPanelControl>();
+	}
+
+	static bool Sent(ConcurrentQueue<byte[]> sent, short command) => sent.Any(f => BitConverter.ToInt16(f, 2) == command);
+
+	// Jobs 2, 11 and 4: tapping the player's city offers Enter; a guide's move to city 2 opens its panel when
+	// the camera arrives, with the fight of its dungeon; the fight walks the role there (the server told of the
+	// new city) and opens the fight dialog, whose fight asks for dungeon 102; the won result passes city 2.
+	[Fact]
+	public void TapAndFightACity()
+	{
+		OnMap(new[] { 101 }, new[] { "on 30361005 30361007 cityDungeon=102 result=1", "on 30361005 30361010 cityDungeon=102 star=2" }, (sent, scene) =>
+		{
+			UICamera.Click(scene.transform.Find("1").gameObject);
+			Assert.True(Button(CityPanel(), "Button_Enter").activeSelf);
+
+			Messenger.Broadcast(CitySystemModuleEvent.MOVE_TO_THE_CITY_PANEL.ToString(), 2);
+			Messenger.Broadcast(NewGuideEvent.NEW_CAMERA_ARRIVE.ToString());
+			CityPanelControl panel = CityPanel();
+			Assert.False(Button(panel, "Button_Enter").activeSelf);
+			UICamera.Click((GameObject)panel.Find("Button_Fight1"));
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.CityFightPanel) != null);
+			Assert.Equal(2, GlobalData.CitySystemVo.CurrentCity);
+			Assert.True(Sent(sent, 1012));
+
+			UICamera.Click((GameObject)WindowStack.Instance.GetWindow(WindowResId.CityFightPanel).Find("Button_Fight"));
+			GameSession.TickUntil(() => GlobalData.CitySystemVo.CityDictionary[2].IsPassed);
+			Assert.Same(GlobalData.CitySystemVo.CityDictionary[2], GlobalData.CitySystemVo.PassCity);
+		});
+	}
+
+	// Job 3: from city 1 the panel of the passed city 2 offers Go to, which walks the role there along the road,
+	// the home screen's walking tip naming the city meanwhile.
+	[Fact]
+	public void GoToWalksTheRoleToThePassedCity()
+	{
+		OnMap(new[] { 101, 102 }, new string[0], (sent, scene) =>
+		{
+			UICamera.Click(scene.transform.Find("2").gameObject);
+			UICamera.Click(Button(CityPanel(), "Button_Goto"));
+			MainUIProperty tip = scene.instance.mainUIPanel.mainUIProperty;
+			Assert.True(tip.moveRoleObj.activeSelf);
+			Assert.Equal(GlobalData.CitySystemVo.CityDictionary[2].BaseData.name, tip.lblTarget.text);
+			GameSession.TickUntil(() => GlobalData.CitySystemVo.CurrentCity == 2);
+			Assert.Equal(new Vector3(30, -40, 0), scene.instance.sceneRolePanel.MainRole.transform.localPosition);
+			Assert.False(tip.moveRoleObj.activeSelf);
+		});
+	}
+
+	// Jobs 5 and 6: the sweep of the passed city 1 shows its name and rewards; once sends CG_CITY_SWEEP, whose
+	// runs show on the result panel; "once again" there sweeps city 1 again.
+	[Fact]
+	public void SweepACityThenAgainFromTheResult()
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+		GlobalData.OutputDataMng.InitData();
+		OnMap(new[] { 101 }, new[] { "on 30361008 30361009 city=1 times=1 citySweepList[0].times=1 citySweepList[0].rewardList[0].type=1 citySweepList[0].rewardList[0].id=501 citySweepList[0].rewardList[0].count=3" }, (sent, scene) =>
+		{
+			GlobalData.CitySystemVo.CityDictionary[1].BaseData.sweep_output_id = 990012;
+			UICamera.Click(scene.transform.Find("1").gameObject);
+			UICamera.Click(Button(CityPanel(), "Button_Sweep"));
+			WindowBase sweep = WindowStack.Instance.GetWindow(WindowResId.CitySweepPanel);
+			Assert.Equal("City1", ((UILabel)sweep.Find("Label_Title")).text);
+			Assert.Single(sweep.GetComponentsInChildren<OutputItemControl>());
+			UICamera.Click(((UIButton)sweep.Find("Button_One")).gameObject);
+			SweepResultPanel result = null;
+			GameSession.TickUntil(() => (result = WindowStack.Instance.GetWindow(WindowResId.SweepResultPanel) as SweepResultPanel) != null
+				&& ((UIButton)result.Find("Button_Certain")).gameObject.activeSelf);
+			Assert.Single(GlobalData.CitySystemVo.SweepDictionary);
+			EngineLoop.Tick(1f);
+			UICamera.Click(((UIButton)result.Find("Button_Once_Again")).gameObject);
+			GameSession.TickUntil(() => sent.Count(f => BitConverter.ToInt16(f, 2) == 1008) == 2);
+		});
+	}
+
+	// Job 10: the plot before exploring group 102 types its text; a tap shows it all, the next asks to explore.
+	[Fact]
+	public void StoryPlotTypesItsTextThenExplores()
+	{
+		Table("sceneplot", new SceneplotData { id = 102, title = "Plot", info = "Long ago, far away", titleXY = "0,10", contentXY = "0,-10" });
+		OnMap(new[] { 101 }, new string[0], (sent, scene) =>
+		{
+			var plot = (ScenePlotPanel)WindowStack.Instance.OpenWindow(WindowResId.ScenePlotPanel);
+			plot.SetSceneData(102);
+			Wait(3f);
+			Transform label = plot.transform.Find("Texture_BG_102/BG_Label");
+			UILabel text = label.Find("Label_Content").GetComponent<UILabel>();
+			Assert.NotEqual("Long ago, far away", text.text);
+			UICamera.Click(label.gameObject);
+			Assert.Equal("Long ago, far away", text.text);
+			UICamera.Click(label.gameObject);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.ScenePlotPanel));
+			GameSession.TickUntil(() => Sent(sent, 1003));
+		});
+	}
+
+	// Job 12: a won stronghold attack plays the win effect when the map shows again, then the city just passed
+	// plays the pass effect on the next city load; each frees the popup queue when done.
+	[Fact]
+	public void WinThenPassEffectsPlayInTurn()
+	{
+		OnMap(new[] { 101 }, new string[0], (sent, scene) =>
+		{
+			var city = GlobalData.CitySystemVo;
+			city.GC_PUSH_CITY_ATTACK = new C3036_GC_PUSH_CITY_ATTACK { isWin = 1, strongholdType = 1, strongholdId = 4 };
+			scene.gameObject.SetActive(false);
+			scene.gameObject.SetActive(true);
+			city.PassCity = city.CityDictionary[1];
+			city.PassCity.isJustPass = true;
+			CitySystemDataModel.Instance.CG_GET_CITY();
+			GameSession.TickUntil(() => !city.PassCity.isJustPass);
+			Assert.Null(city.GC_PUSH_CITY_ATTACK);
+			var queue = SingletonMono<UIPriorityManager>.Instance;
+			Assert.True(queue.busy);
+			GameSession.TickUntil(() => !queue.busy && queue.ListCount == 0);
+		});
+	}
+
+	// Issue 8, job 15: a shop walker, cloned from the map's role, walks the road from city 1 to city 2, goes
+	// back to the pool on arriving, and the next walker reuses it.
+	[Fact]
+	public void ShopWalkerWalksARoadAndIsReused()
+	{
+		OnMap(new[] { 101 }, new string[0], (sent, scene) =>
+		{
+			AutoRoleManager roles = scene.instance.sceneRolePanel;
+			CityRoleControl[] Walkers() => roles.GetComponentsInChildren<CityRoleControl>(true).Where(r => r.RoleType == RoleControlType.FOOTSTORE_ROLE).ToArray();
+			roles.AddAutoRole();
+			CityRoleControl walker = Walkers().Last();
+			Assert.True(walker.IsMoving);
+			Assert.Equal(2, walker.End);
+			GameSession.TickUntil(() => !walker.gameObject.activeSelf);
+			Assert.Equal(new Vector3(30, -40, 0), walker.transform.localPosition);
+			Assert.Equal(1, GlobalData.CitySystemVo.CurrentCity);
+			int count = Walkers().Length;
+			roles.AddAutoRole();
+			Assert.Equal(count, Walkers().Length);
+			Assert.Contains(Walkers(), w => w.gameObject.activeSelf && w.IsMoving);
+		});
+	}
+
+	// Issue 8, job 14: a mouse drag moves the map camera, clamped to its area; nothing moves while a unit is selected.
+	[Fact]
+	public void MapCameraDragsWithinItsArea()
+	{
+		var go = new GameObject("MapCamera");
+		go.AddComponent<Camera>();
+		go.AddComponent<MapCameraController>().SetMoveArea(100, 0, -50, 50);
+		Application.platform = RuntimePlatform.WindowsEditor;
+		try
+		{
+			Input.SetMouseButton(0, true);
+			Input.SetAxis("Mouse Y", 20);
+			Input.SetAxis("Mouse X", 400);
+			EngineLoop.Tick(0.02f);
+			Assert.Equal(new Vector3(10, 10, -50), go.transform.localPosition);
+			GlobalData.SceneVo.selectNum = 1;
+			EngineLoop.Tick(0.02f);
+			Assert.Equal(new Vector3(10, 10, -50), go.transform.localPosition);
+		}
+		finally
+		{
+			GlobalData.SceneVo.selectNum = 0;
+			Input.SetMouseButton(0, false);
+			Input.SetAxis("Mouse Y", 0);
+			Input.SetAxis("Mouse X", 0);
+			Application.platform = RuntimePlatform.LinuxPlayer;
+			UnityEngine.Object.DestroyImmediate(go);
 		}
 	}
 }

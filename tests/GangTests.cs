@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Net.Package;
 using UnityEngine;
 using Xunit;
 
@@ -31,13 +32,13 @@ public class GangTests
 		Assert.Equal(new[] { "info", "dismiss" }, heard);
 	}
 
-	static listMember Member(long id, byte job) => new listMember { playerId = id, name = "m" + id, job = job };
+	static listMember Row(long id, byte job) => new listMember { playerId = id, name = "m" + id, job = job };
 
 	[Fact]
 	public void MemberListFollowsServerCountsPushesAndKicks()
 	{
 		var gang = new GangMyVo();
-		gang.SetMembers(new C2035_GC_GET_MEMBERS { gangNum = 9, gangMaxNum = 20, memberList = new[] { Member(1, 10), Member(2, 0) } });
+		gang.SetMembers(new C2035_GC_GET_MEMBERS { gangNum = 9, gangMaxNum = 20, memberList = new[] { Row(1, 10), Row(2, 0) } });
 		Assert.Equal(2, gang.Members.Count);
 		Assert.Equal(9, gang.CurrentNum);
 
@@ -214,6 +215,669 @@ public class GangTests
 		finally
 		{
 			panel.Close();
+		}
+	}
+
+	// Guild jobs from the start: the stand-in server answers from the script, GangController routes the replies.
+	static GameServer Serve(params string[] script)
+	{
+		var server = TowerTests.Start(script);
+		GangController.Instance.Init();
+		GlobalData.GangDataMng = new GangDataManager();
+		GlobalData.GangDataMng.Initialize();
+		GlobalData.PlayerVo.playerName = "Me";
+		GlobalData.PlayerVo.playerId = 1;
+		GlobalData.PlayerVo.Level = 30;
+		((Dictionary<int, object>)DATA.GetItemsByFilename("consume"))[70005] = new ConsumeData { id = 70005, consume_diamond = 300 };
+		return server;
+	}
+
+	static void Done(GameServer server)
+	{
+		WindowStack.Instance.DestoryAll();
+		TowerTests.Stop(server);
+	}
+
+	// The same windows, answered by a server with a new script (one request, another reply).
+	static GameServer Restart(GameServer server, params string[] script)
+	{
+		TowerTests.Stop(server);
+		return TowerTests.Start(script);
+	}
+
+	static List<byte[]> Sent(GameServer server)
+	{
+		var frames = new List<byte[]>();
+		server.Received += frame => { lock (frames) frames.Add(frame); };
+		return frames;
+	}
+
+	static T Request<T>(List<byte[]> frames) where T : ProtocolBase, new()
+	{
+		var msg = new T();
+		short command = (short)(msg.GetType().Name.Split('_').Last() == "" ? 0 : int.Parse(msg.GetType().Name.Split('_').Last()));
+		TowerTests.Until(() => { lock (frames) return frames.Any(f => System.BitConverter.ToInt16(f, 2) == command); });
+		lock (frames) msg.Read(new ReadNetPacket(frames.Last(f => System.BitConverter.ToInt16(f, 2) == command)));
+		return msg;
+	}
+
+	static T Shown<T>(WindowRes res) where T : WindowBase
+	{
+		TowerTests.Until(() => WindowStack.Instance.GetWindow(res) != null);
+		return (T)WindowStack.Instance.GetWindow(res);
+	}
+
+	static void Click(Component root, string path) => UICamera.Click(root.transform.Find(path).gameObject);
+
+	static string Text(Component root, string path) => root.transform.Find(path).GetComponent<UILabel>().text;
+
+	const string List = "on 20351001 20351002 gangList[0].gangId=7 gangList[0].gangName=Low gangList[0].gangLevel=1 gangList[0].gangNum=3 gangList[0].gangMaxNum=20"
+		+ " gangList[1].gangId=8 gangList[1].gangName=High gangList[1].gangLevel=4 gangList[1].gangNum=20 gangList[1].gangMaxNum=20";
+
+	const string Member = "on 20351001 20351004 gangId=5 gangName=Us job=10 gangLevel=2";
+
+	static void Table(string file, int id, object row) => ((Dictionary<int, object>)DATA.GetItemsByFilename(file))[id] = row;
+
+	static GangMainPanel OpenMain()
+	{
+		WindowStack.Instance.OpenWindow(WindowResId.GangPanel);
+		return Shown<GangMainPanel>(WindowResId.GangMainPanel);
+	}
+
+	const string Members = "on 20351057 20351058 gangNum=3 gangMaxNum=20 leftCount=1 approveRule=1"
+		+ " memberList[0].playerId=1 memberList[0].name=Me memberList[0].job=10 memberList[0].isOnline=1 memberList[0].level=30"
+		+ " memberList[1].playerId=2 memberList[1].name=Bo memberList[1].isOnline=1 memberList[1].level=9 memberList[1].leftCount=1"
+		+ " memberList[2].playerId=3 memberList[2].name=Cy memberList[2].job=5 memberList[2].level=20";
+
+	// The member list of the guild (the player leads it unless job says otherwise).
+	static GangMemberPanel OpenMembers(GameServer server)
+	{
+		Click(OpenMain(), "ButtonMember");
+		var panel = Shown<GangMemberPanel>(WindowResId.GangMemberPanel);
+		TowerTests.Until(() => Rows(panel.transform.Find("Panel"), "LabelLevel").Length == 3);
+		return panel;
+	}
+
+	static void Confirm() => TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
+
+	static GangApplyPanel OpenApply()
+	{
+		WindowStack.Instance.OpenWindow(WindowResId.GangPanel);
+		return Shown<GangApplyPanel>(WindowResId.GangApplyPanel);
+	}
+
+	// Job 1: with a guild the reply opens the main panel (hall shows the guild), without one the guild list.
+	[Fact]
+	public void GuildScreenOpensTheMainPanelForAMember()
+	{
+		var server = Serve("on 20351001 20351004 gangId=5 gangName=Us job=10 gangLevel=2");
+		try
+		{
+			WindowStack.Instance.OpenWindow(WindowResId.GangPanel);
+			var main = Shown<GangMainPanel>(WindowResId.GangMainPanel);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangApplyPanel));
+			Assert.Equal(LS.Str("gang_gonggao"), Text(main, "GangHall/LabelNotice"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Jobs 1 and 2: without a guild the reply is the guild list: rows sorted by level, a full guild shows its tip.
+	[Fact]
+	public void GuildScreenListsTheGuildsForAPlayerWithout()
+	{
+		var server = Serve(List);
+		try
+		{
+			var apply = OpenApply();
+			Transform rows = apply.transform.Find("GangList/Panel");
+			Assert.Equal(new[] { "High", "Low" }, Rows(rows, "GangName"));
+			Assert.Equal(LS.Str("gang_full_member"), Text(rows.GetChild(0), "GangTips"));
+			Assert.True(rows.GetChild(1).Find("Button_Request").gameObject.activeSelf);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangMainPanel));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 3: a name search replaces the rows with the found guilds; a blank search reloads the whole list.
+	[Fact]
+	public void SearchReplacesTheRowsAndABlankSearchReloads()
+	{
+		var server = Serve(List, "on 20351033 20351034 gangList[0].gangId=9 gangList[0].gangName=Found gangList[0].gangNum=1 gangList[0].gangMaxNum=20");
+		try
+		{
+			var apply = OpenApply();
+			Transform rows = apply.transform.Find("GangList/Panel");
+			var search = apply.transform.Find("Search").GetComponent<GangSearchControl>();
+			search.Initialize(); // the prefab's script binding did this; no first-commit code wraps it
+			var input = search.transform.Find("Input_Msg").GetComponent<UIInput>();
+			input.value = "Found";
+			Click(search, "Button_Search");
+			TowerTests.Until(() => Rows(rows, "GangName").SequenceEqual(new[] { "Found" }));
+			input.value = " ";
+			Click(search, "Button_Search");
+			TowerTests.Until(() => Rows(rows, "GangName").SequenceEqual(new[] { "High", "Low" }));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 4: applying moves the row to the top as applied; cancelling turns it back.
+	[Fact]
+	public void ApplyAndCancelSwitchTheRow()
+	{
+		var server = Serve(List, "on 20351007 20351008 gangId=7", "on 20351081 20351082 id=7");
+		try
+		{
+			Transform rows = OpenApply().transform.Find("GangList/Panel");
+			Click(rows.GetChild(1), "Button_Request");
+			TowerTests.Until(() => Rows(rows, "GangName")[0] == "Low");
+			Assert.Equal(LS.Str("file_cs_GangItem_1"), Text(rows.GetChild(0), "Button_Request/Label"));
+			Click(rows.GetChild(0), "Button_Request");
+			TowerTests.Until(() => Rows(rows, "GangName")[0] == "High");
+			Assert.Equal(LS.Str("file_cs_GangItem_2"), Text(rows.GetChild(1), "Button_Request/Label"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 5: with the other guilds open a row switches guild: confirmed, the exit-and-apply reply closes the guild panels.
+	[Fact]
+	public void SwitchingGuildClosesTheGuildPanels()
+	{
+		var server = Serve(List, "on 20351093 20351094");
+		try
+		{
+			Transform rows = OpenApply().transform.Find("GangList/Panel");
+			WindowStack.Instance.OpenWindow(WindowResId.GangOtherPanel);
+			Click(rows.GetChild(1), "Button_Request");
+			TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
+			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangPanel) == null);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 6: one click applies to the open-rule guilds that have room, else to those that review.
+	[Fact]
+	public void OneClickAppliesToOpenGuildsFirst()
+	{
+		var rules = (Dictionary<int, object>)DATA.GetItemsByFilename("gang_approve_rule");
+		rules[0] = new Gang_approve_ruleData { id = 0, isAuto = "false" };
+		rules[1] = new Gang_approve_ruleData { id = 1, isAuto = "true" };
+		var server = Serve(List + " gangList[2].gangId=9 gangList[2].approveRule=1 gangList[2].gangNum=1 gangList[2].gangMaxNum=5");
+		var sent = Sent(server);
+		try
+		{
+			Click(OpenApply(), "Button_OneKeyApply");
+			Assert.Equal(new long[] { 9 }, Request<C2035_CG_GANG_FAST_APPLY_1101>(sent).gangIdList.Select(g => g.gangId));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 7: a named guild is created, and the guild info that follows opens the main panel.
+	[Fact]
+	public void CreatingAGuildOpensTheMainPanel()
+	{
+		var server = Serve(List);
+		try
+		{
+			var apply = OpenApply();
+			Click(apply, "Button_Create");
+			var create = Shown<GangCreatePanel>(WindowResId.GangCreatePanel);
+			create.transform.Find("Input_Msg").GetComponent<UIInput>().value = "Ours";
+			create.transform.Find("SpriteIcon").GetComponent<UISprite>().spriteName = "gonghui-3"; // the prefab's emblem (art is not in views)
+			server = Restart(server, "on 20351009 20351010", "on 20351001 20351004 gangId=5 gangName=Ours job=10");
+			var sent = Sent(server);
+			Click(create, "Button_Create");
+			var request = Request<C2035_CG_CREATE_GANG_1009>(sent);
+			Assert.Equal(("Ours", 3, 1), (request.gangName, request.iconId, request.approveRule));
+			Shown<GangMainPanel>(WindowResId.GangMainPanel);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 8: the hall shows the guild's info, contribution and log rows, and the war state's notice.
+	[Fact]
+	public void HallShowsInfoLogAndWarNotice()
+	{
+		Table("gang_log", 1, new Gang_logData { id = 1, __log = "joined" });
+		Table("gang_log", 11, new Gang_logData { id = 11, __log = "war soon" });
+		Table("gang_level", 2, new Gang_levelData { id = 2, exp = 200 });
+		var server = Serve(Member, "on 20621035 20621036 state=1",
+			"on 20351051 20351052 gangId=5 gangName=Us gangLevel=2 leaderName=Me cont=50 logList[0].templateId=1 logList[1].templateId=1");
+		try
+		{
+			Transform hall = OpenMain().transform.Find("GangHall");
+			TowerTests.Until(() => Text(hall, "LabelContributeValue") == "50/200");
+			Assert.Equal("Us", Text(hall, "LabelGangName"));
+			Assert.Equal(0.25f, hall.Find("ProgressBarContribute").GetComponent<UISlider>().value);
+			Assert.Equal(new[] { "joined", "joined" }, Rows(hall.Find("Log/Grid"), "LabelContent"));
+			Assert.Equal("war soon", Text(hall, "LabelGangWarNotice"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 9: the leader picks another emblem; the guild's new emblem goes to the server and the reply keeps it.
+	[Fact]
+	public void LeaderChangesTheEmblem()
+	{
+		for (int id = 1; id <= 3; id++)
+			Table("gang_icon", id, new Gang_iconData { id = id, iconId = id });
+		Table("gang_color", 1, new Gang_colorData { id = 1, r = 255 });
+		var server = Serve(Member, "on 20351051 20351052 gangId=5 gangName=Us gangColor=1", "on 20351017 20351018 iconId=2 flagColor=1");
+		var sent = Sent(server);
+		try
+		{
+			var main = OpenMain();
+			TowerTests.Until(() => GlobalData.GangDataMng.GetGangInfo().gangColor == 1);
+			Click(main, "GangHall/SpriteIcon");
+			var picker = Shown<GangSelectIconPanel>(WindowResId.GangIconSelectPanel);
+			Click(picker, "table/2");
+			Click(picker, "Button_Select");
+			Assert.Equal(2, Request<C2035_CG_SET_INFO_1017>(sent).iconId);
+			TowerTests.Until(() => GlobalData.GangDataMng.GetGangInfo().IconId == 2);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangIconSelectPanel));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 10: the leader edits the notice; it is sent with the emblem, and the guild's info push shows it in the hall.
+	[Fact]
+	public void LeaderEditsTheNotice()
+	{
+		var server = Serve(Member, "on 20351017 20351018", "on 20351017 20351032 gangNotice=Welcome");
+		var sent = Sent(server);
+		try
+		{
+			var main = OpenMain();
+			Click(main, "GangHall/ButtonNotice");
+			var notice = Shown<GangNoticePanel>(WindowResId.GangNoticePanel);
+			notice.transform.Find("Input_Notice").GetComponent<UIInput>().value = "Welcome";
+			Click(notice, "Button_Save");
+			Assert.Equal("Welcome", Request<C2035_CG_SET_INFO_1017>(sent).gangNotice);
+			TowerTests.Until(() => Text(main, "GangHall/LabelNotice") == "Welcome");
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 11: the members are listed leader first, then online before offline, with the guild's count.
+	[Fact]
+	public void MembersAreListedLeaderThenOnline()
+	{
+		var server = Serve(Member, Members);
+		try
+		{
+			var panel = OpenMembers(server);
+			string level = LS.Str("gang_chengyunliebiao02");
+			Assert.Equal(new[] { level + 30, level + 9, level + 20 }, Rows(panel.transform.Find("Panel"), "LabelLevel"));
+			Assert.Equal(LS.Str("file_cs_GangMemberView_4") + "3/20)", Text(panel, "LabelNum"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 12: the leader appoints a member; the reply closes the popup and the job push changes the member's job.
+	[Fact]
+	public void LeaderAppointsAMember()
+	{
+		var server = Serve(Member, Members, "on 20351013 20351014", "on 20351013 20351026 playerId=2 job=5");
+		var sent = Sent(server);
+		try
+		{
+			var panel = OpenMembers(server);
+			Click(panel.transform.Find("Panel").GetChild(1), "BtnSet");
+			Assert.True(panel.transform.Find("Container").gameObject.activeSelf);
+			Click(panel, "Container/ChangeJobBtn");
+			Confirm();
+			var request = Request<C2035_CG_APPOINT_1013>(sent);
+			Assert.Equal((2L, (byte)GangJob.CADRE), (request.playerId, request.job));
+			TowerTests.Until(() => GlobalData.GangDataMng.GetMembers().Find(m => m.MemberId == 2).MemberJob == 5);
+			Assert.False(panel.transform.Find("Container").gameObject.activeSelf);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 13: the leader kicks a member; the kick push takes the row away.
+	[Fact]
+	public void LeaderKicksAMember()
+	{
+		var server = Serve(Member, Members, "on 20351015 20351016", "on 20351015 20351028 playerId=2");
+		try
+		{
+			var panel = OpenMembers(server);
+			Transform rows = panel.transform.Find("Panel");
+			Click(rows.GetChild(1), "BtnSet");
+			Click(panel, "Container/QuitGangBtn");
+			TowerTests.Until(() => Rows(rows, "LabelLevel").Length == 2);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 14: on his own row the leader dismisses the guild (the hall counts down), then cancels it.
+	[Fact]
+	public void LeaderDismissesThenCancels()
+	{
+		long soon = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 3600000;
+		var server = Serve(Member, Members, "on 20351039 20351040 dismissTime=" + soon, "on 20351041 20351042");
+		try
+		{
+			var panel = OpenMembers(server);
+			Transform own = panel.transform.Find("Panel").GetChild(0);
+			Click(own, "BtnSet");
+			Confirm();
+			var main = WindowStack.Instance.GetWindow(WindowResId.GangMainPanel);
+			TowerTests.Until(() => Text(main, "GangHall/LabelNotice").StartsWith(LS.Str("gang_lghjshsy")));
+			Click(own, "BtnSet");
+			TowerTests.Until(() => GlobalData.GangDataMng.GetGangInfo().DismissTime == 0);
+			Assert.False(Text(main, "GangHall/LabelNotice").StartsWith(LS.Str("gang_lghjshsy")));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 14: a member leaves; the guild screen opens again without a guild (the list).
+	[Fact]
+	public void MemberLeavesAndSeesTheList()
+	{
+		var server = Serve(Member.Replace("job=10", "job=0"), Members.Replace("job=10", "job=0"));
+		try
+		{
+			var panel = OpenMembers(server);
+			Click(panel.transform.Find("Panel").GetChild(0), "BtnSet");
+			server = Restart(server, List, "on 20351047 20351048");
+			Confirm();
+			Shown<GangApplyPanel>(WindowResId.GangApplyPanel);
+			Assert.Equal(0, GlobalData.GangDataMng.gangId);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 15: the leader changes the join rule; it is sent and the label shows it at once.
+	[Fact]
+	public void LeaderChangesTheJoinRule()
+	{
+		var server = Serve(Member, Members);
+		var sent = Sent(server);
+		try
+		{
+			var panel = OpenMembers(server);
+			Click(panel, "BtnChange");
+			Click(Shown<GangConditionPanel>(WindowResId.GangPassConditionPanel), "Button_Need30Lv");
+			Assert.Equal(LS.Str("gang_apply_condition") + "(" + LS.Str("gang_apply_need_30lv") + ")", Text(panel, "LabelCondition"));
+			Assert.Equal(3, Request<C2035_CG_MODIFY_APPROVE_RULE_1091>(sent).approveRule);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangPassConditionPanel));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 16: the leader reviews the join requests; an accepted one leaves the list.
+	[Fact]
+	public void LeaderAcceptsAJoinRequest()
+	{
+		var server = Serve(Member, Members, "on 20351005 20351006 applyList[0].playerId=8 applyList[0].name=Al applyList[1].playerId=9 applyList[1].name=Di",
+			"on 20351011 20351012 playerId=8");
+		var sent = Sent(server);
+		try
+		{
+			Click(OpenMembers(server), "BtnApply");
+			var requests = Shown<GangRequestPanel>(WindowResId.GangRequestPanel);
+			Transform rows = requests.transform.Find("Panel");
+			TowerTests.Until(() => Rows(rows, "LabelName").SequenceEqual(new[] { "Al", "Di" }));
+			Click(rows.GetChild(0), "BtnAgree");
+			TowerTests.Until(() => Rows(rows, "LabelName").SequenceEqual(new[] { "Di" }));
+			Assert.Equal(1, Request<C2035_CG_HANDLE_APPLYES_1011>(sent).isAgree);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 18: a free worship of a member is sent; the reply uses up the day's worship, so the row's button goes.
+	[Fact]
+	public void FreeWorshipOfAMember()
+	{
+		var server = Serve(Member, Members, "on 20351061 20351062 playerId=2 leftCount=0");
+		var sent = Sent(server);
+		try
+		{
+			Transform row = OpenMembers(server).transform.Find("Panel").GetChild(1);
+			Click(row, "BtnMobai");
+			Click(Shown<GangWorshipPanel>(WindowResId.GangWorshipPanel), "FreeSpriteIcon");
+			var request = Request<C2035_CG_GANG_WORSHIP_1061>(sent);
+			Assert.Equal((2L, 1), (request.playerId, (int)request.id));
+			TowerTests.Until(() => !row.Find("BtnMobai").gameObject.activeSelf);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 17: a click on another member's row opens the chat/inspect popup for him; on the player's own row nothing opens.
+	[Fact]
+	public void MemberRowOpensTheChatPopup()
+	{
+		var server = Serve(Member, Members);
+		try
+		{
+			Transform rows = OpenMembers(server).transform.Find("Panel");
+			UICamera.Click(rows.GetChild(0).gameObject);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.ChatSelectPanel));
+			UICamera.Click(rows.GetChild(1).gameObject);
+			var chat = Shown<ChatSelectPanel>(WindowResId.ChatSelectPanel);
+			Assert.Equal(Text(rows.GetChild(1), "LabelName"), ((UILabel)chat.Find("nameLbl")).text);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	static void Levels()
+	{
+		for (int id = 1; id <= 3; id++)
+			Table("gang_level", id, new Gang_levelData { id = id, exp = 100 * id, count = 10 * id });
+	}
+
+	// Job 19: the level-up screen shows the next cost; leveling up is sent and the hall is fetched again.
+	[Fact]
+	public void LevelUpRefetchesTheHall()
+	{
+		Levels();
+		var server = Serve(Member, "on 20351053 20351054 cont=500 gangLevel=2");
+		try
+		{
+			var main = OpenMain();
+			Click(main, "SpriteUpIcon");
+			var panel = Shown<GangLevelUpPanel>(WindowResId.GangLevelUpPanel);
+			TowerTests.Until(() => Text(panel, "LabelPossessNum") == "500");
+			Assert.Equal("200", Text(panel, "LabelUpgradeCostGangCoin"));
+			Assert.Equal(string.Format(LS.Str("gang_leveluptip1"), 10), Text(panel, "LabelTip1"));
+			server = Restart(server, "on 20351055 20351056 cont=300 gangLevel=3", "on 20351051 20351052 gangId=5 gangName=Us gangLevel=3 cont=300");
+			Click(panel, "LevelUpBtn");
+			TowerTests.Until(() => Text(main, "GangHall/LabelLevel") == LS.Str("gang_xinxi03") + 3);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 20: the shop shows the balances and opens goods by guild level; a purchase replaces the balances.
+	[Fact]
+	public void ShopBuysAGoods()
+	{
+		var shop = (Dictionary<int, object>)DATA.GetItemsByFilename("gang_shop");
+		shop.Clear();
+		shop[1] = new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 990012 };
+		shop[2] = new Gang_shopData { id = 2, crystal = 5, gang_level = 9, output_id = 990012 };
+		Table("item", 501, new ItemData { id = 501, quality = 2, name = "Flag" });
+		Table("new_output", 990012, new New_outputData { id = 990012, output_item = "501:1:3:3" });
+		GlobalData.OutputDataMng.InitData();
+		var server = Serve(Member, "on 20351019 20351020 gangCoin=100 crystal=7", "on 20351021 20351022 shopId=1 gangCoin=90 crystal=7");
+		var sent = Sent(server);
+		try
+		{
+			Click(OpenMain(), "ButtonShop");
+			var panel = Shown<GangShopPanel>(WindowResId.GangShopPanel);
+			Transform rows = panel.transform.Find("gridtable");
+			TowerTests.Until(() => Text(panel, "LabelContribute") == "100" && rows.childCount == 2);
+			Assert.Equal(new[] { "10", "5" }, Rows(rows, "LabelMoney"));
+			Assert.False(rows.GetChild(1).Find("LevelUpBtn").gameObject.activeSelf);
+			Click(rows.GetChild(0), "LevelUpBtn");
+			Assert.Equal(1, Request<C2035_CG_GANG_BUY_1021>(sent).shopId);
+			TowerTests.Until(() => Text(panel, "LabelContribute") == "90");
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 24: the main panel's buttons open the tasks, mercenaries and other guilds; the rules open as the guild rules.
+	[Fact]
+	public void MainPanelOpensTheSubFeatures()
+	{
+		var server = Serve(Member);
+		try
+		{
+			var main = OpenMain();
+			foreach (var (button, res) in new[] { ("ButtonMission", WindowResId.GangMissionPanel), ("ButtonMercenary", WindowResId.GangMercenaryPanel),
+				("ButtonOtherGang", WindowResId.GangOtherPanel), ("ButtonExplain", WindowResId.GangHelpPanel) })
+			{
+				Click(main, button);
+				Assert.NotNull(WindowStack.Instance.GetWindow(res));
+			}
+			Assert.Equal(LS.Str("gang_tip_rewardDesc"), Rows(WindowStack.Instance.GetWindow(WindowResId.GangHelpPanel).transform.Find("CustomGrid/table"), "LabelDesc").Last());
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	static void Feasts()
+	{
+		Table("gang_feast", 1, new Gang_feastData { id = 1, consumeId = 70005, outputId = 990013, vipLv = 0 });
+		Table("gang_feast", 2, new Gang_feastData { id = 2, consumeId = 70005, outputId = 990013, vipLv = 5 });
+		Table("item", 501, new ItemData { id = 501, quality = 2 });
+		Table("new_output", 990013, new New_outputData { id = 990013, output_item = "501:1:30:30,501:1:8:8" });
+		GlobalData.OutputDataMng.InitData();
+		GlobalData.VipMng.CurrentVipLevel = 0;
+	}
+
+	// Job 21: with no feast running the feast screen opens; the VIP-0 player may hold feast 1 only; holding it refetches the hall.
+	[Fact]
+	public void HoldingAFeastRefetchesTheHall()
+	{
+		Feasts();
+		Levels();
+		var server = Serve(Member, "on 20351099 20351100 buyCount=1");
+		try
+		{
+			var main = OpenMain();
+			Click(main, "SpriteShengYanIcon");
+			var feast = Shown<GangShengYanPanel>(WindowResId.GangShengYanPanel);
+			TowerTests.Until(() => ((UIButton)feast.Find("GJButtonOpen")).isEnabled);
+			Assert.Equal("30", Text(feast, "GJGangMoneyNum"));
+			Assert.Equal(LS.Str("gang_hhsy_vip_lower"), Text(feast, "HHVIPOpenText"));
+			server = Restart(server, "on 20351095 20351096", "on 20351051 20351052 gangId=5 gangName=Us gangLevel=2 cont=77");
+			var sent = Sent(server);
+			Click(feast, "GJButtonOpen");
+			Assert.Equal(1, Request<C2035_CG_GANG_BUY_FEAST_1095>(sent).feastModelId);
+			TowerTests.Until(() => Text(main, "GangHall/LabelContributeValue") == "77/200");
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 21: with a feast running the click shows its state: kind, guests and log.
+	[Fact]
+	public void RunningFeastShowsItsState()
+	{
+		Table("gang_log", 1, new Gang_logData { id = 1, __log = "joined" });
+		long end = System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + 600000;
+		var server = Serve(Member, "on 20351099 20351100 feastModelId=2 receivedCount=4 logList[0].templateId=1 endTime=" + end);
+		try
+		{
+			Click(OpenMain(), "SpriteShengYanIcon");
+			var state = Shown<GangShengYanStatePanel>(WindowResId.GangShengYanStatePanel);
+			Assert.Equal(LS.Str("gang_hhsy"), Text(state, "Label_sy"));
+			Assert.Equal("4", Text(state, "Label_sy_menber_num"));
+			Assert.Equal(new[] { "joined" }, Rows(state.transform.Find("Scroll View/ScrollContent"), "Label_Content"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 22: a running feast invites the player; joining shows the giver's envelope, opening it is sent and closes it.
+	[Fact]
+	public void JoiningAFeastOpensTheRedEnvelope()
+	{
+		var server = Serve(Member, "on 20351099 20351100 feastCount=1", "on 20351097 20351098 feastId=3 name=Bo ration=5", "on 20351103 20351104");
+		var sent = Sent(server);
+		try
+		{
+			OpenMain();
+			Click(Shown<GangShengYanOpenPanel>(WindowResId.GangShengYanOpenPanel), "Button_HuoYan");
+			var envelope = Shown<GangShengYanRedPacketPanel>(WindowResId.GangShengYanRedPacketPanel);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangShengYanOpenPanel));
+			Assert.Equal("Bo", Text(envelope, "PlayerName"));
+			Click(envelope, "Button_Open");
+			Assert.Equal(3, Request<C2035_CG_GANG_OPEN_RED_ENVELOPE_1103>(sent).feastId);
+			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangShengYanRedPacketPanel) == null);
+		}
+		finally
+		{
+			Done(server);
 		}
 	}
 }

@@ -418,4 +418,91 @@ public class MissionTests
 		Assert.Empty(grow.UnfinishedMissions);
 		Assert.Empty(grow.RewardMissions);
 	}
+
+	static NewguideData GuideStep(int id, int next, string target, int action, int condition = 0, string view = null)
+	{
+		var row = new NewguideData { id = id, guideStage = 81, guideNext = next, isStageEnd = next == 0 ? 1 : 0, guideTarget = target, guideRects = "120_80", __guideText = "guide" + id, guideTextSide = 1, guideActionType = action, guideConditionType = condition, guideCondition = view };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("newguide"))[id] = row;
+		return row;
+	}
+
+	// Jobs 7-8: the guide asks the server what is finished, then focuses its first step's target with the text
+	// bubble under locked input; a click on the target saves the step; the next step waits for its view to open,
+	// and a camera move ends it with its stage, which unlocks the input.
+	[Fact]
+	public void GuideRunsItsStepsOnClicksAndEventsAndSavesThem()
+	{
+		var first = GuideStep(8101, 8102, "GuideTarget1", (int)GuideActionType.CLICK_OBJECT);
+		var second = GuideStep(8102, 0, "GuideTarget2", (int)GuideActionType.MOVE_CAMERA, (int)GuideNewConditionType.VIEW_ACTIVITY, "BagPanel");
+		((Dictionary<int, object>)DATA.GetItemsByFilename("newguidestage"))[81] = new NewguidestageData { id = 81, guideStart = 8101, guideEnd = 8102 };
+		GlobalData.GuideNewData = new GuideNewDataVo();
+		var server = TowerTests.Start(new[] { "on 20228022 20228023 newGuidList[0].newGuidModelId=1" });
+		var saved = new List<int>();
+		server.Received += frame => { if (System.BitConverter.ToInt16(frame, 2) == 8020) lock (saved) saved.Add(System.BitConverter.ToInt32(frame, 4)); };
+		var objects = new[] { new GameObject("DraggableCamera"), new GameObject("GuideTarget1"), new GameObject("GuideTarget2") };
+		objects[0].AddComponent<UICamera>();
+		var panel = ResourceLoader.Instantiate("UI/Guide/GuidePanel").GetComponent<GuidePanel>();
+		UICamera camera = GameObject.Find("UI Root/Camera").GetComponent<UICamera>();
+		UILabel text = (UILabel)panel.Find("Label_Content");
+		try
+		{
+			panel.Initialize();
+			Messenger.Broadcast(BigMapEvent.INIT_BIGMAP_FINISH.ToString());
+			TowerTests.Until(() => text.gameObject.activeInHierarchy && text.text == LS.StrWithCharp(first.guideText));
+			Assert.Equal(1 << 20, (int)camera.eventReceiverMask);
+
+			UICamera.Click(objects[1]);
+			TowerTests.Until(() => { lock (saved) return saved.Contains(8101); });
+			Messenger.Broadcast(NewGuideEvent.OPEN_VIEW.ToString(), "BagPanel");
+			TowerTests.Until(() => text.gameObject.activeInHierarchy && text.text == LS.StrWithCharp(second.guideText));
+
+			Messenger.Broadcast(NewGuideEvent.MOVE_CAMERA_END.ToString());
+			TowerTests.Until(() => { lock (saved) return saved.Contains(8102); });
+			Assert.True(GlobalData.GuideNewData.IsFinishGuide());
+			Assert.NotEqual(1 << 20, (int)camera.eventReceiverMask);
+		}
+		finally
+		{
+			UnityEngine.Object.DestroyImmediate(panel.gameObject);
+			foreach (var go in objects) UnityEngine.Object.DestroyImmediate(go);
+			TowerTests.Stop(server);
+		}
+	}
+
+	static GameObject ShowResult<T>(int fightType, Result result) where T : SimplyResult
+	{
+		var go = ResourceLoader.Instantiate("Prefabs/Result/SimplyResult");
+		go.AddComponent<T>().FightType = fightType;
+		EngineLoop.Tick(0.02f);
+		Assert.False(go.activeSelf);
+		Messenger.Broadcast(BattleEvent.BATTLE_RESULT.ToString(), (int)result);
+		Assert.True(go.activeSelf);
+		return go;
+	}
+
+	// Battle jobs 13-14 (the result screens): a win shows its stars page, which the first background click turns to
+	// the drops; a lost king fight shows the lose layer with its retry; the tower result shows its energy left.
+	[Fact]
+	public void ResultScreensShowWinLoseAndTowerRewards()
+	{
+		Views();
+		GlobalData.SceneVo.isBattleGuid = false;
+		var go = ShowResult<SimplyResult>(10008, Result.Win);
+		Assert.True(go.transform.Find("ResultGo/Win_Layer/Layer_guize").gameObject.activeSelf);
+		UICamera.Click(go.transform.Find("bg").gameObject);
+		Assert.True(go.transform.Find("ResultGo/Win_Layer/Layer_diaoluo").gameObject.activeSelf);
+		Assert.False(go.transform.Find("ResultGo/Win_Layer/Layer_guize").gameObject.activeSelf);
+		UnityEngine.Object.DestroyImmediate(go);
+
+		go = ShowResult<SimplyResult>(10003, Result.Lose);
+		Assert.False(go.transform.Find("ResultGo/Win_Layer").gameObject.activeSelf);
+		Assert.True(go.transform.Find("ResultGo/Lose_Layer").gameObject.activeSelf);
+		Assert.True(go.transform.Find("ResultGo/Battle_Again_Once").gameObject.activeSelf);
+		UnityEngine.Object.DestroyImmediate(go);
+
+		GlobalData.SceneVo.GcPlayerResult = new C2004_GC_PLAYER_RESULT_FIGHT { datas = new[] { new map { key = "TOWER_ENERGY_LEFT", value = "7" } } };
+		go = ShowResult<TowerResult>(10024, Result.Win);
+		Assert.Equal("7", go.transform.Find("ResultGo/TowerResultReward/WinLayer/Label_NengLiang").GetComponent<UILabel>().text);
+		UnityEngine.Object.DestroyImmediate(go);
+	}
 }

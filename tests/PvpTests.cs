@@ -3,12 +3,13 @@ using Xunit;
 public class PvpTests
 {
 	// Jobs 15 and 16: the colosseum screen asks for its state and shows the attempts left; entering goes
-	// through the lineup, whose start sends the challenge; a cooldown shuts the entry, a refusal changes nothing.
+	// through the lineup, whose enter button sends the challenge; a cooldown shuts the entry, a refusal changes nothing.
 	[Fact]
 	public void ColosseumShowsAttemptsAndChallenges()
 	{
 		bool fight = false;
-		GameSession.Run(new[] { "on 20601001 20601002 times=2 freeTimes=5 tips=990012", "on 20601003 20601004" }, server =>
+		LineupTests.Session(new[] { "on 20601001 20601002 times=2 freeTimes=5 tips=990012", "on 20601003 20601004",
+			"on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101" }, server =>
 		{
 			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
 			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
@@ -20,11 +21,11 @@ public class PvpTests
 			Assert.Contains("3", times.text);
 			Assert.Equal(1, ((UnityEngine.GameObject)panel.Find("Reward")).transform.GetChild(0).childCount);
 			TowerTests.Click(panel, "btnEnter");
-			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
+			var lineup = (BattleLineupPanel)WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel);
 			Assert.Equal(BattleType.ARENA_FIGHT, GameCommonValue.Battle);
-			GlobalData.StartFightFun();
+			GameSession.TickUntil(() => LineupTests.Shows(LineupTests.Slot(lineup, 0), 7101));
+			TowerTests.Click(lineup, "Button_Enter");
 			GameSession.TickUntil(() => fight);
-			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel).Close();
 
 			TowerTests.Deliver(new C2060_GC_COLOSSEUM_SYSTEM { times = 2, freeTimes = 5, cdTime = 5000, tips = 990012 });
 			GameSession.TickUntil(() => !((UIButton)panel.Find("btnEnter")).GetComponent<UnityEngine.Collider>().enabled);
@@ -104,5 +105,28 @@ public class PvpTests
 		Assert.Equal(new[] { 5, 0, 0 }, System.Linq.Enumerable.Select(mng.GetCurLineupRealCard(), c => c.fairPlayCardId));
 		mng.CurLevel = 1;
 		Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => mng.GetCurEmbattle());
+	}
+	// Jobs 1 and 2: the hub asks for the modes and shows a tile for each ("order_type"); a mode out of its
+	// days stays shut, an open one leads to its lobby.
+	[Fact]
+	public void PvpHubShowsTheModesAndOpensFairPlay()
+	{
+		string week = "";
+		for (int d = 0; d < 7; d++)
+			week += " pvpList[1].fairPlayWeekList[" + d + "].week=" + d;
+		GameSession.Run(new[] { "on 20771001 20771002 pvpList[0].pvpType=0 pvpList[1].pvpType=2 pvpList[1].startTime=00:00:00 pvpList[1].endTime=23:59:59" + week }, () =>
+		{
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_pvp_open"))[1] = new Fair_pvp_openData { id = 1, pvpType = 2, order = 3 };
+			var hub = (PVPOpenInfoPanel)WindowStack.Instance.OpenWindow(WindowResId.PVPOpenInfoPanel);
+			var list = ((UIScrollView)hub.Find("ScrollView")).transform;
+			GameSession.TickUntil(() => list.Find("3_2") != null);
+			Assert.True(list.Find("0_0/SpriteLock").gameObject.activeSelf);
+			UICamera.Click(list.Find("0_0").gameObject);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.QualifyingPanel));
+			UICamera.Click(list.Find("3_2").gameObject);
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.FairPlayingPanel));
+			WindowStack.Instance.GetWindow(WindowResId.FairPlayingPanel).Close();
+			hub.Close();
+		});
 	}
 }

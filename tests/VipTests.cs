@@ -10,8 +10,25 @@ public class VipTests
 		return ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text;
 	}
 
+	// A fresh click debounce (GameBehaviourUtils.CheckBtnIsClick counts real time across tests).
+	static void Debounce()
+	{
+		Object.DestroyImmediate(SingletonMono<GameBehaviourUtils>.Instance.gameObject);
+	}
+
 	static void Player(int diamond, int total, int remaining)
 	{
+		if (GlobalData.VipMng.Vips == null)
+		{
+			var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("vip_goods");
+			var levels = (Dictionary<int, object>)DATA.GetItemsByFilename("vip_level");
+			for (int vip = 1; vip <= 15; vip++)
+			{
+				goods[vip] = new Vip_goodsData { id = vip, __info = "vip" };
+				levels[vip] = new Vip_levelData { id = vip, diamond = vip * 100 };
+			}
+			GlobalData.VipMng.Initialize();
+		}
 		GlobalData.PlayerVo.diamond = diamond;
 		GlobalData.PlayerVo.TotalPurchaseFatigueTime = total;
 		GlobalData.PlayerVo.RemainingPurchaseFatigueTime = remaining;
@@ -194,6 +211,7 @@ public class VipTests
 			var times = (UILabel)panel.Find("lblTimes");
 			TowerTests.Until(() => times.text.EndsWith("/3)"));
 			Assert.Contains("2", times.text);
+			Debounce();
 			TowerTests.Click(panel, "btnEnter");
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
 			Assert.Equal(BattleType.BATTLE_YUNSHI_3, GameCommonValue.Battle);
@@ -267,7 +285,7 @@ public class VipTests
 		}
 	}
 
-	// Job 1 (data layer; ShopPanel waits on SceneEffectPanel): the shop's reply fills the recharge total and the
+	// Job 1 (data layer): the shop's reply fills the recharge total and the
 	// goods bought and fires SHOP_DATA; the offers come from the recharge table; a refused reply only tips.
 	[Fact]
 	public void ShopReplyFillsTheShopData()
@@ -306,7 +324,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 9, 11 and 12 (data layer; the escort screen's view and tables are not shipped): the escort's reply
+	// Jobs 9, 11 and 12 (data layer): the escort's reply
 	// lists the routes and attempts; a won battle marks its route passed; a refused sweep only tips.
 	[Fact]
 	public void EscortRoutesResultAndRefusedSweep()
@@ -330,6 +348,251 @@ public class VipTests
 		finally
 		{
 			Messenger.RemoveListener(EscortEvent.SetEscortPanel.ToString(), onRoutes);
+			GlobalData.EscortManager.EscortData.Clear();
+			TowerTests.Stop(server);
+		}
+	}
+
+	static void Outputs(params int[] ids)
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 3, type = 1 };
+		foreach (int id in ids)
+			((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[id] = new New_outputData { id = id, output_item = "501:1:3:3" };
+		GlobalData.OutputDataMng.InitData();
+	}
+
+	// Jobs 1-4: the shop asks for its data and lists the shown offers under the VIP progress; an offer's tap pays
+	// through the billing stand-in, which answers unpaid; the VIP button opens the VIP screen; gifts claimable.
+	[Fact]
+	public void ShopListsOffersPaysUnpaidAndOpensVip()
+	{
+		var server = TowerTests.Start(new[] { "on 20181001 20181002 rechargeDiamond=30" });
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("recharge");
+		rows[991] = new RechargeData { id = 991, goodsId = 6, isShow = 1, currency = "6", product = "p991" };
+		rows[992] = new RechargeData { id = 992, goodsId = 7, isShow = 0, currency = "9", product = "p992" };
+		var on = new ListFunStatus { key = (int)FunctionStateType.RECHARGE, state = 1 };
+		try
+		{
+			Player(0, 0, 0);
+			ShopModel.Instance.Init();
+			GlobalData.ShopData.IsRequest = false;
+			GlobalData.ShopData.RechargeDiamond = 30;
+			GlobalData.PlayerVo.FunStatus.Add(on);
+			var shop = WindowStack.Instance.OpenWindow(WindowResId.ShopPanel);
+			ShopItem offer = null;
+			TowerTests.Until(() => (offer = System.Array.Find(shop.GetComponentsInChildren<ShopItem>(), i => i.data != null)) != null);
+			Assert.Equal("30/100", ((UILabel)shop.Find("progressLabel")).text);
+			Assert.Equal(991, ((ShopVo)offer.data).Id);
+			Debounce();
+			UICamera.Click(offer.gameObject);
+			string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
+			Assert.StartsWith("OnPay", pay);
+			Assert.Contains("\"id\":\"991\"", pay);
+			Assert.Equal(0, GlobalData.PlayerVo.diamond);
+
+			TowerTests.Click(shop, "ButtonVip");
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.VipPanel));
+			WindowStack.Instance.GetWindow(WindowResId.VipPanel).Close();
+			shop.Close();
+			GlobalData.VipMng.SetCanGetRewardVips(new C2024_GC_VIP_GOODS_LIST { vipGoodsList = new[] { new listVipGoods { vipLevel = 1 }, new listVipGoods { vipLevel = 3 } } });
+			GlobalData.VipMng.CancelCanGetReward(1);
+			GlobalData.VipMng.CancelCanGetReward(2);
+			Assert.Equal(3, Assert.Single(GlobalData.VipMng.CanGetRewardVips).Level);
+		}
+		finally
+		{
+			GlobalData.PlayerVo.FunStatus.Remove(on);
+			rows.Remove(991);
+			rows.Remove(992);
+			GlobalData.ShopData.RechargeDiamond = 0;
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Job 19: the mining result shows the damage, its share of the boss's health and one cell a reward.
+	[Fact]
+	public void ScoopDiamondResultShowsDamageShareAndRewards()
+	{
+		var server = TowerTests.Start(new string[0]);
+		try
+		{
+			GlobalData.SceneVo.GcPlayerResult = new C2004_GC_PLAYER_RESULT_FIGHT
+			{
+				datas = new[] { new map { key = "DAMAGE", value = "2500" }, new map { key = "HP", value = "10000" } },
+				rewardList = new[] { new RewardList { id = 501, count = 2, type = 1 }, new RewardList { id = 502, count = 1, type = 1 } },
+			};
+			GameObject result = ResourceLoader.Instantiate("UI/ScoopDiamond/ScoopDiamondResult");
+			Assert.Equal("2500", result.transform.Find("Win/Label_harm_value").GetComponent<UILabel>().text);
+			Assert.Equal("25.00%", result.transform.Find("Win/Label_blood_value").GetComponent<UILabel>().text);
+			Assert.Equal(2, result.transform.Find("RewardLayer").childCount);
+			Object.Destroy(result);
+		}
+		finally
+		{
+			GlobalData.SceneVo.GcPlayerResult = null;
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Jobs 22 and 23: each exchange slot shows its card's fragment progress; short of trophies the exchange only
+	// tips, with enough it sends the request; the card opens its preview.
+	[Fact]
+	public void GoldsteinExchangeShowsProgressAndExchanges()
+	{
+		var server = TowerTests.Start(new string[0]);
+		bool sent = false;
+		server.Received += frame => sent |= System.BitConverter.ToInt16(frame, 2) == 1005;
+		var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("pub_goods");
+		goods[801] = new Pub_goodsData { id = 801, outputId = 990031, cupCount = 10, cardId = 70 };
+		var common = (Dictionary<int, object>)DATA.GetItemsByFilename("common");
+		object cap = common.GetValueOrDefault(701);
+		common[701] = new CommonData { id = 701, __val = "5" };
+		var card = new Civil.Data.Card.CardVO { CardModelId = 70, CardStar = 1, CardItemNum = 30, RisingStarNum = 60, FixedData = new Civil.Data.Skill.CardSkillDataVO { CardId = 70, Name = "K" } };
+		try
+		{
+			Outputs(990031);
+			GlobalData.PlayerVo.GetCardsList().Add(card);
+			GlobalData.CardUpGradeMaterialDataMng.Materials["70"] = new List<CardUpGradeMaterialVO> { new CardUpGradeMaterialVO(), new CardUpGradeMaterialVO() };
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.GoldsteinExchangePanel);
+			var slot = (GoldsteinExchangeItem)panel.Find("ExchangeCard1");
+			Assert.Equal("30/60", ((UILabel)slot.Find("ProcessLabel")).text);
+			Assert.Equal(0.5f, ((UISlider)slot.Find("Slider")).value);
+			GlobalData.PlayerVo.cup = 5;
+			TowerTests.Click(slot, "ExchangeBtn");
+			Assert.Equal(LS.Str("Bar_001"), Tip());
+			GlobalData.PlayerVo.cup = 10;
+			TowerTests.Click(slot, "ExchangeBtn");
+			TowerTests.Until(() => sent);
+			TowerTests.Click(slot, "CardBtn");
+			WindowStack.Instance.GetWindow(WindowResId.CardPreviewPanel).Close();
+			panel.Close();
+		}
+		finally
+		{
+			goods.Remove(801);
+			if (cap == null) common.Remove(701); else common[701] = cap;
+			GlobalData.PlayerVo.GetCardsList().Remove(card);
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Jobs 24 and 25: a box's tap asks the server, whose index picks the box that opens (the others turn over
+	// later); take-all short of diamonds asks to recharge, with enough it sends the request and the boxes go.
+	[Fact]
+	public void ExchangeBoxesOpenOneAndTakeAll()
+	{
+		var server = TowerTests.Start(new[] { "on 20551005 20551006 index=2", "on 20551007 20551008" });
+		GameObject root = null;
+		try
+		{
+			Outputs(990041, 990042, 990043);
+			root = ResourceLoader.Instantiate("UI/BananaExchange/BananaExchangePanel");
+			var gifts = root.GetComponentInChildren<ExchangeGiftPanel>();
+			gifts.SetExchangeModule(root.GetComponent<ExchangePanel>());
+			gifts.AddListener();
+			gifts.ShowBox(new[] { 990041, 990042, 990043 });
+			EngineLoop.Tick(1.3f);
+			Transform grid = gifts.transform.Find("Grid");
+			Assert.True(grid.Find("Box0/Back").gameObject.activeSelf);
+			UICamera.Click(grid.Find("Box0").gameObject);
+			TowerTests.Until(() => grid.Find("Box2/Front/AlreadyGet").gameObject.activeSelf);
+			Assert.True(grid.Find("Box2/Front").gameObject.activeSelf);
+			Assert.False(grid.Find("Box0/Front").gameObject.activeSelf);
+			EngineLoop.Tick(1.3f);
+			EngineLoop.Tick(0.9f);
+			Assert.True(grid.Find("Box0/Front").gameObject.activeSelf);
+
+			Player(10, 0, 0);
+			UICamera.Click(gifts.transform.Find("TakeAllBtn").gameObject);
+			Assert.Equal(LS.Str("common_zuanshibugou"), ((UILabel)ApplicationGlobal.alert.Find("Label_Msg")).text);
+			TowerTests.Click(ApplicationGlobal.alert, "Button_Cancel");
+			Player(100, 0, 0);
+			UICamera.Click(gifts.transform.Find("TakeAllBtn").gameObject);
+			TowerTests.Until(() => !gifts.gameObject.activeSelf);
+		}
+		finally
+		{
+			root.GetComponent<ExchangePanel>().RemoveEventListener();
+			Object.Destroy(root);
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Jobs 26-28: the pyramid map shows the pyramids and chests; a closed chest previews its rewards, a ready one
+	// opens and the map refreshes; an open pyramid goes through the lineup, whose start sends the challenge.
+	[Fact]
+	public void PyramidMapPreviewsOpensAndChallenges()
+	{
+		var server = TowerTests.Start(new[] {
+			"on 20591001 20591002 fightLevel=1 finishPyramidsList[0].modelId=11 finishPyramidsList[0].state=1 finishPyramidsList[1].modelId=12 finishPyramidsList[2].modelId=13 " +
+			"receiveChestsList[0].index=1 receiveChestsList[0].modelId=21 receiveChestsList[1].index=2 receiveChestsList[1].state=1 receiveChestsList[2].index=3 receiveChestsList[2].state=2",
+			"on 20591005 20591006 index=2" });
+		bool fight = false;
+		server.Received += frame => fight |= System.BitConverter.ToInt16(frame, 2) == 1003;
+		var maps = (Dictionary<int, object>)DATA.GetItemsByFilename("pyramid");
+		var chests = (Dictionary<int, object>)DATA.GetItemsByFilename("pyramid_chest");
+		maps[11] = new PyramidData { id = 11, rations = 5 };
+		chests[21] = new Pyramid_chestData { id = 21, output_id = 990051 };
+		try
+		{
+			Outputs(990051);
+			GlobalData.PyramidDataManager.Initialize();
+			var map = WindowStack.Instance.OpenWindow(WindowResId.PyramidMapPanel);
+			TowerTests.Until(() => ((UISprite)map.Find("Box2/Box_Bg")).spriteName == "icon-baoxiang-a");
+			Assert.Equal(Color.black, ((UISprite)map.Find("Box0/Box_Bg")).color);
+			UICamera.Click((GameObject)map.Find("Box0"));
+			var reward = WindowStack.Instance.GetWindow(WindowResId.PyramidRewardPanel);
+			TowerTests.Until(() => reward.GetComponentsInChildren<PyRewardItem>().Length == 1);
+			Assert.Equal("3", reward.GetComponentInChildren<PyRewardItem>().transform.Find("Icon_Num").GetComponent<UILabel>().text);
+			reward.Close();
+
+			UICamera.Click((GameObject)map.Find("Box1"));
+			TowerTests.Until(() => ((UISprite)map.Find("Box1/Box_Bg")).spriteName == "icon-baoxiang-a");
+			GlobalData.PlayerVo.CurrPower = 5;
+			UICamera.Click((GameObject)map.Find("Item0"));
+			GlobalData.StartFightFun();
+			TowerTests.Until(() => fight);
+			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel).Close();
+			map.Close();
+		}
+		finally
+		{
+			maps.Remove(11);
+			chests.Remove(21);
+			GlobalData.PyramidDataManager.Initialize();
+			TowerTests.Stop(server);
+		}
+	}
+
+	// Jobs 9 and 10: the escort screen asks for the routes and shows the attempts left, the first route chosen
+	// with its rewards; a tap on a locked route still chooses it.
+	[Fact]
+	public void EscortScreenShowsRoutesAndChoosesOne()
+	{
+		string routes = "on 20611001 20611002 times=1 freeTimes=5";
+		for (int i = 0; i < 4; i++)
+			routes += $" ecscortList[{i}].modelId={i + 1} ecscortList[{i}].escortBattleModelId={71 + i} ecscortList[{i}].openLevel={(i < 2 ? 1 : 90)}";
+		var server = TowerTests.Start(new[] { routes });
+		try
+		{
+			Outputs(990061);
+			for (int id = 71; id <= 74; id++)
+				GlobalData.EscortManager.EscortDic[id] = new Escort { id = id, outputId = 990061 };
+			EscortModel.Instance.Init();
+			GlobalData.PlayerVo.Level = 10;
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.EscortPanel);
+			TowerTests.Until(() => ((UISprite)panel.Find("Item0/Sprite_select")).gameObject.activeSelf);
+			Assert.EndsWith("/5)", ((UILabel)panel.Find("LabelTimes")).text);
+			Assert.Contains("4", ((UILabel)panel.Find("LabelTimes")).text);
+			UICamera.Click((GameObject)panel.Find("Item3"));
+			Assert.True(((UISprite)panel.Find("Item3/Sprite_select")).gameObject.activeSelf);
+			Assert.False(((UISprite)panel.Find("Item0/Sprite_select")).gameObject.activeSelf);
+			Assert.True(((UISprite)panel.Find("Item3/Sprite_Lock")).gameObject.activeSelf);
+			TowerTests.Until(() => ((GameObject)panel.Find("Sprite_Container")).transform.childCount == 1);
+			panel.Close();
+		}
+		finally
+		{
 			GlobalData.EscortManager.EscortData.Clear();
 			TowerTests.Stop(server);
 		}

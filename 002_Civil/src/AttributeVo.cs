@@ -20,4 +20,7 @@ public class StoneMatrixDescription
 	public string Name;
 	public float value;
 	public bool isPercent;
+	public int id;
+	public int attrType;
+	public bool isChange;
 }

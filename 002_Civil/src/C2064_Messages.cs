@@ -203,6 +203,42 @@ public class C2064_GC_LAW_SYSTEM : ProtocolBase
 {
 	public const int CmdKey = 20641002;
 
+	public short status { get; set; }
+	public listLaw[] lawList { get; set; }
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		status = rnp.ReadShort();
+		lawList = new listLaw[rnp.ReadShort()];
+		for (int i = 0; i < lawList.Length; i++)
+		{
+			lawList[i] = new listLaw();
+			lawList[i].Read(rnp);
+		}
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2064);
+		wnp.Write((short)1002);
+		wnp.Write(status);
+		int lawListCount = lawList == null ? 0 : lawList.Length;
+		wnp.Write((short)lawListCount);
+		for (int i = 0; i < lawListCount; i++)
+		{
+			lawList[i].Write(wnp);
+		}
+	}
+}
+
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class C2064_CG_LAW_SYSTEM_1001 : ProtocolBase
+{
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
@@ -214,6 +250,6 @@ public class C2064_GC_LAW_SYSTEM : ProtocolBase
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2064);
-		wnp.Write((short)1002);
+		wnp.Write((short)1001);
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The items in the player's bag (GlobalData.ItemDataMng), and items of the "item" table by model id.
 /// </summary>
-public class ItemDataManager
+public partial class ItemDataManager
 {
 	public readonly List<ItemVo> items = new List<ItemVo>();
 

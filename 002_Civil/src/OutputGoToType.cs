@@ -11,5 +11,6 @@ public enum OutputGoToType
     Others = 6,
     Bigsail = 7,
     RelicFuBen = 8,
-    GoTo_Expedition,
+    /// <summary>The war-god forts (type 5): OutputGotoPanel keeps at most three of them, the last unlocked ones.</summary>
+    GoTo_Expedition = Customs,
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 /// <summary>
 /// The rune stones' data (GlobalData.StoneDataMng): the "law_stone_attr" rows by stone model id.
 /// </summary>
-public class StoneDataManager
+public partial class StoneDataManager
 {
 	private Dictionary<int, Law_stone_attrData> attrs;
 

@@ -2,5 +2,5 @@
 public enum StrategosModuleEvent
 {
 	STRATEGOS_UPDATE,
-	STRATEGOS_EMBATTLE_UPDATE,
+	STRATEGOS_EMBATTLE_UPDATE = STRATEGOS_UPDATE, // the embattle reply (BattleLineDataModel) the lineup screen hears
 }

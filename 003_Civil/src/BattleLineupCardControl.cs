@@ -189,7 +189,7 @@ public class BattleLineupCardControl : ScriptBehaviour
     // 检查是否可装配
     private bool CheckCardCanConfig(StrategosItemVO strategosItemVo)
     {
-        Config.Strategos_levelData cur = GlobalData.Strategosvo.GetDataByLevel(strategosItemVo.Level, strategosItemVo.StrategosId);
+        Strategos_levelData cur = GlobalData.Strategosvo.GetDataByLevel(strategosItemVo.Level, strategosItemVo.StrategosId);
 
         bool IsMax = false;
         switch (GameCommonValue.Battle)

@@ -142,7 +142,7 @@ public class BattleLineupEquipedCardControl : ScriptBehaviour {
     private bool CheckCardCanConfig()
     {
         // 比武布阵不需要判断
-        if (GameCommonValue.Battle == Civil.Const.BattleType.FAIRPLAY)
+        if (GameCommonValue.Battle == BattleType.FAIRPLAY)
         {
             return true;
         }
@@ -311,7 +311,7 @@ public class BattleLineupEquipedCardControl : ScriptBehaviour {
         spriteIcon.gameObject.SetActive(isNotNull);
         stars.SetActive(isNotNull);
 
-        if(GameCommonValue.Battle == Civil.Const.BattleType.FAIRPLAY)
+        if(GameCommonValue.Battle == BattleType.FAIRPLAY)
         {
             StrategosItemVO tempStrategosvo = GlobalData.FairPlayingManager.GetCurEmbattle().curStrategos;
             Strategos_levelData cur = GlobalData.Strategosvo.GetDataByLevel(tempStrategosvo.Level, tempStrategosvo.StrategosId);

@@ -5,13 +5,4 @@ global using BattlePending;
 
 namespace BattlePending
 {
-	public class SimplyResult : WindowControl
-	{
-		public int FightType;
-	}
-	public class TowerResult : SimplyResult { }
-	public class SceneCityPanel
-	{
-		public static bool lastFightWin = true;
-	}
 }

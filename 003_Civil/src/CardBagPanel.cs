@@ -268,7 +268,7 @@ public class CardBagPanel : JallavanDialogBase
         WaitressTexture = WindowModelManager.GetInstance().AddModel<BarWindowModel>(texture_waitress, 512, 512, (int)RendererType.Chat);
         WindowModelManager.GetInstance().StopRenderer(WaitressTexture);
 
-        Camera camera = WaitressTexture.GetComponentInChildren<Camera>();
+        Camera camera = WaitressTexture.GetComponentInChildren<Camera>(true);
         texture_waitress.transform.localPosition = new Vector3(-316f, 130f, 0);
         camera.orthographicSize = 0.5f;
         camera.transform.localPosition = new Vector3(0, 0.37f, 0);
@@ -977,8 +977,8 @@ public class CardBagPanel : JallavanDialogBase
         }
 
 
-        byte cq = cardData.CardQuality;
-        short cs = cardData.CardStar;
+        byte cq = (byte)cardData.CardQuality;
+        short cs = (short)cardData.CardStar;
         // For a duplicate, the card is briefly shown at its fixed quality and star, then the saved
         // values are put back after UpdateInfo.
         if ((bool)convert)

@@ -8,7 +8,7 @@ public class CardPrefabInfoManager : MonoBehaviour
 {
 	public CardVO Card;
 
-	public void UpdateInfo(CardVO vo, int type)
+	public void UpdateInfo(CardVO vo, int type, int showType = 0)
 	{
 		Card = vo;
 	}

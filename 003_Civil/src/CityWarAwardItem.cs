@@ -2,7 +2,7 @@ using UnityEngine;
 using Config;
 using Civil.Const;
 using Civil.Data.Card;
-using CommonItem = Civil.CommonItem.CivilCommonItem;
+using Civil.CommonItem;
 
 
 /// <summary>
@@ -24,7 +24,7 @@ public class CityWarAwardItem : WindowControl
     public override void Initialize()
     {
         // The common item is placed 9 units below the slot origin.
-        commonItem = CommonItem.AddCommonItem(transform.gameObject, new Vector2(0f, -9f));
+        commonItem = CivilCommonItem.AddCommonItem(transform.gameObject, new Vector2(0f, -9f));
         itemFrame = commonItem.transform.Find("Sprite_Quality").GetComponent<UISprite>();
         itemIcon = commonItem.transform.Find("Sprite_Icon").GetComponent<UISprite>();
         fuwenIcon = commonItem.transform.Find("Sprite_Icon/Sprite_FuwenIcon").GetComponent<UISprite>();
@@ -55,7 +55,7 @@ public class CityWarAwardItem : WindowControl
             CardData cardData = (CardData)DATA.GetItemInFileById(ConfigName.Card, data.id);
             SpriteProxy.SetCardSpriteProxy(itemIcon, cardData.altasType);
             itemFrame.spriteName = Util.Instance.GetItemFrameSpriteNameByQualityV6((byte)cardData.quality_level);
-            CommonItem.SetCardStarts(spriteStars, cardData.star);
+            CivilCommonItem.SetCardStarts(spriteStars, cardData.star);
         }
         else 
         {
@@ -67,7 +67,7 @@ public class CityWarAwardItem : WindowControl
             if (itemVo.type == (int)ITEM_TYPE.MATRIX_STORE)
             {
                 //设置魔匣石头图片
-                CommonItem.SetMatrixStoneIcon(data.id, itemIcon, fuwenIcon);
+                CivilCommonItem.SetMatrixStoneIcon(data.id, itemIcon, fuwenIcon);
             }
 
             // The atlas and icon are set after the matrix stone call, so they override any icon it

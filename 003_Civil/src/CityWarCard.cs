@@ -54,7 +54,7 @@ public class CityWarCard
             return outValue;
         }
     }
-    public virtual void UpdateTroopCard(int cardModelId, byte quality, short cardStar, int provision)
+    public virtual void UpdateTroopCard(int cardModelId, int quality, int cardStar, int provision)
     {
         NGUITools.SetActive(spriteIcon.gameObject, true);
         int type = GlobalData.PlayerVo.GetCardVoByModelId(cardModelId).FixedData.CardAtlasType;
@@ -78,7 +78,7 @@ public class CityWarCard
     }
 
     //技能卡
-    public virtual void UpdateSkillCard(int cardModelId, byte quality, int provision)
+    public virtual void UpdateSkillCard(int cardModelId, int quality, int provision)
     {
         NGUITools.SetActive(spriteIcon.gameObject, true);
         int type = GlobalData.PlayerVo.GetCardVoByModelId(cardModelId).FixedData.CardAtlasType;

@@ -68,6 +68,7 @@ public class GangPanel : JallavanDialogBase
 	/// </summary>
 	protected override void Show()
 	{
+        base.Show();
         AudioManager.Play(AudioEnum.Audio_First_Window);
         isRequestOpenShop = false;
         isRequestOpenMember = false;

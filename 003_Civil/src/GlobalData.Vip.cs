@@ -3,6 +3,8 @@ public partial class GlobalData
 	public static EscortManager EscortManager = new EscortManager();
 	public static GoldenTouchManager GoldenTouchMng = new GoldenTouchManager();
 	public static PyramidDataManager PyramidDataManager = New<PyramidDataManager>();
+	public static GoldsteinExchangeData GoldsteinExchangeData = new GoldsteinExchangeData();
+	public static CardUpGradeMaterialDataManager CardUpGradeMaterialDataMng = new CardUpGradeMaterialDataManager();
 
 	private static T New<T>() where T : IDispose, new()
 	{

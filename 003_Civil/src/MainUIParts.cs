@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>The home screen's player part (MainUIPanel's "MainUIProperty").</summary>
-public class MainUIProperty : WindowControl
+public partial class MainUIProperty : WindowControl
 {
 }
 

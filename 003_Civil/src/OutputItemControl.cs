@@ -10,4 +10,10 @@ public class OutputItemControl : MonoBehaviour
 		transform.Find("Sprite_Icon").GetComponent<UISprite>().spriteName = GlobalData.ItemDataMng.GetItemData(vo.outputid).icon.ToString();
 		transform.Find("Label_Num").GetComponent<UILabel>().text = vo.Number;
 	}
+
+	/// <summary>A reward that its caller has already resolved (OpenTreasureChestsItem shows name and count itself).</summary>
+	public void SetData(OutPutIconVo vo)
+	{
+		transform.Find("Sprite_Icon").GetComponent<UISprite>().spriteName = vo.iconName;
+	}
 }

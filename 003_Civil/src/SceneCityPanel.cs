@@ -89,7 +89,7 @@ public class SceneCityPanel : WindowLayerBase
         Messenger.AddListener(CitySystemModuleEvent.MOVE_LAST_OWNED_CITY_AND_OPEN.ToString(), OnMoveToLastOwnedCityAndOpen);
         Messenger.AddListener<int>(CitySystemModuleEvent.MOVE_TO_THE_CITY.ToString(), OnMoveToTheCity);
         Messenger.AddListener<int>(CitySystemModuleEvent.MOVE_TO_THE_CITY_PANEL.ToString(), OnMoveToTheCityPanel);
-        Messenger.AddListener<Proto.C3036_GC_PUSH_CITY_ICON>(CityWarEvent.CITYWAR_PUSH_CITY_ICON.ToString(), GC_PUSH_CITY_ICON);
+        Messenger.AddListener<C3036_GC_PUSH_CITY_ICON>(CityWarEvent.CITYWAR_PUSH_CITY_ICON.ToString(), GC_PUSH_CITY_ICON);
         Messenger.AddListener<CitySystemItemVo>(CitySystemModuleEvent.CITY_OPEN_CITYWAR.ToString(), OnOpenCitywar);
         Messenger.AddListener<CitySystemItemVo>(CitySystemModuleEvent.CITY_OPEN_CITYINNER.ToString(), OnShowInnerCityPanel);
     }
@@ -122,7 +122,7 @@ public class SceneCityPanel : WindowLayerBase
         Messenger.RemoveListener(CitySystemModuleEvent.MOVE_LAST_OWNED_CITY_AND_OPEN.ToString(), OnMoveToLastOwnedCityAndOpen);
         Messenger.RemoveListener<int>(CitySystemModuleEvent.MOVE_TO_THE_CITY.ToString(), OnMoveToTheCity);
         Messenger.RemoveListener<int>(CitySystemModuleEvent.MOVE_TO_THE_CITY_PANEL.ToString(), OnMoveToTheCityPanel);
-        Messenger.RemoveListener<Proto.C3036_GC_PUSH_CITY_ICON>(CityWarEvent.CITYWAR_PUSH_CITY_ICON.ToString(), GC_PUSH_CITY_ICON);
+        Messenger.RemoveListener<C3036_GC_PUSH_CITY_ICON>(CityWarEvent.CITYWAR_PUSH_CITY_ICON.ToString(), GC_PUSH_CITY_ICON);
         Messenger.RemoveListener<CitySystemItemVo>(CitySystemModuleEvent.CITY_OPEN_CITYWAR.ToString(), OnOpenCitywar);
         Messenger.RemoveListener<CitySystemItemVo>(CitySystemModuleEvent.CITY_OPEN_CITYINNER.ToString(), OnShowInnerCityPanel);
     }
@@ -137,7 +137,7 @@ public class SceneCityPanel : WindowLayerBase
         }
     }
 
-    private void GetCityWarResult(Proto.C3036_GC_PUSH_CITY_ATTACK data)
+    private void GetCityWarResult(C3036_GC_PUSH_CITY_ATTACK data)
     {
         // Only a won attack queues the win effect, ordered through the priority list; the effect
         // component is created on first use.
@@ -193,7 +193,7 @@ public class SceneCityPanel : WindowLayerBase
         }
     }
 
-    private void GC_PUSH_CITY_ICON(Proto.C3036_GC_PUSH_CITY_ICON data)
+    private void GC_PUSH_CITY_ICON(C3036_GC_PUSH_CITY_ICON data)
     {
         for (int i = 0, length = data.cityIdList.Length; i < length; i++)
         {

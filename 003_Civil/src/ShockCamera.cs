@@ -22,6 +22,7 @@ public class ShockCamera : MonoBehaviour
 
 	//抖动轴
 	public int Mode = 1;
+	public enum ShockMode { XY = 3 }
 
 	//位置偏移
 	private Vector3 deltaPos = Vector3.zero;

@@ -488,7 +488,7 @@ public class SmallCardPrefabInfoManager : MonoBehaviour
     /// </summary>
     private void UpdateAdvanceItems()
     {
-        int consumeId = GlobalData.CardBeginnerMng.GetConsumeIdByIdQuality(cardVo.FixedData.CardId, (int)cardVo.CardQuality, cardVo.CardGrade);
+        int consumeId = GlobalData.CardBeginnerMng.GetConsumeIdByIdQuality(cardVo.FixedData.CardId, (byte)cardVo.CardQuality, cardVo.CardGrade);
         ConsumeStruct vo = GlobalData.ConsumeDataMng.GetConsumeById(consumeId);
         List<int> items = vo.consume_items;
         int count = items.Count;

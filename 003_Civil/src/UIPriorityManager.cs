@@ -19,6 +19,11 @@ public class ActionPriority
 		this.priority = priority;
 		this.action = action;
 	}
+
+	/// <summary>A popup of the owner's screen: it is dropped when the owner is gone before its turn.</summary>
+	public ActionPriority(UIPriority priority, Action action, GameObject owner) : this(priority, () => { if (owner != null) action(); else SingletonMono<UIPriorityManager>.Instance.busy = false; })
+	{
+	}
 }
 
 /// <summary>The queue of waiting popups, in priority order (first come first within one priority).</summary>

@@ -17,7 +17,12 @@ public class WindowBase : ScriptBehaviour
 		windowRes = res;
 		ParentWindow = parent;
 		trans = transform;
+		// Initialize runs in a live window, as in Unity: scripts it puts on children wake at once; the
+		// window's own OnEnable waits until Initialize is done.
+		enabled = false;
+		gameObject.SetActive(true);
 		Initialize();
+		enabled = true;
 		Show();
 	}
 

@@ -11,7 +11,10 @@ public class ReplaceWindowModel : MonoBehaviour
 
 	public virtual void Initialize()
 	{
-		if (modeHolder == null) modeHolder = NGUITools.AddChild(gameObject);
+		if (modeHolder != null) return;
+		modeHolder = NGUITools.AddChild(gameObject);
+		// The camera that draws the model into its texture (never the screen, so it stays disabled).
+		NGUITools.AddChild(gameObject).AddComponent<Camera>().enabled = false;
 	}
 
 	public virtual void Dispose() { }

@@ -15,10 +15,6 @@ public class RankPanel : JallavanDialogBase
 }
 public class RankSelectPanel : JallavanDialogBase { }
 public class RelicTipPanel : JallavanDialogBase { }
-public class CityFightPanel : JallavanDialogBase
-{
-	public void ShowFightPanel(object city, int index) { }
-}
 public class StrategosSelectPanel : JallavanDialogBase
 {
 	public void InitStrategosList(object strategos) { }
@@ -60,10 +56,6 @@ public class GangMissionPanel : JallavanDialogBase
 	public void SetMission() { }
 	public void SetMissionData(object data) { }
 	public void ShowTip() { }
-}
-public class GangNoticePanel : JallavanDialogBase
-{
-	public void SetNotice(string notice, object noticeType) { }
 }
 public class GangMercenaryPanel : JallavanDialogBase { }
 public class GangHoldMercenaryPanel : JallavanDialogBase { }

@@ -131,3 +131,14 @@ namespace Civil.Data.Card.Extensions { }
 namespace Civil.CommonItem { }
 namespace UIWidgets { }
 namespace ArabicSupport { }
+namespace Assets.Scripts.Model.MonoScript { }
+namespace Assets.Scripts.Script.view.controls { }
+namespace Civil.Controller { }
+namespace Public.Extension { }
+namespace Civil.Network { }
+namespace Civil.Data.Base { }
+namespace Civil.DataProxies { }
+namespace Civil.Config { }
+namespace Civil.Controller.Proxy { }
+namespace VP { }
+namespace YouhuaConfig { }

@@ -17,7 +17,7 @@ namespace UnityEngine
 	// Resources.Load reads views from Resources.folder (default: "Resources" next to the program).
 	// A view "<path>.view" describes a prefab, one object a line, children indented under their parent:
 	//     Name: ComponentType, ComponentType
-	// "-" before the name makes the object inactive; "#" starts a comment line. Component types are named
+	// "-" before the name makes the object inactive; a name in quotes keeps its spaces; "#" starts a comment line. Component types are named
 	// by full or short name. "<path>.txt" / ".bytes" / ".json" load as a TextAsset. An art type (Texture,
 	// Material, AudioClip, Font, ...) that has no file gives a blank placeholder; anything else absent gives null.
 	public static class Resources
@@ -74,7 +74,8 @@ namespace UnityEngine
 				bool inactive = body[0] == '-';
 				if (inactive) body = body.Substring(1);
 				int colon = body.IndexOf(':');
-				var go = new GameObject((colon >= 0 ? body.Substring(0, colon) : body).Trim(), true);
+				string goName = (colon >= 0 ? body.Substring(0, colon) : body).Trim();
+				var go = new GameObject(goName.Length > 1 && goName[0] == '"' ? goName.Trim('"') : goName, true);
 				go.activeSelfField = !inactive;
 				if (colon >= 0)
 					foreach (var name in body.Substring(colon + 1).Split(','))

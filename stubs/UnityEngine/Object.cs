@@ -80,7 +80,7 @@ namespace UnityEngine
 		// Clones a GameObject hierarchy (or the hierarchy of a component's GameObject) with its components.
 		// Component fields are copied memberwise (all instance fields declared below Component, Behaviour
 		// and MonoBehaviour, private ones too); references to objects inside the cloned hierarchy are remapped to their clones,
-		// arrays and List<T> are copied, delegates are not copied. Awake/OnEnable run on the clone.
+		// arrays, List<T> and Dictionary<K,V> are copied, delegates are not copied. Awake/OnEnable run on the clone.
 		static Object Clone(Object original, Transform parent)
 		{
 			if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -172,6 +172,12 @@ namespace UnityEngine
 			{
 				var copy = (IList)Activator.CreateInstance(value.GetType());
 				foreach (var item in list) copy.Add(Remap(item, map));
+				return copy;
+			}
+			if (value is IDictionary dict && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(Dictionary<,>))
+			{
+				var copy = (IDictionary)Activator.CreateInstance(value.GetType());
+				foreach (DictionaryEntry entry in dict) copy[Remap(entry.Key, map)] = Remap(entry.Value, map);
 				return copy;
 			}
 			return value;

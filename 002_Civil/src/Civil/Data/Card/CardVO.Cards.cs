@@ -33,6 +33,48 @@ namespace Civil.Data.Card
 			return FixedData == null ? CardDataType.CARD_NULL : FixedData.CardType;
 		}
 
+		/// <summary>What the card bag shows of a card: not held or convertible (enough pieces), held, able to rise a
+		/// star (enough pieces), or new (the server's red dot).</summary>
+		public static class CardState
+		{
+			public const int NotHeld = 0, CanConvert = 1, Held = 2, CanRiseStar = 3, New = 4;
+		}
+
+		public int State()
+		{
+			bool pieces = RisingStarNum > 0 && CardItemNum >= RisingStarNum;
+			if (CardAcquire == 0)
+				return pieces ? CardState.CanConvert : CardState.NotHeld;
+			if (CardRedHot != 0)
+				return CardState.New;
+			return pieces ? CardState.CanRiseStar : CardState.Held;
+		}
+
+		public bool IsEquipFull()
+		{
+			return System.Array.IndexOf(EquipList, 0) < 0;
+		}
+
+		/// <summary>Whether the item is equipped in that slot.</summary>
+		public bool ItemIsTake(int itemModelId, int index)
+		{
+			return index >= 0 && index < EquipCount && EquipList[index] == itemModelId;
+		}
+
+		/// <summary>The troop skills of the card by position, from its troop row's skill list.</summary>
+		public Dictionary<int, int> GetSkillModuleIdMap()
+		{
+			var map = new Dictionary<int, int>();
+			TroopData troop = FixedData == null ? null : GlobalData.TroopDataMng.GetTroopByCardId(FixedData.CardId);
+			foreach (string id in (troop == null || troop.skill_id == null ? "" : troop.skill_id).Split(','))
+			{
+				int skill;
+				if (int.TryParse(id, out skill) && skill != 0)
+					map[map.Count] = skill;
+			}
+			return map;
+		}
+
 		/// <summary>Fills the card from a server card record (a draw or a card list).</summary>
 		public void Parse(int modelId, short star, byte quality, int grade, int sword, byte acquire, byte mark, byte redHot, short convertNum, short itemNum, short risingStarNum, listEquip[] equips)
 		{

@@ -17,7 +17,32 @@ namespace Civil.Data.Scene
 		public int Basis;
 		public int TenDiamondCount;
 		public int GoldCount;
-		public int cup;
+		private int cupCount;
+		/// <summary>Cards a draw sent by mail, shown until the draw's reveal ends.</summary>
+		private readonly List<CardVO> mailCards = new List<CardVO>();
+
+		public event System.Action<int> UpdateCupEvent;
+
+		public int cup
+		{
+			get { return cupCount; }
+			set
+			{
+				cupCount = value;
+				if (UpdateCupEvent != null)
+					UpdateCupEvent(value);
+			}
+		}
+
+		public CardVO GetMailCardVoByGuid(int cardModelId)
+		{
+			return mailCards.Find(c => c.CardModelId == cardModelId);
+		}
+
+		public void ClearMailCardVoList()
+		{
+			mailCards.Clear();
+		}
 
 		public List<CardVO> GetCardsList()
 		{

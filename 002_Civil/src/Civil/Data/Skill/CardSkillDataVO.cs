@@ -11,6 +11,8 @@ namespace Civil.Data.Skill
 		public int Star;
 		public int QualityLevel;
 		public int CardAtlasType;
+		/// <summary>The card's piece item (the card table's row doesn't name it).</summary>
+		public int CardItemId;
 		public Civil.Const.CardDataType CardType;
 
 		public void Parse(CardData data)

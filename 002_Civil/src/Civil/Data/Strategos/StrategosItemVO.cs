@@ -3,7 +3,7 @@ namespace Civil.Data.Strategos
 	/// <summary>
 	/// A general (strategos) the player holds or a fair-play deck lends: its table row and its state.
 	/// </summary>
-	public class StrategosItemVO
+	public partial class StrategosItemVO
 	{
 		public StrategosDataVO BaseData = new StrategosDataVO();
 		public bool HasNow;
@@ -26,6 +26,7 @@ namespace Civil.Data.Strategos
 		public void SetCityWarCardList(listCardModelId[] cards)
 		{
 			CityWarCards = System.Array.ConvertAll(cards, c => c.id);
+			Embattle = cards;
 		}
 
 		public void SetCityWarCardList(C3036_GC_CITY_GET_EMBATTLE_INFO data)
@@ -46,12 +47,15 @@ namespace Civil.Data.Strategos
 		public int Id;
 		public string Name;
 		public string ActiveSkills;
+		/// <summary>The model (and head texture) name.</summary>
+		public string Model;
 
 		public void ParseXml(StrategosData data)
 		{
 			Id = data.id;
 			Name = data.name;
 			ActiveSkills = data.active_skills;
+			Model = data.model.ToString();
 		}
 	}
 }

@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// The big map's city layer. City, a scene listener that the start adds, builds it from
+/// "UI/CitySystem/BigMap" on the scene layer when a big map is entered (after the home screen is made,
+/// which the city panel reads) and destroys it with the big map.
+/// </summary>
+public partial class BigMapInstance
+{
+	public SceneCityPanel sceneCityPanel;
+	public AutoRoleManager sceneRolePanel;
+	public FogOfWarPanel fogOfWarPanel;
+	public BigMapBackgroundPanel backgroundPanel;
+	public SceneCityGroupPanel sceneCityGroupPanel;
+	public NewSpecialGuideView guideNewControl;
+
+	public static readonly SceneListener City = new CityBuilder();
+
+	private class CityBuilder : SceneListener
+	{
+		public void Execute(SceneEvent evt, SceneBase scene)
+		{
+			BigMapInstance bigMap = scene as BigMapInstance;
+			if (bigMap == null) return;
+			if (evt == SceneEvent.seInto)
+			{
+				GameObject map = ResourceLoader.Instantiate("UI/CitySystem/BigMap", LayerHolder.GetLayerRootObject(WindowLayerDefinition.wldSceneWindowLayer));
+				bigMap.sceneRolePanel = map.GetComponent<AutoRoleManager>();
+				bigMap.fogOfWarPanel = map.GetComponentInChildren<FogOfWarPanel>();
+				bigMap.backgroundPanel = map.GetComponentInChildren<BigMapBackgroundPanel>();
+				bigMap.sceneCityPanel = map.GetComponentInChildren<SceneCityPanel>();
+				bigMap.sceneCityPanel.instance = bigMap;
+				bigMap.sceneCityPanel.Initialize();
+			}
+			else if (evt == SceneEvent.seDestory && bigMap.sceneRolePanel != null)
+			{
+				Object.DestroyImmediate(bigMap.sceneRolePanel.gameObject);
+				bigMap.sceneRolePanel = null;
+				bigMap.sceneCityPanel = null;
+			}
+		}
+	}
+}

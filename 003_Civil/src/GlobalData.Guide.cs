@@ -1,0 +1,4 @@
+public partial class GlobalData
+{
+	public static GuideNewDataVo GuideNewData = new GuideNewDataVo();
+}

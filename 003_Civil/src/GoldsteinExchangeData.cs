@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The tavern's card-fragment exchange (GoldsteinExchangePanel): its goods are the pub_goods table's rows.
+/// </summary>
+public class GoldsteinExchangeData
+{
+	/// <summary>The goods in id order, one a slot of the panel.</summary>
+	public List<Pub_goodsData> goodsDatas
+	{
+		get
+		{
+			var rows = new List<Pub_goodsData>();
+			foreach (object row in ((Dictionary<int, object>)DATA.GetItemsByFilename("pub_goods")).Values)
+				rows.Add((Pub_goodsData)row);
+			rows.Sort((a, b) => a.id.CompareTo(b.id));
+			return rows;
+		}
+	}
+}
+
+/// <summary>
+/// One star level's upgrade materials of a card (the card_star_level table, whose rows are not in this tree).
+/// </summary>
+public class CardUpGradeMaterialVO
+{
+}
+
+/// <summary>
+/// The upgrade materials of each card by card id, one entry a star level (indexed by the card's star).
+/// </summary>
+public class CardUpGradeMaterialDataManager
+{
+	public Dictionary<string, List<CardUpGradeMaterialVO>> Materials = new Dictionary<string, List<CardUpGradeMaterialVO>>();
+
+	public List<CardUpGradeMaterialVO> GetCardUpGradeMaterialVOsById(string cardId)
+	{
+		List<CardUpGradeMaterialVO> levels;
+		Materials.TryGetValue(cardId, out levels);
+		return levels;
+	}
+}

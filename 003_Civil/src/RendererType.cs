@@ -1,0 +1,5 @@
+/// <summary>The render layers a screen's model (WindowModelManager.AddModel) is drawn in.</summary>
+public enum RendererType
+{
+	Chat
+}
