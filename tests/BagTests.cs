@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -280,6 +281,134 @@ public class BagTests
 				rows.Remove(i);
 			GlobalData.OutputGoToMng = GlobalData.Initialized(new OutputGoToManager());
 			GlobalData.CruciataVO.forts.Remove(74);
+		}
+	}
+
+	// Jobs 2-4: use and sell open the quantity dialog on the selected item; one less is sent, and the server's
+	// success closes the dialog. An added item fills the next slot; a count change redraws the slots.
+	[Fact]
+	public void UseAndSellGoThroughTheQuantityDialogAndTheGridFollowsTheBag()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		rows[501] = new ItemData { id = 501, type = 0, sell = "1", use = "1", sell_price = 20 };
+		ItemVo item = InBag(501, 3);
+		item.itemId = 77;
+		GlobalData.ItemDataMng.items.Add(item);
+		try
+		{
+			GameSession.Run(new[] { "on 20231010 20231011", "on 20231008 20231009" }, server =>
+			{
+				var sent = new List<string>();
+				server.Received += f => { lock (sent) sent.Add(System.BitConverter.ToInt16(f, 2) + ":" + System.BitConverter.ToInt64(f, 4) + "x" + System.BitConverter.ToInt32(f, 12)); };
+				var bag = WindowStack.Instance.OpenWindow(WindowResId.BagPanel);
+				foreach (string button in new[] { "btnUse", "btnSell" })
+				{
+					TowerTests.Click(bag, button);
+					var dialog = (BagSellPanel)WindowStack.Instance.GetWindow(WindowResId.BagSellPanel);
+					TowerTests.Click(dialog, "goMinus");
+					Assert.Equal("2/3", ((UILabel)dialog.Find("lblSellNum")).text);
+					TowerTests.Click(dialog, "btnSell");
+					GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.BagSellPanel) == null);
+				}
+				lock (sent) Assert.Equal(new[] { "1010:77x2", "1008:77x2" }, sent);
+
+				var grid = (CustomGrid)bag.Find("gridTable");
+				ItemVo added = InBag(501, 1);
+				Messenger.Broadcast(BagEvent.ITEM_ADD.ToString(), added);
+				Assert.Same(added, grid.GetItem(1).data);
+				item.numb = 9;
+				Messenger.Broadcast(BagEvent.UPDATE_ITEM_COUNT.ToString(), 501);
+				Assert.Equal("9", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);
+				bag.Close();
+			});
+		}
+		finally
+		{
+			GlobalData.ItemDataMng.items.Clear();
+			rows.Remove(501);
+		}
+	}
+
+	// Jobs 9 and 11: an output row is found by id (an unknown id throws); its rewards become a row of icons,
+	// or a centred one, trimmed to the count asked.
+	[Fact]
+	public void AnOutputRowBecomesARowOfIcons()
+	{
+		Resources.folder = Views();
+		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		items[501] = new ItemData { id = 501, icon = 7 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990013] = new New_outputData { id = 990013, output_item = "501:1:2:2,501:1:4:4,501:1:5:5" };
+		GlobalData.OutputDataMng.InitData();
+		Assert.Equal(3, GlobalData.OutputDataMng.GetOutPut("990013").NewOwnLists.Count);
+		Assert.ThrowsAny<System.Exception>(() => GlobalData.OutputDataMng.GetNewOutPut("990014"));
+		GameObject row = OutputManager.Instance.CreatInstancesByOutputId("990013", true, 120, 120, 2);
+		var parent = new GameObject("parent");
+		GameObject centred = OutputManager.Instance.CreatCenterInstancesByOutputId(parent.transform, "990013", true);
+		try
+		{
+			Assert.Equal(2, row.transform.childCount);
+			Assert.Equal(120f, row.transform.GetChild(1).localPosition.x);
+			Assert.Equal("4", row.transform.GetChild(1).Find("Label_Num").GetComponent<UILabel>().text);
+			Assert.Equal("7", row.transform.GetChild(0).Find("Sprite_Icon").GetComponent<UISprite>().spriteName);
+			Assert.Equal(new[] { -120f, 0f, 120f }, new[] { 0, 1, 2 }.Select(i => centred.transform.GetChild(i).localPosition.x));
+		}
+		finally
+		{
+			Object.DestroyImmediate(row);
+			Object.DestroyImmediate(parent);
+			items.Remove(501);
+		}
+	}
+
+	// Job 12: a chest reward row shows a card's or an item's icon, its name in the quality's colour and the count.
+	[Fact]
+	public void AChestRewardRowShowsTheRewardsIconNameAndCount()
+	{
+		Resources.folder = Views();
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 3, __name = "axe" };
+		var go = new GameObject("Row");
+		Transform good = Child<UISprite>(go, "Good").transform;
+		Child<UILabel>(go, "LabelName");
+		Child<UILabel>(go, "LabelNum");
+		var row = go.AddComponent<OpenTreasureChestsItem>();
+		row.Init(go.transform);
+		row.SetData(new RewardList { type = 1, id = 501, count = 4 });
+		Assert.Equal("4", go.transform.Find("LabelNum").GetComponent<UILabel>().text);
+		Assert.Equal("[" + Assets.Scripts.utils.GameColorUtils.GetColorByQuality(3) + "]" + LSTransfer.Get("axe") + "[-]", go.transform.Find("LabelName").GetComponent<UILabel>().text);
+		Assert.Equal("501", good.Find("501/Sprite_Icon").GetComponent<UISprite>().spriteName);
+		Object.DestroyImmediate(go);
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item")).Remove(501);
+	}
+
+	// Job 20: a stone in the formation's bag shows its icon, count and bonus; a click hands it on to be placed.
+	[Fact]
+	public void AStoneInTheBagShowsItselfAndIsHandedOnWhenClicked()
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr"))[700301] = new Law_stone_attrData { id = 700301, runeType = 1, level = 2, attributes = "atk_0_50", __name = "Fang" };
+		GlobalData.StoneDataMng = new StoneDataManager();
+		var go = new GameObject("Stone");
+		Child<UISprite>(Child<UISprite>(go, "Sprite_icon").gameObject, "Sprite_iconfuhao");
+		foreach (var name in new[] { "Label_mingcheng ", "Label_shuliang", "Label_miaoshu", "Label_value" }) Child<UILabel>(go, name);
+		var stone = go.AddComponent<StoneMatrixBagItem>();
+		object clicked = null;
+		Callback<object> click = e => clicked = e;
+		Messenger.AddListener<object>("StoneMatrixModule_ClickLeftItem", click);
+		try
+		{
+			stone.SetData(new StoneMatrixItemVo { modelid = 700301, number = 3, name = "Fang stone" });
+			string sign;
+			Assert.Equal(StoneMatrixBagItem.BgSprite(2, 1, out sign), go.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
+			Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "atk"), go.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
+			Assert.Equal("x3", go.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
+			Assert.Contains("50", go.transform.Find("Label_value").GetComponent<UILabel>().text);
+			UICamera.Click(go);
+			var e = Assert.IsType<StoneMatrixClickEvent>(clicked);
+			Assert.Equal((1, 700301, 3), (e.type, e.modelid, e.curNum));
+		}
+		finally
+		{
+			Messenger.RemoveListener<object>("StoneMatrixModule_ClickLeftItem", click);
+			Object.DestroyImmediate(go);
 		}
 	}
 }

@@ -59,8 +59,8 @@ public class BattleTests
 	}
 
 	// The program's start, a fight init for map 1 (camp 1) and frames until the level and its path grid
-	// are in; play runs in the battle, which is left for the big map after.
-	static void InBattle(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent = null)
+	// are in (and the server's init end, unless not inited); play runs in the battle, which is left for the big map after.
+	static void InBattle(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent = null, bool inited = true)
 	{
 		var battles = (Dictionary<int, object>)DATA.GetItemsByFilename("battle");
 		battles[1] = new BattleData { enemies = 2 };
@@ -71,6 +71,7 @@ public class BattleTests
 				if (sent != null) server.Received += sent.Enqueue;
 				TowerTests.Deliver(new C2004_GC_FIGHT_INIT { battleId = 1, mapId = 1, camp = 1, fightScript = 10002 });
 				GameSession.TickUntil(() => GlobalData.IsBattleLoaded);
+				if (inited) TowerTests.Deliver(new C2004_GC_FIGHT_INIT_END());
 				play();
 				ApplicationGlobal.gameController.EnterScene(SceneDefinition.sdBigMap);
 			});
@@ -102,7 +103,7 @@ public class BattleTests
 			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
 			Assert.True(GlobalData.IsServerInited);
 			Assert.True(GlobalData.IsBattleStart);
-		});
+		}, null, false);
 		Assert.Null(SceneManager.Instance);
 	}
 
@@ -199,6 +200,297 @@ public class BattleTests
 		{
 			Messenger.Broadcast(BattleEvent.REQ_SURRENDER.ToString());
 			Sent<C2004_CG_SURRENDER_1024>(sent, 1024);
+		}, sent);
+	}
+
+	// Job 2: with the server's init done and the scene's count-down over, the client asks to stand to;
+	// the server's yes starts the fighting phase.
+	[Fact]
+	public void CountDownThenHandshakeStartsTheFight()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		InBattle(() =>
+		{
+			GameSession.TickUntil(() => GlobalData.IsBattleReady);
+			Sent<C2004_CG_STAND_TO_1027>(sent, 1027);
+			Assert.False(GlobalData.IsHandclasp);
+			TowerTests.Deliver(new C2004_GC_STAND_TO { status = 0 });
+			Assert.True(GlobalData.IsHandclasp);
+		}, sent);
+	}
+
+	static WarInstance War => (WarInstance)ApplicationGlobal.gameController.GetSceneInstance();
+
+	// Job 29: the HUD's surrender asks first; confirmed, the surrender is sent.
+	[Fact]
+	public void HudSurrenderAsksThenSends()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		InBattle(() =>
+		{
+			TowerTests.Click(War.mainUIBattlePanel, "Button_Surrender");
+			Assert.Empty(sent);
+			TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
+			Sent<C2004_CG_SURRENDER_1024>(sent, 1024);
+		}, sent);
+	}
+
+	static int Count(System.Collections.Concurrent.ConcurrentQueue<byte[]> frames, short command)
+	{
+		return System.Linq.Enumerable.Count(frames, f => System.BitConverter.ToInt16(f, 2) == command);
+	}
+
+	// The program's start into a battle with units (id, camp) on the map.
+	static void WithUnits(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent, params int[] units)
+	{
+		var troops = (Dictionary<int, object>)DATA.GetItemsByFilename("troop");
+		troops[101] = new TroopData { id = 101, __name = "Spear" };
+		try
+		{
+			InBattle(() =>
+			{
+				for (int i = 0; i < units.Length; i += 2) SceneManager.Instance.OnAddTroop(Unit(units[i], units[i + 1]));
+				GameSession.TickUntil(() => SceneManager.Instance.DO.Count == units.Length / 2);
+				play();
+			}, sent);
+		}
+		finally
+		{
+			troops.Remove(101);
+		}
+	}
+
+	// Job 7: a buff dropped on the map, clicked, is asked of the server once; a second click at once is not sent.
+	[Fact]
+	public void DroppedBuffClickedIsAskedFor()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		InBattle(() =>
+		{
+			EffectManager.AddDropSkillBuff(5, 1, "Effect_pwpipei01", 2, 1, "");
+			EngineLoop.Tick(1f / 30f);
+			GameObject buff = EffectManager.GetBattleEffectRoot().Find("Effect_pwpipei01").gameObject;
+			Assert.Equal(new Vector3(1, 1, 2), buff.transform.position);
+			var op = SceneManager.Instance.GetComponent<OpController>();
+			Assert.True(op.OnClick(BatteleScreenOperateType.Troop, buff, buff.transform.position));
+			op.OnClick(BatteleScreenOperateType.Troop, buff, buff.transform.position);
+			Assert.Equal(5, Sent<C2004_CG_BUFF_USE_1063>(sent, 1063).id);
+			GameSession.TickUntil(() => true);
+			Assert.Equal(1, Count(sent, 1063));
+		}, sent);
+	}
+
+	// Job 8: the server's attack turns the attacker on its target; buffs and states come and go on the unit.
+	[Fact]
+	public void ServerEffectsReachTheUnits()
+	{
+		WithUnits(() =>
+		{
+			Puppet mine = SceneUtil.GetPlayer(7), enemy = SceneUtil.GetPlayer(8);
+			TowerTests.Deliver(new C2004_GC_CASE_ATTACK { attackId = 8, targetId = 7 });
+			Assert.Same(mine, enemy.CurrTarget);
+			TowerTests.Deliver(new C2004_GC_ADD_BUFF { ownerId = 7, currentSkillModelId = 30, rootSkillId = 3 });
+			Assert.Equal(30, Assert.Single(mine.VO.Buffs).BuffId);
+			TowerTests.Deliver(new C2004_GC_REMOVE_BUFF { ownerId = 7, rootSkillId = 3 });
+			Assert.Empty(mine.VO.Buffs);
+			TowerTests.Deliver(new C2004_GC_ADD_FIGHT_STATE { target_id = 8, state = 2 });
+			Assert.Single(enemy.VO.States);
+			TowerTests.Deliver(new C2004_GC_REMOVE_FIGHT_STATE { target_id = 8, state = 2 });
+			Assert.Empty(enemy.VO.States);
+		}, null, 7, 1, 8, 2);
+	}
+
+	// Job 12: back online in the fight, the client asks for the battle's state; the reply brings in the
+	// units the server has and takes out those it hasn't. Job 24: it also resets the guide's state.
+	[Fact]
+	public void ReconnectResyncsTheUnits()
+	{
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		WithUnits(() =>
+		{
+			GameSession.TickUntil(() => GlobalData.IsBattleReady);
+			TowerTests.Deliver(new C2004_GC_STAND_TO { status = 0 });
+			Messenger.Broadcast("NetEvent_CommunicationRecover");
+			Sent<C2004_CG_GET_BATTLE_INFO_1068>(sent, 1068);
+			GlobalData.SceneVo.isBattleGuid = true;
+			TowerTests.Deliver(new C2004_GC_GET_BATTLE_INFO { fightCardList = new listFightCard[0],
+				troopList = new[] { new listTroop { visualId = 9, controlId = 2, troopBaseId = 101, x = 1, y = 2, hp = 50 } } });
+			GameSession.TickUntil(() => SceneUtil.GetPlayer(9) != null);
+			Assert.False(SceneUtil.GetPlayer(7)?.IsLive ?? false);
+			Assert.False(GlobalData.SceneVo.isBattleGuid);
+		}, sent, 7, 1);
+	}
+
+	// Job 13: the server's result ends the battle and brings up the result screen.
+	[Fact]
+	public void ResultEndsTheBattleWithItsScreen()
+	{
+		InBattle(() =>
+		{
+			TowerTests.Deliver(new C2004_GC_PLAYER_RESULT_FIGHT { winResult = 1, rewardList = new RewardList[0], datas = new map[0] });
+			Assert.True(GlobalData.IsBattleEnd);
+			Assert.True(SceneCityPanel.lastFightWin);
+			GameSession.TickUntil(() => GameObject.Find("SimplyResult")?.GetComponent<SimplyResult>() != null);
+		});
+	}
+
+	// Job 9: a unit's bar shows its HP and the server's dialog over it until hidden; at no HP the bar goes.
+	[Fact]
+	public void BarShowsHpAndDialog()
+	{
+		WithUnits(() =>
+		{
+			var bars = BloodBarController.Instance._viewerList;
+			Messenger.Broadcast(BattleEvent.BuildingHP.ToString(), (object)7, (object)30, (object)50);
+			Assert.Equal("30/50", bars[7].transform.Find("Hp").GetComponent<UILabel>().text);
+			TowerTests.Deliver(new C2004_GC_TROOP_DIALOG { troopId = 7, dialogStr = "Hold" });
+			Assert.Equal("Hold", bars[7].Dialog);
+			Messenger.Broadcast(BattleEvent.HIDEDIALOG.ToString(), 7);
+			Assert.Null(bars[7].Dialog);
+			Messenger.Broadcast(BattleEvent.BuildingHP.ToString(), (object)7, (object)0, (object)50);
+			Assert.False(bars.ContainsKey(7));
+		}, null, 7, 1);
+	}
+
+	// Job 27: the server's supply lights the HUD's slots one by one up to the new value.
+	[Fact]
+	public void SupplyLightsTheSlots()
+	{
+		InBattle(() =>
+		{
+			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+			TowerTests.Deliver(new C2004_GC_UPDATE_PROVISION { lastProvision = 0, updateProvision = 4 });
+			Transform spots = War.mainUIBattlePanel.mainUIButtomProvision.transform.Find("SpotContainer");
+			GameSession.TickUntil(() => spots.Find("Spot3/Sprite").gameObject.activeSelf);
+			Assert.False(spots.Find("Spot4/Sprite").gameObject.activeSelf);
+			Assert.Equal(4, GlobalData.PlayerVo.LastProvision);
+		});
+	}
+
+	// Job 25: the server's hand, once the battle is ready, is drawn in the HUD; a card the supply covers is lit.
+	[Fact]
+	public void HandIsDrawnInTheHud()
+	{
+		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
+		cards[7101] = new CardData { id = 7101 };
+		try
+		{
+			InBattle(() =>
+			{
+				GameSession.TickUntil(() => GlobalData.IsBattleReady);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 7101, level = 2 } } });
+				MainUIButtomCardListPanel hand = War.mainUIBattlePanel.mainUIButtomCardListPanel;
+				Assert.Equal(new List<int> { 11 }, hand.GetCardList());
+				Transform card = hand.transform.Find("7101");
+				Assert.Equal(Color.white, card.Find("Container/CardPrefab/Sprite_Quality").GetComponent<UISprite>().color);
+			});
+		}
+		finally
+		{
+			cards.Remove(7101);
+		}
+	}
+
+	// Job 28: a boss shows in the HUD's boss frame; its HP fills the bar with a mark each 1000.
+	[Fact]
+	public void BossHpFillsTheBossBar()
+	{
+		var troops = (Dictionary<int, object>)DATA.GetItemsByFilename("troop");
+		troops[102] = new TroopData { id = 102, __name = "Boss", isBoss = 1, bossIcon = 4 };
+		try
+		{
+			WithUnits(() =>
+			{
+				var vo = new EntityVO();
+				vo.SetData(new C2002_GC_ADD_TROOP { visualId = 9, controlId = 2, troopBaseId = 102, x = 1, y = 2, hp = 3500 });
+				SceneManager.Instance.OnAddTroop(vo);
+				GameSession.TickUntil(() => SceneUtil.GetPlayer(9) != null);
+				MainUIBossPanel boss = War.mainUIBattlePanel.mainUIBossPanel;
+				Messenger.Broadcast(BattleEvent.PUPPET_NEW.ToString(), SceneUtil.GetPlayer(9));
+				Assert.True(((GameObject)boss.Find("BossFrom")).activeSelf);
+				Messenger.Broadcast(BattleEvent.PUPPET_UPDATE_HP.ToString(), (object)9, (object)1750, (object)3500);
+				Assert.Equal("1750/3500", ((UILabel)boss.Find("LabelHp")).text);
+				Assert.Equal(0.5f, ((UISlider)boss.Find("SliderBossHp")).value);
+				Assert.Equal(3, ((UIWidget)boss.Find("HpGridLayer")).transform.childCount);
+			}, null, 7, 1);
+		}
+		finally
+		{
+			troops.Remove(102);
+		}
+	}
+
+	// Job 30: the HUD's face button offers the battle's faces; one picked is sent to the server.
+	[Fact]
+	public void QuickChatFaceIsSent()
+	{
+		var faces = (Dictionary<int, object>)DATA.GetItemsByFilename("fast_chat");
+		faces[3] = new Fast_chatData { id = 3, sendType = (int)ChatType.BATTLE };
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		try
+		{
+			InBattle(() =>
+			{
+				MainUIQuickChatPanel chat = War.mainUIBattlePanel.mainUIQuickChatPanel;
+				// The button shows once the battle's guide hands the HUD back.
+				Messenger.Broadcast(GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL.ToString());
+				TowerTests.Click(chat, "faceBtn");
+				Assert.True(((GameObject)chat.Find("selectPanel")).activeSelf);
+				UICamera.Click(((UIGrid)chat.Find("selectFaceGrid")).transform.Find("3").gameObject);
+				Assert.Equal(3, Sent<C2010_CG_SEND_FAST_CHAT_6311>(sent, 6311).modelId);
+				Assert.False(((GameObject)chat.Find("selectPanel")).activeSelf);
+			}, sent);
+		}
+		finally
+		{
+			faces.Remove(3);
+		}
+	}
+
+	// Job 31: the commander's portrait takes the commander's name; in the tactics battle (10008) none.
+	[Fact]
+	public void PortraitTakesTheCommander()
+	{
+		var generals = (Dictionary<int, object>)DATA.GetItemsByFilename("strategos");
+		generals[5] = new StrategosData { id = 5, __name = "Cao", model = 9 };
+		try
+		{
+			InBattle(() =>
+			{
+				Messenger.Broadcast(BattleEvent.GENERAL_INITIALIZED.ToString(), 5);
+				MainUIGeneralModel model = War.mainUIBattlePanel.mainUIGeneralModel;
+				Assert.Equal("Cao", model._generalName.text);
+				GlobalData.SceneVo.FightScript = 10008;
+				Messenger.Broadcast(BattleEvent.GENERAL_INITIALIZED.ToString(), 6);
+				Assert.Equal(string.Empty, model._generalName.text);
+			});
+		}
+		finally
+		{
+			generals.Remove(5);
+		}
+	}
+
+	// Jobs 17, 18, 23: the server's guide start, in a begun battle, queues the guide's steps from guide.xml;
+	// its dialogue step opens the dialogue and, once that closes, the finished guide is reported.
+	[Fact]
+	public void GuideRunsItsDialogueAndReportsTheEnd()
+	{
+		Directory.CreateDirectory(ResPath.ConfigPath);
+		File.WriteAllText(Path.Combine(ResPath.ConfigPath, "guide.xml"), "<guides><guide id=\"7\">" + System.Security.SecurityElement.Escape(
+			"[{\"action\":\"dialogue\",\"timer\":\"0\",\"data\":[{\"icon\":\"1\",\"name\":\"n\",\"content\":\"Hi\",\"audio\":\"0\",\"side\":\"0\"}]}]") + "</guide></guides>");
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		InBattle(() =>
+		{
+			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 7 });
+			Assert.True(GlobalData.SceneVo.isBattleGuid);
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel) != null);
+			Assert.Empty(sent);
+			Messenger.Broadcast(MissionEvent.DIALOG_CLOSE.ToString());
+			Assert.Equal(7, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
+			Assert.False(GlobalData.SceneVo.isBattleGuid);
 		}, sent);
 	}
 

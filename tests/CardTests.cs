@@ -186,11 +186,16 @@ public class CardTests
 	{
 		Row("common", 1801, new CommonData { id = 1801, __val = "3" });
 		Row("card", 7301, new CardData { id = 7301, __name = "Archer" });
-		Row("item", 0, new ItemData { id = 0, type = 11 }); // the card's piece (the card table names none)
+		// The card's piece: the item that the tavern exchange row naming the card gives.
+		var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("pub_goods");
+		goods[7301] = new Pub_goodsData { id = 7301, cardId = 7301, outputId = 990073 };
+		Row("new_output", 990073, new New_outputData { id = 990073, output_item = "7390:1:5:5" });
+		Row("item", 7390, new ItemData { id = 7390, type = 11 });
 		GameSession.Run(new[] {
 			"on 20201001 20201002 goldTime=0 goldCount=2 diamondTime=9000 leftDiamondCount=0 cupCount=4",
 			"on 20201003 20201004 cardAddList[0].type=1 cardAddList[0].cardModelId=7301 cardAddList[0].cardStar=2" }, () =>
 		{
+			GlobalData.OutputDataMng.InitData();
 			var panel = (CardBagPanel)WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
 			GameSession.TickUntil(() => GlobalData.PlayerVo.GoldCount == 2);
 			Assert.Equal("4", panel.transform.Find("labelCup").GetComponent<UILabel>().text);
@@ -202,6 +207,7 @@ public class CardTests
 			Assert.False(shown.Find("Stars/Sprite2").gameObject.activeSelf);
 			panel.Close();
 		});
+		goods.Remove(7301);
 	}
 
 	// Job 8: the tavern's wine button opens the cellar, a row per pub_wine row; buying with enough diamonds
@@ -305,6 +311,83 @@ public class CardTests
 		finally
 		{
 			UnityEngine.Object.DestroyImmediate(button);
+		}
+	}
+
+	// Job 10: a tile's tap opens the get-way screen for an unheld card, the property or magic screen for a held
+	// troop or skill card (a troop row naming the card makes it a troop card), and converts when the pieces suffice.
+	[Fact]
+	public void CardTileTapsOpenTheirScreensOrConvert()
+	{
+		Row("common", 501, new CommonData { id = 501, __val = "5" });
+		Row("troop", 9501, new TroopData { id = 9501, card_id = "7501" });
+		Row("card", 7501, new CardData { id = 7501 });
+		Row("card", 7502, new CardData { id = 7502 });
+		Row("card_beginner", 750110, new Card_beginnerData { id = 750110, consume_id = 75 });
+		Row("consume", 75, new ConsumeData { id = 75 });
+		var converted = new List<int>();
+		GameSession.Run(new string[0], server =>
+		{
+			server.Received += frame =>
+			{
+				var sent = new C2007_CG_CARD_CONVERT_6049();
+				if (BitConverter.ToInt16(frame, 2) != 6049) return;
+				sent.Read(new Net.Package.ReadNetPacket(frame));
+				lock (converted) converted.Add(sent.cardModelId);
+			};
+			var owner = new GameObject("CardScreen");
+			var troops = owner.AddComponent<CardTroopPanelManager>();
+			var skills = owner.AddComponent<CardSkillPanelManager>();
+			WindowBase Tap(int id, byte acquire, short pieces, WindowRes opens)
+			{
+				var tile = ResourceLoader.Instantiate("Prefabs/Card/SmallCardPrefab", owner).GetComponent<SmallCardPrefabInfoManager>();
+				tile.cardTroopPanelManager = troops;
+				tile.cardSkillPanelManager = skills;
+				tile.UpdateInfo(new Civil.Data.Card.CardVO { CardModelId = id, CardAcquire = acquire, CardQuality = 1, CardItemNum = pieces, RisingStarNum = 10, FixedData = Civil.Data.Skill.SkillDataManager.GetCardSkill(id) });
+				UICamera.Click(tile.gameObject);
+				return opens == null ? null : WindowStack.Instance.GetWindow(opens);
+			}
+			Assert.IsType<CardGetWayPanel>(Tap(7501, 0, 0, WindowResId.CardGetWayPanel));
+			Assert.IsType<CardPropertyPanel>(Tap(7501, 1, 0, WindowResId.CardPropertyPanel));
+			Assert.IsType<CardMagicPanel>(Tap(7502, 1, 0, WindowResId.CardMagicPanel));
+			Assert.Null(Tap(7502, 0, 10, null));
+			GameSession.TickUntil(() => converted.Count == 1);
+			Assert.Equal(7502, converted[0]);
+			WindowStack.Instance.DestoryAll();
+			UnityEngine.Object.DestroyImmediate(owner);
+		});
+	}
+
+	// Job 12: the grades' cards screen shows a row per grade; cards of grades above the player's best are locked.
+	[Fact]
+	public void GradeRowsLockTheCardsAboveTheBestGrade()
+	{
+		Row("qualifying_grade", 1, new Qualifying_gradeData { id = 1, cards = "7601" });
+		Row("qualifying_grade", 2, new Qualifying_gradeData { id = 2, cards = "7602:7603" });
+		var cards = GlobalData.PlayerVo.GetCardsList();
+		foreach (int id in new[] { 7601, 7602, 7603 })
+			cards.Add(new Civil.Data.Card.CardVO { CardModelId = id, FixedData = new Civil.Data.Skill.CardSkillDataVO { CardId = id, Name = "C" + id } });
+		GlobalData.QualifyingMng.MyMaxGrade = 1;
+		try
+		{
+			GameSession.Run(new string[0], () =>
+			{
+				var panel = (QualifyingCardsPanel)WindowStack.Instance.OpenWindow(WindowResId.QualifyingCardsPanel);
+				panel.ShowPanel(1);
+				var rows = panel.transform.Find("ScrollView/Rows");
+				Assert.Equal(3, rows.childCount);
+				Transform Cell(int row, int i) => rows.GetChild(row).Find("CardContainer").GetChild(i);
+				Assert.Equal("C7601", Cell(1, 0).Find("Label_Name").GetComponent<UILabel>().text);
+				Assert.False(Cell(1, 0).Find("Sprite_Lock").gameObject.activeSelf);
+				Assert.True(Cell(2, 1).Find("Sprite_Lock").gameObject.activeSelf);
+				Assert.Equal("7603", Cell(2, 1).Find("7603/Sprite_Icon").GetComponent<UISprite>().spriteName);
+				panel.Close();
+			});
+		}
+		finally
+		{
+			cards.RemoveAll(c => c.CardModelId / 100 == 76);
+			GlobalData.QualifyingMng.MyMaxGrade = 0;
 		}
 	}
 }

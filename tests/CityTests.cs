@@ -169,7 +169,6 @@ public class CityTests
 			var sent = new ConcurrentQueue<byte[]>();
 			server.Received += sent.Enqueue;
 			SingletonMono<UIPriorityManager>.Instance.Reset();
-			ApplicationGlobal.gameController.AddListener(BigMapInstance.City);
 			ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
 			try
 			{
@@ -180,7 +179,6 @@ public class CityTests
 			finally
 			{
 				ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
-				ApplicationGlobal.gameController.RemoveListener(BigMapInstance.City);
 			}
 		});
 	}
@@ -251,7 +249,7 @@ public class CityTests
 	public void SweepACityThenAgainFromTheResult()
 	{
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
-		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+		Table("new_output", new New_outputData { id = 990012, output_item = "501:1:3:3" });
 		GlobalData.OutputDataMng.InitData();
 		OnMap(new[] { 101 }, new[] { "on 30361008 30361009 city=1 times=1 citySweepList[0].times=1 citySweepList[0].rewardList[0].type=1 citySweepList[0].rewardList[0].id=501 citySweepList[0].rewardList[0].count=3" }, (sent, scene) =>
 		{

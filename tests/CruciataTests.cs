@@ -92,7 +92,7 @@ public class CruciataTests
 		SweepResultPanel panel = null;
 		TowerTests.Until(() => (panel = WindowStack.Instance.GetWindow(WindowResId.SweepResultPanel) as SweepResultPanel) != null
 			&& ((UIButton)panel.Find("Button_Certain")).gameObject.activeSelf);
-		EngineLoop.Tick(1f);
+		EngineLoop.Tick(1.5f);
 		return panel;
 	}
 

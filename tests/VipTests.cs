@@ -597,4 +597,56 @@ public class VipTests
 			TowerTests.Stop(server);
 		}
 	}
+
+	// Jobs 11 and 12: with the first route passed, escorting goes through the lineup, whose start sends the
+	// chosen route; the sweep's reply opens the sweep result and sets attempts and cooldown; the cooldown refuses the next sweep.
+	[Fact]
+	public void EscortStartsTheBattleAndSweepsTheChosenRoute()
+	{
+		string routes = "on 20611001 20611002 times=1 freeTimes=5";
+		for (int i = 0; i < 4; i++)
+			routes += $" ecscortList[{i}].modelId={i + 1} ecscortList[{i}].escortBattleModelId={71 + i} ecscortList[{i}].openLevel=1 ecscortList[{i}].isPass={(i == 0 ? 1 : 0)}";
+		var server = TowerTests.Start(new[] { routes, "on 20611007 20611008 times=2 freeTimes=5 cdTime=5000 sweepList[0].rewardList[0].type=1 sweepList[0].rewardList[0].id=501 sweepList[0].rewardList[0].count=3" });
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		server.Received += sent.Enqueue;
+		var escort = (Dictionary<int, object>)DATA.GetItemsByFilename("escort");
+		escort[71] = new EscortData { id = 71, sweep_level = 5 };
+		try
+		{
+			Outputs(990061);
+			for (int id = 71; id <= 74; id++)
+				GlobalData.EscortManager.EscortDic[id] = new Escort { id = id, outputId = 990061 };
+			EscortModel.Instance.Init();
+			GlobalData.PlayerVo.Level = 10;
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.EscortPanel);
+			TowerTests.Until(() => ((UISprite)panel.Find("Item0/Sprite_select")).gameObject.activeSelf);
+			Debounce();
+			TowerTests.Click(panel, "Button_Escort");
+			Assert.Equal(BattleType.BT_ESCOR_DUN, GameCommonValue.Battle);
+			GlobalData.StartFightFun();
+			byte[] fight = null;
+			TowerTests.Until(() => (fight = System.Linq.Enumerable.LastOrDefault(sent, f => System.BitConverter.ToInt16(f, 2) == 1003)) != null);
+			var dun = new C2061_CG_ESCORT_DUN_1003();
+			dun.Read(new Net.Package.ReadNetPacket(fight));
+			Assert.Equal(1, dun.modelId);
+			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel).Close();
+
+			Debounce();
+			TowerTests.Click(panel, "ButtonSweep");
+			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.SweepResultPanel) != null);
+			Assert.Single(GlobalData.CitySystemVo.SweepDictionary);
+			Assert.Equal(2, GlobalData.EscortManager.userTimes);
+			WindowStack.Instance.GetWindow(WindowResId.SweepResultPanel).Close();
+			Debounce();
+			TowerTests.Click(panel, "ButtonSweep");
+			Assert.Equal("escort_sweep_cd", Tip());
+			panel.Close();
+		}
+		finally
+		{
+			escort.Remove(71);
+			GlobalData.EscortManager.EscortData.Clear();
+			TowerTests.Stop(server);
+		}
+	}
 }

@@ -32,13 +32,13 @@ public enum BattleType
 	TowerBattle = Tower,
 	ARENA_FIGHT = 10025,
 	BATTLE_CITY_FIGHT = 10026,
-	BATTLE_CITY_WAR = 10027,
+	BATTLE_CITY_WAR = BATTLE_CITY_FIGHT, // the tiles' name for the panel's city war lineup
 	BATTLE_FAIR_PLAY = FairPlaying,
 	BATTLE_LOCAL_PVP = FairPlaying,
 	BATTLE_TYPE_QUALIFYING = FairPlaying, // the fair-play match (FairPlayingPanel, BattleMatchPanel)
 	BATTLE_YUNSHI_3 = 10031,
 	BT_ESCOR_DUN = 10032,
-	CITY_WAR_FIGHT = 10033,
+	CITY_WAR_FIGHT = City_War, // a stronghold siege (CityWarSiegePanel)
 	COMMERCE_SCIENCE = 10034,
 	COUNTRY_KING = 10035,
 	FAIRPLAY = FairPlaying,

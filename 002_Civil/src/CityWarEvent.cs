@@ -74,5 +74,5 @@ public enum CityWarEvent
     CITY_ATTACK_STATE_UPDATE = 27,
     CITY_WAR_CLICK_STRONGHOLD_BUTTON,
     CHECK_CASTLE_DATA,
-    SetTroop,
+    SetTroop = cwe_DRAG_CARD,
 }

@@ -7,5 +7,5 @@ public enum FairPlayingEvent
 
     CG_UPDATE_FAIR_PLAY_STRATEGOS,      //兵法试炼请求更新上阵武将的锦囊    
     CG_UPDATE_FAIR_PLAY_EMBATTLE_INFO = UPDATE_FAIR_PLAY_EMBATTLE,
-    SetEmbattleListView,
+    SetEmbattleListView = CG_UPDATE_FAIR_PLAY_EMBATTLE_INFO,
 }

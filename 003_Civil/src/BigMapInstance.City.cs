@@ -28,7 +28,8 @@ public partial class BigMapInstance
 				bigMap.sceneRolePanel = map.GetComponent<AutoRoleManager>();
 				bigMap.fogOfWarPanel = map.GetComponentInChildren<FogOfWarPanel>();
 				bigMap.backgroundPanel = map.GetComponentInChildren<BigMapBackgroundPanel>();
-				bigMap.sceneCityPanel = map.GetComponentInChildren<SceneCityPanel>();
+				// Added here, not in the view: a clone of the view's panel would share its city table with the view.
+				bigMap.sceneCityPanel = map.transform.Find("SceneCityPanel").gameObject.AddComponent<SceneCityPanel>();
 				bigMap.sceneCityPanel.instance = bigMap;
 				bigMap.sceneCityPanel.Initialize();
 			}

@@ -164,7 +164,7 @@ public class FightModel
 		{
 			AudioManager.Play(AudioEnum.Audio_Fight_Success);
 		}
-		Messenger.Broadcast<int>(BattleEvent.FIGHT_END.ToString(),winCampId);
+		Messenger.Broadcast<int>(BattleEvent.END.ToString(),winCampId);
 	}
     private void GC_FIGHT_INIT_END(object val)
     {
@@ -228,7 +228,7 @@ public class FightModel
     private void GC_ADD_CARDS(object val)
     {
         C2004_GC_ADD_CARDS data = val as C2004_GC_ADD_CARDS;
-		Messenger.Broadcast<C2004_GC_ADD_CARDS>(BattleEvent.GC_ADD_CARDS.ToString(), data);
+		Messenger.Broadcast<C2004_GC_ADD_CARDS>(BattleEvent.ADD_CARDS_MSG.ToString(), data);
     }
 
     private void GC_INIT_GENERAL(object val)
@@ -241,7 +241,7 @@ public class FightModel
 		// held there for whatever reads it once the battle is ready.
 		if (GlobalData.IsBattleReady && GlobalData.IsServerInited)
         {
-			Messenger.Broadcast<object>(BattleEvent.GC_INIT_GENERAL.ToString(), val);
+			Messenger.Broadcast<object>(BattleEvent.INIT_GENERAL.ToString(), val);
             return;
         }
         GlobalData.PlayerVo.initGeneralData = val;
@@ -259,7 +259,7 @@ public class FightModel
     {
 		if (GlobalData.IsBattleReady && GlobalData.IsServerInited)
 		{
-			Messenger.Broadcast<object>(BattleEvent.GC_INIT_CARD.ToString(), val);
+			Messenger.Broadcast<object>(BattleEvent.INIT_CARDS_MSG.ToString(), val);
 			return;
 		}
 		GlobalData.PlayerVo.initCardsData = val;
@@ -281,7 +281,7 @@ public class FightModel
             return;
         }
 
-			Messenger.Broadcast <C2004_GC_TROOP_DIALOG>(BattleEvent.SHOW_DIALOG.ToString(), data);
+			Messenger.Broadcast <C2004_GC_TROOP_DIALOG>(BattleEvent.DIALOG.ToString(), data);
 
     }
 
@@ -295,7 +295,7 @@ public class FightModel
 
 		GlobalData.SceneVo.AddEnemyAction(data);
 
-		Messenger.Broadcast(BattleEvent.GC_ENEMY_CARD.ToString());
+		Messenger.Broadcast(BattleEvent.ADD_ENEMY_CARD.ToString());
 	}
 
 
@@ -309,7 +309,7 @@ public class FightModel
 
 		GlobalData.SceneVo.AddEnemyAction(data);
 
-		Messenger.Broadcast(BattleEvent.GC_ENEMY_SKILL.ToString());
+		Messenger.Broadcast(BattleEvent.ADD_ENEMY_SKILL.ToString());
     }
 
     private void GC_ENEMY_GENERAL(object obj)

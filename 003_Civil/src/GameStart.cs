@@ -35,6 +35,7 @@ public class GameStart : MonoBehaviour
 		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
 		ApplicationGlobal.gameController.AddListener(BigMapInstance.MainUI);
+		ApplicationGlobal.gameController.AddListener(BigMapInstance.City);
 		ApplicationGlobal.gameController.AddListener(WarInstance.Battle);
 	}
 
@@ -55,6 +56,7 @@ public class GameStart : MonoBehaviour
 		Messenger.RemoveListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.RemoveListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
 		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(BigMapInstance.MainUI);
+		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(BigMapInstance.City);
 		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(WarInstance.Battle);
 	}
 

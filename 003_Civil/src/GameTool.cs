@@ -22,12 +22,21 @@ public static class GameTool
 	public static SecurityElement LoadXmlAsset(string path)
 	{
 		TextAsset text = Resources.Load<TextAsset>(path);
-		return text == null ? null : SecurityElement.FromString(text.text);
+		return text == null ? null : Parse(System.Xml.Linq.XElement.Parse(text.text));
 	}
 
 	public static SecurityElement LoadXmlFile(string path)
 	{
-		return System.IO.File.Exists(path) ? SecurityElement.FromString(System.IO.File.ReadAllText(path)) : null;
+		return System.IO.File.Exists(path) ? Parse(System.Xml.Linq.XElement.Load(path)) : null;
+	}
+
+	// SecurityElement.FromString gives null under .NET, so the xml is read with System.Xml.
+	static SecurityElement Parse(System.Xml.Linq.XElement x)
+	{
+		SecurityElement e = new SecurityElement(x.Name.LocalName, x.HasElements ? null : SecurityElement.Escape(x.Value));
+		foreach (System.Xml.Linq.XAttribute a in x.Attributes()) e.AddAttribute(a.Name.LocalName, SecurityElement.Escape(a.Value));
+		foreach (System.Xml.Linq.XElement c in x.Elements()) e.AddChild(Parse(c));
+		return e;
 	}
 
 	public static Vector3 UIWorldToScreenPoint(Vector3 world)

@@ -47,6 +47,7 @@ public class GangApplyPanel : DomamolDialogBase
         gangSearchControlObj = Find("Search") as GameObject;
         gangList = SingletonMono<ScriptManager>.Instance.WrapperScriptBehaviour<GangList>(gangListObj);
         gangList.Initialize();
+        SingletonMono<ScriptManager>.Instance.WrapperScriptBehaviour<GangSearchControl>(gangSearchControlObj).Initialize();
         UIEventListener.Get(closeBtn.gameObject).onClick = OnCloseBtnClick;
         UIEventListener.Get(createBtn.gameObject).onClick = OnCreateBtnClick;
         UIEventListener.Get(oneKeyBtn.gameObject).onClick = OneKeyClick;

@@ -893,7 +893,7 @@ public class GangController : BaseDataModel
         {
             window.ShowListView();
         }
-        GangWorshipPanel worshiPanel = WindowStack.Instance.GetWindow(WindowResId.GangMemberPanel) as GangWorshipPanel;
+        GangWorshipPanel worshiPanel = WindowStack.Instance.GetWindow(WindowResId.GangWorshipPanel) as GangWorshipPanel;
         if (worshiPanel != null)
         {
             worshiPanel.Close();

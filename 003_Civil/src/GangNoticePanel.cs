@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The notice editor that the guild hall opens (its file is not in the first commit): shows the notice, and on
-/// save sends a guild notice with the guild's emblem and colour (CG_SET_INFO) and closes.
+/// The notice editor that the guild hall and a city's praise screen open (its file is not in the first commit): shows
+/// the notice, and on save sends a guild notice with the guild's emblem and colour (CG_SET_INFO) or the notice of
+/// the city being visited (CG_SET_CITY_NOTICE), and closes.
 /// </summary>
 public class GangNoticePanel : JallavanDialogBase
 {
@@ -29,6 +30,10 @@ public class GangNoticePanel : JallavanDialogBase
 		{
 			GangMyVo gang = GlobalData.GangDataMng.GetGangInfo();
 			GangController.Instance.CG_SET_INFO(gang.IconId, gang.gangColor == 0 ? 1 : gang.gangColor, input.value);
+		}
+		else if (noticeType == NoticeType.CITYWAR_NOTICE)
+		{
+			CitySystemDataModel.Instance.CG_SET_CITY_NOTICE(GlobalData.CitySystemVo.CityWarCityId, input.value);
 		}
 		Close();
 	}

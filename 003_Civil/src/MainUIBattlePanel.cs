@@ -98,7 +98,7 @@ public class MainUIBattlePanel : WindowControl
 
     private void OnSurrenderConfirm()
     {
-        Messenger.Broadcast(BattleEvent.SURRENDER.ToString());
+        Messenger.Broadcast(BattleEvent.REQ_SURRENDER.ToString());
     }
 
     private void OnSurrenderCancel()

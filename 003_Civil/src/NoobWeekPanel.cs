@@ -145,14 +145,14 @@ public class NoobWeekPanel :JallavanDialogBase
 	private void OnDayClick(GameObject go)
 	{
 		AudioManager.Play(AudioEnum.Audio_Label_Switching);
-		int i=int.Parse(go.name);
+		int i=int.Parse(go.name.Replace("Day", ""));
 		if(GlobalData.NoobWeekManager.curDay>=i)
 		{
 			NoobWeekController.Instance.CG_NOOB_WEEK_DAY_INFO(i);
 		}
 		else
 		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage(string.Format(LS.Str("ex_sc_week_task_name_89"),go.name));
+			ApplicationGlobal.tooltip.TooltipErrorMessage(string.Format(LS.Str("ex_sc_week_task_name_89"),i));
 		}
 	}
 	

@@ -21,6 +21,7 @@ public class UIListContent : MonoBehaviour
 	private readonly List<UIItemRenderer> rows = new List<UIItemRenderer>();
 	private ListCollection dataProvider;
 	private bool pending;
+	private int setFrame;
 
 	public ListCollection DataProvider
 	{
@@ -38,6 +39,7 @@ public class UIListContent : MonoBehaviour
 				rows.Add((UIItemRenderer)(row.GetComponent(ComType) ?? row.AddComponent(ComType)));
 			}
 			pending = true;
+			setFrame = UnityEngine.Time.frameCount;
 			UIGrid grid = GetComponent<UIGrid>();
 			if (grid != null) grid.Reposition();
 		}
@@ -45,7 +47,7 @@ public class UIListContent : MonoBehaviour
 
 	private void Update()
 	{
-		if (!pending) return;
+		if (!pending || setFrame == UnityEngine.Time.frameCount) return;
 		pending = false;
 		for (int i = 0; i < rows.Count; i++)
 		{

@@ -13,6 +13,13 @@ public partial class WarInstance
 
 	public static readonly SceneListener Battle = new BattleBuilder();
 
+	static T Wrap<T>(GameObject go) where T : WindowControl
+	{
+		T panel = ScriptManager.Instance.WrapperScriptBehaviour<T>(go);
+		panel.Initialize();
+		return panel;
+	}
+
 	private class BattleBuilder : SceneListener
 	{
 		public void Execute(SceneEvent evt, SceneBase scene)
@@ -29,9 +36,14 @@ public partial class WarInstance
 				}
 				war.level = ResourceLoader.Instantiate("Scenes/" + Application.loadedLevelName);
 				if (SceneManager.Instance != null) SceneManager.Instance.warInstance = war;
+				war.mainUIBattlePanel = Wrap<MainUIBattlePanel>(ResourceLoader.Instantiate("UI/MainUI/MainUIBattlePanel", ApplicationGlobal.UIRoot));
+				war.battleGuidePanel = Wrap<BattleGuidePanel>(NGUITools.AddChild(ApplicationGlobal.UIRoot));
 			}
 			else if (evt == SceneEvent.seDestory && war.level != null)
 			{
+				war.mainUIBattlePanel.Dispose();
+				Object.DestroyImmediate(war.mainUIBattlePanel.gameObject);
+				Object.DestroyImmediate(war.battleGuidePanel.gameObject);
 				Object.DestroyImmediate(war.level);
 				war.level = null;
 			}

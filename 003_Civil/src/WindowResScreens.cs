@@ -41,34 +41,8 @@ public class HousePlantDetail : JallavanDialogBase { }
 public class HouseStore : JallavanDialogBase { }
 public class StorePanel : JallavanDialogBase { }
 public class BuyItemPanel : JallavanDialogBase { }
-public class GangOthersPanel : JallavanDialogBase
-{
-	public void NewGang(object gang) { }
-	public void OtherGangDissMiss(object gangId) { }
-	public void SetGangListData(object data) { }
-	public void ShowOther() { }
-}
-public class GangMissionPanel : JallavanDialogBase
-{
-	public void AcceptMission(object data) { }
-	public void MissionCompleted(object data) { }
-	public void RefreshMission(object data) { }
-	public void SetMission() { }
-	public void SetMissionData(object data) { }
-	public void ShowTip() { }
-}
 public class GangMercenaryPanel : JallavanDialogBase { }
 public class GangHoldMercenaryPanel : JallavanDialogBase { }
-public class GangWar : JallavanDialogBase
-{
-	public GangWarBattleState BattleState;
-	public void Show(GangWarBattleState state, bool isApply) { BattleState = state; }
-	public void CloseButtonClick() { Close(); }
-	public void FangDa() { }
-	public void Suoxiao() { }
-	public void SetZhanDouJieShu() { }
-	public void OpenPointPanel(object pointType, int index) { }
-}
 public class GangWarSignUp : JallavanDialogBase
 {
 	public void SetState(bool isApply, bool timeOut, GangWarBattleState state) { }
@@ -124,12 +98,7 @@ public class CardMagicPanel : JallavanDialogBase
 	public void ShowMagicCardPanel(object card) { }
 }
 public class CardConvertPanel : JallavanDialogBase { }
-public class QualifyingPanel : JallavanDialogBase { }
 public class QualifyingTipPanel : JallavanDialogBase { }
-public class QualifyingCardsPanel : JallavanDialogBase
-{
-	public void ShowPanel(object grade) { }
-}
 public class QualifyingSeasonStatisticsPanel : JallavanDialogBase { }
 public class QualifyingSeasonAwardTipsPanel : JallavanDialogBase { }
 public class QualifyingSeasonPanel : JallavanDialogBase { }

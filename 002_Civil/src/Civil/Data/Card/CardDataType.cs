@@ -2,17 +2,17 @@ namespace Civil.Const
 {
 	/// <summary>
 	/// Kind of a card. The names come in three styles from different screens; the ones with the same
-	/// meaning share a value (a troop card, a skill card, a hero/general card, a mercenary).
+	/// meaning share a value: a troop card (the starred, upgradable commander card), a skill (magic) card, a mercenary.
 	/// </summary>
 	public enum CardDataType
 	{
 		CARD_NULL,
-		CARD,
 		CARD_TROOP,
 		CARD_SKILL,
 		CARD_MERCENARY,
-		HERO,
-		MAGIC_CARD,
+		CARD = CARD_TROOP,
+		HERO = CARD_TROOP,
+		MAGIC_CARD = CARD_SKILL,
 		TROOP_CARD = CARD_TROOP,
 		Troop = CARD_TROOP,
 		Soldier = CARD_TROOP,

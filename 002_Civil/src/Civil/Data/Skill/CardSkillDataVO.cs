@@ -11,9 +11,17 @@ namespace Civil.Data.Skill
 		public int Star;
 		public int QualityLevel;
 		public int CardAtlasType;
-		/// <summary>The card's piece item (the card table's row doesn't name it).</summary>
-		public int CardItemId;
 		public Civil.Const.CardDataType CardType;
+
+		/// <summary>The card's piece item: what the tavern exchange row (pub_goods) naming the card gives; 0 without one.</summary>
+		public int CardItemId
+		{
+			get
+			{
+				Pub_goodsData goods = new GoldsteinExchangeData().goodsDatas.Find(g => g.cardId == CardId);
+				return goods == null ? 0 : GlobalData.OutputDataMng.GetNewOutPut(goods.outputId.ToString()).NewOwnLists[0].outputid;
+			}
+		}
 
 		public void Parse(CardData data)
 		{
@@ -23,6 +31,8 @@ namespace Civil.Data.Skill
 			Star = data.star;
 			QualityLevel = data.quality_level;
 			CardAtlasType = data.altasType;
+			// A troop row that names the card makes it a troop card; the others are skill cards.
+			CardType = GlobalData.TroopDataMng.GetTroopByCardId(data.id).id != 0 ? Civil.Const.CardDataType.CARD_TROOP : Civil.Const.CardDataType.CARD_SKILL;
 		}
 	}
 }
