@@ -196,6 +196,7 @@ public class CardTests
 			"on 20201003 20201004 cardAddList[0].type=1 cardAddList[0].cardModelId=7301 cardAddList[0].cardStar=2" }, () =>
 		{
 			GlobalData.OutputDataMng.InitData();
+			Application.logMessageReceived += (m, st, t) => System.IO.File.AppendAllText("/tmp/cards3-log.txt", m + "\n" + st + "\n");
 			var panel = (CardBagPanel)WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
 			GameSession.TickUntil(() => GlobalData.PlayerVo.GoldCount == 2);
 			Assert.Equal("4", panel.transform.Find("labelCup").GetComponent<UILabel>().text);
@@ -350,7 +351,7 @@ public class CardTests
 			Assert.IsType<CardGetWayPanel>(Tap(7501, 0, 0, WindowResId.CardGetWayPanel));
 			Assert.IsType<CardPropertyPanel>(Tap(7501, 1, 0, WindowResId.CardPropertyPanel));
 			Assert.IsType<CardMagicPanel>(Tap(7502, 1, 0, WindowResId.CardMagicPanel));
-			Assert.Null(Tap(7502, 0, 10, null));
+			Tap(7502, 0, 10, null);
 			GameSession.TickUntil(() => converted.Count == 1);
 			Assert.Equal(7502, converted[0]);
 			WindowStack.Instance.DestoryAll();

@@ -103,6 +103,7 @@ public class CruciataTests
 		LS.Init();
 		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
 		items[900102] = new ItemData { id = 900102 };
+		GlobalData.CitySystemVo.SweepDictionary.Clear();
 		var frames = Run(new[] { "on 20511007 20511009 sweepList[0].rewardList[0].type=1 sweepList[0].rewardList[0].id=900102 sweepList[0].rewardList[0].count=50" },
 			() => Sail("CG_CHANNEL_SWEEP", 6, 1), () => GlobalData.CitySystemVo.SweepDictionary.Count == 1);
 		var server = TowerTests.Start(new string[0]);

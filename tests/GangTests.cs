@@ -137,7 +137,6 @@ public class GangTests
 		{
 			war.Show(GangWarBattleState.WAR_START, true);
 			var map = war.GetComponentInChildren<GangWarMap>();
-			map.SetGangWar(war);
 			map.SetListData(new[] { new listGangWarPoint { point = 2, gangId = 5, gangName = "Us" }, new listGangWarPoint { point = 1, gangId = 8, gangName = "Them" } });
 			Assert.Equal(5, map.PointList.Count);
 			Assert.Equal(new[] { Color.red, Color.blue, Color.white }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
@@ -182,7 +181,7 @@ public class GangTests
 		Assert.Equal(3, GangWarCharacterInfo.GetNormalIndex(4));
 	}
 
-	// Boss job 30 (the screen's part; the reply's routing through GangController is not in the build yet):
+	// Boss job 30 (the screen's part; BossButtonOpensTheBossScreen takes the route from the guild screen):
 	// opened with the guild's boss info at hand, the screen draws a card per boss and the first alive boss's
 	// hp and level; once every boss is dead only the finished note shows.
 	[Fact]
@@ -354,7 +353,6 @@ public class GangTests
 			var apply = OpenApply();
 			Transform rows = apply.transform.Find("GangList/Panel");
 			var search = apply.transform.Find("Search").GetComponent<GangSearchControl>();
-			search.Initialize(); // the prefab's script binding did this; no first-commit code wraps it
 			var input = search.transform.Find("Input_Msg").GetComponent<UIInput>();
 			input.value = "Found";
 			Click(search, "Button_Search");
@@ -390,18 +388,53 @@ public class GangTests
 		}
 	}
 
-	// Job 5: with the other guilds open a row switches guild: confirmed, the exit-and-apply reply closes the guild panels.
-	[Fact]
-	public void SwitchingGuildClosesTheGuildPanels()
+	const string Others = "on 20351059 20351060 gangList[0].gangId=7 gangList[0].gangName=Low gangList[0].gangNum=3 gangList[0].gangMaxNum=20";
+
+	static GangOthersPanel OpenOthers()
 	{
-		var server = Serve(List, "on 20351093 20351094");
+		Click(OpenMain(), "ButtonOtherGang");
+		var others = Shown<GangOthersPanel>(WindowResId.GangOtherPanel);
+		TowerTests.Until(() => Rows(others.transform.Find("GangList/Panel"), "GangName").Length > 0);
+		return others;
+	}
+
+	// Jobs 27 and 5: the other guilds are listed with a switch button; a confirmed switch leaves and applies, and its reply
+	// closes the guild panels.
+	[Fact]
+	public void OtherGuildsOfferASwitch()
+	{
+		var server = Serve(Member, Others, "on 20351093 20351094");
+		var sent = Sent(server);
 		try
 		{
-			Transform rows = OpenApply().transform.Find("GangList/Panel");
-			WindowStack.Instance.OpenWindow(WindowResId.GangOtherPanel);
-			Click(rows.GetChild(1), "Button_Request");
-			TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
+			Transform row = OpenOthers().transform.Find("GangList/Panel").GetChild(0);
+			Assert.Equal(LS.Str("gang_job_hopper"), Text(row, "Button_Request/Label"));
+			Click(row, "Button_Request");
+			Confirm();
+			Assert.Equal(7, Request<C2035_CG_GANG_EXIT_AND_APPLY_1093>(sent).gangId);
 			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangPanel) == null);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangMainPanel));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 29: pushes of a new guild and of another guild's dismissal add and drop its row; the own guild's dismissal leaves it.
+	[Fact]
+	public void GuildPushesUpdateTheOtherGuilds()
+	{
+		var server = Serve(Member, Others);
+		try
+		{
+			Transform rows = OpenOthers().transform.Find("GangList/Panel");
+			TowerTests.Deliver(new C2035_GC_PUSH_NEW_GANG { gangId = 9, gangName = "New", gangNum = 1, gangMaxNum = 20 });
+			Assert.Equal(new[] { "New", "Low" }, Rows(rows, "GangName"));
+			TowerTests.Deliver(new C2035_GC_PUSH_DISMISS { gangId = 7 });
+			Assert.Equal(new[] { "New" }, Rows(rows, "GangName"));
+			TowerTests.Deliver(new C2035_GC_PUSH_DISMISS { gangId = 5 });
+			Assert.Equal(0, GlobalData.GangDataMng.gangId);
 		}
 		finally
 		{
@@ -676,7 +709,7 @@ public class GangTests
 		}
 	}
 
-	// Job 18: a free worship of a member is sent; the reply uses up the day's worship, so the row's button goes.
+	// Job 18: a free worship of a member is sent; the reply uses up the day's worship, so the row's button goes and the worship screen closes.
 	[Fact]
 	public void FreeWorshipOfAMember()
 	{
@@ -690,6 +723,7 @@ public class GangTests
 			var request = Request<C2035_CG_GANG_WORSHIP_1061>(sent);
 			Assert.Equal((2L, 1), (request.playerId, (int)request.id));
 			TowerTests.Until(() => !row.Find("BtnMobai").gameObject.activeSelf);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangWorshipPanel));
 		}
 		finally
 		{
@@ -877,6 +911,413 @@ public class GangTests
 		}
 		finally
 		{
+			Done(server);
+		}
+	}
+
+	// Job 25: the task screen asks for the tasks; a refresh lists the offer; an accepted task's button turns to submit, and
+	// submitting it takes it off the list and refetches the hall.
+	[Fact]
+	public void GuildTasksAreAcceptedAndSubmitted()
+	{
+		Levels();
+		Table("gang_task", 4, new Gang_taskData { id = 4, __name = "Hunt", cont = 30 });
+		Table("gang_task", 6, new Gang_taskData { id = 6, __name = "Trade", cont = 10 });
+		var server = Serve(Member, "on 20351063 20351064", "on 20351067 20351068 taskList[0].taskId=4 taskList[1].taskId=6",
+			"on 20351079 20351080 taskId=4 taskList[0].taskId=4 taskList[0].isAccept=1 taskList[1].taskId=6");
+		var sent = Sent(server);
+		try
+		{
+			var main = OpenMain();
+			Click(main, "ButtonMission");
+			var panel = Shown<GangMissionPanel>(WindowResId.GangMissionPanel);
+			Request<C2035_CG_GANG_TASKS_1063>(sent);
+			Click(panel, "Button_Refresh");
+			Transform rows = panel.transform.Find("Grid");
+			TowerTests.Until(() => Rows(rows, "Label_Name").SequenceEqual(new[] { "Hunt", "Trade" }));
+			Click(rows.GetChild(0), "Button_Do");
+			Assert.Equal(4, Request<C2035_CG_GANG_ACCEPT_TASK_1079>(sent).taskId);
+			TowerTests.Until(() => Text(rows.GetChild(0), "Button_Do/Label") == LS.Str("gang_task_submit"));
+			server = Restart(server, "on 20351065 20351066", "on 20351051 20351052 gangId=5 gangName=Us gangLevel=2 cont=40");
+			sent = Sent(server);
+			Click(rows.GetChild(0), "Button_Do");
+			Assert.Equal(4, Request<C2035_CG_GANG_SUBMIT_TASK_1065>(sent).taskId);
+			TowerTests.Until(() => Text(main, "GangHall/LabelContributeValue") == "40/200");
+			Assert.Equal(new[] { "Trade" }, Rows(rows, "Label_Name"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 26: a card is stationed as mercenary and recalled; the guild's mercenaries are listed and one is rented.
+	[Fact]
+	public void MercenariesAreStationedRecalledAndRented()
+	{
+		var server = Serve("on 20351071 20351072 index=1 cardId=300", "on 20351073 20351074 index=1 holdGangCoin=20",
+			"on 20351075 20351076 gangCoin=50 mercenaryList[0].id=8 mercenaryList[0].cardId=300 mercenaryList[0].playerName=Bo", "on 20351077 20351078 id=8");
+		try
+		{
+			var gang = GlobalData.GangDataMng;
+			GangController.Instance.CG_GANG_HOLD_MERCENARY(1, 300);
+			TowerTests.Until(() => gang.GetGangMyMercenaryList().Count == 1);
+			GangController.Instance.CG_GANG_BACK_MERCENARY(1);
+			TowerTests.Until(() => gang.GetGangMyMercenaryList().Count == 0);
+			Assert.Equal(20, gang.GangMercenaryCoin);
+			GangController.Instance.CG_GANG_GET_ALL_MERCENARY();
+			TowerTests.Until(() => gang.GetGangAllMercenanryList().Count == 1);
+			Assert.Equal("Bo", gang.GetGangAllMercenanryList()[0].PlayerName);
+			GangController.Instance.CG_GANG_RENT_MERCENARY(8);
+			TowerTests.Until(() => gang.GetGangAllMercenanryList()[0].IsRent == 1);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Job 26 from the lineup: a battle that takes mercenaries lists the guild's; a tap rents one (after the alert's OK), and the reply
+	// puts it into the lineup sent to the server.
+	[Fact]
+	public void RentingAMercenaryFromTheLineup()
+	{
+		Table("card", 7102, new CardData { id = 7102 });
+		LineupTests.Session(new[] { "on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101",
+			"on 20351075 20351076 gangCoin=50 mercenaryList[0].id=8 mercenaryList[0].cardId=7102 mercenaryList[0].playerName=Bo", "on 20351077 20351078 id=8" }, server =>
+		{
+			var sent = Sent(server);
+			GlobalData.GangDataMng = new GangDataManager { gangId = 5 };
+			try
+			{
+				var lineup = LineupTests.Open(BattleType.MILITARY_SCIENCE, null);
+				BattleLineupCardControl tile = null;
+				TowerTests.Until(() => (tile = lineup.GetComponentsInChildren<BattleLineupCardControl>(true).FirstOrDefault(c => c.Cardvo?.Id == 8)) != null);
+				UICamera.Click((GameObject)lineup.Find("Button_Mercenary"));
+				UICamera.Click(tile.gameObject);
+				EngineLoop.Tick(1f / 30f); // the tile takes a tap on its next frame
+				Confirm();
+				Assert.Equal(8, Request<C2035_CG_GANG_RENT_MERCENARY_1077>(sent).id);
+				TowerTests.Until(() => Request<C2052_CG_EMBATTLE_UPDATE_8101>(sent).cardModelIdList.Any(c => c.id == 8));
+			}
+			finally
+			{
+				WindowStack.Instance.DestoryAll();
+			}
+		});
+	}
+
+	// Job 28: the hall's chat feed shows the new world chat lines.
+	[Fact]
+	public void ChatFeedShowsNewLines()
+	{
+		var server = Serve(Member);
+		try
+		{
+			var main = OpenMain();
+			Messenger.Broadcast("chat_new_world_msg", "hello");
+			Messenger.Broadcast("chat_new_world_msg", "");
+			Assert.Equal(new[] { "hello" }, main.transform.Find("Chat/ChatView").GetComponent<UITextList>().lines);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// War job 35: the war button asks for the war state; sign-up time opens the sign-up, a running war the guild joined opens the war.
+	[Fact]
+	public void WarButtonOpensSignUpOrWar()
+	{
+		Table("common", 2062003, new CommonData { id = 2062003, __val = "1" }); // guild war switched on
+		var server = Serve(Member, "on 20621035 20621036 state=0");
+		try
+		{
+			var main = OpenMain();
+			Click(main, "ButtonWar");
+			Shown<GangWarSignUp>(WindowResId.GangWarSignUpPanel);
+			server = Restart(server, "on 20621035 20621036 state=2 isApply=1");
+			Click(main, "ButtonWar");
+			Assert.Equal(GangWarBattleState.WAR_START, Shown<GangWar>(WindowResId.GangWarPanel).BattleState);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GangWarSignUpPanel));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
+
+	// War job 36: the HUD shows the scores, the top-three rows (guild and player halves) and, in the last minutes, a countdown that
+	// hides itself at the end.
+	[Fact]
+	public void WarHudShowsScoresRanksAndCountdown()
+	{
+		var server = Serve();
+		try
+		{
+			var hud = OpenWarHud();
+			hud.SetScore(40, 7);
+			Assert.Equal(LS.StrFormat("gang_war_WoDeJiFen", 7), Text(hud, "ExceptClose/TopLeft/spriteBg/Label_Wodejifen"));
+			GlobalData.GangDataMng.gangWarInfo.SetData(new C2062_GC_GANG_WAR_PUSH_RANK { gangRankList = new[] { new gangRankList { name = "Us", score = 40 } },
+				playerRankList = new[] { new playerRankList { name = "Me", score = 7 }, new playerRankList { name = "Bo", score = 3 } } });
+			hud.SetRankData();
+			Transform rows = hud.transform.Find("ExceptClose/TopRight/GangWarRankPanel/ScrollView/ListContent");
+			TowerTests.Until(() => Rows(rows, "Label_Rank").Length == 3 && Text(rows.GetChild(0), "Label_GangName") == "Us");
+			Assert.False(rows.GetChild(1).Find("Label_GangName").gameObject.activeSelf);
+			Assert.Equal("Bo", Text(rows.GetChild(1), "Label_PlayerName"));
+			hud.SetTimeLabel(new C2062_GC_GANG_WAR_END_TIME { remainTime = 2500 });
+			Assert.True(hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
+			TowerTests.Until(() => !hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// War job 41: the HUD's buttons open the war rules and the war store.
+	[Fact]
+	public void WarHudOpensRulesAndStore()
+	{
+		var server = Serve();
+		try
+		{
+			var hud = OpenWarHud();
+			Click(hud, "ExceptClose/BottomRight/BtnSprite_Help");
+			Assert.Equal(5, Rows(Shown<GangHelpPanel>(WindowResId.GangHelpPanel).transform.Find("CustomGrid/table"), "LabelDesc").Length);
+			Click(hud, "ExceptClose/TopRight/BtnSprite_Jiangbei");
+			Shown<GangWarScore>(WindowResId.GangWarStorePanel);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// War job 43: a war state of war's end (with no countdown running) closes the war screen.
+	[Fact]
+	public void WarEndStateClosesTheWar()
+	{
+		var server = Serve("on 20621035 20621036 state=3");
+		try
+		{
+			OpenWarHud();
+			GangController.Instance.CG_GET_GANG_WAR_STATE();
+			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangWarPanel) == null);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	const string BossInfo = "on 20781001 20781002 leftCount=3 gangBossList[0].bossId=1 gangBossList[0].state=1 gangBossList[0].level=7"
+		+ " gangBossList[0].hp=5000 gangBossList[0].maxHp=10000";
+
+	static GangBossPanel OpenBoss()
+	{
+		var table = (Dictionary<int, object>)DATA.GetItemsByFilename("gang_boss");
+		table.Clear();
+		for (int id = 1; id <= 2; id++)
+			table[id] = new Gang_bossData { id = id, name = "Boss" + id, skills = "-" };
+		GlobalData.GangBossDataMng = new GangBossDataManager();
+		Click(OpenMain(), "ButtonBoss");
+		var boss = Shown<GangBossPanel>(WindowResId.GangBossPanel);
+		TowerTests.Until(() => Text(boss, "LabelBossLevel") == "Lv.7");
+		return boss;
+	}
+
+	// Boss job 30 from the guild screen: the boss button opens the boss screen, whose request's reply draws the live boss.
+	[Fact]
+	public void BossButtonOpensTheBossScreen()
+	{
+		var server = Serve(Member, BossInfo);
+		try
+		{
+			Assert.Equal("50.00%", Text(OpenBoss(), "LabelSliderDesc"));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Boss job 31: the attack goes through the lineup screen, whose start sends the attack on the selected boss; a refused
+	// attack asks for the boss info again.
+	[Fact]
+	public void AttackingABossGoesThroughTheLineup()
+	{
+		LineupTests.Session(new[] { Member, BossInfo, "on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101",
+			"on 20781007 20781008 status=1" }, server =>
+		{
+			var sent = Sent(server);
+			GlobalData.GangDataMng = new GangDataManager();
+			try
+			{
+				Click(OpenBoss(), "BottomCenter/ButtonEnter");
+				var lineup = Shown<BattleLineupPanel>(WindowResId.BattleLineupPanel);
+				Assert.Equal(BattleType.GANG_BOSS, GameCommonValue.Battle);
+				TowerTests.Until(() => LineupTests.Shows(LineupTests.Slot(lineup, 0), 7101));
+				UICamera.Click((GameObject)lineup.Find("Button_Enter"));
+				Assert.Equal(1, Request<C2078_CG_ATTACK_GANG_BOSS_1007>(sent).bossId);
+				TowerTests.Until(() => { lock (sent) return sent.Count(f => System.BitConverter.ToInt16(f, 2) == 1001) == 2; });
+			}
+			finally
+			{
+				WindowStack.Instance.DestoryAll();
+			}
+		});
+	}
+
+	// Boss job 31's check: with no attempts left the attack is refused on the client and the lineup stays shut.
+	[Fact]
+	public void NoAttemptLeftRefusesTheBossAttack()
+	{
+		var server = Serve(Member, BossInfo.Replace("leftCount=3", "leftCount=0"));
+		try
+		{
+			Click(OpenBoss(), "BottomCenter/ButtonEnter");
+			Assert.Equal(ErrorInfo.GetInfo(ProtoErrorCode.CAN_NOT_FIGHT_COUNT), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Boss job 32: a dead boss's reward box sends the claim; the reply marks it claimed and its card shows the kill layer.
+	[Fact]
+	public void ClaimingADeadBossReward()
+	{
+		var server = Serve(Member, BossInfo + " gangBossList[1].bossId=2 gangBossList[1].state=2", "on 20781005 20781006 bossId=2");
+		var sent = Sent(server);
+		try
+		{
+			Transform card = OpenBoss().transform.Find("ScrollView/Grid").GetChild(1);
+			Assert.True(card.Find("RewardBox").gameObject.activeSelf);
+			Click(card, "RewardBox");
+			Assert.Equal(2, Request<C2078_CG_GET_GANG_BOSS_REWARD_1005>(sent).bossId);
+			TowerTests.Until(() => card.Find("KillLayer").gameObject.activeSelf);
+			Assert.False(card.Find("RewardBox").gameObject.activeSelf);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// Boss job 33: the ranking screen asks for the damage ranks: a row for each, and the player's own rank in its own row.
+	[Fact]
+	public void DamageRankingListsTheRanksAndTheOwn()
+	{
+		var server = Serve(Member, BossInfo, "on 20781003 20781004 gangBossRankList[0].playerId=2 gangBossRankList[0].name=Bo gangBossRankList[0].rank=1"
+			+ " gangBossRankList[1].playerId=1 gangBossRankList[1].name=Me gangBossRankList[1].rank=4 gangBossRankList[1].harmValue=300");
+		try
+		{
+			Click(OpenBoss(), "BottomRight/ButtonRank");
+			var ranks = Shown<GangBossRankPanel>(WindowResId.GangBossRankPanel);
+			TowerTests.Until(() => Rows(ranks.transform.Find("ScrollViewContent"), "PlayerName").SequenceEqual(new[] { "Bo", "Me" }));
+			Transform own = ranks.transform.Cast<Transform>().Single(t => t.gameObject.activeSelf && t.GetComponent<GangBossRankItem>() != null);
+			Assert.Equal(("4", "300"), (Text(own, "Rank"), Text(own, "HitCount")));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// War job 40: the war rankings asked for reach their listeners.
+	[Fact]
+	public void WarRankingsReachTheListeners()
+	{
+		var server = Serve("on 20621013 20621014", "on 20621015 20621016");
+		var heard = new List<string>();
+		Callback<C2062_GC_GANG_WAR_GET_PLAYER_RANK> players = msg => heard.Add("players");
+		Callback<C2062_GC_GANG_WAR_GET_GANG_RANK> gangs = msg => heard.Add("gangs");
+		Messenger.AddListener(GangEvent.GC_GANG_WAR_GET_PLAYER_RANK.ToString(), players);
+		Messenger.AddListener(GangEvent.GC_GANG_WAR_GET_GANG_RANK.ToString(), gangs);
+		try
+		{
+			GangController.Instance.CG_GANG_WAR_GET_PLAYER_RANK();
+			TowerTests.Until(() => heard.Count == 1);
+			GangController.Instance.CG_GANG_WAR_GET_GANG_RANK();
+			TowerTests.Until(() => heard.Count == 2);
+			Assert.Equal(new[] { "players", "gangs" }, heard);
+		}
+		finally
+		{
+			Messenger.RemoveListener(GangEvent.GC_GANG_WAR_GET_PLAYER_RANK.ToString(), players);
+			Messenger.RemoveListener(GangEvent.GC_GANG_WAR_GET_GANG_RANK.ToString(), gangs);
+			Done(server);
+		}
+	}
+
+	// War job 38: a fight asked for at a point puts its panel to matching (the server's time recorded); the server's state push
+	// for the player sends him into the war.
+	[Fact]
+	public void PointFightStartsMatching()
+	{
+		var server = Serve("on 20621011 20621012", "on 20621011 20621044 playerId=1 state=2");
+		try
+		{
+			var point = (GangWarPointPanel)WindowStack.Instance.OpenWindow(WindowResId.GangWarPointPanel);
+			point.MatchServerTime = -1;
+			GangController.CG_GANG_WAR_START_FIGHT();
+			TowerTests.Until(() => point.MatchServerTime != -1 && GlobalData.GangDataMng.isGoToGangWar);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// War jobs 39 and 36: the leader's command pushed to the guild goes from the war screen to its HUD, which scrolls it, and lights
+	// its point on the map.
+	[Fact]
+	public void LeaderCommandPushScrollsOnTheHudAndLightsThePoint()
+	{
+		var table = (Dictionary<int, object>)DATA.GetItemsByFilename("gang_war_point");
+		table.Clear();
+		for (int id = 0; id < 7; id++)
+			table[id] = new Gang_war_pointData { id = id, linkPoints = "", name = "p" + id };
+		var server = Serve();
+		try
+		{
+			var map = WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMap>();
+			map.SetListData(null);
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_PUSH_LEADER_CMD { command = 1, point = 2 });
+			Assert.Equal(string.Format(LS.Str("gang_war13"), GlobalData.GangDataMng.GetGangInfo().Name, "p3") + "$1",
+				((UILabel)ApplicationGlobal.tooltip.Find("ChatScroll")).text);
+			Assert.Equal(new[] { false, true, false }, map.PointList.Take(3).Select(p => p.transform.Find("NoticeEffect").gameObject.activeSelf));
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
+	// War job 39: the leader's command is sent with its point, and the reply reaches the command's listeners.
+	[Fact]
+	public void LeaderCommandIsSent()
+	{
+		var server = Serve("on 20621051 20621052");
+		var sent = Sent(server);
+		bool heard = false;
+		Callback done = () => heard = true;
+		Messenger.AddListener(GangEvent.GANGWAR_LEADER_COMMAND.ToString(), done);
+		try
+		{
+			GangController.Instance.CG_GANG_WAR_LEADER_COMMAND(1, 3);
+			var request = Request<C2062_CG_GANG_WAR_LEADER_COMMAND_1051>(sent);
+			Assert.Equal((1, 3), (request.command, request.point));
+			TowerTests.Until(() => heard);
+		}
+		finally
+		{
+			Messenger.RemoveListener(GangEvent.GANGWAR_LEADER_COMMAND.ToString(), done);
 			Done(server);
 		}
 	}

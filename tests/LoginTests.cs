@@ -25,6 +25,7 @@ public class LoginTests
 		Assert.True(done());
 	}
 
+	// Jobs 1-2: the SDK login stores the account and fetches the server list.
 	[Fact]
 	public void SdkLoginStoresTheTestAccountAndFetchesTheServerList()
 	{
@@ -72,6 +73,7 @@ public class LoginTests
 		}
 	}
 
+	// Job 4
 	[Fact]
 	public void NoticeStacksEntriesAndCloses()
 	{
@@ -87,6 +89,7 @@ public class LoginTests
 		Assert.Null(WindowStack.Instance.GetWindow(WindowResId.NoticePanel));
 	}
 
+	// Job 6
 	[Fact]
 	public void LogoutResetsTheSessionAndGoesBackToTheServerList()
 	{
@@ -102,6 +105,19 @@ public class LoginTests
 		Assert.Null(GlobalData.LoginVo.Userid);
 		Assert.Equal(SceneDefinition.SERVER_LIST, ApplicationGlobal.gameController.sceneDefinition);
 		Assert.False(SDKClass.GetInstance().IsSdkLoginSuccess);
+	}
+
+	// Job 6: switching account asks the SDK's user screen; exit goes through the SDK, whose answer quits the game.
+	[Fact]
+	public void SwitchAccountAndExitGoThroughTheSdk()
+	{
+		Boot();
+		SDKClass sdk = SDKClass.GetInstance();
+		int calls = SignInSdk.Calls.Count;
+		sdk.SwitchAccount();
+		sdk.Exit();
+		Assert.Equal(new[] { "OnUserInterface 4 ", "OnExit" }, SignInSdk.Calls.GetRange(calls, 2));
+		Assert.True(Application.quitRequested);
 	}
 
 	// Job 5: a recharge goes to the billing stand-in with the offer's first-purchase diamonds, and comes back unpaid.
@@ -190,6 +206,7 @@ public class LoginTests
 		public void Execute(SceneEvent evt, SceneBase scene) { log.Add(evt + " " + scene.CurrentSceneDefine); }
 	}
 
+	// Job 16
 	[Fact]
 	public void EnterSceneTellsListenersAndMakesTheSceneInstance()
 	{
@@ -205,6 +222,7 @@ public class LoginTests
 		Assert.Equal(SceneDefinition.sdBigMap, controller.GetSceneInstance().LastSceneDefine);
 	}
 
+	// Jobs 22, 27: the screen is found by its WindowResId name; the rules dialog stacks its rows.
 	[Fact]
 	public void RulesDialogFromWindowResIdStacksRows()
 	{
@@ -226,6 +244,7 @@ public class LoginTests
 		public void OnCloseWindow(WindowBase w) { }
 	}
 
+	// Job 24
 	[Fact]
 	public void OpenEffectByTypeTellsTheWindowStackWhenComplete()
 	{
@@ -241,6 +260,7 @@ public class LoginTests
 		Assert.Equal(1, log.opened);
 	}
 
+	// Jobs 25, 28: the tooltip, a WindowControl, finds its label.
 	[Fact]
 	public void ErrorTooltipShowsTheMessageAndHidesOnEmpty()
 	{
@@ -370,6 +390,64 @@ public class LoginGameTests
 		Assert.Equal(new[] { "enter", "leave", "leave" }, heard);
 	}
 
+	// Jobs 19-20 (and issue 18's jobs 6, 23): the mission button sends the role to the main mission's place, the
+	// position button the camera to the role's city; world chat lines reach the chat preview, the last five kept;
+	// the online reward countdown's end asks for the reward mark.
+	[Fact]
+	public void HomeScreenGoesToTheMissionAndShowsTheWorldChat()
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("task"))[910021] = new TaskData { id = 910021, taskType = GcMissionVo.MissionType_MAIN, where = 3 };
+		var heard = new List<int>();
+		System.Action<int, int> go = (where, id) => heard.AddRange(new[] { where, id });
+		Callback<int> move = c => heard.Add(c);
+		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, server =>
+		{
+			bool marked = false;
+			server.Received += f => marked |= System.BitConverter.ToInt16(f, 0) == 2073 && System.BitConverter.ToInt16(f, 2) == 1005;
+			SignInAndChooseTheServer(NetService.Server);
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
+			MainUIButton buttons = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButton;
+			buttons.SetLastOnLineRwardTime(0);
+			GameSession.TickUntil(() => marked);
+			var missions = new GcMissionVo();
+			missions.InitData(new C2013_GC_GET_MISSIONS { missionList = new[] { new listMission { missionId = 910021, missionState = GcMissionVo.MissionState_ACCEPT, missionProgressList = new listMissionProgress[0] } } });
+			GlobalData.MissionDataMng.GCMissionVo = missions;
+			var city = new GameData.CitySystemItemVo();
+			city.SetData(new CityData { id = 99, coordinate_id = 17 });
+			GlobalData.CitySystemVo.CityDictionary[99] = city;
+			GlobalData.CitySystemVo.CurrentCity = 99;
+			Messenger.AddListener(MissionEvent.GoGetMission.ToString(), go);
+			Messenger.AddListener("move_to_coordinate_by_id", move);
+			UICamera.Click((GameObject)buttons.Find("CurrentMissionButton"));
+			UICamera.Click((GameObject)buttons.Find("roleCurrentPos"));
+			Messenger.RemoveListener(MissionEvent.GoGetMission.ToString(), go);
+			Messenger.RemoveListener("move_to_coordinate_by_id", move);
+			GlobalData.CitySystemVo.CityDictionary.Remove(99);
+			Assert.Equal(new[] { 3, 910021, 17 }, heard);
+			for (int i = 1; i <= 6; i++) Messenger.Broadcast("chat_new_world_msg", "line" + i);
+			Assert.Equal(new[] { "line2", "line3", "line4", "line5", "line6" }, buttons.ChatContentList);
+			HeartModel.Instance.Stop();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
+	// Job 23: the start registers the "go to" routes: one opens its screen, the house shop switches scene first.
+	[Fact]
+	public void GoToRoutesOpenTheirScreens()
+	{
+		GameSession.Run(new string[0], () =>
+		{
+			WindowQueueManager.Instance.Goto(WindowSourceType.VipWindow, null);
+			Assert.IsType<VipPanel>(WindowStack.Instance.GetWindow(WindowResId.VipPanel));
+			WindowStack.Instance.CloseWindow(WindowResId.VipPanel);
+			WindowQueueManager.Instance.Goto(WindowSourceType.HouseStorePanel, null);
+			Assert.Equal(SceneDefinition.SCENE_HOUSEHOLD, ApplicationGlobal.gameController.sceneDefinition);
+			Assert.IsType<HouseStore>(WindowStack.Instance.GetWindow(WindowResId.HouseStorePanel));
+			WindowStack.Instance.CloseWindow(WindowResId.HouseStorePanel);
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
 	[Fact]
 	public void RefusedAuthStaysAtTheServerListAndSaysSo()
 	{
@@ -403,6 +481,7 @@ public class LoginGameTests
 [Collection("Net")]
 public class LoginNetTests
 {
+	// Job 9
 	[Fact]
 	public void HeartbeatReplySetsTheServerClock()
 	{

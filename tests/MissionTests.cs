@@ -13,6 +13,11 @@ public class MissionTests
 		((Dictionary<int, object>)DATA.GetItemsByFilename("task"))[id] = new TaskData { id = id, taskType = type };
 	}
 
+	static void Row(string table, int id, object row)
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename(table))[id] = row;
+	}
+
 	static listMission Mission(int id, byte state, int cur = 0)
 	{
 		return new listMission { missionId = id, missionState = state, missionProgressList = new[] { new listMissionProgress { curProgress = cur, maxProgress = 5 } } };
@@ -504,5 +509,99 @@ public class MissionTests
 		go = ShowResult<TowerResult>(10024, Result.Win);
 		Assert.Equal("7", go.transform.Find("ResultGo/TowerResultReward/WinLayer/Label_NengLiang").GetComponent<UILabel>().text);
 		UnityEngine.Object.DestroyImmediate(go);
+	}
+
+	// Jobs 15, 18-20: a later day is refused with a tip, an earlier one asked for; the day's good is bought and its
+	// row turns sold; a locked chest previews its rewards, a ready one is claimed and the event asked for again; the
+	// check button previews the last day's card.
+	[Fact]
+	public void NoobWeekSwitchesDaysBuysClaimsAChestAndPreviewsTheCard()
+	{
+		LS.Init();
+		GlobalData.NoobWeekManager = GlobalData.Initialized(new NoobWeekManager());
+		Row("item", 501, new ItemData { id = 501, icon = 7 });
+		Row("card", 7302, new CardData { id = 7302 });
+		Row("new_output", 990012, new New_outputData { id = 990012, output_item = "501:1:3:3" });
+		Row("new_output", 990015, new New_outputData { id = 990015, output_item = "7302:2:1:1" });
+		GlobalData.OutputDataMng.InitData();
+		((Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_week_tasks")).Clear();
+		Row("noob_week_week_tasks", 1, new Noob_week_week_tasksData { id = 1, rewardOutputId = 990012 });
+		Row("noob_week_week_tasks", 2, new Noob_week_week_tasksData { id = 2, rewardOutputId = 990012 });
+		Row("noob_week_shop", 7, new Noob_week_shopData { id = 7, dayIndex = 2, outputId = 990012 });
+		((Dictionary<int, object>)DATA.GetItemsByFilename("noob_week_day_reward")).Clear();
+		Row("noob_week_day_reward", 1, new Noob_week_day_rewardData { id = 1, dayIndex = 7, outputId = 990015 });
+		var card = new Civil.Data.Card.CardVO { CardModelId = 7302, FixedData = new Civil.Data.Skill.CardSkillDataVO { CardId = 7302, CardType = Civil.Const.CardDataType.CARD_SKILL } };
+		GlobalData.PlayerVo.GetCardsList().Add(card);
+		GameSession.Run(new[] {
+			"on 20751001 20751002 dayIndex=2 submitEndTime=99999999999999 weekTasksList[0].taskId=1 weekTasksList[0].state=2 weekTasksList[1].taskId=2 weekTasksList[1].state=1",
+			"on 20751007 20751008", "on 20751003 20751004 dayIndex=2 dayTasksList[0].typeId=9 dayGoodsList[0].goodId=7 dayGoodsList[0].state=1",
+			"on 20751005 20751006 goodId=7", "on 20751011 20751012 taskId=1" }, server =>
+		{
+			var sent = new List<string>();
+			server.Received += f => { lock (sent) sent.Add(System.BitConverter.ToInt16(f, 2) + ":" + (f.Length >= 8 ? System.BitConverter.ToInt32(f, 4) : 0)); };
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.NoobWeekPanel);
+			Transform rows = panel.transform.Find("ScrollViewContent");
+			try
+			{
+				GameSession.TickUntil(() => rows.childCount > 0 && rows.GetChild(0).Find("Btn/Label").GetComponent<UILabel>().text == LS.Str("ex_sc_week_task_name_97"));
+				UICamera.Click(rows.GetChild(0).Find("Btn").gameObject);
+				GameSession.TickUntil(() => rows.GetChild(0).Find("Btn/Label").GetComponent<UILabel>().text == LS.Str("ex_sc_week_task_name_98"));
+				UICamera.Click(panel.transform.Find("Day3").gameObject);
+				Assert.Equal(string.Format(LS.Str("ex_sc_week_task_name_89"), "3"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+				UICamera.Click(panel.transform.Find("Day1").gameObject);
+
+				UICamera.Click(panel.transform.Find("Treasures/2").gameObject);
+				WindowStack.Instance.GetWindow(WindowResId.ActivityRewardPanel).Close();
+				UICamera.Click(panel.transform.Find("Treasures/1").gameObject);
+				GameSession.TickUntil(() => { lock (sent) return sent.FindAll(k => k == "1001:0").Count == 2; });
+				lock (sent) Assert.Equal(new[] { "1003:2", "1005:7", "1003:1", "1011:1" }, sent.FindAll(k => k.StartsWith("1003") || k.StartsWith("1005") || k.StartsWith("1011")).GetRange(0, 4));
+
+				UICamera.Click(panel.transform.Find("BtnCheck").gameObject);
+				var preview = (CardPreviewPanel)WindowStack.Instance.GetWindow(WindowResId.CardPreviewPanel);
+				Assert.Equal(7302, preview.transform.Find("cardPrefab").GetComponent<CardPrefabInfoManager>().Card.CardModelId);
+				preview.Close();
+			}
+			finally
+			{
+				panel.Close();
+				GlobalData.PlayerVo.GetCardsList().Remove(card);
+				((Dictionary<int, object>)DATA.GetItemsByFilename("card")).Remove(7302);
+				((Dictionary<int, object>)DATA.GetItemsByFilename("new_output")).Remove(990015);
+			}
+		});
+	}
+
+	// Jobs 4-5: the naming dialogue offers a random name; the chosen one is sent, and the accepting reply closes
+	// the dialogue and renames the player. The rewards dialogue lists the mission's rewards; its confirm sends the talk.
+	[Fact]
+	public void NamingAndRewardDialoguesSendTheNameAndTheTalk()
+	{
+		LS.Init();
+		Row("item", 501, new ItemData { id = 501, icon = 7 });
+		Row("new_output", 990012, new New_outputData { id = 990012, output_item = "501:1:3:3" });
+		GlobalData.OutputDataMng.InitData();
+		var task = new TaskData { id = 910031, info = "Who are you?", talkId = 88, rewardOutPutId = 990012 };
+		string name = GlobalData.PlayerVo.playerName;
+		GameSession.Run(new[] { "on 20131011 20131012", "on 20131009 20131010" }, server =>
+		{
+			var keys = new List<int>();
+			server.Received += f => { lock (keys) keys.Add(System.BitConverter.ToInt16(f, 2)); };
+			var panel = (NameDialogurePanel)WindowStack.Instance.OpenWindow(WindowResId.NameDialogurePanel);
+			panel.ShowInputName(task);
+			var input = (UIInput)panel.Find("input_name");
+			Assert.NotEqual("", input.value);
+			input.value = "Hero2";
+			UICamera.Click(((UIButton)panel.Find("button_certain")).gameObject);
+			GameSession.TickUntil(() => panel == null);
+			Assert.Equal("Hero2", GlobalData.PlayerVo.playerName);
+
+			panel = (NameDialogurePanel)WindowStack.Instance.OpenWindow(WindowResId.NameDialogurePanel);
+			panel.ShowAwards(task);
+			Assert.Equal(2, ((GameObject)panel.Find("trans_awardParent")).transform.childCount); // the row template and the reward
+			UICamera.Click(((UIButton)panel.Find("button_certain")).gameObject);
+			GameSession.TickUntil(() => { lock (keys) return keys.Contains(1009); });
+			panel.Close();
+		});
+		GlobalData.PlayerVo.playerName = name;
 	}
 }

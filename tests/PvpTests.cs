@@ -129,4 +129,165 @@ public class PvpTests
 			hub.Close();
 		});
 	}
+
+	// The ranked screen opened on its info reply (score 120, two wood chests, the timer chest in 1 s), with
+	// grades 7 (100-199) and 8 (200-299, a tier up), chest treasure 501 and the lineup's player.
+	static void Qualifying(string[] script, System.Action<GameServer, QualifyingPanel> play)
+	{
+		var ranks = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("rank");
+		ranks[7] = new RankData { id = 7, min_rank = 100, max_rank = 199, distance_id = 2, star = 1, info = "Silver" };
+		ranks[8] = new RankData { id = 8, min_rank = 200, max_rank = 299, distance_id = 3, star = 1, info = "Gold" };
+		((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("common_treasure"))[501] = new Common_treasureData { id = 501 };
+		((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("qualifying_talk"))[1] = new Qualifying_talkData { id = 1, description = "searching" };
+		GlobalData.QualifyingMng.isStart = false;
+		var all = new System.Collections.Generic.List<string>(script) { "on 20061001 20061002 score=120 nextWinNum=3 woodList[0].id=11 woodList[1].id=12 cbResetTime=1000" };
+		try
+		{
+			LineupTests.Session(all.ToArray(), server =>
+			{
+				var panel = (QualifyingPanel)WindowStack.Instance.OpenWindow(WindowResId.QualifyingPanel);
+				GameSession.TickUntil(() => ((UILabel)panel.Find("lblIntergal")).text == "120");
+				try { play(server, panel); }
+				finally { panel.Close(); }
+			});
+		}
+		finally
+		{
+			ranks.Remove(7);
+			ranks.Remove(8);
+		}
+	}
+
+	static bool Active(QualifyingPanel panel, string name) => ((UnityEngine.GameObject)panel.Find(name)).activeSelf;
+
+	// Jobs 3 and 4: matching goes through the lineup; a second click in the first three seconds cancels
+	// (nothing sent), a run past them sends the match request; the server's removal ends it.
+	[Fact]
+	public void RankedMatchingStartsCancelsAndSends()
+	{
+		bool match = false;
+		Qualifying(new[] { "on 20061039 20061040", "on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101" }, (server, panel) =>
+		{
+			server.Received += frame => match |= System.BitConverter.ToInt16(frame, 2) == 1005;
+			for (int run = 0; run < 2; run++)
+			{
+				UnityEngine.EngineLoop.Tick(1f);
+				TowerTests.Click(panel, "btnMatch");
+				BattleLineupPanel lineup = null;
+				GameSession.TickUntil(() => (lineup = (BattleLineupPanel)WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel)) != null
+					&& LineupTests.Shows(LineupTests.Slot(lineup, 0), 7101));
+				TowerTests.Click(lineup, "Button_Enter");
+				Assert.True(Active(panel, "timePanelObj"));
+				Assert.False(Active(panel, "containerObj"));
+				if (run == 0)
+				{
+					UnityEngine.EngineLoop.Tick(1f);
+					TowerTests.Click(panel, "btnMatch");
+					GameSession.TickUntil(() => Active(panel, "containerObj"));
+					Assert.False(match);
+				}
+			}
+			GameSession.TickUntil(() => match);
+			TowerTests.Deliver(new C2006_GC_QUALIFYING_REMOVE_MATCH());
+			Assert.True(Active(panel, "containerObj"));
+			Assert.False(Active(panel, "timePanelObj"));
+		});
+	}
+
+	// Job 5: a waiting wood chest is claimed; the reply opens the chest panel and the count drops.
+	// An empty chest sends nothing; before the season starts matching is refused.
+	[Fact]
+	public void ClaimingAChestOpensItAndCountsDown()
+	{
+		int claims = 0;
+		Qualifying(new[] { "on 20061011 20061012 id=501 treasureType=0" }, (server, panel) =>
+		{
+			server.Received += frame => claims += System.BitConverter.ToInt16(frame, 2) == 1011 ? 1 : 0;
+			Assert.Equal("2", ((UILabel)panel.Find("lblWoodTreasureNum")).text);
+			TowerTests.Click(panel, "woodTreasureObj");
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel) != null);
+			Assert.Equal("1", ((UILabel)panel.Find("lblWoodTreasureNum")).text);
+			Assert.Equal(new[] { 12 }, GlobalData.QualifyingMng.woodTreasureList.curList);
+			WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel).Close();
+			TowerTests.Click(panel, "globTreasureObj");
+			GlobalData.QualifyingMng.isStart = false;
+			TowerTests.Click(panel, "btnMatch");
+			GameSession.TickUntil(() => true);
+			Assert.Equal(1, claims);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
+		});
+	}
+
+	// Job 6: when the timer chest's countdown ends the screen asks for it again; the reply's chest lights it.
+	[Fact]
+	public void TimerChestRefreshesWhenItsCountdownEnds()
+	{
+		Qualifying(new[] { "on 20061025 20061026 id=31" }, (_, panel) =>
+		{
+			Assert.False(((UISprite)panel.Find("SpriteTimerHint")).gameObject.activeSelf);
+			GameSession.TickUntil(() => ((UISprite)panel.Find("SpriteTimerHint")).gameObject.activeSelf);
+			Assert.Equal("1", ((UILabel)panel.Find("TimerNum")).text);
+			Assert.Equal(new[] { 31 }, GlobalData.QualifyingMng.timerTreasureList);
+		});
+	}
+
+	// Job 7: the season, rank, grade cards and tips buttons open their windows.
+	[Fact]
+	public void QualifyingButtonsOpenTheirWindows()
+	{
+		Qualifying(new string[0], (_, panel) =>
+		{
+			foreach (var (button, window) in new[] { ("btnSeason", WindowResId.QualifyingSeasonPanel), ("btnRank", WindowResId.RankPanel),
+				("btnCards", WindowResId.QualifyingCardsPanel), ("btnTimeTip", WindowResId.QualifyingTipPanel) })
+			{
+				TowerTests.Click(panel, button);
+				WindowStack.Instance.GetWindow(window).Close();
+			}
+		});
+	}
+
+	// Job 8: a match's result that reaches the next tier shows the old grade, then the new one after the
+	// rise; the shown grade moves on.
+	[Fact]
+	public void GradeRiseShowsAfterTheMatch()
+	{
+		Qualifying(new string[0], (_, panel) =>
+		{
+			var grade = (UILabel)panel.Find("lblDisance");
+			Assert.Equal("Silver", grade.text);
+			TowerTests.Deliver(new C2006_GC_QUALIFYING_DATA { score = 250 });
+			Assert.Equal("Silver", grade.text);
+			Assert.Equal(8, GlobalData.QualifyingMng.rankId);
+			GameSession.TickUntil(() => grade.text == "Gold");
+			Assert.Equal("250", ((UILabel)panel.Find("lblIntergal")).text);
+		});
+	}
+
+	// Fair play job 2: a room's tile opens the lineup, which asks for the room's deck; the reply loads the
+	// fixed general and cards into the slots and the card library.
+	[Fact]
+	public void FairPlayRoomLoadsItsDeckIntoTheLineup()
+	{
+		string room = "on 20771003 20771004 fairPlayRoomList[0].fairPlayDeck=3 fairPlayRoomList[0].startTime=00:00:00 fairPlayRoomList[0].endTime=23:59:59";
+		for (int d = 0; d < 8; d++)
+			room += " fairPlayRoomList[0].fairPlayWeekList[" + d + "].week=" + d;
+		LineupTests.Session(new[] { room, "on 20771007 20771008 fairPlayStrageosId=902 fairPlayIntList[0].fairPlayCardId=901" }, _ =>
+		{
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_play_deck"))[3] = new Fair_play_deckData { id = 3, cards = "901", strategos = "902" };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_play_card"))[901] = new Fair_play_cardData { id = 901, cardId = 7102, quality = 2 };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_play_strategos"))[902] = new Fair_play_strategosData { id = 902, level = 1, strategosId = 301, skills = "" };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("card"))[7102] = new CardData { id = 7102 };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("strategos"))[301] = new StrategosData { id = 301 };
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.FairPlayingPanel);
+			var tiles = ((UIScrollView)panel.Find("ScrollView")).transform;
+			GameSession.TickUntil(() => tiles.Find("0") != null);
+			UICamera.Click(tiles.Find("0").gameObject);
+			var lineup = (BattleLineupPanel)WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel);
+			var library = ((UIScrollView)lineup.Find("CustomList")).transform;
+			GameSession.TickUntil(() => library.Find("TROOP/Container/7102") != null || library.Find("SKILL/Container/7102") != null);
+			Assert.True(LineupTests.Shows(LineupTests.Slot(lineup, 0), 7102));
+			lineup.Close();
+			panel.Close();
+		});
+	}
 }

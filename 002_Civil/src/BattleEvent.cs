@@ -137,7 +137,6 @@ public enum BattleEvent
 	SkillBuff,
 	TargetItem,
 	UPDATE_HP,
-	UPDATE_PROVISION,
 	UPDATE_TROOP,
 	USE_CARD_REF,
 	USE_GENERAL_SKILL,
@@ -145,4 +144,5 @@ public enum BattleEvent
 	deactive_skill,
 	physical_number,
 	status,
+	UPDATE_PROVISION = GC_UPDATE_PROVISION,
 }

@@ -559,15 +559,21 @@ public class C2004_GC_CASE_ATTACK : ProtocolBase
 public class C2004_GC_CASE_CARD : ProtocolBase
 {
 	public const int CmdKey = 20041007;
+	public short status { get; set; }
+	public int cardId { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		status = rnp.ReadShort();
+		cardId = rnp.ReadInt();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2004); wnp.Write((short)1007);
+		wnp.Write(status);
+		wnp.Write(cardId);
 	}
 }
 
@@ -675,17 +681,26 @@ public class C2004_GC_ENEMY_CARD : ProtocolBase
 {
 	public const int CmdKey = 20041041;
 	public short status { get; set; }
+	public int cardModelId { get; set; }
+	public int level { get; set; }
+	public byte cardQuality { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
 		status = rnp.ReadShort();
+		cardModelId = rnp.ReadInt();
+		level = rnp.ReadInt();
+		cardQuality = rnp.ReadByte();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2004); wnp.Write((short)1041);
 		wnp.Write(status);
+		wnp.Write(cardModelId);
+		wnp.Write(level);
+		wnp.Write(cardQuality);
 	}
 }
 
@@ -741,17 +756,20 @@ public class C2004_GC_ENEMY_SKILL : ProtocolBase
 {
 	public const int CmdKey = 20041040;
 	public short status { get; set; }
+	public int generalSkillId { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
 		status = rnp.ReadShort();
+		generalSkillId = rnp.ReadInt();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2004); wnp.Write((short)1040);
 		wnp.Write(status);
+		wnp.Write(generalSkillId);
 	}
 }
 

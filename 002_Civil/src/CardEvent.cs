@@ -16,7 +16,7 @@ public enum CardEvent
     ce_reset_card,              // 卡牌重置
     ce_update_red_dot,          // 红点更新
     SELECT = ce_select_card,
-    USE_CARD = ce_use_card,
+    USE_CARD = ce_use_card_ok,
     USE_CARD_OK = ce_use_card_ok,
     ADD_NEW_CARD = ce_add_card,
     BEGINRESET = ce_reset_card,
@@ -24,11 +24,11 @@ public enum CardEvent
     BACK_DRAG_CARD,
     BEGEN_LOCK,
     BEGEN_TICK,
-    BEGIN_DRAG_CARD,
     BIG_CARD,
     CARD_MERCENARY_RED,
     END_DISPLAY_CARD,
     END_DRAG_IN_AREA,
-    END_DRAG_OUT_AREA,
     OnGangMarkRedDot,
+    BEGIN_DRAG_CARD = SELECT,
+    END_DRAG_OUT_AREA = USE,
 }

@@ -54,6 +54,7 @@ public class TipDialogGuide : MonoBehaviour
 		Pos = pos;
 		Content = content;
 		IsLeft = isLeft;
+		transform.Find("Label").GetComponent<UILabel>().text = content;
 		gameObject.SetActive(true);
 	}
 
@@ -77,6 +78,7 @@ public class SelectRectEffect : MonoBehaviour
 		Size = size;
 		Talk = talk;
 		IsLeft = isLeft;
+		transform.Find("Label").GetComponent<UILabel>().text = talk;
 		gameObject.SetActive(true);
 	}
 

@@ -68,6 +68,7 @@ public class FightModel
         NetService.Add(20010134, GC_FIGHT_DROPS);
         NetService.Add(20061024, GC_PVP_FINISH);
 		NetService.Add(20041061, GC_BATTLE_TIP);
+		NetService.Add(20041007, val => Messenger.Broadcast(BattleEvent.USE_CARD_REF.ToString(), ((C2004_GC_CASE_CARD)val).status, ((C2004_GC_CASE_CARD)val).cardId));
 		InitEventListener ();
     }
 	private void GC_BATTLE_TIP(object val){
@@ -95,6 +96,8 @@ public class FightModel
 		Messenger.AddListener(GameEvent.BATTLE_END.ToString(),OnBattleEnd);
 		Messenger.AddListener(BattleEvent.REQ_SURRENDER.ToString(),OnReqSurrender);
 		Messenger.AddListener<int>("guide_action_done",OnReqSendGuideResult);
+		Messenger.AddListener<C2004_CG_CASE_CARD_1006>(BattleEvent.SEND_GENERAL_CARD.ToString(), NetService.Send);
+		Messenger.AddListener<C2004_CG_CASE_GENERAL_1008>(BattleEvent.SEND_GENERAL_SKILL.ToString(), NetService.Send);
     }
 
     #endregion

@@ -50,12 +50,16 @@ namespace Civil.Data.Scene
 
 		public void AddEnemyAction(C2004_GC_ENEMY_CARD msg)
 		{
-			EnemyActionVos.Enqueue(new EnemyActionVO { ActionType = EnemyActionType.Card });
+			var card = new Civil.Data.Card.CardVO { CardModelId = msg.cardModelId, CardStar = msg.level, CardQuality = msg.cardQuality };
+			card.FixedData = Civil.Data.Skill.SkillDataManager.GetCardSkill(msg.cardModelId);
+			EnemyActionVos.Enqueue(new EnemyActionVO { ActionType = EnemyActionType.Card, cardVO = card });
 		}
 
 		public void AddEnemyAction(C2004_GC_ENEMY_SKILL msg)
 		{
-			EnemyActionVO vo = new EnemyActionVO { ActionType = EnemyActionType.Skill };
+			var hole = new GeneralSkillHoleVO();
+			hole.SetSkillHoleData(new listFightGeneral { generalModelId = msg.generalSkillId });
+			EnemyActionVO vo = new EnemyActionVO { ActionType = EnemyActionType.Skill, skillVO = hole.Skill };
 			EnemyActionVos.Enqueue(vo);
 			EnemyGaneralIdSkill.Enqueue(vo);
 		}

@@ -21,14 +21,6 @@ public class StrategosSelectPanel : JallavanDialogBase
 	public void UpdateStrategos(object strategos) { }
 }
 public class VipPanel : JallavanDialogBase { }
-public class StoneMatrixPanel : JallavanDialogBase
-{
-	public static void RefreshLeftBag() { }
-	public static void ShowMainMatrix() { }
-	public void ShowHeCheng() { }
-	public void ShowFenJie() { }
-	public void ShowTujian() { }
-}
 public class StoneMatrixFenjie : JallavanDialogBase { }
 public class StoneMatrixTujian : JallavanDialogBase { }
 public class BigSailPanel : JallavanDialogBase
