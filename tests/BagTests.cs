@@ -380,35 +380,42 @@ public class BagTests
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item")).Remove(501);
 	}
 
-	// Job 20: a stone in the formation's bag shows its icon, count and bonus; a click hands it on to be placed.
+	// Jobs 13, 20: the stone matrix opens on the formation; a stone in its bag shows its icon, count and bonus, and a
+	// click puts it into the formation.
 	[Fact]
-	public void AStoneInTheBagShowsItselfAndIsHandedOnWhenClicked()
+	public void AStoneInTheBagShowsItselfAndAClickEquipsIt()
 	{
 		((Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr"))[700301] = new Law_stone_attrData { id = 700301, runeType = 1, level = 2, attributes = "atk_0_50", __name = "Fang" };
 		GlobalData.StoneDataMng = new StoneDataManager();
+		StoneMatrixZhenfa.isTweening = false; // a formation closed mid-move leaves it set
 		var go = new GameObject("Stone");
 		Child<UISprite>(Child<UISprite>(go, "Sprite_icon").gameObject, "Sprite_iconfuhao");
 		foreach (var name in new[] { "Label_mingcheng ", "Label_shuliang", "Label_miaoshu", "Label_value" }) Child<UILabel>(go, name);
 		var stone = go.AddComponent<StoneMatrixBagItem>();
-		object clicked = null;
-		Callback<object> click = e => clicked = e;
-		Messenger.AddListener<object>("StoneMatrixModule_ClickLeftItem", click);
-		try
+		GameSession.Run(new[] { "on 20641001 20641002 lawList[0].runeList[0].runeType=0 lawList[0].runeList[1].runeType=1 lawList[0].runeList[1].equipList[0].itemId=0", "on 20641003 20641004" }, server =>
 		{
-			stone.SetData(new StoneMatrixItemVo { modelid = 700301, number = 3, name = "Fang stone" });
-			string sign;
-			Assert.Equal(StoneMatrixBagItem.BgSprite(2, 1, out sign), go.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
-			Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "atk"), go.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
-			Assert.Equal("x3", go.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
-			Assert.Contains("50", go.transform.Find("Label_value").GetComponent<UILabel>().text);
-			UICamera.Click(go);
-			var e = Assert.IsType<StoneMatrixClickEvent>(clicked);
-			Assert.Equal((1, 700301, 3), (e.type, e.modelid, e.curNum));
-		}
-		finally
-		{
-			Messenger.RemoveListener<object>("StoneMatrixModule_ClickLeftItem", click);
-			Object.DestroyImmediate(go);
-		}
+			var equip = new List<int>();
+			server.Received += f => { if (System.BitConverter.ToInt16(f, 2) == 1003) lock (equip) equip.Add(System.BitConverter.ToInt32(f, 8)); };
+			var matrix = WindowStack.Instance.OpenWindow(WindowResId.StoneMatrixPanel);
+			var formation = (StoneMatrixZhenfa)WindowStack.Instance.GetWindow(WindowResId.StoneMatrixZhenfaPanel);
+			try
+			{
+				GameSession.TickUntil(() => GlobalData.StoneDataMng.GetMainInfo() != null);
+				stone.SetData(new StoneMatrixItemVo { modelid = 700301, number = 3, name = "Fang stone" });
+				string sign;
+				Assert.Equal(StoneMatrixBagItem.BgSprite(2, 1, out sign), go.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
+				Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "atk"), go.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
+				Assert.Equal("x3", go.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
+				Assert.Contains("50", go.transform.Find("Label_value").GetComponent<UILabel>().text);
+				UICamera.Click(go);
+				GameSession.TickUntil(() => { lock (equip) return equip.Contains(700301); });
+			}
+			finally
+			{
+				formation.Close();
+				matrix.Close();
+				Object.DestroyImmediate(go);
+			}
+		});
 	}
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Xunit;
 
-[Collection("LSTransfer")]
+[Collection("Engine")]
 public class ConfigTableTests
 {
 	public static IEnumerable<object[]> RowTypes()
@@ -55,15 +55,23 @@ public class ConfigTableTests
 	public void TranslatedTextResolvesOnceAndSetValueKeepsTheKey()
 	{
 		var calls = 0;
+		var game = LSTransfer.lsGet;
 		LSTransfer.lsGet = key => { calls++; return "text of " + key; };
-		var card = (CardData)RoundTrip(new CardData { __name = "card_name_1", __info = "" }, DataBaseFactory.CreateDataBase("card"));
-		Assert.Equal(0, calls);
-		Assert.Equal("text of card_name_1", card.name);
-		Assert.Equal("text of card_name_1", card.name);
-		Assert.Equal(1, calls);
-		card.name = "Renamed";
-		Assert.Equal("Renamed", card.name);
-		Assert.Equal(1, calls);
-		Assert.Equal("card_name_1", ((CardData)RoundTrip(card, new CardData())).__name);
+		try
+		{
+			var card = (CardData)RoundTrip(new CardData { __name = "card_name_1", __info = "" }, DataBaseFactory.CreateDataBase("card"));
+			Assert.Equal(0, calls);
+			Assert.Equal("text of card_name_1", card.name);
+			Assert.Equal("text of card_name_1", card.name);
+			Assert.Equal(1, calls);
+			card.name = "Renamed";
+			Assert.Equal("Renamed", card.name);
+			Assert.Equal(1, calls);
+			Assert.Equal("card_name_1", ((CardData)RoundTrip(card, new CardData())).__name);
+		}
+		finally
+		{
+			LSTransfer.lsGet = game;
+		}
 	}
 }

@@ -24,6 +24,8 @@ public class LineupTests
 		finally
 		{
 			GlobalData.PlayerVo.GetCardsList().Clear();
+			foreach (int id in new[] { 7101, 7102 })
+				((Dictionary<int, object>)DATA.GetItemsByFilename("troop")).Remove(id);
 			GlobalData.Strategosvo.StrategosDic.Remove(301);
 			GlobalData.Strategosvo.MainStrategos = 0;
 			GlobalData.StartFightFun = null;

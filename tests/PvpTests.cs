@@ -290,4 +290,59 @@ public class PvpTests
 			panel.Close();
 		});
 	}
+
+	// Fair play job 12: the lobby's shop button opens the shop, which asks for its goods; buying sends the
+	// request, whose reply updates the points and shows the tip. Goods over the points left send nothing.
+	[Fact]
+	public void FairPlayShopBuysWithPoints()
+	{
+		int buys = 0;
+		GameSession.Run(new[] { "on 20771003 20771004 leftScore=40", "on 20771019 20771020 leftScore=40 fairPlayGoodList[0].goodsId=5 fairPlayGoodList[1].goodsId=6",
+			"on 20771021 20771022 leftScore=10 goodsId=5" }, server =>
+		{
+			server.Received += frame => buys += System.BitConverter.ToInt16(frame, 2) == 1021 ? 1 : 0;
+			var goods = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_play_goods");
+			goods[5] = new Fair_play_goodsData { id = 5, outputId = 990012, score = 30 };
+			goods[6] = new Fair_play_goodsData { id = 6, outputId = 990012, score = 50 };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
+			GlobalData.OutputDataMng.InitData();
+			var lobby = WindowStack.Instance.OpenWindow(WindowResId.FairPlayingPanel);
+			GameSession.TickUntil(() => ((UILabel)lobby.Find("LabelCount")).text == "40");
+			TowerTests.Click(lobby, "Shop");
+			var shop = WindowStack.Instance.GetWindow(WindowResId.FairPlayingStorePanel);
+			var grid = ((UIGrid)shop.Find("Grid")).transform;
+			GameSession.TickUntil(() => grid.childCount == 2);
+			UICamera.Click(grid.GetChild(1).Find("BuyBtn").gameObject);
+			UICamera.Click(grid.GetChild(0).Find("BuyBtn").gameObject);
+			GameSession.TickUntil(() => ((UILabel)shop.Find("LabellScore")).text == "10");
+			Assert.Equal(1, buys);
+			Assert.NotNull(grid.GetChild(0).Find("Icon").GetComponentInChildren<OutputItemControl>().transform.Find("MoveUpTip"));
+			shop.Close();
+			lobby.Close();
+		});
+	}
+
+	// Fair play jobs 13 and 14: the lobby's rules button shows the four rule rows; a score push updates the
+	// points left and hides the cap notice below the cap.
+	[Fact]
+	public void FairPlayRulesAndScorePush()
+	{
+		GameSession.Run(new[] { "on 20771003 20771004 leftScore=40 score=10 maxScore=10" }, () =>
+		{
+			var lobby = WindowStack.Instance.OpenWindow(WindowResId.FairPlayingPanel);
+			var count = (UILabel)lobby.Find("LabelCount");
+			GameSession.TickUntil(() => count.text == "40");
+			TowerTests.Click(lobby, "Tips");
+			var rules = WindowStack.Instance.GetWindow(WindowResId.CommonRulePanel);
+			Assert.Equal(4, ((UnityEngine.GameObject)rules.Find("Grid")).transform.childCount - 1);
+			rules.Close();
+			TowerTests.Deliver(new C2077_GC_PUSH_FAIR_PLAY_SCORE { leftScore = 25, score = 3, maxScore = 10 });
+			Assert.Equal("25", count.text);
+			Assert.False(((UILabel)lobby.Find("LabelCountTips")).gameObject.activeSelf);
+			TowerTests.Deliver(new C2077_GC_PUSH_FAIR_PLAY_SCORE { status = 1, leftScore = 5 });
+			Assert.Equal(25, GlobalData.FairPlayingManager.LeftScore);
+			lobby.Close();
+		});
+	}
 }

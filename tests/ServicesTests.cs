@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// LS hands its lookup to LSTransfer, which the config table tests set too.
-[Collection("LSTransfer")]
+// LS hands its lookup to LSTransfer, which the config table tests set too; both touch the game's static state.
+[Collection("Engine")]
 public class ServicesTests
 {
 	[Fact]
