@@ -472,14 +472,27 @@ public class BattleTests
 		}
 	}
 
+	// Writes guide.xml (read once a run): guides 7 to 11, each one step of an action with one item.
+	static void Guides()
+	{
+		string xml = "";
+		foreach (var (id, action, fields) in new[] {
+			(7, "dialogue", "'icon':'1','name':'n','content':'Hi','audio':'0','side':'0'"),
+			(8, "tipDialog", "'cx':'1','cy':'1','csize':'50','tx':'1','ty':'1','content':'Tap','audio':'0','left':'1'"),
+			(9, "moveTroop", "'id':'101','camp':'0','width':'1','height':'1','content':'Go','audio':'0','left':'0','tx':'1','tz':'0','twidth':'1','theight':'1'"),
+			(10, "card", "'id':'7101','tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Drag','audio':'0'"),
+			(11, "skill", "'tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Cast','audio':'0'") })
+			xml += "<guide id=\"" + id + "\">" + System.Security.SecurityElement.Escape(("[{'action':'" + action + "','timer':'0','data':[{" + fields + "}]}]").Replace('\'', '"')) + "</guide>";
+		Directory.CreateDirectory(ResPath.ConfigPath);
+		File.WriteAllText(Path.Combine(ResPath.ConfigPath, "guide.xml"), "<guides>" + xml + "</guides>");
+	}
+
 	// Jobs 17, 18, 23: the server's guide start, in a begun battle, queues the guide's steps from guide.xml;
 	// its dialogue step opens the dialogue and, once that closes, the finished guide is reported.
 	[Fact]
 	public void GuideRunsItsDialogueAndReportsTheEnd()
 	{
-		Directory.CreateDirectory(ResPath.ConfigPath);
-		File.WriteAllText(Path.Combine(ResPath.ConfigPath, "guide.xml"), "<guides><guide id=\"7\">" + System.Security.SecurityElement.Escape(
-			"[{\"action\":\"dialogue\",\"timer\":\"0\",\"data\":[{\"icon\":\"1\",\"name\":\"n\",\"content\":\"Hi\",\"audio\":\"0\",\"side\":\"0\"}]}]") + "</guide></guides>");
+		Guides();
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
 		InBattle(() =>
 		{
@@ -513,6 +526,289 @@ public class BattleTests
 		finally
 		{
 			Object.DestroyImmediate(go);
+		}
+	}
+
+	// Job 5: a hand card dragged out onto the map asks the server to use it; the server's yes (0)
+	// consumes it, a refusal puts it back in the hand.
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	public void CardDraggedOutIsUsed(short status)
+	{
+		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
+		var skills = (Dictionary<int, object>)DATA.GetItemsByFilename("baseSkill");
+		cards[7101] = new CardData { id = 7101 };
+		skills[0] = new BaseSkillData { target = "sc=cnt" };
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		try
+		{
+			InBattle(() =>
+			{
+				GameSession.TickUntil(() => GlobalData.IsBattleReady);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 7101 } } });
+				MainUIButtomCardListPanel hand = War.mainUIBattlePanel.mainUIButtomCardListPanel;
+				Transform card = hand.transform.Find("7101");
+				var bg = card.Find("Container/CardPrefab/Sprite_Quality").gameObject;
+				UICamera.Notify(bg, "OnPress", true);
+				card.localPosition += new Vector3(0, 100, 0);
+				UICamera.Notify(bg, "OnPress", false);
+				Assert.Equal(11, Sent<C2004_CG_CASE_CARD_1006>(sent, 1006).cardId);
+				Assert.Empty(hand.GetCardList());
+				TowerTests.Deliver(new C2004_GC_CASE_CARD { status = status, cardId = 11 });
+				GameSession.TickUntil(() => !card == (status == 0));
+				Assert.Equal(status == 0 ? 0 : 1, hand.GetCardList().Count);
+			}, sent);
+		}
+		finally
+		{
+			cards.Remove(7101);
+			skills.Remove(0);
+		}
+	}
+
+	// Gives the commander skill 40 to slot 0 (then starts the guide, if any, till it frames something)
+	// and drags the skill 200 out of its slot.
+	static void CastSkill40(int guide = 0)
+	{
+		GameSession.TickUntil(() => GlobalData.IsBattleReady);
+		TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+		TowerTests.Deliver(new C2004_GC_INIT_GENERAL { fightGeneralList = new[] { new listFightGeneral { numb = 0, isOpen = 1, generalModelId = 40 } } });
+		if (guide > 0)
+		{
+			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = guide });
+			GameSession.TickUntil(() => GameObject.Find("BattleGuidSelected") != null);
+		}
+		GameObject icon = War.mainUIBattlePanel.mainUISkillPanel.transform.Find("40/root/Sprite_Icon").gameObject;
+		UICamera.Notify(icon, "OnPress", true);
+		Input.mousePosition += new Vector3(0, 200, 0);
+		EngineLoop.Tick(1f / 30f);
+		UICamera.Notify(icon, "OnPress", false);
+		Input.mousePosition = Vector3.zero;
+	}
+
+	// Job 6: the commander skill dragged out of its slot onto the map asks the server to cast it.
+	[Fact]
+	public void SkillDraggedOutIsCast()
+	{
+		var skills = (Dictionary<int, object>)DATA.GetItemsByFilename("baseSkill");
+		skills[40] = new BaseSkillData { target = "sc=cnt" };
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		try
+		{
+			InBattle(() =>
+			{
+				CastSkill40();
+				Assert.Equal(0, Sent<C2004_CG_CASE_GENERAL_1008>(sent, 1008).targetVisualId);
+			}, sent);
+		}
+		finally
+		{
+			skills.Remove(40);
+		}
+	}
+
+	// Job 10: the enemy's card and commander skill show, in order, in the HUD's enemy strip.
+	[Fact]
+	public void EnemyActionsShowInTheStrip()
+	{
+		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
+		cards[7101] = new CardData { id = 7101 };
+		try
+		{
+			InBattle(() =>
+			{
+				TowerTests.Deliver(new C2004_GC_ENEMY_CARD { cardModelId = 7101, level = 2 });
+				TowerTests.Deliver(new C2004_GC_ENEMY_SKILL { status = 1, generalSkillId = 40 });
+				TowerTests.Deliver(new C2004_GC_ENEMY_SKILL { generalSkillId = 40 });
+				Transform strip = War.mainUIBattlePanel.mainUIRightPvePanel.transform;
+				Assert.Equal("7101", strip.Find("EnemyActionItem1/Sprite").GetComponent<UISprite>().spriteName);
+				Assert.True(strip.Find("EnemyActionItem1/Stars/star1").gameObject.activeSelf);
+				Assert.Equal("Battle-box-4", strip.Find("EnemyActionItem2").GetComponent<UISprite>().spriteName);
+				Assert.False(strip.Find("EnemyActionItem3").gameObject.activeSelf);
+			});
+		}
+		finally
+		{
+			cards.Remove(7101);
+		}
+	}
+
+	// Job 26: the server's commander skills fill the HUD's slots (a closed one dark); a press let go
+	// where it began casts nothing.
+	[Fact]
+	public void CommanderSkillsFillTheSlots()
+	{
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("strategos_skill");
+		rows[40] = new Strategos_skillData { id = 40, iconid = 400 };
+		rows[41] = new Strategos_skillData { id = 41, iconid = 410 };
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		try
+		{
+			InBattle(() =>
+			{
+				GameSession.TickUntil(() => GlobalData.IsBattleReady);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_INIT_GENERAL { fightGeneralList = new[] {
+					new listFightGeneral { numb = 0, isOpen = 1, generalModelId = 40 }, new listFightGeneral { numb = 1, generalModelId = 41 } } });
+				Transform slots = War.mainUIBattlePanel.mainUISkillPanel.transform;
+				UISprite active = slots.Find("40/root/Sprite_Icon").GetComponent<UISprite>();
+				UISprite passive = slots.Find("GeneralSkillPrefab1/root/Sprite_Icon").GetComponent<UISprite>();
+				Assert.Equal("400", active.spriteName);
+				Assert.Equal(Color.white, active.color);
+				Assert.Equal("410", passive.spriteName);
+				Assert.Equal(Color.black, passive.color);
+				UICamera.Click(active.gameObject);
+				GameSession.TickUntil(() => true);
+				Assert.Equal(0, Count(sent, 1008));
+			}, sent);
+		}
+		finally
+		{
+			rows.Remove(40);
+			rows.Remove(41);
+		}
+	}
+
+	// Job 19: the guide's tip shows its bubble over a circle mask; a click ends the step (and the guide).
+	[Fact]
+	public void GuideTipAdvancesOnClick()
+	{
+		Guides();
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		InBattle(() =>
+		{
+			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 8 });
+			GameSession.TickUntil(() => GameObject.Find("BattleGuidDailog") != null);
+			Assert.Equal("Tap", GameObject.Find("BattleGuidDailog/Label").GetComponent<UILabel>().text);
+			Assert.Equal(new Vector2(50, 50), GameObject.Find("BattleGuidMask").GetComponent<CircleMaskEffect>().Size[1]);
+			Assert.Empty(sent);
+			Input.SetMouseButton(0, true);
+			Assert.Equal(8, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
+			Input.SetMouseButton(0, false);
+		}, sent);
+	}
+
+	// Job 22: the guide's move step frames the unit; the order to the marked cell ends the step.
+	[Fact]
+	public void GuideMoveEndsOnTheOrder()
+	{
+		Guides();
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		WithUnits(() =>
+		{
+			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 9 });
+			GameSession.TickUntil(() => GameObject.Find("BattleGuidSelected") != null);
+			Assert.Equal("Go", GameObject.Find("BattleGuidSelected/Label").GetComponent<UILabel>().text);
+			var op = SceneManager.Instance.GetComponent<OpController>();
+			Puppet mine = SceneUtil.GetPlayer(7);
+			op.OnMouseDown(BatteleScreenOperateType.Troop, mine.Viewer, mine.Position);
+			op.OnMouseUp(BatteleScreenOperateType.Map, null, Vector3.zero);
+			Assert.Equal(9, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
+		}, sent, 7, 1);
+	}
+
+	// Job 20: the guide's card step frames the guided card; that card dragged near the mark is used and ends the step.
+	[Fact]
+	public void GuideCardEndsWhenTheCardIsUsed()
+	{
+		Guides();
+		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
+		var skills = (Dictionary<int, object>)DATA.GetItemsByFilename("baseSkill");
+		cards[7101] = new CardData { id = 7101 };
+		skills[0] = new BaseSkillData { target = "sc=cxyr" };
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		try
+		{
+			InBattle(() =>
+			{
+				var battle = (BattleData)DATA.GetItemInFileById("battle", 1);
+				battle.xy0 = battle.xy1 = "1 1";
+				battle.r = "3";
+				GameSession.TickUntil(() => GlobalData.IsBattleReady);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 7101 } } });
+				TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 10 });
+				GameSession.TickUntil(() => GameObject.Find("BattleGuidSelected") != null);
+				Assert.Equal("Drag", GameObject.Find("BattleGuidSelected/Label").GetComponent<UILabel>().text);
+				Transform card = War.mainUIBattlePanel.mainUIButtomCardListPanel.transform.Find("7101");
+				GameObject bg = card.Find("Container/CardPrefab/Sprite_Quality").gameObject;
+				Vector3 start = card.localPosition;
+				Input.SetButton("Fire1", true);
+				UICamera.Notify(bg, "OnPress", true);
+				card.localPosition = start + new Vector3(0, 100, 0);
+				EngineLoop.Tick(1f / 30f);
+				card.localPosition = start + new Vector3(0, 100, 0);
+				// Its face hidden once out of the hand, the card is let go by the button's release.
+				Input.SetButton("Fire1", false);
+				EngineLoop.Tick(1f / 30f);
+				Assert.Equal(11, Sent<C2004_CG_CASE_CARD_1006>(sent, 1006).cardId);
+				Assert.Equal(10, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
+			}, sent);
+		}
+		finally
+		{
+			cards.Remove(7101);
+			skills.Remove(0);
+		}
+	}
+
+	// Job 21: the guide's skill step frames the skill; a refused cast keeps the step, the server's yes ends it.
+	[Fact]
+	public void GuideSkillEndsWhenTheCastIsTaken()
+	{
+		Guides();
+		var skills = (Dictionary<int, object>)DATA.GetItemsByFilename("baseSkill");
+		skills[40] = new BaseSkillData { target = "sc=cnt" };
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		try
+		{
+			InBattle(() =>
+			{
+				CastSkill40(11);
+				Assert.Equal("Cast", GameObject.Find("BattleGuidSelected/Label").GetComponent<UILabel>().text);
+				Sent<C2004_CG_CASE_GENERAL_1008>(sent, 1008);
+				TowerTests.Deliver(new C2004_GC_CASE_GENERAL { status = 1 });
+				Assert.Equal(0, Count(sent, 1045));
+				TowerTests.Deliver(new C2004_GC_CASE_GENERAL());
+				Assert.Equal(11, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
+			}, sent);
+		}
+		finally
+		{
+			skills.Remove(40);
+		}
+	}
+
+	// A hand card costing more than the supply is greyed; the server's supply reaching its cost lights it.
+	[Fact]
+	public void SupplyLightsTheCardsItCovers()
+	{
+		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
+		var troops = (Dictionary<int, object>)DATA.GetItemsByFilename("troop");
+		cards[7101] = new CardData { id = 7101 };
+		troops[101] = new TroopData { id = 101, card_id = "7101", food = 3 };
+		try
+		{
+			InBattle(() =>
+			{
+				GameSession.TickUntil(() => GlobalData.IsBattleReady);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 7101 } } });
+				UISprite face = War.mainUIBattlePanel.mainUIButtomCardListPanel.transform.Find("7101/Container/CardPrefab/Sprite_Quality").GetComponent<UISprite>();
+				TowerTests.Deliver(new C2004_GC_UPDATE_PROVISION { lastProvision = 2, updateProvision = 2 });
+				Assert.Equal(Color.gray, face.color);
+				TowerTests.Deliver(new C2004_GC_UPDATE_PROVISION { lastProvision = 3, updateProvision = 3 });
+				Assert.Equal(Color.white, face.color);
+			});
+		}
+		finally
+		{
+			cards.Remove(7101);
+			troops.Remove(101);
 		}
 	}
 }

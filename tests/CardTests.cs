@@ -196,10 +196,10 @@ public class CardTests
 			"on 20201003 20201004 cardAddList[0].type=1 cardAddList[0].cardModelId=7301 cardAddList[0].cardStar=2" }, () =>
 		{
 			GlobalData.OutputDataMng.InitData();
-			Application.logMessageReceived += (m, st, t) => System.IO.File.AppendAllText("/tmp/cards3-log.txt", m + "\n" + st + "\n");
 			var panel = (CardBagPanel)WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
 			GameSession.TickUntil(() => GlobalData.PlayerVo.GoldCount == 2);
 			Assert.Equal("4", panel.transform.Find("labelCup").GetComponent<UILabel>().text);
+			EngineLoop.Tick(1f); // the tavern drops a click within 0.8 s (engine time) of the last one, of any screen
 			UICamera.Click(panel.transform.Find("btnGoldBuyOne").gameObject);
 			GameSession.TickUntil(() => panel.transform.Find("panelAwardObj").gameObject.activeSelf);
 			var shown = panel.transform.Find("panelAwardObj/oneAwardObj/0");

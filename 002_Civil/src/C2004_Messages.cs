@@ -582,15 +582,18 @@ public class C2004_GC_CASE_CARD : ProtocolBase
 public class C2004_GC_CASE_GENERAL : ProtocolBase
 {
 	public const int CmdKey = 20041009;
+	public short status { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2004); wnp.Write((short)1009);
+		wnp.Write(status);
 	}
 }
 

@@ -88,7 +88,7 @@ public class DragAndDropManager : MonoBehaviour {
         Messenger.AddListener("clear_skill_state", OnClearSkillState);
         Messenger.AddListener<MainUIButtomCard>(CardEvent.BIG_CARD.ToString(), OnResetCard);
         Messenger.AddListener<int>(BattleGuideEvent.OnUseTroopCardStart.ToString(), guideUseTroopCardStart);
-        Messenger.AddListener<int>("guide_use_troop_card_finish", guideUseTroopCardFinish);
+        Messenger.AddListener<int>(BattleGuideEvent.OnUseTroopCardFinish.ToString(), guideUseTroopCardFinish);
     }
 
 

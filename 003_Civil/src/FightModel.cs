@@ -69,6 +69,7 @@ public class FightModel
         NetService.Add(20061024, GC_PVP_FINISH);
 		NetService.Add(20041061, GC_BATTLE_TIP);
 		NetService.Add(20041007, val => Messenger.Broadcast(BattleEvent.USE_CARD_REF.ToString(), ((C2004_GC_CASE_CARD)val).status, ((C2004_GC_CASE_CARD)val).cardId));
+		NetService.Add(20041009, val => Messenger.Broadcast((((C2004_GC_CASE_GENERAL)val).status == 0 ? BattleGuideEvent.USE_SKILL_OK : BattleGuideEvent.USE_SKILL_FAIL).ToString(), GameCommonValue.UseSkillId));
 		InitEventListener ();
     }
 	private void GC_BATTLE_TIP(object val){
