@@ -18,7 +18,7 @@ public class VipTests
 
 	static void Player(int diamond, int total, int remaining)
 	{
-		if (GlobalData.VipMng.Vips == null)
+		if (GlobalData.VipMng.Vips == null || GlobalData.VipMng.Vips.Count == 0)
 		{
 			var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("vip_goods");
 			var levels = (Dictionary<int, object>)DATA.GetItemsByFilename("vip_level");

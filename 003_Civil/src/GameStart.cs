@@ -31,6 +31,7 @@ public class GameStart : MonoBehaviour
 		ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
 		WindowQueueRegister.Initialize();
 		foreach (string model in models) InitModel(model);
+		GlobalData.VipMng.Initialize();
 		Messenger.AddListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
 		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
