@@ -20,6 +20,16 @@ Save("common",
 	new CommonData { id = 701, __val = "5" },
 	new CommonData { id = 901, __val = "0" },
 	new CommonData { id = 1901, __val = "1" });
+// The fifteen VIP levels (GameUtils.VipLevelUpperLimit) that the start loads: level n at n*100 diamonds.
+var levels = new DataBase[15];
+var goods = new DataBase[15];
+for (int n = 1; n <= 15; n++)
+{
+	levels[n - 1] = new Vip_levelData { id = n, diamond = n * 100 };
+	goods[n - 1] = new Vip_goodsData { id = n, __info = "vip" };
+}
+Save("vip_level", levels);
+Save("vip_goods", goods);
 
 static void Save(string table, params DataBase[] rows)
 {

@@ -126,35 +126,30 @@ public class CityTests
 		Assert.Equal(new UnityEngine.Vector3(30, -40, 0), BigMapCoordinate.Map[city.CityDictionary[2].BaseData.coordinate_id]);
 	}
 
-	// Job 8: the discovery info of a city, then ten explores at once; the total panel shows each good and closes.
+	// Job 8: the explore button of the passed city 1 asks for its explore info and opens the discovery dialog
+	// with the explores left; one is bought, then many explores show their total, which closes.
 	[Fact]
-	public void ManyExploresShowTheirTotal()
+	public void ExploreACityFromItsPanel()
 	{
-		LS.Init();
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[11] = new ItemData { id = 11, quality = 3 };
-		CitySystemDataModel.Instance.Init();
-		var server = TowerTests.Start(new[] {
-			"on 30361037 30361038 cityId=2 buyCount=1 exploreCount=5",
-			"on 30361013 30361016 cityId=2 exploreCount=3 exploreList[0].rewardList[0].type=1 exploreList[0].rewardList[0].id=11 exploreList[0].rewardList[0].count=2" });
-		try
+		OnMap(new[] { 101 }, new[] {
+			"on 30361037 30361038 cityId=1 exploreCount=5",
+			"on 30361039 30361038 cityId=1 buyCount=1 exploreCount=6",
+			"on 30361013 30361016 cityId=1 exploreCount=4 exploreList[0].rewardList[0].type=1 exploreList[0].rewardList[0].id=11 exploreList[0].rewardList[0].count=2" }, (sent, scene) =>
 		{
-			var discovery = GlobalData.CityDiscoveryDataMng;
-			CitySystemDataModel.Instance.CG_GET_EXPLORE_INFO(2);
-			TowerTests.Until(() => discovery.exploreCount == 5);
-			CitySystemDataModel.Instance.CG_EXPLORE_CITY(2, 10);
-			TowerTests.Until(() => discovery.exploreCount == 3);
-			Assert.Equal(2, discovery.TotalSweepVo.TotalGoodItemVos[11].GoodNum);
-
-			var panel = (DiscoveryTotalAwardPanel)WindowStack.Instance.OpenWindow(WindowResId.DiscoveryTotalAwardPanel);
-			bool done = false;
-			panel.ShowSweepAward(() => done = true);
-			TowerTests.Until(() => done);
-			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.DiscoveryTotalAwardPanel));
-		}
-		finally
-		{
-			TowerTests.Stop(server);
-		}
+			UICamera.Click(scene.transform.Find("1").gameObject);
+			UICamera.Click(Button(CityPanel(), "Button_Explore"));
+			WindowBase panel = WindowStack.Instance.GetWindow(WindowResId.CityDiscoveryPanel);
+			var count = (UILabel)panel.Find("Label_Count");
+			GameSession.TickUntil(() => count.text == "5");
+			UICamera.Click((GameObject)panel.Find("Button_Buy"));
+			GameSession.TickUntil(() => count.text == "6");
+			UICamera.Click((GameObject)panel.Find("Button_Explore_More"));
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.DiscoveryTotalAwardPanel) != null);
+			Assert.Equal("4", count.text);
+			Assert.Equal(2, GlobalData.CityDiscoveryDataMng.TotalSweepVo.TotalGoodItemVos[11].GoodNum);
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.DiscoveryTotalAwardPanel) == null);
+		});
 	}
 
 	// The big map from the start with its city layer over Map()'s cities; CG_GET_CITY is answered with the

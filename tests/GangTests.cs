@@ -113,9 +113,9 @@ public class GangTests
 		Assert.True(bosses.IsAllBossDie());
 	}
 
-	// War jobs 37 and 42: the map draws each point's owner from the server list, crowds a spawn camp, offers
-	// attacks only on points linked to owned ones, and walks the figure to a clicked point; a click on the
-	// point it stands on stops it there.
+	// War jobs 37 and 42: the scene push draws each point's owner and crowds the player's spawn camp, an owner push
+	// flags its point; attacks are offered only on points linked to owned ones, and the figure walks to a clicked
+	// point; a click on the point it stands on stops it there.
 	[Fact]
 	public void WarMapDrawsOwnersAndWalksTheFigureToAClickedPoint()
 	{
@@ -137,11 +137,13 @@ public class GangTests
 		{
 			war.Show(GangWarBattleState.WAR_START, true);
 			var map = war.GetComponentInChildren<GangWarMap>();
-			map.SetListData(new[] { new listGangWarPoint { point = 2, gangId = 5, gangName = "Us" }, new listGangWarPoint { point = 1, gangId = 8, gangName = "Them" } });
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_UPDATE_SECEN_INFO { count = 5, gangWarPointList = new[] {
+				new listGangWarPoint { point = 2, gangId = 5, gangName = "Us" }, new listGangWarPoint { point = 1, gangId = 8, gangName = "Them" } } });
 			Assert.Equal(5, map.PointList.Count);
 			Assert.Equal(new[] { Color.red, Color.blue, Color.white }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
 			Assert.Equal(new[] { true, false, true, false }, new[] { 2, 3, 4, 5 }.Select(map.isShowAttackBtn));
-			map.SetFuhuodianCount(0, 4);
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_PUSH_POINT_CHANGE { point = 3, gangName = "New", colorId = 2 });
+			Assert.Equal("New", map.PointList[2].transform.Find("Label_Flag").GetComponent<UILabel>().text);
 			Assert.Equal(4, war.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("OtherCharacterPref") && t.parent.name == "Mount2"));
 
 			map.SetChacterLoc();
@@ -1049,8 +1051,8 @@ public class GangTests
 
 	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
 
-	// War job 36: the HUD shows the scores, the top-three rows (guild and player halves) and, in the last minutes, a countdown that
-	// hides itself at the end.
+	// War job 36: the server's pushes reach the HUD: the scores, the top-three rows (guild and player halves) and, in the last
+	// minutes, a countdown that hides itself at the end.
 	[Fact]
 	public void WarHudShowsScoresRanksAndCountdown()
 	{
@@ -1058,16 +1060,16 @@ public class GangTests
 		try
 		{
 			var hud = OpenWarHud();
-			hud.SetScore(40, 7);
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_UPDATE_SECEN_INFO { gangScore = 40, score = 7 });
 			Assert.Equal(LS.StrFormat("gang_war_WoDeJiFen", 7), Text(hud, "ExceptClose/TopLeft/spriteBg/Label_Wodejifen"));
-			GlobalData.GangDataMng.gangWarInfo.SetData(new C2062_GC_GANG_WAR_PUSH_RANK { gangRankList = new[] { new gangRankList { name = "Us", score = 40 } },
+			Assert.Equal(LS.StrFormat("gang_war_ZongJiFen", 40), Text(hud, "ExceptClose/TopLeft/spriteBg/Label_Gonghuijifen"));
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_PUSH_RANK { gangRankList = new[] { new gangRankList { name = "Us", score = 40 } },
 				playerRankList = new[] { new playerRankList { name = "Me", score = 7 }, new playerRankList { name = "Bo", score = 3 } } });
-			hud.SetRankData();
 			Transform rows = hud.transform.Find("ExceptClose/TopRight/GangWarRankPanel/ScrollView/ListContent");
 			TowerTests.Until(() => Rows(rows, "Label_Rank").Length == 3 && Text(rows.GetChild(0), "Label_GangName") == "Us");
 			Assert.False(rows.GetChild(1).Find("Label_GangName").gameObject.activeSelf);
 			Assert.Equal("Bo", Text(rows.GetChild(1), "Label_PlayerName"));
-			hud.SetTimeLabel(new C2062_GC_GANG_WAR_END_TIME { remainTime = 2500 });
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_END_TIME { remainTime = 2500 });
 			Assert.True(hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
 			TowerTests.Until(() => !hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
 		}
@@ -1096,15 +1098,15 @@ public class GangTests
 		}
 	}
 
-	// War job 43: a war state of war's end (with no countdown running) closes the war screen.
+	// War job 43: a pushed war state of war's end (with no countdown running) closes the war screen.
 	[Fact]
 	public void WarEndStateClosesTheWar()
 	{
-		var server = Serve("on 20621035 20621036 state=3");
+		var server = Serve();
 		try
 		{
 			OpenWarHud();
-			GangController.Instance.CG_GET_GANG_WAR_STATE();
+			TowerTests.Deliver(new C2062_GC_GET_GANG_WAR_STATE { state = 3 });
 			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangWarPanel) == null);
 		}
 		finally

@@ -1,26 +1,56 @@
 /// <summary>
 /// The guild war screen (its file is not in the first commit): the war map and the HUD under it, both linked to
-/// this screen; the leader's command push goes on to the HUD's listeners and lights its point on the map.
+/// this screen; the leader's command push goes on to the HUD's listeners and lights its point on the map, and the
+/// in-war pushes (scene info, ranks, end time, point owner) go on to the HUD and map methods that draw them.
 /// </summary>
 public class GangWar : JallavanDialogBase
 {
 	public GangWarBattleState BattleState;
 	private GangWarMap map;
+	private GangWarMain hud;
 
 	protected override void Initialize()
 	{
 		base.Initialize();
 		map = GetComponentInChildren<GangWarMap>(true);
 		map.SetGangWar(this);
-		GetComponentInChildren<GangWarMain>(true).SetGangWar(this);
-		Messenger.AddListenerProtocol(C2062_GC_GANG_WAR_PUSH_LEADER_CMD.CmdKey.ToString(), OnLeaderCommand);
+		hud = GetComponentInChildren<GangWarMain>(true);
+		hud.SetGangWar(this);
+		Listen(Messenger.AddListenerProtocol);
 	}
 
 	protected override void Dispose()
 	{
 		base.Dispose();
-		Messenger.RemoveListenerProtocol(C2062_GC_GANG_WAR_PUSH_LEADER_CMD.CmdKey.ToString(), OnLeaderCommand);
+		Listen(Messenger.RemoveListenerProtocol);
 	}
+
+	private void Listen(System.Action<string, ProtocolAction> add)
+	{
+		add(C2062_GC_GANG_WAR_PUSH_LEADER_CMD.CmdKey.ToString(), OnLeaderCommand);
+		add(C2062_GC_GANG_WAR_UPDATE_SECEN_INFO.CmdKey.ToString(), OnSceneInfo);
+		add(C2062_GC_GANG_WAR_PUSH_RANK.CmdKey.ToString(), OnRank);
+		add(C2062_GC_GANG_WAR_END_TIME.CmdKey.ToString(), OnEndTime);
+		add(C2062_GC_GANG_WAR_PUSH_POINT_CHANGE.CmdKey.ToString(), OnPointChange);
+	}
+
+	private void OnSceneInfo(object msg)
+	{
+		GangWarSyncInfo info = GlobalData.GangDataMng.gangWarInfo;
+		info.SetData((C2062_GC_GANG_WAR_UPDATE_SECEN_INFO)msg);
+		hud.SetScore(info.gangScore, info.score);
+		map.SetListData(info.gangWarPointList);
+		map.SetFuhuodianCount(info.characterInfo.fuhuodian, info.fuhuodianOtherCount);
+	}
+
+	private void OnRank(object msg)
+	{
+		GlobalData.GangDataMng.gangWarInfo.SetData((C2062_GC_GANG_WAR_PUSH_RANK)msg);
+		hud.SetRankData();
+	}
+
+	private void OnEndTime(object msg) { hud.SetTimeLabel((C2062_GC_GANG_WAR_END_TIME)msg); }
+	private void OnPointChange(object msg) { map.PointChangePerson((C2062_GC_GANG_WAR_PUSH_POINT_CHANGE)msg); }
 
 	private void OnLeaderCommand(object msg)
 	{

@@ -101,10 +101,6 @@ public class DialLoserPanel : JallavanDialogBase { }
 public class DialRichPanel : JallavanDialogBase { }
 public class FarmLandExchangePanel : JallavanDialogBase { }
 public class StealExchangePanel : JallavanDialogBase { }
-public class CityDiscoveryPanel : JallavanDialogBase
-{
-	public void SetCityId(object cityId) { }
-}
 public class DiscoveryEffectPanel : JallavanDialogBase { }
 public class DiscoveryAwardPanel : JallavanDialogBase { }
 public class DiscoveryResultPanel : JallavanDialogBase { }
