@@ -609,7 +609,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 10: the enemy's card and commander skill show, in order, in the HUD's enemy strip.
+	// Job 10: the enemy's card and commander skill show, in order, in the HUD's enemy strip; the skill plays its banner.
 	[Fact]
 	public void EnemyActionsShowInTheStrip()
 	{
@@ -627,6 +627,7 @@ public class BattleTests
 				Assert.True(strip.Find("EnemyActionItem1/Stars/star1").gameObject.activeSelf);
 				Assert.Equal("Battle-box-4", strip.Find("EnemyActionItem2").GetComponent<UISprite>().spriteName);
 				Assert.False(strip.Find("EnemyActionItem3").gameObject.activeSelf);
+				Assert.NotNull(GameObject.Find("UI Root/Camera").GetComponentInChildren<UILabel>(true).transform.parent.Find("Sprite/GeneralModel"));
 			});
 		}
 		finally

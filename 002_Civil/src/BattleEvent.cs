@@ -77,7 +77,6 @@ public enum BattleEvent
 	DIALOG,
 	DROP_FLY_COMPLETE,
 	END,
-	EnemyGeneralSkill,
 	FIGHT_END,
 	FINISH,
 	FIRST_CARD_DATA,
@@ -145,4 +144,5 @@ public enum BattleEvent
 	physical_number,
 	status,
 	UPDATE_PROVISION = GC_UPDATE_PROVISION,
+	EnemyGeneralSkill = ADD_ENEMY_SKILL, // FightModel's enemy-skill broadcast, heard by the strip and the banner
 }
