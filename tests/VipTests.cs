@@ -564,15 +564,21 @@ public class VipTests
 		}
 	}
 
+	// The escort reply with four routes (battles 71-74); more gives each route's other fields.
+	static string EscortRoutes(System.Func<int, string> more)
+	{
+		string routes = "on 20611001 20611002 times=1 freeTimes=5";
+		for (int i = 0; i < 4; i++)
+			routes += $" ecscortList[{i}].modelId={i + 1} ecscortList[{i}].escortBattleModelId={71 + i} ecscortList[{i}]." + more(i);
+		return routes;
+	}
+
 	// Jobs 9 and 10: the escort screen asks for the routes and shows the attempts left, the first route chosen
 	// with its rewards; a tap on a locked route still chooses it.
 	[Fact]
 	public void EscortScreenShowsRoutesAndChoosesOne()
 	{
-		string routes = "on 20611001 20611002 times=1 freeTimes=5";
-		for (int i = 0; i < 4; i++)
-			routes += $" ecscortList[{i}].modelId={i + 1} ecscortList[{i}].escortBattleModelId={71 + i} ecscortList[{i}].openLevel={(i < 2 ? 1 : 90)}";
-		var server = TowerTests.Start(new[] { routes });
+		var server = TowerTests.Start(new[] { EscortRoutes(i => $"openLevel={(i < 2 ? 1 : 90)}") });
 		try
 		{
 			Outputs(990061);
@@ -603,10 +609,7 @@ public class VipTests
 	[Fact]
 	public void EscortStartsTheBattleAndSweepsTheChosenRoute()
 	{
-		string routes = "on 20611001 20611002 times=1 freeTimes=5";
-		for (int i = 0; i < 4; i++)
-			routes += $" ecscortList[{i}].modelId={i + 1} ecscortList[{i}].escortBattleModelId={71 + i} ecscortList[{i}].openLevel=1 ecscortList[{i}].isPass={(i == 0 ? 1 : 0)}";
-		var server = TowerTests.Start(new[] { routes, "on 20611007 20611008 times=2 freeTimes=5 cdTime=5000 sweepList[0].rewardList[0].type=1 sweepList[0].rewardList[0].id=501 sweepList[0].rewardList[0].count=3" });
+		var server = TowerTests.Start(new[] { EscortRoutes(i => $"openLevel=1 ecscortList[{i}].isPass={(i == 0 ? 1 : 0)}"), "on 20611007 20611008 times=2 freeTimes=5 cdTime=5000 sweepList[0].rewardList[0].type=1 sweepList[0].rewardList[0].id=501 sweepList[0].rewardList[0].count=3" });
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
 		server.Received += sent.Enqueue;
 		var escort = (Dictionary<int, object>)DATA.GetItemsByFilename("escort");

@@ -94,19 +94,8 @@ namespace Civil.Data.Card
 		}
 	}
 
-	/// <summary>A card's attributes by id.</summary>
-	public class CardAttributeVo
-	{
-		private Dictionary<string, AttributeValueVo> attrs = new Dictionary<string, AttributeValueVo>();
-
-		public AttributeValueVo GetAttributeValueVo(string attrId)
-		{
-			AttributeValueVo vo;
-			if (!attrs.TryGetValue(attrId, out vo))
-				attrs[attrId] = vo = new AttributeValueVo();
-			return vo;
-		}
-	}
+	/// <summary>A card's attributes by id, kept as a commander's are.</summary>
+	public class CardAttributeVo : AttributeVo { }
 
 	/// <summary>The totals the server sends for each attribute of a card.</summary>
 	public class CardAttributeTotal
