@@ -1,5 +1,5 @@
 -- A Lua chunk run through SLua.LuaState, which registers the game's Lua_* bindings
--- (tests/LuaTests.cs runs it). Given a config row, it makes a protocol message, sets and
+-- (examples/lua-example.cs and tests/LuaTests.cs run it). Given a config row, it makes a protocol message, sets and
 -- reads its fields, and reads the message's CmdKey.
 return function(troop)
 	local msg = C2035_GC_CREATE_GANG()

@@ -3,8 +3,10 @@
 // to standard error) and takes commands on standard input:
 //   click <object path> | type <object path> <text> | frames <n> | show | quit
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Threading;
 using UnityEngine;
 
 public static class Host
@@ -19,9 +21,16 @@ public static class Host
 		new GameObject("Boot").AddComponent<GameStart>();
 	}
 
+	/// <summary>Runs frames at the engine's pace, 30 to a second of real time, so that the server's replies come in them.</summary>
 	public static void Frames(int count)
 	{
-		for (int i = 0; i < count; i++) EngineLoop.Tick(FrameTime);
+		var clock = Stopwatch.StartNew();
+		for (int i = 0; i < count; i++)
+		{
+			EngineLoop.Tick(FrameTime);
+			int ahead = (int)((i + 1) * FrameTime * 1000 - clock.ElapsedMilliseconds);
+			if (ahead > 0) Thread.Sleep(ahead);
+		}
 	}
 
 	/// <summary>Every active object under "UI Root" by path, with its label text, sprite, toggle and input.</summary>

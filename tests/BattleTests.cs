@@ -334,13 +334,19 @@ public class BattleTests
 		});
 	}
 
-	// Job 9: a unit's bar shows its HP and the server's dialog over it until hidden; at no HP the bar goes.
+	// Job 9: a unit's bar shows its HP and the server's dialog over it until hidden; the unit hides and shows its
+	// bar; at no HP the bar goes.
 	[Fact]
 	public void BarShowsHpAndDialog()
 	{
 		WithUnits(() =>
 		{
 			var bars = BloodBarController.Instance._viewerList;
+			Puppet unit = SceneManager.Instance.DO.Find(p => p.Id == 7);
+			unit.HidHp();
+			Assert.False(bars[7].gameObject.activeSelf);
+			unit.ShowHp();
+			Assert.True(bars[7].gameObject.activeSelf);
 			Messenger.Broadcast(BattleEvent.BuildingHP.ToString(), (object)7, (object)30, (object)50);
 			Assert.Equal("30/50", bars[7].transform.Find("Hp").GetComponent<UILabel>().text);
 			TowerTests.Deliver(new C2004_GC_TROOP_DIALOG { troopId = 7, dialogStr = "Hold" });

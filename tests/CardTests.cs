@@ -19,29 +19,64 @@ static class GameSession
 		Run(script, _ => play());
 	}
 
+	/// <summary>
+	/// Starts the program with the sign-in stand-in naming the session's game server: the start signs in, chooses
+	/// that server and logs in; play runs once the login reply has come.
+	/// </summary>
 	public static void Run(string[] script, Action<GameServer> play)
 	{
 		var server = new GameServer(0, script);
 		server.Start();
-		Resources.folder = Views();
-		UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
-		var boot = new GameObject("Boot");
-		boot.AddComponent<GameStart>();
-		EngineLoop.Tick(1f / 30f);
+		bool loggedIn = false;
+		ProtocolAction auth = _ => loggedIn = true;
+		Messenger.AddListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), auth);
+		GameObject boot = Start("localhost:" + server.Port);
 		try
 		{
-			NetService.Server = "localhost:" + server.Port;
-			NetService.Connect();
+			TickUntil(() => loggedIn);
 			play(server);
 		}
 		finally
 		{
-			NetService.Close();
+			Messenger.RemoveListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), auth);
+			Stop(boot);
 			server.Stop();
-			WindowStack.Instance.GetWindow(WindowResId.NoticePanel)?.Close();
-			UnityEngine.Object.DestroyImmediate(boot);
-			UnityEngine.Object.DestroyImmediate(ApplicationGlobal.UIRoot);
 		}
+	}
+
+	static string setting;
+
+	/// <summary>Builds the start scene as the engine loads it, the sign-in stand-in's server list naming that game server.</summary>
+	public static GameObject Start(string gameServer)
+	{
+		setting = SignInSdk.GameServer;
+		SignInSdk.GameServer = gameServer;
+		GlobalData.ResetLogin();
+		Resources.folder = Views();
+		UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
+		var boot = new GameObject("Boot");
+		boot.AddComponent<GameStart>();
+		return boot;
+	}
+
+	public static void Stop(GameObject boot)
+	{
+		SignInSdk.GameServer = setting;
+		HeartModel.Instance.Stop();
+		NetService.Close();
+		WindowStack.Instance.GetWindow(WindowResId.NoticePanel)?.Close();
+		UnityEngine.Object.DestroyImmediate(boot);
+		UnityEngine.Object.DestroyImmediate(ApplicationGlobal.UIRoot);
+	}
+
+	/// <summary>Runs the program to the home screen: the server sends the player, the start opens the big map.</summary>
+	public static void Home(string[] script, Action<BigMapInstance> play)
+	{
+		Run(new List<string>(script) { "push 20010103 status=0 playerId=42 playerName=Hero" }.ToArray(), () =>
+		{
+			TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance bigMap && bigMap.mainUIPanel != null);
+			play((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance());
+		});
 	}
 
 	/// <summary>Runs frames (the start dispatches what the server sent) until done, 5 s at most.</summary>

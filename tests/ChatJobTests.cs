@@ -15,22 +15,10 @@ public class ChatJobTests : IDisposable
 	readonly List<byte[]> sent = new List<byte[]>();
 	readonly ChatPanel chat;
 
-	static string Views([CallerFilePath] string file = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
-	}
-
 	// The start as the host runs it, the stand-in server answering from the test's script, and the big
 	// map's chat panel on its layer.
 	public ChatJobTests()
 	{
-		GameObject old = GameObject.Find("UI Root");
-		if (old != null) UnityEngine.Object.DestroyImmediate(old);
-		Resources.folder = Views();
-		UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
-		boot = new GameObject("Boot");
-		boot.AddComponent<GameStart>();
-		EngineLoop.Tick(1f / 30f);
 		server = new GameServer(0, new[]
 		{
 			"on 20106305 20106307 msgType=0 sendId=7 sendName=Bob msgContent=hello",
@@ -40,8 +28,8 @@ public class ChatJobTests : IDisposable
 		});
 		server.Received += frame => { lock (sent) sent.Add(frame); };
 		server.Start();
-		NetService.Server = "localhost:" + server.Port;
-		NetService.Connect();
+		boot = GameSession.Start("localhost:" + server.Port);
+		GameSession.TickUntil(() => NetService.Connected);
 		GlobalData.Chatvo = GlobalData.Initialized(new ChatVO());
 		GlobalData.PlayerVo.playerId = 1;
 		GlobalData.PlayerVo.Level = 10;
@@ -54,10 +42,8 @@ public class ChatJobTests : IDisposable
 	public void Dispose()
 	{
 		UnityEngine.Object.DestroyImmediate(chat.gameObject);
-		NetService.Close();
+		GameSession.Stop(boot);
 		server.Stop();
-		UnityEngine.Object.DestroyImmediate(boot);
-		UnityEngine.Object.DestroyImmediate(ApplicationGlobal.UIRoot);
 	}
 
 	static void Deliver(ProtocolBase msg)

@@ -280,43 +280,33 @@ public class LoginTests
 [Collection("Engine")]
 public class LoginGameTests
 {
-	/// <summary>Signs in through the SDK with the server list naming the session's game server, then chooses the server.</summary>
-	static void SignInAndChooseTheServer(string gameServer)
+	// Job 3: the start signs in, chooses the recent server of the list, logs in, and the player's data opens the big
+	// map with the home screen, with no exception on the way.
+	[Fact]
+	public void StartSignsInChoosesTheServerAndOpensTheBigMapWithTheHomeScreen()
 	{
-		string setting = SignInSdk.GameServer;
-		SignInSdk.GameServer = gameServer;
-		GlobalData.ResetLogin();
+		var exceptions = new List<string>();
+		Application.LogCallback log = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message); };
+		Application.logMessageReceived += log;
 		try
 		{
-			Messenger.Broadcast(SDKEvent.SDK_LOGIN.ToString());
-			GameSession.TickUntil(() => GlobalData.LoginVo.Servers != null);
-			NetService.Close();
-			Messenger.Broadcast(SDKEvent.SDK_SELECT_SERVER.ToString());
+			GameSession.Home(new string[0], bigMap =>
+			{
+				Assert.NotNull(bigMap.mainUIPanel.mainUITooltip);
+				Assert.Same(bigMap, bigMap.mainUIPanel.instance);
+				Assert.Equal("wldSceneWindowLayer", bigMap.mainUIPanel.transform.parent.name);
+				bigMap.mainUIPanel.mainUITooltip.ShowCommonBroadcastScroll("Welcome", 1);
+				Assert.Equal("Welcome", ((UILabel)bigMap.mainUIPanel.mainUITooltip.Find("BroadcastScroll/Label")).text);
+				HeartModel.Instance.Stop();
+				ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+				Assert.Null(bigMap.mainUIPanel);
+			});
 		}
 		finally
 		{
-			SignInSdk.GameServer = setting;
+			Application.logMessageReceived -= log;
 		}
-	}
-
-	// Job 3: the server choice connects to that server, logs in, and the player's data opens the big map with the home screen.
-	[Fact]
-	public void ChoosingTheServerLogsInAndOpensTheBigMapWithTheHomeScreen()
-	{
-		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
-		{
-			SignInAndChooseTheServer(NetService.Server);
-			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
-			var bigMap = (BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance();
-			Assert.NotNull(bigMap.mainUIPanel.mainUITooltip);
-			Assert.Same(bigMap, bigMap.mainUIPanel.instance);
-			Assert.Equal("wldSceneWindowLayer", bigMap.mainUIPanel.transform.parent.name);
-			bigMap.mainUIPanel.mainUITooltip.ShowCommonBroadcastScroll("Welcome", 1);
-			Assert.Equal("Welcome", ((UILabel)bigMap.mainUIPanel.mainUITooltip.Find("BroadcastScroll/Label")).text);
-			HeartModel.Instance.Stop();
-			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
-			Assert.Null(bigMap.mainUIPanel);
-		});
+		Assert.Empty(exceptions);
 		Assert.Equal(42, GlobalData.PlayerVo.playerId);
 		Assert.Equal("Hero", GlobalData.PlayerVo.playerName);
 	}
@@ -325,11 +315,9 @@ public class LoginGameTests
 	[Fact]
 	public void HomeScreenButtonOpensItsModuleAndTheToggleFoldsTheBar()
 	{
-		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
+		GameSession.Home(new string[0], bigMap =>
 		{
-			SignInAndChooseTheServer(NetService.Server);
-			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
-			MainUIButton buttons = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButton;
+			MainUIButton buttons = bigMap.mainUIPanel.mainUIButton;
 			WindowStack.Instance.CloseWindow(WindowResId.PlayerInformationPanel);
 			UICamera.Click((GameObject)buttons.Find("RoleInfoButton"));
 			Assert.IsType<PlayerInformationPanel>(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
@@ -349,11 +337,9 @@ public class LoginGameTests
 	[Fact]
 	public void LeftTipsOpenTheirScreens()
 	{
-		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, () =>
+		GameSession.Home(new string[0], bigMap =>
 		{
-			SignInAndChooseTheServer(NetService.Server);
-			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
-			MainUILeftTipButton tips = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButtonLeftTip;
+			MainUILeftTipButton tips = bigMap.mainUIPanel.mainUIButtonLeftTip;
 			UICamera.Click((GameObject)tips.Find("Button3mail"));
 			Assert.IsType<EmailPanel>(WindowStack.Instance.GetWindow(WindowResId.EmailPanel));
 			UICamera.Click((GameObject)tips.Find("Button1Friend"));
@@ -398,13 +384,12 @@ public class LoginGameTests
 	{
 		((Dictionary<int, object>)DATA.GetItemsByFilename("task"))[910021] = new TaskData { id = 910021, taskType = GcMissionVo.MissionType_MAIN, where = 3 };
 		var heard = new List<int>();
-		System.Action<int, int> go = (where, id) => heard.AddRange(new[] { where, id });
+		Callback2 go = (where, id) => heard.AddRange(new[] { (int)where, (int)id });
 		Callback<int> move = c => heard.Add(c);
 		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, server =>
 		{
 			bool marked = false;
 			server.Received += f => marked |= System.BitConverter.ToInt16(f, 0) == 2073 && System.BitConverter.ToInt16(f, 2) == 1005;
-			SignInAndChooseTheServer(NetService.Server);
 			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
 			MainUIButton buttons = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButton;
 			buttons.SetLastOnLineRwardTime(0);
@@ -453,10 +438,7 @@ public class LoginGameTests
 	{
 		GameSession.Run(new[] { "on 20010200 20010201 status=3" }, () =>
 		{
-			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
-			ApplicationGlobal.tooltip.TooltipErrorMessage("");
-			SignInAndChooseTheServer(NetService.Server);
-			GameSession.TickUntil(() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text != "");
+			Assert.Equal(LS.StrFromXml("login_networkbusy_retry"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
 			Assert.Equal(SceneDefinition.SERVER_LIST, ApplicationGlobal.gameController.sceneDefinition);
 		});
 	}
@@ -464,17 +446,22 @@ public class LoginGameTests
 	[Fact]
 	public void UnreachableServerSaysSoWithoutConnecting()
 	{
-		GameSession.Run(new string[0], () =>
+		var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+		closed.Start();
+		int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
+		closed.Stop();
+		GameObject boot = GameSession.Start("localhost:" + port);
+		try
 		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage("");
-			var closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			closed.Start();
-			int port = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port;
-			closed.Stop();
-			SignInAndChooseTheServer("localhost:" + port);
+			GameSession.TickUntil(() => GlobalData.LoginVo.Servers != null);
+			EngineLoop.Tick(1f / 30f);
 			Assert.False(NetService.Connected);
 			Assert.Equal(LS.StrFromXml("login_networkbusy_retry"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
-		});
+		}
+		finally
+		{
+			GameSession.Stop(boot);
+		}
 	}
 }
 

@@ -65,5 +65,5 @@ public enum GangEvent
     GC_GANG_WAR_GET_PLAYER_RANK = gang_war_player_rank,
     GC_GANG_WAR_GET_HIS_GANG_RANK = gang_war_gang_his_rank,
     GC_GANG_WAR_GET_HIS_PLAYER_RANK = gang_war_player_his_rank,
-    GANG_WAR_START_OPEN_ACTIVITY,                // 帮派战开启活动提示 (主界面)
+    GANG_WAR_START_OPEN_ACTIVITY = GC_GANG_ACCEPT_RED_DOT + 1,                // 帮派战开启活动提示 (主界面)
 }

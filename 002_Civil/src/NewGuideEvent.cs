@@ -14,5 +14,6 @@ public enum NewGuideEvent
     NEWGUID_REQUEST = GC_NEWGUID_REQUEST,
     MOVE_CAMERA_END = newguide_bigmap_move_camera_end,
     OPEN_VIEW = newguide_open_view,
-    OpenWindow = 8, ShowNewGuide, NEW_CAMERA_ARRIVE, NEW_INITIATIVE_TRIGGERED, GUIDE_CURSTEP_END, GUIDE_CHECK_LOCK,
+    ShowNewGuide = 9, NEW_CAMERA_ARRIVE, NEW_INITIATIVE_TRIGGERED, GUIDE_CURSTEP_END, GUIDE_CHECK_LOCK,
+    OpenWindow = newguide_open_view,
 }

@@ -13,7 +13,7 @@ public enum PlayerInformationEvent
 	pie_Exit_Game,									// 退出
 	pie_BuyOrder,			  						// 支付
 	EXIT_GAME = pie_Exit_Game,
-	BUY_RATION,
+	BUY_RATION = pie_BuyOrder + 1,
 	EVENT_CHANGE_NAME = pie_gc_player_update_name,
 	EDITOR_NAME = pie_gc_player_update_name,
 	UPDATE_ICON = pie_gc_player_update_icon,

@@ -18,6 +18,6 @@ public enum ShopEvent
 	SHOP_DATA = se_enter_shop,
 	BUY_GOODS_SUCCEED = se_buy_success,
 	MONTH_CARD_INFO = gc_month_card_info,
-	Recharge_OK,
+	Recharge_OK = gc_receive_month_card + 1,
 	BUY_MONTH_CARD_OK,
 }

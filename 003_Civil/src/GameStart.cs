@@ -8,9 +8,10 @@ using UnityEngine;
 /// <summary>
 /// The start: the component that the engine puts in the start scene next to its "UI Root". Awake makes the
 /// services, marks the scene as the login scene (SERVER_LIST) and starts the models' handlers; Start hands
-/// over to the SDK with the launch data (ResPath.DataPath/launch.json) and has it show its announcements;
-/// Update hands the game what the server sent. On the server choice (SDK_SELECT_SERVER) it connects to that
-/// server of the list and logs in; once logged in the session starts, and the player's data opens the big map.
+/// over to the SDK with the launch data (ResPath.DataPath/launch.json) and has it show its announcements, then
+/// signs in (SDK_LOGIN). Update hands the game what the server sent and, once the server list of a sign-in has
+/// come, chooses the server (SDK_SELECT_SERVER). On that choice it connects to that server of the list and logs
+/// in; once logged in the session starts, and the player's data opens the big map.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
@@ -44,11 +45,18 @@ public class GameStart : MonoBehaviour
 	{
 		SDKClass.Instance.OnLaunchData(File.ReadAllText(Path.Combine(ResPath.DataPath, "launch.json")));
 		Messenger.Broadcast(SDKEvent.SDK_NOTICE.ToString());
+		Messenger.Broadcast(SDKEvent.SDK_LOGIN.ToString());
 	}
+
+	/// <summary>The sign-in whose server was chosen: the recent server (LoginVo.LastServerId) once a sign-in's list has come.</summary>
+	private LoginVO chosen;
 
 	private void Update()
 	{
 		NetService.Dispatch();
+		if (GlobalData.LoginVo.Servers == null || chosen == GlobalData.LoginVo) return;
+		chosen = GlobalData.LoginVo;
+		Messenger.Broadcast(SDKEvent.SDK_SELECT_SERVER.ToString());
 	}
 
 	private void OnDestroy()

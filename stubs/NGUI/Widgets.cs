@@ -70,8 +70,15 @@ public partial class UILabel : UIWidget
 {
 	public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
 
-	public string text = "";
+	[SerializeField] string mText = "";
 	public int fontSize = 16;
+
+	/// <summary>The label's text; null is kept as "", as NGUI does.</summary>
+	public string text
+	{
+		get { return mText; }
+		set { mText = value ?? ""; }
+	}
 	public Overflow overflowMethod = Overflow.ShrinkContent;
 }
 

@@ -78,8 +78,8 @@ namespace UnityEngine
 		}
 
 		// Clones a GameObject hierarchy (or the hierarchy of a component's GameObject) with its components.
-		// Component fields are copied memberwise (all instance fields declared below Component, Behaviour
-		// and MonoBehaviour, private ones too); references to objects inside the cloned hierarchy are remapped to their clones,
+		// Component fields are copied as the engine copies them: the public and [SerializeField] instance fields
+		// declared below Component, Behaviour and MonoBehaviour (private caches are not); references to objects inside the cloned hierarchy are remapped to their clones,
 		// arrays, List<T> and Dictionary<K,V> are copied, delegates are not copied. Awake/OnEnable run on the clone.
 		static Object Clone(Object original, Transform parent)
 		{
@@ -145,7 +145,7 @@ namespace UnityEngine
 			var list = new List<FieldInfo>();
 			for (var t = type; t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (!typeof(Delegate).IsAssignableFrom(f.FieldType)) list.Add(f);
+					if (!typeof(Delegate).IsAssignableFrom(f.FieldType) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false))) list.Add(f);
 			return fieldCache[type] = list.ToArray();
 		}
 
