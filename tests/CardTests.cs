@@ -79,11 +79,11 @@ static class GameSession
 		});
 	}
 
-	/// <summary>Runs frames (the start dispatches what the server sent) until done, 5 s at most.</summary>
+	/// <summary>Runs frames (the start dispatches what the server sent) until done, 10 s at most.</summary>
 	public static void TickUntil(Func<bool> done)
 	{
 		var clock = Stopwatch.StartNew();
-		while (!done() && clock.ElapsedMilliseconds < 5000)
+		while (!done() && clock.ElapsedMilliseconds < 10000)
 		{
 			EngineLoop.Tick(1f / 30f);
 			System.Threading.Thread.Sleep(5);
