@@ -134,10 +134,7 @@ public class ChatJobTests : IDisposable
 	[Fact]
 	public void WhisperNeedsAPickedFriendAndGoesToThem()
 	{
-		GlobalData.FriendManager.FriendList.Clear();
-		var friend = new FriendItemData();
-		friend.SetData(new listFriend { playerId = 42, playerName = "Ann", onLineType = 0 });
-		GlobalData.FriendManager.FriendList.Add(friend);
+		Deliver(new C2009_GC_FRIEND { friendList = new[] { new listFriend { playerId = 42, playerName = "Ann", onLineType = 0 } } });
 		UICamera.Click(Go("privateBtn"));
 		EngineLoop.Tick(1f / 30f);
 		Find<UIInput>("Input").value = "psst";

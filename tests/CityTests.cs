@@ -331,6 +331,25 @@ public class CityTests
 		});
 	}
 
+	// Home screen "move to role": a city's panel stops the map camera's drag and its Go to gives it back, walking the
+	// role to city 2; the home screen's position button then moves the camera to the role's city.
+	[Fact]
+	public void PositionButtonMovesTheMapCameraToTheRolesCity()
+	{
+		OnMap(new[] { 101, 102 }, new string[0], (sent, scene) =>
+		{
+			MapCameraController camera = scene.instance.backgroundPanel.DraggableCamera.GetComponent<MapCameraController>();
+			UICamera.Click(scene.transform.Find("2").gameObject);
+			GameObject go = Button(CityPanel(), "Button_Goto");
+			Assert.False(camera.enabled);
+			UICamera.Click(go);
+			Assert.True(camera.enabled);
+			GameSession.TickUntil(() => GlobalData.CitySystemVo.CurrentCity == 2);
+			UICamera.Click((GameObject)scene.instance.mainUIPanel.mainUIButton.Find("roleCurrentPos"));
+			GameSession.TickUntil(() => camera.transform.localPosition == new Vector3(30, -40, 0));
+		});
+	}
+
 	// Issue 8, job 14: a mouse drag moves the map camera, clamped to its area; nothing moves while a unit is selected.
 	[Fact]
 	public void MapCameraDragsWithinItsArea()

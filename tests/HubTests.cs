@@ -1,5 +1,6 @@
 using System;
 using Net.Package;
+using UnityEngine;
 using Xunit;
 
 // Dungeon hub, cruciata, big sail, homestead, profile and friends (issue 20).
@@ -84,27 +85,23 @@ public class HubTests
 		Assert.Equal(8, Plot(1).seedId);
 	}
 
-	// Profile job 25: an exp reply that went up a level raises the player's level; the level-info push follows.
+	// Profile job 25: the level messages show on the home screen: an exp gain with its level and exp, then the
+	// level info that the level model asks for.
 	[Fact]
-	public void ExpReplyWithUpgradeRaisesTheLevel()
+	public void LevelAndExpFromTheServerShowOnTheHomeScreen()
 	{
-		LevelModel.Instance.Init();
-		GlobalData.PlayerVo.Level = 4;
-		bool levelInfo = false;
-		Callback onLevel = () => levelInfo = true;
-		Messenger.AddListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), onLevel);
-		try
+		GameSession.Home(new[] { "push 20218003 upgrade=1 level=4 exp=30", "on 20218001 20218002 level=5 exp=2" }, bigMap =>
 		{
-			Run("on 20218001 20218002", () => LevelModel.Instance.CG_LEVEL_INFO(), () => levelInfo);
-			TowerTests.Deliver(new C2021_GC_LEVEL_GET_EXP { upgrade = 0 });
-			Assert.Equal(4, GlobalData.PlayerVo.Level);
-			TowerTests.Deliver(new C2021_GC_LEVEL_GET_EXP { upgrade = 1 });
+			MainUIProperty property = bigMap.mainUIPanel.mainUIProperty;
+			UILabel level = (UILabel)property.Find("Label_Level"), exp = (UILabel)property.Find("Label_Exp");
+			Assert.Equal("4", level.text);
+			Assert.Equal("30", exp.text);
+			Assert.Equal(4, SingletonMono<CommonPopupWindow>.Instance.levelUp.level);
+			LevelModel.Instance.CG_LEVEL_INFO();
+			GameSession.TickUntil(() => level.text == "5" && exp.text == "2");
 			Assert.Equal(5, GlobalData.PlayerVo.Level);
-		}
-		finally
-		{
-			Messenger.RemoveListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), onLevel);
-		}
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
 	}
 
 	static PlayerInformationPanel OpenProfile()
@@ -161,14 +158,14 @@ public class HubTests
 		Assert.Equal("Old", GlobalData.PlayerVo.playerName);
 	}
 
-	// Profile jobs 21, 22, 24: the CDKEY goes out with the typed code; sound and music toggle and are saved
-	// as one value on close; VIP opens its panel.
+	// Profile jobs 21, 22, 24: the CDKEY goes out with the typed code and its refusal shows the server's error;
+	// sound and music toggle from the player's settings and are saved as one value on close; VIP opens its panel.
 	[Fact]
 	public void CdkeySettingsAndVipGoThroughTheProfile()
 	{
-		GlobalData.SettingVo = new SettingVO { IsOpenMusic = false, IsOpenSound = false, IsOpenPushDay = false };
+		GlobalData.SettingVo = new SettingVO();
 		var frames = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
-		var server = TowerTests.Start(new string[0]);
+		var server = TowerTests.Start(new[] { "on 20268034 20268035 status=5" });
 		server.Received += frames.Enqueue;
 		try
 		{
@@ -176,53 +173,54 @@ public class HubTests
 			TowerTests.Click(panel, "Button_Cdkey");
 			Assert.True(panel.cdkey.activeSelf);
 			panel.cdKeyInput.value = "GIFT-1";
+			ApplicationGlobal.tooltip.TooltipErrorMessage("");
 			TowerTests.Click(panel, "Button_CdkeyCommit");
 			Assert.False(panel.cdkey.activeSelf);
+			TowerTests.Until(() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text == ErrorInfo.GetInfo(5));
 			TowerTests.Click(panel, "Button_Sound");
 			TowerTests.Click(panel, "Button_Music");
 			TowerTests.Click(panel, "Button_Close");
 			TowerTests.Until(() => System.Linq.Enumerable.Any(frames, f => BitConverter.ToInt16(f, 2) == 8032));
 			Assert.Equal("GIFT-1", Sent<C2026_CG_CDKEY_8034>(frames, 8034).code);
-			Assert.Equal(3, Sent<C2026_CG_SETTING_OPTION_8032>(frames, 8032).option);
+			Assert.Equal(4, Sent<C2026_CG_SETTING_OPTION_8032>(frames, 8032).option);
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
 			TowerTests.Click(OpenProfile(), "Button_Vip");
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.VipPanel));
 		}
 		finally
 		{
+			GlobalData.SettingVo = new SettingVO();
 			TowerTests.Stop(server);
 		}
 	}
 
-	// Profile job 26: another player's details reply fills the details: cards, attributes, and the
-	// stones merged by name (5 + 3), "basept" counting as a percent.
+	// Profile job 26: another player's details, opened as the chat's menu opens them, ask the server for that
+	// player; the reply fills the details (cards, attributes, and the stones merged by name, 5 + 3, "basept"
+	// counting as a percent) and shows the name and level.
 	[Fact]
-	public void PlayerInfoReplyFillsTheRoleDetails()
+	public void RoleDetailsAskForThePlayerAndShowTheReply()
 	{
 		var rows = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr");
 		rows[701] = new Law_stone_attrData { id = 701, name = "Iron", attributes = "atk_basept_5" };
 		rows[702] = new Law_stone_attrData { id = 702, name = "Iron", attributes = "atk_base_3" };
 		GlobalData.StoneDataMng = new StoneDataManager();
-		var details = new CheckRoleDetailsVo();
-		details.Initialize();
-		ProtocolAction fill = msg => details.SetRoleInfo((C2001_GC_GET_PLAYER_INFO)msg);
-		Messenger.AddListenerProtocol(C2001_GC_GET_PLAYER_INFO.CmdKey.ToString(), fill);
+		var server = TowerTests.Start(new[] { "on 20010157 20010158 playerId=9 name=Rival level=30 attrList[0].attrId=atk attrList[0].attrValue=12 "
+			+ "playerCardList[0].cardId=1001 playerCardList[0].star=4 playerCardList[0].quality=2 lawIdList[0].lawId=701 lawIdList[1].lawId=702" });
+		var panel = (CheckRoleDetailsPanel)WindowStack.Instance.OpenWindow(WindowResId.CheckRoleDetailsPanel);
 		try
 		{
-			TowerTests.Deliver(new C2001_GC_GET_PLAYER_INFO
-			{
-				playerId = 9, name = "Rival", level = 30, gangName = "", attrList = new[] { new listAttr { attrId = "atk", attrValue = 12 } },
-				playerCardList = new[] { new listPlayerCard { cardId = 1001, star = 4, quality = 2 } },
-				lawIdList = new[] { new listLawId { lawId = 701 }, new listLawId { lawId = 702 } },
-			});
+			panel.SetRoleDetailsData(9L, 0);
+			TowerTests.Until(() => ((UILabel)panel.Find("Label_Name")).text == "Rival");
+			Assert.Equal("30", ((UILabel)panel.Find("Label_Level")).text);
 		}
 		finally
 		{
-			Messenger.RemoveListenerProtocol(C2001_GC_GET_PLAYER_INFO.CmdKey.ToString(), fill);
+			panel.Close();
+			TowerTests.Stop(server);
 			rows.Remove(701);
 			rows.Remove(702);
 		}
-		Assert.Equal("Rival", details.PlayerName);
+		CheckRoleDetailsVo details = panel.RoleDetails;
 		Assert.Equal(1001, Assert.Single(details.RivalCardList).CardModelId);
 		Assert.Equal(12, details.ChekStrategosAttrs.GetAttributeValueVo("atk").TotalValue);
 		StoneMatrixDescription stone = Assert.Single(details.stoneDesList);
@@ -230,29 +228,38 @@ public class HubTests
 		Assert.True(stone.isPercent);
 	}
 
-	// Friends job 27: the invite list and the stamina gifts arrive as C2009 replies (read from their
-	// frames) for FriendManager; a player who asked twice is listed once.
+	// Friends job 27: the friend screen lists the server's friends (online first) and requests (a player who
+	// asked twice once); a friend's gift button gives stamina, and agreeing to all makes the requests friends.
 	[Fact]
-	public void FriendInvitesAndGiftsFromRepliesKeepOneInviteAPlayer()
+	public void FriendScreenListsFriendsAndRequestsGivesAndAgrees()
 	{
-		var friends = new FriendManager();
-		ProtocolAction invites = msg => friends.SetInviteList((C2009_GC_FRIEND_ADD_LIST)msg);
-		Messenger.AddListenerProtocol(C2009_GC_FRIEND_ADD_LIST.CmdKey.ToString(), invites);
-		ProtocolAction gifts = msg => friends.SetFriendGiveRationListData((C2009_GC_FRIEND_GET_GIVE_RATION)msg);
-		Messenger.AddListenerProtocol(C2009_GC_FRIEND_GET_GIVE_RATION.CmdKey.ToString(), gifts);
-		try
+		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+		GameSession.Run(new[] {
+			"push 20096077 friendList[0].playerId=3 friendList[0].playerName=Cid friendList[0].onLineType=1 friendList[1].playerId=4 friendList[1].playerName=Dan",
+			"push 20096093 friendMsgList[0].playerId=5 friendMsgList[0].playerName=Eve friendMsgList[1].playerId=5 friendMsgList[1].playerName=Eve friendMsgList[2].playerId=6 friendMsgList[2].playerName=Fay",
+			"push 20010103 status=0 playerId=42 playerName=Hero",
+			"on 20096124 20096125",
+			"on 20096124 20096126 friendAllList[0].playerId=5 friendAllList[0].playerName=Eve friendAllList[1].playerId=6 friendAllList[1].playerName=Fay" }, server =>
 		{
-			TowerTests.Deliver(new C2009_GC_FRIEND_ADD_LIST { friendMsgList = new[] { new listFriendMsg { playerId = 5, playerName = "Eve" }, new listFriendMsg { playerId = 5, playerName = "Eve" }, new listFriendMsg { playerId = 6, playerName = "Fay" } } });
-			TowerTests.Deliver(new C2009_GC_FRIEND_GET_GIVE_RATION { friendGiveRationList = new[] { new listFriendGiveRation { id = 1, frinedId = 6, name = "Fay" } } });
-		}
-		finally
-		{
-			Messenger.RemoveListenerProtocol(C2009_GC_FRIEND_ADD_LIST.CmdKey.ToString(), invites);
-			Messenger.RemoveListenerProtocol(C2009_GC_FRIEND_GET_GIVE_RATION.CmdKey.ToString(), gifts);
-		}
-		Assert.Equal(new long[] { 5, 6 }, friends.InviteList.ConvertAll(i => i.PlayerId));
-		Assert.True(friends.IsExistsInvite(6));
-		Assert.Equal(6, friends.GetFriendIdByFriendGiveRationListId(1));
+			server.Received += sent.Enqueue;
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance bigMap && bigMap.mainUIPanel != null);
+			MainUIPanel home = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel;
+			UICamera.Click((GameObject)home.mainUIButton.Find("FriendButton"));
+			var panel = (FriendPanel)WindowStack.Instance.GetWindow(WindowResId.FriendPanel);
+			System.Func<string, string[]> names = grid => System.Array.ConvertAll(((UIGrid)panel.Find(grid)).GetComponentsInChildren<UILabel>(), l => l.text);
+			Assert.Equal(new[] { "Dan", "Cid" }, names("FriendGrid"));
+			Assert.Equal(new[] { "Eve", "Fay" }, names("InviteGrid"));
+
+			UICamera.Click(((UIGrid)panel.Find("FriendGrid")).transform.GetChild(0).Find("Button_Give").gameObject);
+			TowerTests.Until(() => System.Linq.Enumerable.Any(sent, f => BitConverter.ToInt16(f, 2) == 6129));
+			Assert.Equal(4, Sent<C2009_CG_FRIEND_GIVE_RATION_6129>(sent, 6129).friendId);
+			UICamera.Click(((UIButton)panel.Find("Button_AgreeAll")).gameObject);
+			GameSession.TickUntil(() => names("InviteGrid").Length == 0);
+			Assert.Equal(new[] { "Dan", "Eve", "Fay", "Cid" }, names("FriendGrid"));
+			Assert.False(((GameObject)home.mainUIButtonLeftTip.Find("Button1Friend")).activeSelf);
+			WindowStack.Instance.DestoryAll();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
 	}
 
 	static FuBenLocalItem Dungeon(int type, int functionId, int index, int cd)

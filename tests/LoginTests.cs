@@ -25,7 +25,7 @@ public class LoginTests
 		Assert.True(done());
 	}
 
-	// Jobs 1-2: the SDK login stores the account and fetches the server list.
+	// Jobs 1-2 and 8: the SDK login stores the account, takes the launch data's mask words and fetches the server list.
 	[Fact]
 	public void SdkLoginStoresTheTestAccountAndFetchesTheServerList()
 	{
@@ -43,6 +43,7 @@ public class LoginTests
 		Assert.Equal("tester-token", GlobalData.LoginVo.AuthKey);
 		TickUntil(() => GlobalData.LoginVo.LastServerId == 1);
 		Assert.Contains(SignInSdk.GameServer.Split(':')[1], GlobalData.LoginVo.Servers);
+		TickUntil(() => ChatFiltler.HasSensitiveWord("an admin here"));
 
 		// Choosing the server reports the player to the SDK once; the login server is told without error.
 		int calls = SignInSdk.Calls.Count;
@@ -120,29 +121,7 @@ public class LoginTests
 		Assert.True(Application.quitRequested);
 	}
 
-	// Job 5: a recharge goes to the billing stand-in with the offer's first-purchase diamonds, and comes back unpaid.
-	[Fact]
-	public void RechargeIsRefusedWhileClosedThenPaidThroughTheSdkAndAnsweredUnpaid()
-	{
-		Boot();
-		SDKClass sdk = SDKClass.GetInstance();
-		GlobalData.PlayerVo.FunStatus.Clear();
-		int calls = SignInSdk.Calls.Count;
-		sdk.Pay("6", 101);
-		Assert.Equal(LS.Str("vip_recharge_function_not_open"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
-		Assert.Equal(calls, SignInSdk.Calls.Count);
-
-		GlobalData.PlayerVo.FunStatus.Add(new ListFunStatus { key = (int)FunctionStateType.RECHARGE, state = 1 });
-		((Dictionary<int, object>)DATA.GetItemsByFilename("recharge"))[101] = new RechargeData { id = 101, product = "p101", addDiamond = 60, firstMultiple = 2, goodsId = 5 };
-		sdk.Pay("6", 101);
-		GlobalData.PlayerVo.FunStatus.Clear();
-		string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
-		Assert.StartsWith("OnPay ", pay);
-		Assert.Contains("\"productId\":\"p101\"", pay);
-		Assert.Contains("\"diamondNum\":120", pay);
-	}
-
-	// Jobs 7, 8: the SDK extras reach the stand-in; mask words, launch data and other params are taken in.
+	// Jobs 7, 8: the SDK extras reach the stand-in; launch data and other params are taken in.
 	[Fact]
 	public void SdkExtrasReachTheStandInAndItsDataIsTakenIn()
 	{
@@ -166,8 +145,6 @@ public class LoginTests
 		Assert.Contains("http://update", SignInSdk.Calls[SignInSdk.Calls.Count - 1]);
 		Assert.False(sdk.IsOpenUserInterface("bbs"));
 
-		sdk.OnMaskWord("[\"badword\"]");
-		TickUntil(() => ChatFiltler.HasSensitiveWord("a badword here"));
 		sdk.OnLaunchData("{\"cdnurl\":\"http://cdn/\",\"notice\":[],\"servers\":[],\"spareCdnurl\":\"http://spare/\"}");
 		Assert.Equal("http://cdn/", sdk.ServerResUrl);
 		Assert.Equal("http://spare/", sdk.SpareServerResUrl);
@@ -333,21 +310,76 @@ public class LoginGameTests
 		});
 	}
 
-	// Job 21: the left tips open the mail, friend and stamina gift screens.
+	// Job 21: the left tips show what the server sent: an unread mail, a friend request, a stamina gift to claim (the
+	// hint); each opens its screen, the friend screen listing the request.
 	[Fact]
-	public void LeftTipsOpenTheirScreens()
+	public void LeftTipsShowWhatTheServerSentAndOpenTheirScreens()
+	{
+		GameSession.Home(new[] {
+			"push 20298103 emailList[0].id=1 emailList[0].title=Hi emailList[0].state=0",
+			"push 20096093 friendMsgList[0].playerId=9 friendMsgList[0].playerName=Ann",
+			"push 20096128 leftRation=2 friendGiveRationList[0].id=1 friendGiveRationList[0].frinedId=9" }, bigMap =>
+		{
+			MainUILeftTipButton tips = bigMap.mainUIPanel.mainUIButtonLeftTip;
+			Assert.True(((GameObject)tips.Find("Button4GivePower")).transform.Find("SpriteHint").gameObject.activeSelf);
+			Assert.True(UICamera.Click((GameObject)tips.Find("Button3mail")));
+			Assert.IsType<EmailPanel>(WindowStack.Instance.GetWindow(WindowResId.EmailPanel));
+			Assert.True(UICamera.Click((GameObject)tips.Find("Button1Friend")));
+			var friends = (FriendPanel)WindowStack.Instance.GetWindow(WindowResId.FriendPanel);
+			Assert.Equal("Ann", ((UIGrid)friends.Find("InviteGrid")).GetComponentInChildren<UILabel>().text);
+			UICamera.Click((GameObject)tips.Find("Button4GivePower"));
+			Assert.IsType<FriendsGivePowerPanel>(WindowStack.Instance.GetWindow(WindowResId.FriendsGivePowerPanel));
+			WindowStack.Instance.DestoryAll();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
+	// Issue 26: the server's function states reach the home screen (the noob week button shows, Facebook's hides); a
+	// recharge is refused while the server keeps it closed, and once open goes to the billing stand-in with the
+	// offer's first-purchase diamonds and comes back unpaid.
+	[Fact]
+	public void FunctionStatesShowTheirButtonsAndOpenTheRecharge()
+	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("recharge"))[101] = new RechargeData { id = 101, product = "p101", addDiamond = 60, firstMultiple = 2, goodsId = 5 };
+		foreach (int state in new[] { 0, 1 })
+			GameSession.Home(new[] { "push 20010146 funStatusList[0].key=404 funStatusList[0].state=" + state + " funStatusList[1].key=407 funStatusList[1].state=1 funStatusList[2].key=402" }, bigMap =>
+			{
+				Assert.True(((GameObject)bigMap.mainUIPanel.mainUIButton.Find("Button5NookWeek")).activeSelf);
+				Assert.False(((GameObject)bigMap.mainUIPanel.mainUIButton.Find("ButtonFacebook")).activeSelf);
+				int calls = SignInSdk.Calls.Count;
+				ApplicationGlobal.tooltip.TooltipErrorMessage("");
+				SDKClass.GetInstance().Pay("6", 101);
+				ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+				if (state == 0)
+				{
+					Assert.Equal(LS.Str("vip_recharge_function_not_open"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+					Assert.Equal(calls, SignInSdk.Calls.Count);
+					return;
+				}
+				string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
+				Assert.StartsWith("OnPay ", pay);
+				Assert.Contains("\"productId\":\"p101\"", pay);
+				Assert.Contains("\"diamondNum\":120", pay);
+			});
+	}
+
+	// Issue 26: the profile's return-to-login button leaves the game through the SDK's account switch, which the
+	// native side answers with a logout: the session is reset and the big map gives way to the server list.
+	[Fact]
+	public void ProfileReturnsToTheLoginThroughTheSdkSwitch()
 	{
 		GameSession.Home(new string[0], bigMap =>
 		{
-			MainUILeftTipButton tips = bigMap.mainUIPanel.mainUIButtonLeftTip;
-			UICamera.Click((GameObject)tips.Find("Button3mail"));
-			Assert.IsType<EmailPanel>(WindowStack.Instance.GetWindow(WindowResId.EmailPanel));
-			UICamera.Click((GameObject)tips.Find("Button1Friend"));
-			Assert.IsType<FriendPanel>(WindowStack.Instance.GetWindow(WindowResId.FriendPanel));
-			UICamera.Click((GameObject)tips.Find("Button4GivePower"));
-			Assert.IsType<FriendsGivePowerPanel>(WindowStack.Instance.GetWindow(WindowResId.FriendsGivePowerPanel));
-			HeartModel.Instance.Stop();
-			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("RoleInfoButton"));
+			var profile = (PlayerInformationPanel)WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel);
+			int calls = SignInSdk.Calls.Count;
+			UICamera.Click(((UIButton)profile.Find("Button_ReturnLogin")).gameObject);
+			Assert.Equal("OnUserInterface 4 ", SignInSdk.Calls[calls]);
+			Assert.Equal(SceneDefinition.SERVER_LIST, ApplicationGlobal.gameController.sceneDefinition);
+			Assert.Null(bigMap.mainUIPanel);
+			Assert.Null(GlobalData.LoginVo.Userid);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
+			Assert.False(SDKClass.GetInstance().IsSdkLoginSuccess);
 		});
 	}
 
@@ -376,42 +408,24 @@ public class LoginGameTests
 		Assert.Equal(new[] { "enter", "leave", "leave" }, heard);
 	}
 
-	// Jobs 19-20 (and issue 18's jobs 6, 23): the mission button sends the role to the main mission's place, the
-	// position button the camera to the role's city; world chat lines reach the chat preview, the last five kept;
-	// the online reward countdown's end asks for the reward mark.
+	// Jobs 19-20 (and issue 18's jobs 6, 23): world chat lines from the server show on the home screen's chat line,
+	// the last five kept; the home screen asks for the online reward mark at its start, and the server's countdown
+	// shows the reward button with the time left.
 	[Fact]
-	public void HomeScreenGoesToTheMissionAndShowsTheWorldChat()
+	public void HomeScreenShowsTheWorldChatAndTheOnlineRewardCountdown()
 	{
-		((Dictionary<int, object>)DATA.GetItemsByFilename("task"))[910021] = new TaskData { id = 910021, taskType = GcMissionVo.MissionType_MAIN, where = 3 };
-		var heard = new List<int>();
-		Callback2 go = (where, id) => heard.AddRange(new[] { (int)where, (int)id });
-		Callback<int> move = c => heard.Add(c);
-		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero" }, server =>
+		var script = new List<string> { "on 20731005 20731006 state=1 time=5000" };
+		for (int i = 1; i <= 6; i++) script.Add("push 20106307 msgType=0 sendId=7 sendName=Bob msgContent=line" + i);
+		GameSession.Home(script.ToArray(), bigMap =>
 		{
-			bool marked = false;
-			server.Received += f => marked |= System.BitConverter.ToInt16(f, 0) == 2073 && System.BitConverter.ToInt16(f, 2) == 1005;
-			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance);
-			MainUIButton buttons = ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).mainUIPanel.mainUIButton;
-			buttons.SetLastOnLineRwardTime(0);
-			GameSession.TickUntil(() => marked);
-			var missions = new GcMissionVo();
-			missions.InitData(new C2013_GC_GET_MISSIONS { missionList = new[] { new listMission { missionId = 910021, missionState = GcMissionVo.MissionState_ACCEPT, missionProgressList = new listMissionProgress[0] } } });
-			GlobalData.MissionDataMng.GCMissionVo = missions;
-			var city = new GameData.CitySystemItemVo();
-			city.SetData(new CityData { id = 99, coordinate_id = 17 });
-			GlobalData.CitySystemVo.CityDictionary[99] = city;
-			GlobalData.CitySystemVo.CurrentCity = 99;
-			Messenger.AddListener(MissionEvent.GoGetMission.ToString(), go);
-			Messenger.AddListener("move_to_coordinate_by_id", move);
-			UICamera.Click((GameObject)buttons.Find("CurrentMissionButton"));
-			UICamera.Click((GameObject)buttons.Find("roleCurrentPos"));
-			Messenger.RemoveListener(MissionEvent.GoGetMission.ToString(), go);
-			Messenger.RemoveListener("move_to_coordinate_by_id", move);
-			GlobalData.CitySystemVo.CityDictionary.Remove(99);
-			Assert.Equal(new[] { 3, 910021, 17 }, heard);
-			for (int i = 1; i <= 6; i++) Messenger.Broadcast("chat_new_world_msg", "line" + i);
-			Assert.Equal(new[] { "line2", "line3", "line4", "line5", "line6" }, buttons.ChatContentList);
-			HeartModel.Instance.Stop();
+			MainUIButton buttons = bigMap.mainUIPanel.mainUIButton;
+			UILabel chat = ((UITextList)buttons.Find("chatContainerList")).GetComponentInChildren<UILabel>();
+			GameSession.TickUntil(() => chat.text.EndsWith("line6"));
+			Assert.Contains("line2", chat.text);
+			Assert.Equal(5, buttons.ChatContentList.Count);
+			Assert.EndsWith("line6", buttons.ChatContentList[4]);
+			GameSession.TickUntil(() => ((GameObject)buttons.Find("btn_onLineReward")).activeSelf);
+			Assert.Equal(TimeManager.FormatTime(5000), ((UILabel)buttons.Find("lbl_OnLineLastTime")).text);
 			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
 		});
 	}

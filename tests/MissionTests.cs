@@ -153,9 +153,9 @@ public class MissionTests
 		}
 	}
 
-	static void Raider(int id, int tab, int sub, string title)
+	static void Raider(int id, int tab, int sub, string title, int function = 0)
 	{
-		((Dictionary<int, object>)DATA.GetItemsByFilename("novice_raiders"))[id] = new Novice_raidersData { id = id, tab = tab, sub_tab = sub, title = title, desc = title + "?", button = 1, fonction_id = id * 10 };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("novice_raiders"))[id] = new Novice_raidersData { id = id, tab = tab, sub_tab = sub, title = title, desc = title + "?", button = 1, fonction_id = function };
 	}
 
 	static string[] Titles(Transform list)
@@ -165,8 +165,8 @@ public class MissionTests
 		return titles.ToArray();
 	}
 
-	// Jobs 11-13: the guide book opens on its Q&A tab; a tab and a sub-tab show their resource rows, whose
-	// go button asks for the module's screen.
+	// Jobs 11-13: the guide book opens on its Q&A tab; a tab and a sub-tab show their resource rows, whose go button
+	// goes to the module through the item sources' switch (function 14, the suite, opens with the popup sound).
 	[Fact]
 	public void GuideBookShowsTabsAndTheirRowsAndAsksForAModule()
 	{
@@ -175,7 +175,7 @@ public class MissionTests
 		Raider(1, 1, 0, "Q1");
 		Raider(2, 1, 0, "Q2");
 		Raider(3, 2, 1, "Gold");
-		Raider(4, 2, 2, "Cards");
+		Raider(4, 2, 2, "Cards", 14);
 		var panel = (NoviceRaidersPanel)WindowStack.Instance.OpenWindow(WindowResId.NoviceRaidersPanel);
 		Transform tabs = panel.transform.Find("TabScrollView"), content = panel.transform.Find("ContentScrollView/ListContent");
 		try
@@ -189,12 +189,9 @@ public class MissionTests
 			UICamera.Click(tabs.Find("2/SubTab/2_2").gameObject);
 			EngineLoop.Tick(0.02f);
 			Assert.Equal(new[] { "Cards" }, Titles(content));
-			int asked = 0;
-			System.Action<int, object> jump = (id, p) => asked = id;
-			Messenger.AddListener("jump_to_module", jump);
+			AudioPlayer.instance.lastAudio = null;
 			UICamera.Click(content.GetChild(0).Find("Go").gameObject);
-			Messenger.RemoveListener("jump_to_module", jump);
-			Assert.Equal(40, asked);
+			Assert.Equal(AudioEnum.Audio_Popup_Window, AudioPlayer.instance.lastAudio);
 		}
 		finally
 		{
@@ -431,47 +428,47 @@ public class MissionTests
 		return row;
 	}
 
-	// Jobs 7-8: the guide asks the server what is finished, then focuses its first step's target with the text
-	// bubble under locked input; a click on the target saves the step; the next step waits for its view to open,
-	// and a camera move ends it with its stage, which unlocks the input.
+	// Jobs 7-8: the big map builds the guide, which asks the server what is finished, then focuses its first step's
+	// target on the home screen with the text bubble under locked input (the UI's and the map's cameras); a click on
+	// the target saves the step; the next step waits for its view to open, and a camera move ends it with its stage,
+	// which unlocks the input.
 	[Fact]
 	public void GuideRunsItsStepsOnClicksAndEventsAndSavesThem()
 	{
-		var first = GuideStep(8101, 8102, "GuideTarget1", (int)GuideActionType.CLICK_OBJECT);
-		var second = GuideStep(8102, 0, "GuideTarget2", (int)GuideActionType.MOVE_CAMERA, (int)GuideNewConditionType.VIEW_ACTIVITY, "BagPanel");
+		var first = GuideStep(8101, 8102, "UI Root/wldSceneWindowLayer/MainUIPanel/MainUIButton/RoleInfoButton", (int)GuideActionType.CLICK_OBJECT);
+		var second = GuideStep(8102, 0, "UI Root/WINDOW/PlayerInformationPanel/Button_Close", (int)GuideActionType.MOVE_CAMERA, (int)GuideNewConditionType.VIEW_ACTIVITY, "PlayerInformationPanel");
 		((Dictionary<int, object>)DATA.GetItemsByFilename("newguidestage"))[81] = new NewguidestageData { id = 81, guideStart = 8101, guideEnd = 8102 };
 		GlobalData.GuideNewData = new GuideNewDataVo();
-		var server = TowerTests.Start(new[] { "on 20228022 20228023 newGuidList[0].newGuidModelId=1" });
 		var saved = new List<int>();
-		server.Received += frame => { if (System.BitConverter.ToInt16(frame, 2) == 8020) lock (saved) saved.Add(System.BitConverter.ToInt32(frame, 4)); };
-		var objects = new[] { new GameObject("DraggableCamera"), new GameObject("GuideTarget1"), new GameObject("GuideTarget2") };
-		objects[0].AddComponent<UICamera>();
-		var panel = ResourceLoader.Instantiate("UI/Guide/GuidePanel").GetComponent<GuidePanel>();
-		UICamera camera = GameObject.Find("UI Root/Camera").GetComponent<UICamera>();
-		UILabel text = (UILabel)panel.Find("Label_Content");
-		try
+		GameSession.Run(new[] { "on 20228022 20228023 newGuidList[0].newGuidModelId=1" }, server =>
 		{
-			panel.Initialize();
-			Messenger.Broadcast(BigMapEvent.INIT_BIGMAP_FINISH.ToString());
-			TowerTests.Until(() => text.gameObject.activeInHierarchy && text.text == LS.StrWithCharp(first.guideText));
-			Assert.Equal(1 << 20, (int)camera.eventReceiverMask);
+			server.Received += frame => { if (System.BitConverter.ToInt16(frame, 2) == 8020) lock (saved) saved.Add(System.BitConverter.ToInt32(frame, 4)); };
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
+			try
+			{
+				var bigMap = (BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance();
+				UILabel text = (UILabel)bigMap.guidePanel.Find("Label_Content");
+				UICamera mapCamera = bigMap.backgroundPanel.DraggableCamera.GetComponent<UICamera>();
+				GameSession.TickUntil(() => text.gameObject.activeInHierarchy && text.text == LS.StrWithCharp(first.guideText));
+				Assert.Equal(1 << 20, (int)mapCamera.eventReceiverMask);
+				Assert.Equal(1 << 20, (int)GameObject.Find("UI Root/Camera").GetComponent<UICamera>().eventReceiverMask);
 
-			UICamera.Click(objects[1]);
-			TowerTests.Until(() => { lock (saved) return saved.Contains(8101); });
-			Messenger.Broadcast(NewGuideEvent.OPEN_VIEW.ToString(), "BagPanel");
-			TowerTests.Until(() => text.gameObject.activeInHierarchy && text.text == LS.StrWithCharp(second.guideText));
+				UICamera.Click(GameObject.Find(first.guideTarget));
+				GameSession.TickUntil(() => { lock (saved) return saved.Contains(8101); });
+				Messenger.Broadcast(NewGuideEvent.OPEN_VIEW.ToString(), "PlayerInformationPanel");
+				GameSession.TickUntil(() => text.gameObject.activeInHierarchy && text.text == LS.StrWithCharp(second.guideText));
 
-			Messenger.Broadcast(NewGuideEvent.MOVE_CAMERA_END.ToString());
-			TowerTests.Until(() => { lock (saved) return saved.Contains(8102); });
-			Assert.True(GlobalData.GuideNewData.IsFinishGuide());
-			Assert.NotEqual(1 << 20, (int)camera.eventReceiverMask);
-		}
-		finally
-		{
-			UnityEngine.Object.DestroyImmediate(panel.gameObject);
-			foreach (var go in objects) UnityEngine.Object.DestroyImmediate(go);
-			TowerTests.Stop(server);
-		}
+				Messenger.Broadcast(NewGuideEvent.MOVE_CAMERA_END.ToString());
+				GameSession.TickUntil(() => { lock (saved) return saved.Contains(8102); });
+				Assert.True(GlobalData.GuideNewData.IsFinishGuide());
+				Assert.NotEqual(1 << 20, (int)mapCamera.eventReceiverMask);
+			}
+			finally
+			{
+				WindowStack.Instance.DestoryAll();
+				ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+			}
+		});
 	}
 
 	static GameObject ShowResult<T>(int fightType, Result result) where T : SimplyResult

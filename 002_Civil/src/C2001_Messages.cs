@@ -238,15 +238,27 @@ public class C2001_GC_FIGHT_DROPS : ProtocolBase
 public class C2001_GC_GET_FUNCTION_STATUS : ProtocolBase
 {
 	public const int CmdKey = 20010146;
+	public ListFunStatus[] funStatusList { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		int funStatusListCount = rnp.ReadShort();
+		funStatusList = new ListFunStatus[funStatusListCount];
+		for (int i = 0; i < funStatusListCount; i++)
+		{
+			funStatusList[i] = new ListFunStatus();
+			funStatusList[i].Read(rnp);
+		}
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2001); wnp.Write((short)146);
+		int funStatusListCount = funStatusList == null ? 0 : funStatusList.Length;
+		wnp.Write((short)funStatusListCount);
+		for (int i = 0; i < funStatusListCount; i++)
+			funStatusList[i].Write(wnp);
 	}
 }
 

@@ -30,6 +30,8 @@ public class C2021_GC_LEVEL_GET_EXP : ProtocolBase
 
 	public short status { get; set; }
 	public byte upgrade { get; set; }
+	public int level { get; set; }
+	public int exp { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -38,6 +40,8 @@ public class C2021_GC_LEVEL_GET_EXP : ProtocolBase
 		rnp.ReadShort();
 		status = rnp.ReadShort();
 		upgrade = rnp.ReadByte();
+		level = rnp.ReadInt();
+		exp = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -47,6 +51,8 @@ public class C2021_GC_LEVEL_GET_EXP : ProtocolBase
 		wnp.Write((short)8003);
 		wnp.Write(status);
 		wnp.Write(upgrade);
+		wnp.Write(level);
+		wnp.Write(exp);
 	}
 }
 
@@ -56,11 +62,18 @@ public class C2021_GC_LEVEL_INFO : ProtocolBase
 {
 	public const int CmdKey = 20218002;
 
+	public short status { get; set; }
+	public int level { get; set; }
+	public int exp { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		level = rnp.ReadInt();
+		exp = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -68,5 +81,8 @@ public class C2021_GC_LEVEL_INFO : ProtocolBase
 	{
 		wnp.Write((short)2021);
 		wnp.Write((short)8002);
+		wnp.Write(status);
+		wnp.Write(level);
+		wnp.Write(exp);
 	}
 }

@@ -9,11 +9,14 @@ public class C2026_GC_CDKEY : ProtocolBase
 {
 	public const int CmdKey = 20268035;
 
+	public short status { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -21,6 +24,7 @@ public class C2026_GC_CDKEY : ProtocolBase
 	{
 		wnp.Write((short)2026);
 		wnp.Write((short)8035);
+		wnp.Write(status);
 	}
 }
 
@@ -72,11 +76,14 @@ public class C2026_GC_SETTING_OPTION : ProtocolBase
 {
 	public const int CmdKey = 20268033;
 
+	public short status { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -84,5 +91,6 @@ public class C2026_GC_SETTING_OPTION : ProtocolBase
 	{
 		wnp.Write((short)2026);
 		wnp.Write((short)8033);
+		wnp.Write(status);
 	}
 }

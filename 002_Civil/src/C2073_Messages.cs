@@ -32,11 +32,18 @@ public class C2073_GC_DAILY_ONLINE_MARK_REWARD : ProtocolBase
 {
 	public const int CmdKey = 20731006;
 
+	public short status { get; set; }
+	public byte state { get; set; }
+	public long time { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		state = rnp.ReadByte();
+		time = rnp.ReadLong();
 	}
 
 	[DoNotToLua]
@@ -44,6 +51,9 @@ public class C2073_GC_DAILY_ONLINE_MARK_REWARD : ProtocolBase
 	{
 		wnp.Write((short)2073);
 		wnp.Write((short)1006);
+		wnp.Write(status);
+		wnp.Write(state);
+		wnp.Write(time);
 	}
 }
 

@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The big map's city layer. City, a scene listener that the start adds, builds it from
 /// "UI/CitySystem/BigMap" on the scene layer when a big map is entered (after the home screen is made,
-/// which the city panel reads) and destroys it with the big map.
+/// which the city panel reads), then the new-player guide over it (the guide locks the layer's camera),
+/// tells that the big map is ready, and destroys both with the big map.
 /// </summary>
 public partial class BigMapInstance
 {
@@ -13,6 +14,7 @@ public partial class BigMapInstance
 	public BigMapBackgroundPanel backgroundPanel;
 	public SceneCityGroupPanel sceneCityGroupPanel;
 	public NewSpecialGuideView guideNewControl;
+	public GuidePanel guidePanel;
 
 	public static readonly SceneListener City = new CityBuilder();
 
@@ -32,9 +34,14 @@ public partial class BigMapInstance
 				bigMap.sceneCityPanel = map.transform.Find("SceneCityPanel").gameObject.AddComponent<SceneCityPanel>();
 				bigMap.sceneCityPanel.instance = bigMap;
 				bigMap.sceneCityPanel.Initialize();
+				bigMap.guidePanel = ResourceLoader.Instantiate("UI/Guide/GuidePanel", LayerHolder.GetLayerRootObject(WindowLayerDefinition.TOP_MOST)).GetComponent<GuidePanel>();
+				bigMap.guidePanel.instance = bigMap;
+				bigMap.guidePanel.Initialize();
+				Messenger.Broadcast(BigMapEvent.INIT_BIGMAP_FINISH.ToString());
 			}
 			else if (evt == SceneEvent.seDestory && bigMap.sceneRolePanel != null)
 			{
+				Object.DestroyImmediate(bigMap.guidePanel.gameObject);
 				Object.DestroyImmediate(bigMap.sceneRolePanel.gameObject);
 				bigMap.sceneRolePanel = null;
 				bigMap.sceneCityPanel = null;

@@ -10,6 +10,16 @@ public partial class BigMapInstance
 
 	public static readonly SceneListener MainUI = new MainUIBuilder();
 
+	/// <summary>The home screen's left tips while a big map shows them, else null.</summary>
+	public static MainUILeftTipButton LeftTips
+	{
+		get
+		{
+			BigMapInstance bigMap = ApplicationGlobal.gameController.GetSceneInstance() as BigMapInstance;
+			return bigMap != null && bigMap.mainUIPanel != null ? bigMap.mainUIPanel.mainUIButtonLeftTip : null;
+		}
+	}
+
 	private class MainUIBuilder : SceneListener
 	{
 		public void Execute(SceneEvent evt, SceneBase scene)
@@ -21,6 +31,12 @@ public partial class BigMapInstance
 				bigMap.mainUIPanel = WindowLayer.Builder<MainUIPanel>("UI/MainUI/MainUIPanel", WindowLayerDefinition.wldSceneWindowLayer);
 				bigMap.mainUIPanel.instance = bigMap;
 				bigMap.mainUIPanel.Initialize();
+				// What came before the home screen: the mail and friend tips, the function states, and the online
+				// reward's countdown as it stands (at 0 the home screen asks for the reward mark).
+				bigMap.mainUIPanel.mainUIButtonLeftTip.CheckRead();
+				bigMap.mainUIPanel.mainUIButtonLeftTip.CheckInviteList();
+				Messenger.BroadcastProtocol(C2001_GC_GET_FUNCTION_STATUS.CmdKey.ToString(), new C2001_GC_GET_FUNCTION_STATUS { funStatusList = GlobalData.PlayerVo.FunStatus.ToArray() });
+				Messenger.Broadcast<long>(OnLineRewardManage.ONLINERWARD_CHANGETIME, OnLineRewardManage.GetInstance().RemainTime);
 			}
 			else if (evt == SceneEvent.seDestory && bigMap.mainUIPanel != null)
 			{

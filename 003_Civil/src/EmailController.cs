@@ -2,7 +2,7 @@ using Civil.Data.Email;
 
 /// <summary>
 /// Mail requests and replies (module 2029): the list, pushes and deletes go into GlobalData.EmailMng
-/// and, while it is open, into the EmailPanel.
+/// and, while they show, into the EmailPanel and the home screen's mail tip.
 /// </summary>
 public class EmailController
 {
@@ -39,6 +39,7 @@ public class EmailController
 		if (Failed(msg.status)) return;
 		GlobalData.EmailMng.SetEmails(msg.emailList);
 		if (Panel != null) Panel.OnInitEmail();
+		if (BigMapInstance.LeftTips != null) BigMapInstance.LeftTips.CheckRead();
 	}
 
 	void GC_EMAIL_DELETE(object obj)
@@ -50,6 +51,7 @@ public class EmailController
 		if (msg.type == 2) GlobalData.EmailMng.RemoveEmail(msg.id);
 		else vo.State = EmailState.READ;
 		if (Panel != null) Panel.OnDeleteEmail(msg.id);
+		if (BigMapInstance.LeftTips != null) BigMapInstance.LeftTips.CheckRead(msg.id);
 	}
 
 	/// <summary>A new mail; removedId names a mail the full box dropped for it.</summary>
@@ -62,6 +64,7 @@ public class EmailController
 			GlobalData.EmailMng.AddEmail(mail);
 			GlobalData.EmailMng.RemoveEmail(msg.removedId);
 			if (Panel != null) Panel.OnPushEmail(mail.id, msg.removedId);
+			if (BigMapInstance.LeftTips != null) BigMapInstance.LeftTips.GC_EMAIL_PUSH(mail, msg.removedId);
 		}
 	}
 }

@@ -22,7 +22,8 @@ public class GameStart : MonoBehaviour
 	private static readonly string[] models = { "HeartModel", "LoginGameServerModel", "BigMapModel", "BigSailModel", "CardModel",
 		"ChatModel", "CitySystemDataModel", "EscortModel", "FairPlayingController", "FightModel", "GangController", "GoldenTouchModel",
 		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController", "BattleLineDataModel",
-		"ActivityModel", "PlayerModel", "EmailController", "ScoopDiamondModel", "ShopModel", "Assets.Scripts.UIModule.Bag.DataModel.BagDataModel", "QualifyingModel", "CruciataShadowModel" };
+		"ActivityModel", "PlayerModel", "EmailController", "ScoopDiamondModel", "ShopModel", "Assets.Scripts.UIModule.Bag.DataModel.BagDataModel", "QualifyingModel", "CruciataShadowModel",
+		"FriendController", "SettingModel" };
 
 	private void Awake()
 	{

@@ -1,9 +1,35 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>The home screen's player part (MainUIPanel's "MainUIProperty").</summary>
+/// <summary>
+/// The home screen's player part (MainUIPanel's "MainUIProperty"): the player's level and experience, as the
+/// level messages leave them.
+/// </summary>
 public partial class MainUIProperty : WindowControl
 {
+	public override void Initialize()
+	{
+		Messenger.AddListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), ShowLevel);
+		Messenger.AddListener<bool>(RoleEvent.EVENT_EXP_CHANGE.ToString(), OnExpChange);
+		ShowLevel();
+	}
+
+	public override void Dispose()
+	{
+		Messenger.RemoveListener(RoleEvent.EVENT_LEVEL_CHANGE.ToString(), ShowLevel);
+		Messenger.RemoveListener<bool>(RoleEvent.EVENT_EXP_CHANGE.ToString(), OnExpChange);
+	}
+
+	private void OnExpChange(bool upgrade)
+	{
+		ShowLevel();
+	}
+
+	private void ShowLevel()
+	{
+		(Find("Label_Level") as UILabel).text = GlobalData.PlayerVo.Level.ToString();
+		(Find("Label_Exp") as UILabel).text = GlobalData.PlayerVo.Exp.ToString();
+	}
 }
 
 /// <summary>The home screen's function-open notice part (MainUIPanel's "MainUIFunctionOpen").</summary>
@@ -104,8 +130,26 @@ public class BaseRedTips : MonoBehaviour
 /// <summary>The daily-mission button's badge.</summary>
 public class ItemButtonDailyMission : BaseRedTips { }
 
-/// <summary>The grow-mission button's badge.</summary>
-public class ItemButtonGrowMission : BaseRedTips { }
+/// <summary>The grow-mission button's badge: shows while grow missions wait for their rewards.</summary>
+public class ItemButtonGrowMission : BaseRedTips
+{
+	protected override void Awake()
+	{
+		base.Awake();
+		Messenger.AddListener(MissionEvent.EVENT_GROW_FOR_WELFARE_UPDATE.ToString(), OnUpdateRedTips);
+	}
+
+	protected override void OnDestroy()
+	{
+		base.OnDestroy();
+		Messenger.RemoveListener(MissionEvent.EVENT_GROW_FOR_WELFARE_UPDATE.ToString(), OnUpdateRedTips);
+	}
+
+	protected override void OnUpdateRedTips()
+	{
+		goHint.SetActive(GlobalData.GrowMissionMng.HasCanGetRewardMission);
+	}
+}
 
 /// <summary>The collapse button's badge.</summary>
 public class RedTipsButtonToggle : BaseRedTips { }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class MapCameraController : MonoBehaviour
+public partial class MapCameraController : MonoBehaviour
 {
     public float Left;
     public float Top = 150;

@@ -76,7 +76,7 @@ public class OutputGoToPlace : MonoBehaviour
 				break;
 			}
 			case 6:
-				this.JumptoOther(function_id);
+				JumptoOther(function_id);
 				break;
 			case 7:
 			{
@@ -148,7 +148,7 @@ public class OutputGoToPlace : MonoBehaviour
 	/// <summary>
 	/// Only ids 14 and 19 lead anywhere; CheckOpen treats both as always open.
 	/// </summary>
-	private void JumptoOther(int tmpName)
+	public static void JumptoOther(int tmpName)
 	{
 		int num = tmpName;
 		if (num != 14)

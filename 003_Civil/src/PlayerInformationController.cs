@@ -4,8 +4,8 @@ using Civil.Data.Scene;
 public class PlayerInformationController
 {
 
-    bool isOpenMusic = false;
-    bool isOpenSound = false;
+    bool isOpenMusic = GlobalData.SettingVo.IsOpenMusic;
+    bool isOpenSound = GlobalData.SettingVo.IsOpenSound;
 
     private PlayerInformationPanel playerInformationPanel;
 
@@ -99,7 +99,7 @@ public class PlayerInformationController
     /// <summary>
     /// 切换账号
     /// </summary>
-    void OnClickReturnLogin()
+    public void OnClickReturnLogin()
     {
         // This is reset before the Login scene loads.
         PlayerModel.Instance.isRequest = false;
@@ -112,7 +112,6 @@ public class PlayerInformationController
     /// </summary>
     public void OnClickSound()
     {
-        // This flips a local flag that starts false, not the current value held in SettingVo.
         isOpenSound = !isOpenSound;
         GlobalData.SettingVo.IsOpenSound = isOpenSound;
         GlobalData.SettingVo.ControlMusicSound(false);

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The player's profile (the first commit holds only its controller): name and head icon, rename,
-/// CDKEY, sound and music, VIP. The buttons go to PlayerInformationController; closing saves the settings.
+/// CDKEY, sound and music, VIP, back to the login. The buttons go to PlayerInformationController; closing saves
+/// the settings.
 /// </summary>
 public class PlayerInformationPanel : JallavanDialogBase
 {
@@ -34,6 +35,8 @@ public class PlayerInformationPanel : JallavanDialogBase
 		OnClick("Button_Sound", go => controller.OnClickSound());
 		OnClick("Button_Music", go => controller.OnClickMusic());
 		OnClick("Button_Close", go => { controller.OnClickCloseBtn(); Close(); });
+		// Back to the login: the controller leaves the game's scene, the SDK switches the account (it answers with a logout).
+		OnClick("Button_ReturnLogin", go => { controller.OnClickReturnLogin(); Close(); Messenger.Broadcast(SDKEvent.SDK_SWITCH_ACCOUNT.ToString()); });
 	}
 
 	private void OnClick(string name, UIEventListener.VoidDelegate action)

@@ -4,10 +4,17 @@ public partial class PlayerModel
 {
 	private string requestedName;
 
-	/// <summary>Registers the rename reply; the start calls it with the other models' Init.</summary>
+	/// <summary>Registers the rename reply and the functions' switches; the start calls it with the other models' Init.</summary>
 	public void Init()
 	{
 		NetService.Add(C2001_GC_PLAYER_UPDATE_NAME.CmdKey, GC_PLAYER_UPDATE_NAME);
+		NetService.Add(C2001_GC_GET_FUNCTION_STATUS.CmdKey, GC_GET_FUNCTION_STATUS);
+	}
+
+	/// <summary>The functions' switches; the home screen hears the message after this.</summary>
+	private void GC_GET_FUNCTION_STATUS(object obj)
+	{
+		GlobalData.PlayerVo.SetFunStatus(((C2001_GC_GET_FUNCTION_STATUS)obj).funStatusList);
 	}
 
 	/// <summary>The reply names only the player; the name is the one this client asked for.</summary>
@@ -29,6 +36,32 @@ public partial class PlayerModel
 	{
 		requestedName = name;
 		NetService.Send(new C2001_CG_PLAYER_UPDATE_NAME_121 { name = name });
+	}
+
+	/// <summary>Asks for another player's details (the reply is C2001_GC_GET_PLAYER_INFO).</summary>
+	public void CG_GET_PLAYER_INFO(long playerId)
+	{
+		NetService.Send(new C2001_CG_GET_PLAYER_INFO_157 { playerId = playerId });
+	}
+}
+
+/// <summary>Another player's details request (module 2001, command 157; the reply is C2001_GC_GET_PLAYER_INFO).</summary>
+public class C2001_CG_GET_PLAYER_INFO_157 : ProtocolBase
+{
+	public long playerId { get; set; }
+
+	public override void Read(ReadNetPacket rnp)
+	{
+		rnp.ReadShort();
+		rnp.ReadShort();
+		playerId = rnp.ReadLong();
+	}
+
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write((short)2001);
+		wnp.Write((short)157);
+		wnp.Write(playerId);
 	}
 }
 

@@ -7,6 +7,19 @@ public class SettingModel
 {
 	public static readonly SettingModel Instance = new SettingModel();
 
+	/// <summary>Registers the CDKEY and settings replies; the start calls it with the other models' Init.</summary>
+	public void Init()
+	{
+		NetService.Add(C2026_GC_CDKEY.CmdKey, obj => ShowError(((C2026_GC_CDKEY)obj).status));
+		NetService.Add(C2026_GC_SETTING_OPTION.CmdKey, obj => ShowError(((C2026_GC_SETTING_OPTION)obj).status));
+	}
+
+	/// <summary>A refused code or setting shows the server's error.</summary>
+	private static void ShowError(short status)
+	{
+		if (status != 0) ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
+	}
+
 	public void CG_CDKEY(string code)
 	{
 		NetService.Send(new C2026_CG_CDKEY_8034 { code = code });

@@ -69,7 +69,6 @@ public class CruciataPanel : JallavanDialogBase
 	public void SetPanel(object targetId) { }
 	public void ShowPanel() { }
 }
-public class FriendPanel : JallavanDialogBase { }
 public class FriendsGivePowerPanel : JallavanDialogBase { }
 public class VipShopPanel : JallavanDialogBase { }
 public class CardPanel : JallavanDialogBase { }
@@ -115,10 +114,6 @@ public class RechargeGiftPanel : JallavanDialogBase { }
 public class NoPowerTipPanel : JallavanDialogBase { }
 public class NoLevelTipPanel : JallavanDialogBase { }
 public class MonthCardPanel : JallavanDialogBase { }
-public class CheckRoleDetailsPanel : JallavanDialogBase
-{
-	public void SetRoleDetailsData(object playerId, int type) { }
-}
 public class CruciataShadowPanel : JallavanDialogBase { }
 public class CruciataShadowAddPanel : JallavanDialogBase { }
 public class CruciataShadowTipsPanel : JallavanDialogBase { }

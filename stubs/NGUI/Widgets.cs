@@ -118,14 +118,18 @@ public partial class UIRoot : MonoBehaviour
 {
 }
 
-// Keeps the lines added to a chat box (the newest last).
+// Keeps the lines added to a chat box (the newest last) and writes them to its label, one a line; the label
+// is the first one in its children unless one is set, as NGUI finds it.
 public partial class UITextList : MonoBehaviour
 {
+	public UILabel textLabel;
 	public List<string> lines = new List<string>();
 
 	public void Add(string text)
 	{
 		lines.Add(text);
 		if (lines.Count > 100) lines.RemoveAt(0);
+		if (textLabel == null) textLabel = GetComponentInChildren<UILabel>();
+		if (textLabel != null) textLabel.text = string.Join("\n", lines);
 	}
 }

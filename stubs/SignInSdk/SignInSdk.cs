@@ -1,10 +1,13 @@
 // Stand-in for the native sign-in and billing SDK (the phone SDK is not rebuilt here). It takes the
 // game's calls by method name and answers the way the native side does, by a message to the "Sdk"
-// object: a login with a test account, logout and exit. It serves the server list at its URL through
-// the engine's WWW, naming the game server of the setting. Every payment is answered unpaid.
+// object: a login with a test account and the launch data's mask words, logout (also on an account
+// switch) and exit. It serves the server list at its URL through the engine's WWW, naming the game
+// server of the setting. Every payment is answered unpaid.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
+using System.Text.Json;
 using UnityEngine;
 
 public static class SignInSdk
@@ -25,6 +28,11 @@ public static class SignInSdk
 		{
 			case "OnLogin":
 				Answer("OnLogin", "{\"channel\":1,\"userid\":\"" + Account + "\",\"access_token\":\"" + Account + "-token\"}");
+				Answer("OnMaskWord", MaskWords());
+				return true;
+			case "OnUserInterface":
+				// 4 is the account switch: the native side logs the account out.
+				if (args.Length > 0 && args[0].ToString() == "4") Answer("OnLogout", "{}");
 				return true;
 			case "OnPay":
 				Answer("OnPay", "{\"status\":\"unpaid\",\"order\":" + args[0] + "}");
@@ -46,6 +54,15 @@ public static class SignInSdk
 	{
 		GameObject sdk = GameObject.Find("Sdk");
 		if (sdk != null) sdk.SendMessage(method, content);
+	}
+
+	/// <summary>The mask words (a JSON array) of the launch data's "maskwords", in the setting CIVIL_DATA's folder.</summary>
+	static string MaskWords()
+	{
+		string file = Path.Combine(Environment.GetEnvironmentVariable("CIVIL_DATA") ?? Path.Combine(AppContext.BaseDirectory, "data"), "launch.json");
+		if (!File.Exists(file)) return "[]";
+		using (JsonDocument launch = JsonDocument.Parse(File.ReadAllText(file)))
+			return launch.RootElement.TryGetProperty("maskwords", out JsonElement words) ? words.GetRawText() : "[]";
 	}
 
 	/// <summary>The body for a URL of this SDK's server, or null for any other URL.</summary>

@@ -7,6 +7,16 @@ namespace Civil.Data.Scene
 		/// <summary>The server's switches of the player's functions (key = FunctionStateType).</summary>
 		public readonly List<ListFunStatus> FunStatus = new List<ListFunStatus>();
 
+		/// <summary>The server's list replaces the switches it names; the others stay as they were.</summary>
+		public void SetFunStatus(ListFunStatus[] list)
+		{
+			foreach (ListFunStatus status in list)
+			{
+				FunStatus.RemoveAll(s => s.key == status.key);
+				FunStatus.Add(status);
+			}
+		}
+
 		public ListFunStatus GetFunStatus(FunctionStateType type)
 		{
 			return FunStatus.Find(s => s.key == (int)type);

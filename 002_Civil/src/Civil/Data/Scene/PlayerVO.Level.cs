@@ -2,16 +2,20 @@ namespace Civil.Data.Scene
 {
 	public partial class PlayerVO : ScenePlayerVO
 	{
-		/// <summary>An experience gain; the reply's upgrade flag (1) says the player went up a level.</summary>
+		/// <summary>The player's experience within the level, as the server last sent it.</summary>
+		public int Exp;
+
+		/// <summary>An experience gain carries the player's level and experience after it.</summary>
 		public void UpdateExp(C2021_GC_LEVEL_GET_EXP msg)
 		{
-			if (msg.upgrade == 1)
-				Level++;
+			Level = msg.level;
+			Exp = msg.exp;
 		}
 
-		/// <summary>The level-info reply carries no fields, so nothing is stored.</summary>
 		public void InitExp(C2021_GC_LEVEL_INFO msg)
 		{
+			Level = msg.level;
+			Exp = msg.exp;
 		}
 	}
 }
