@@ -51,12 +51,12 @@ public class CityTests
 			table[row.id] = row;
 	}
 
-	// Two groups: cities 1 and 2 (dungeons 101, 102) in group 1, city 3 (dungeon 103) in group 2 behind
-	// chest 6; roads 1-2 (5), 2-3 (4) and 1-3 (20); cities at (0,0), (30,-40), (60,0). The game's city data
+	// Two groups: cities 1 and 2 (dungeons 101, 102) in group 1, city 3 (dungeon 103) in group 2 (at city 3's place)
+	// behind chest 6; roads 1-2 (5), 2-3 (4) and 1-3 (20); cities at (0,0), (30,-40), (60,0). The game's city data
 	// then reloads from them.
 	static CitySystemVo Map()
 	{
-		Table("city_group", new City_groupData { id = 1 }, new City_groupData { id = 2 });
+		Table("city_group", new City_groupData { id = 1 }, new City_groupData { id = 2, position = 8 });
 		Table("city", new[] { 1, 2, 3 }.Select(id => (object)new CityData { id = id, group = (id + 1) / 2, coordinate_id = id + 5, name = "City" + id }).ToArray());
 		Table("city_dungeon", new[] { 101, 102, 103 }.Select(id => (object)new City_dungeonData { id = id, city = id - 100, enemies = "" }).ToArray());
 		Table("city_chest", new City_chestData { id = 5, dungeonId = 101 }, new City_chestData { id = 6, cityGroupId = 2 });
@@ -331,21 +331,32 @@ public class CityTests
 		});
 	}
 
-	// Home screen "move to role": a city's panel stops the map camera's drag and its Go to gives it back, walking the
-	// role to city 2; the home screen's position button then moves the camera to the role's city.
+	// Home screen jobs "go to the mission" and "move to role": the main mission is in city 3, whose group is closed,
+	// so the mission button moves the map camera to the group and, when it arrives, says the group is closed; a city's
+	// panel stops the camera's drag and its Go to gives it back, walking the role to city 2; the position button then
+	// moves the camera to the role's city.
 	[Fact]
-	public void PositionButtonMovesTheMapCameraToTheRolesCity()
+	public void MissionAndPositionButtonsMoveTheMapCamera()
 	{
-		OnMap(new[] { 101, 102 }, new string[0], (sent, scene) =>
+		((Dictionary<int, object>)DATA.GetItemsByFilename("task"))[910031] = new TaskData { id = 910031, taskType = GcMissionVo.MissionType_MAIN, where = 3 };
+		OnMap(new[] { 101, 102 }, new[] { "on 20131001 20131002 missionList[0].missionId=910031 missionList[0].missionState=1" }, (sent, scene) =>
 		{
+			MainUIButton buttons = scene.instance.mainUIPanel.mainUIButton;
 			MapCameraController camera = scene.instance.backgroundPanel.DraggableCamera.GetComponent<MapCameraController>();
+			MissionModel.Instance.CG_GET_MISSIONS();
+			GameSession.TickUntil(() => GlobalData.MissionDataMng.GetMainMission()?.id == 910031);
+			ApplicationGlobal.tooltip.TooltipErrorMessage("");
+			UICamera.Click((GameObject)buttons.Find("CurrentMissionButton"));
+			GameSession.TickUntil(() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text == LS.Str("file_cs_BigMapCityController_0"));
+			Assert.Equal(new Vector3(60, 0, 0), camera.transform.localPosition);
+
 			UICamera.Click(scene.transform.Find("2").gameObject);
 			GameObject go = Button(CityPanel(), "Button_Goto");
 			Assert.False(camera.enabled);
 			UICamera.Click(go);
 			Assert.True(camera.enabled);
 			GameSession.TickUntil(() => GlobalData.CitySystemVo.CurrentCity == 2);
-			UICamera.Click((GameObject)scene.instance.mainUIPanel.mainUIButton.Find("roleCurrentPos"));
+			UICamera.Click((GameObject)buttons.Find("roleCurrentPos"));
 			GameSession.TickUntil(() => camera.transform.localPosition == new Vector3(30, -40, 0));
 		});
 	}
