@@ -398,6 +398,23 @@ public class MissionTests
 		Serve(new[] { "on 20131009 20131010" }, () => UICamera.Click(panel.gameObject), () => panel == null);
 		Assert.True(panel == null);
 	}
+	// Job 10 on the home screen: the grow mission button shows its red point once the server's missions hold a grow
+	// mission waiting for its reward.
+	[Fact]
+	public void GrowMissionButtonShowsItsRedPointWhileARewardWaits()
+	{
+		Task(930101, GcMissionVo.MissionType_GROW);
+		GameSession.Home(new[] { "on 20131001 20131002 missionList[0].missionId=930101 missionList[0].missionState=2 missionList[0].missionProgressList[0].curProgress=5 missionList[0].missionProgressList[0].maxProgress=5" }, bigMap =>
+		{
+			GameObject hint = ((GameObject)bigMap.mainUIPanel.mainUIButton.Find("GrowMissionButton")).transform.Find("SpriteHint").gameObject;
+			EngineLoop.Tick(0.02f);
+			Assert.False(hint.activeSelf);
+			MissionModel.Instance.CG_GET_MISSIONS();
+			GameSession.TickUntil(() => hint.activeSelf);
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
+	}
+
 	// Job 10: grow missions split into in progress and claimable (the red point); an add keeps what was there;
 	// a full list stops at a missing entry.
 	[Fact]
