@@ -464,10 +464,14 @@ public class GangTests
 		}
 	}
 
-	// Job 7: a named guild is created, and the guild info that follows opens the main panel.
+	// Job 7: a named guild is created with the emblem picked (the picker starts on the prefab's first emblem), and the
+	// guild info that follows opens the main panel.
 	[Fact]
 	public void CreatingAGuildOpensTheMainPanel()
 	{
+		for (int id = 1; id <= 3; id++)
+			Table("gang_icon", id, new Gang_iconData { id = id, iconId = id });
+		Table("gang_color", 1, new Gang_colorData { id = 1, r = 255 });
 		var server = Serve(List);
 		try
 		{
@@ -475,7 +479,12 @@ public class GangTests
 			Click(apply, "Button_Create");
 			var create = Shown<GangCreatePanel>(WindowResId.GangCreatePanel);
 			create.transform.Find("Input_Msg").GetComponent<UIInput>().value = "Ours";
-			create.transform.Find("SpriteIcon").GetComponent<UISprite>().spriteName = "gonghui-3"; // the prefab's emblem (art is not in views)
+			Click(create, "SpriteIcon");
+			var picker = Shown<GangSelectIconPanel>(WindowResId.GangIconSelectPanel);
+			Assert.True(picker.transform.Find("table/1/SpriteSelect").gameObject.activeSelf);
+			Click(picker, "table/3");
+			Click(picker, "Button_Select");
+			Assert.Equal("gonghui-3", create.transform.Find("SpriteIcon").GetComponent<UISprite>().spriteName);
 			server = Restart(server, "on 20351009 20351010", "on 20351001 20351004 gangId=5 gangName=Ours job=10");
 			var sent = Sent(server);
 			Click(create, "Button_Create");
@@ -917,15 +926,16 @@ public class GangTests
 		}
 	}
 
-	// Job 25: the task screen asks for the tasks; a refresh lists the offer; an accepted task's button turns to submit, and
-	// submitting it takes it off the list and refetches the hall.
+	// Job 25: the task screen asks for the tasks and lists them; a refresh replaces the offer; an accepted task's button turns
+	// to submit, and submitting it takes it off the list and refetches the hall.
 	[Fact]
 	public void GuildTasksAreAcceptedAndSubmitted()
 	{
 		Levels();
 		Table("gang_task", 4, new Gang_taskData { id = 4, __name = "Hunt", cont = 30 });
+		Table("gang_task", 5, new Gang_taskData { id = 5, __name = "Guard", cont = 20 });
 		Table("gang_task", 6, new Gang_taskData { id = 6, __name = "Trade", cont = 10 });
-		var server = Serve(Member, "on 20351063 20351064", "on 20351067 20351068 taskList[0].taskId=4 taskList[1].taskId=6",
+		var server = Serve(Member, "on 20351063 20351064 taskList[0].taskId=5", "on 20351067 20351068 taskList[0].taskId=4 taskList[1].taskId=6",
 			"on 20351079 20351080 taskId=4 taskList[0].taskId=4 taskList[0].isAccept=1 taskList[1].taskId=6");
 		var sent = Sent(server);
 		try
@@ -934,8 +944,9 @@ public class GangTests
 			Click(main, "ButtonMission");
 			var panel = Shown<GangMissionPanel>(WindowResId.GangMissionPanel);
 			Request<C2035_CG_GANG_TASKS_1063>(sent);
-			Click(panel, "Button_Refresh");
 			Transform rows = panel.transform.Find("Grid");
+			TowerTests.Until(() => Rows(rows, "Label_Name").SequenceEqual(new[] { "Guard" }));
+			Click(panel, "Button_Refresh");
 			TowerTests.Until(() => Rows(rows, "Label_Name").SequenceEqual(new[] { "Hunt", "Trade" }));
 			Click(rows.GetChild(0), "Button_Do");
 			Assert.Equal(4, Request<C2035_CG_GANG_ACCEPT_TASK_1079>(sent).taskId);

@@ -578,6 +578,7 @@ public class C2035_GC_GANG_TASKS : ProtocolBase
 	public const int CmdKey = 20351064;
 
 	public short status { get; set; }
+	public listTask[] taskList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -585,6 +586,13 @@ public class C2035_GC_GANG_TASKS : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		int taskListCount = rnp.ReadShort();
+		taskList = new listTask[taskListCount];
+		for (int i = 0; i < taskListCount; i++)
+		{
+			taskList[i] = new listTask();
+			taskList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -593,6 +601,12 @@ public class C2035_GC_GANG_TASKS : ProtocolBase
 		wnp.Write((short)2035);
 		wnp.Write((short)1064);
 		wnp.Write(status);
+		int taskListCount = taskList == null ? 0 : taskList.Length;
+		wnp.Write((short)taskListCount);
+		for (int i = 0; i < taskListCount; i++)
+		{
+			taskList[i].Write(wnp);
+		}
 	}
 }
 

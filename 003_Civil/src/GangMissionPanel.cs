@@ -30,8 +30,7 @@ public class GangMissionPanel : JallavanDialogBase
 		GangController.Instance.CG_GANG_TASKS();
 	}
 
-	// The task reply carries only its status; the offer comes with the refresh and accept replies.
-	public void SetMissionData(C2035_GC_GANG_TASKS data) { }
+	public void SetMissionData(C2035_GC_GANG_TASKS data) { tasks = new List<listTask>(data.taskList); }
 
 	public void RefreshMission(C2035_GC_GANG_REFRESH_TASK data) { tasks = new List<listTask>(data.taskList); }
 

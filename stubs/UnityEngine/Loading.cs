@@ -16,8 +16,9 @@ namespace UnityEngine
 
 	// Resources.Load reads views from Resources.folder (default: "Resources" next to the program).
 	// A view "<path>.view" describes a prefab, one object a line, children indented under their parent:
-	//     Name: ComponentType, ComponentType
-	// "-" before the name makes the object inactive; a name in quotes keeps its spaces; "#" starts a comment line. Component types are named
+	//     Name: ComponentType, ComponentType member=value
+	// "member=value" after a component type gives that component's starting value (a field or property, as the
+	// prefab saved it, e.g. "SpriteIcon: UISprite spriteName=gonghui-1"). "-" before the name makes the object inactive; a name in quotes keeps its spaces; "#" starts a comment line. Component types are named
 	// by full or short name. "<path>.txt" / ".bytes" / ".json" load as a TextAsset. An art type (Texture,
 	// Material, AudioClip, Font, ...) that has no file gives a blank placeholder; anything else absent gives null.
 	public static class Resources
@@ -78,12 +79,17 @@ namespace UnityEngine
 				var go = new GameObject(goName.Length > 1 && goName[0] == '"' ? goName.Trim('"') : goName, true);
 				go.activeSelfField = !inactive;
 				if (colon >= 0)
-					foreach (var name in body.Substring(colon + 1).Split(','))
+					foreach (var entry in body.Substring(colon + 1).Split(','))
 					{
-						if (name.Trim().Length == 0) continue;
-						var t = FindType(name.Trim());
-						if (t == null) Debug.LogError("View " + path + ": unknown component " + name.Trim());
-						else if (t != typeof(Transform)) go.AddComponent(t);
+						var words = entry.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+						if (words.Length == 0) continue;
+						var t = FindType(words[0]);
+						if (t == null) Debug.LogError("View " + path + ": unknown component " + words[0]);
+						else if (t != typeof(Transform))
+						{
+							var component = go.AddComponent(t);
+							for (int i = 1; i < words.Length; i++) SetValue(path, component, words[i]);
+						}
 					}
 				while (stack.Count > 0 && stack[stack.Count - 1].Key >= indent) stack.RemoveAt(stack.Count - 1);
 				if (stack.Count > 0) go.transform.SetParentRaw(stack[stack.Count - 1].Value.transform);
@@ -95,6 +101,24 @@ namespace UnityEngine
 			root.isAsset = true;
 			foreach (var t in root.GetComponentsInChildren<Transform>(true)) t.gameObject.building = false;
 			return root;
+		}
+
+		static void SetValue(string path, Component component, string pair)
+		{
+			int eq = pair.IndexOf('=');
+			string member = eq < 0 ? pair : pair.Substring(0, eq);
+			var type = component.GetType();
+			var field = type.GetField(member);
+			var property = field == null ? type.GetProperty(member) : null;
+			Type valueType = field != null ? field.FieldType : property != null && property.CanWrite ? property.PropertyType : null;
+			if (eq < 0 || valueType == null)
+			{
+				Debug.LogError("View " + path + ": no starting value " + pair + " on " + type.Name);
+				return;
+			}
+			object value = Convert.ChangeType(pair.Substring(eq + 1), valueType, System.Globalization.CultureInfo.InvariantCulture);
+			if (field != null) field.SetValue(component, value);
+			else property.SetValue(component, value);
 		}
 
 		static Type FindType(string name)
