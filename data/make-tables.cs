@@ -30,6 +30,15 @@ for (int n = 1; n <= 15; n++)
 }
 Save("vip_level", levels);
 Save("vip_goods", goods);
+// Guild war map (GangWarMapInfo): the two spawn camps (map ids 0 and 1, type 4) and the five capture points.
+Save("gang_war_loc",
+	new Gang_war_locData { id = 0, type = 4, x = -300, y = 0 },
+	new Gang_war_locData { id = 1, type = 4, x = 300, y = 0 },
+	new Gang_war_locData { id = 2, type = 1, x = -150, y = 100 },
+	new Gang_war_locData { id = 3, type = 1, x = -150, y = -100 },
+	new Gang_war_locData { id = 4, type = 1, x = 0, y = 0 },
+	new Gang_war_locData { id = 5, type = 1, x = 150, y = 100 },
+	new Gang_war_locData { id = 6, type = 1, x = 150, y = -100 });
 
 static void Save(string table, params DataBase[] rows)
 {

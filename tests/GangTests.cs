@@ -113,53 +113,86 @@ public class GangTests
 		Assert.True(bosses.IsAllBossDie());
 	}
 
-	// War jobs 37 and 42: the scene push draws each point's owner and crowds the player's spawn camp, an owner push
-	// flags its point; attacks are offered only on points linked to owned ones, and the figure walks to a clicked
-	// point; a click on the point it stands on stops it there.
-	[Fact]
-	public void WarMapDrawsOwnersAndWalksTheFigureToAClickedPoint()
+	// The war map's tables: points 0 to 6 (the camps link to points 2 and 3, the others to 4); the layout is the shipped one.
+	static void WarMap()
 	{
-		Views();
+		Table("common", 2062003, new CommonData { id = 2062003, __val = "1" }); // guild war switched on
 		var table = (Dictionary<int, object>)DATA.GetItemsByFilename("gang_war_point");
 		table.Clear();
 		for (int id = 0; id < 7; id++)
 			table[id] = new Gang_war_pointData { id = id, linkPoints = id < 2 ? "2 3" : "4", name = "p" + id };
-		var gang = GlobalData.GangDataMng = new GangDataManager();
-		gang.Initialize();
-		Assert.False(gang.HasGang());
-		Assert.False(gang.IsMyGang(0));
-		gang.gangId = 5;
-		for (int i = 0; i < gang.MapInfo.points.Count; i++)
-			gang.MapInfo.points[i].x = 100 * i;
-		gang.gangWarInfo.SetData(new C2062_GC_JOIN_GANG_WAR_SECEN { point = 0, attackPoint = 1 });
-		var war = (GangWar)WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel);
+	}
+
+	// A running war the guild signed up for; the player joins at his first camp, his guild holds point 2, another point 1.
+	const string War = "on 20621035 20621036 state=2 isApply=1";
+	const string Join = "on 20621005 20621006 point=0 attackPoint=1 count=5 gangWarPointList[0].point=2 gangWarPointList[0].gangId=5"
+		+ " gangWarPointList[0].gangName=Us gangWarPointList[1].point=1 gangWarPointList[1].gangId=8 gangWarPointList[1].gangName=Them";
+
+	// The main panel's war button, once the hall's own war state request is answered (else both replies open the war).
+	static void ClickWar()
+	{
+		bool hall = false;
+		Callback<C2062_GC_GET_GANG_WAR_STATE> heard = msg => hall = true;
+		Messenger.AddListener(GangEvent.GC_GET_GANG_WAR_STATE.ToString(), heard);
+		GangMainPanel main;
 		try
 		{
-			war.Show(GangWarBattleState.WAR_START, true);
-			var map = war.GetComponentInChildren<GangWarMap>();
-			TowerTests.Deliver(new C2062_GC_GANG_WAR_UPDATE_SECEN_INFO { count = 5, gangWarPointList = new[] {
-				new listGangWarPoint { point = 2, gangId = 5, gangName = "Us" }, new listGangWarPoint { point = 1, gangId = 8, gangName = "Them" } } });
-			Assert.Equal(5, map.PointList.Count);
-			Assert.Equal(new[] { Color.red, Color.blue, Color.white }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
-			Assert.Equal(new[] { true, false, true, false }, new[] { 2, 3, 4, 5 }.Select(map.isShowAttackBtn));
-			TowerTests.Deliver(new C2062_GC_GANG_WAR_PUSH_POINT_CHANGE { point = 3, gangName = "New", colorId = 2 });
-			Assert.Equal("New", map.PointList[2].transform.Find("Label_Flag").GetComponent<UILabel>().text);
-			Assert.Equal(4, war.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("OtherCharacterPref") && t.parent.name == "Mount2"));
-
-			map.SetChacterLoc();
-			map.JudianClick(2);
-			for (int frame = 0; frame < 120 && gang.gangWarInfo.characterInfo.curLoc != 4; frame++)
-			{
-				EngineLoop.Tick(1f / 30f);
-				map.SelfCharacterUpdate();
-			}
-			Assert.Equal(4, gang.gangWarInfo.characterInfo.curLoc);
-			map.JudianClick(2);
-			Assert.Equal(GangWarMoveState.Idle, gang.gangWarInfo.characterInfo.state);
+			main = OpenMain();
+			TowerTests.Until(() => hall);
 		}
 		finally
 		{
-			war.Close();
+			Messenger.RemoveListener(GangEvent.GC_GET_GANG_WAR_STATE.ToString(), heard);
+		}
+		Click(main, "ButtonWar");
+	}
+
+	// The war screen from the guild's war button, once the join reply has drawn the map.
+	static GangWarMap OpenWar()
+	{
+		ClickWar();
+		var map = Shown<GangWar>(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMap>();
+		TowerTests.Until(() => map.PointList.Count == 5);
+		return map;
+	}
+
+	// A click on a point (1 to 5) walks the figure there on the frames.
+	static void WalkTo(GangWarMap map, int point)
+	{
+		UICamera.Click(map.PointList[point - 1].gameObject);
+		TowerTests.Until(() => GlobalData.GangDataMng.gangWarInfo.characterInfo.curLoc == point + 1);
+	}
+
+	// War jobs 37 and 42: joining the war draws each point's owner where the layout puts it and the figure on the player's camp;
+	// the scene push redraws the owners and crowds the camp, an owner push flags its point; attacks are offered only on points
+	// linked to owned ones, and the figure walks to a clicked point.
+	[Fact]
+	public void WarMapDrawsOwnersAndWalksTheFigureToAClickedPoint()
+	{
+		WarMap();
+		var server = Serve(Member, War, Join);
+		var sent = Sent(server);
+		try
+		{
+			var map = OpenWar();
+			Request<C2062_CG_JOIN_GANG_WAR_SECEN_1005>(sent);
+			Assert.Equal(new[] { Color.red, Color.blue, Color.white }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
+			Assert.Equal(new Vector3(-150, 100, 0), map.PointList[0].transform.localPosition);
+			var figure = map.GetComponentInChildren<GangWarCharacterMove>();
+			Assert.Equal(new Vector3(-300, 0, 0), figure.transform.localPosition);
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_UPDATE_SECEN_INFO { count = 5, gangWarPointList = new[] {
+				new listGangWarPoint { point = 3, gangId = 5, gangName = "Us" }, new listGangWarPoint { point = 2 } } });
+			Assert.Equal(new[] { Color.red, Color.white, Color.blue }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
+			Assert.Equal(new[] { true, true, false, false }, new[] { 2, 3, 4, 5 }.Select(map.isShowAttackBtn));
+			TowerTests.Deliver(new C2062_GC_GANG_WAR_PUSH_POINT_CHANGE { point = 3, gangName = "New", colorId = 2 });
+			Assert.Equal("New", map.PointList[2].transform.Find("Label_Flag").GetComponent<UILabel>().text);
+			Assert.Equal(4, map.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("OtherCharacterPref") && t.parent.name == "Mount2"));
+			WalkTo(map, 4);
+			Assert.Equal(new Vector3(150, 100, 0), figure.transform.localPosition);
+		}
+		finally
+		{
+			Done(server);
 		}
 	}
 
@@ -256,9 +289,11 @@ public class GangTests
 	static T Request<T>(List<byte[]> frames) where T : ProtocolBase, new()
 	{
 		var msg = new T();
-		short command = (short)(msg.GetType().Name.Split('_').Last() == "" ? 0 : int.Parse(msg.GetType().Name.Split('_').Last()));
-		TowerTests.Until(() => { lock (frames) return frames.Any(f => System.BitConverter.ToInt16(f, 2) == command); });
-		lock (frames) msg.Read(new ReadNetPacket(frames.Last(f => System.BitConverter.ToInt16(f, 2) == command)));
+		string[] name = msg.GetType().Name.Split('_');
+		short module = short.Parse(name[0].Substring(1)), command = short.Parse(name.Last());
+		System.Func<byte[], bool> sent = f => System.BitConverter.ToInt16(f, 0) == module && System.BitConverter.ToInt16(f, 2) == command;
+		TowerTests.Until(() => { lock (frames) return frames.Any(sent); });
+		lock (frames) msg.Read(new ReadNetPacket(frames.Last(sent)));
 		return msg;
 	}
 
@@ -964,25 +999,33 @@ public class GangTests
 		}
 	}
 
-	// Job 26: a card is stationed as mercenary and recalled; the guild's mercenaries are listed and one is rented.
+	// Job 26: the mercenary screen lists the player's stationed cards and his others; a card is stationed in the first free
+	// slot, a mercenary recalled, and each reply moves the card between the lists.
 	[Fact]
-	public void MercenariesAreStationedRecalledAndRented()
+	public void MercenariesAreStationedListedAndRecalled()
 	{
-		var server = Serve("on 20351071 20351072 index=1 cardId=300", "on 20351073 20351074 index=1 holdGangCoin=20",
-			"on 20351075 20351076 gangCoin=50 mercenaryList[0].id=8 mercenaryList[0].cardId=300 mercenaryList[0].playerName=Bo", "on 20351077 20351078 id=8");
+		Table("card", 7101, new CardData { id = 7101, __name = "Archer" });
+		Table("card", 7102, new CardData { id = 7102, __name = "Knight" });
+		var server = Serve(Member, "on 20351069 20351070 mercenaryList[0].index=1 mercenaryList[0].cardId=7101 mercenaryList[0].rentGangCoin=6",
+			"on 20351071 20351072 index=2 cardId=7102", "on 20351073 20351074 index=1 holdGangCoin=20");
+		var sent = Sent(server);
 		try
 		{
-			var gang = GlobalData.GangDataMng;
-			GangController.Instance.CG_GANG_HOLD_MERCENARY(1, 300);
-			TowerTests.Until(() => gang.GetGangMyMercenaryList().Count == 1);
-			GangController.Instance.CG_GANG_BACK_MERCENARY(1);
-			TowerTests.Until(() => gang.GetGangMyMercenaryList().Count == 0);
-			Assert.Equal(20, gang.GangMercenaryCoin);
-			GangController.Instance.CG_GANG_GET_ALL_MERCENARY();
-			TowerTests.Until(() => gang.GetGangAllMercenanryList().Count == 1);
-			Assert.Equal("Bo", gang.GetGangAllMercenanryList()[0].PlayerName);
-			GangController.Instance.CG_GANG_RENT_MERCENARY(8);
-			TowerTests.Until(() => gang.GetGangAllMercenanryList()[0].IsRent == 1);
+			CardModel.Instance.Init();
+			TowerTests.Deliver(new C2007_GC_CARD_INFO { cardList = new[] { new listCard { cardModelId = 7101 }, new listCard { cardModelId = 7102 } } });
+			Click(OpenMain(), "ButtonMercenary");
+			var panel = Shown<GangMercenaryPanel>(WindowResId.GangMercenaryPanel);
+			Transform held = panel.transform.Find("Grid_My"), cards = panel.transform.Find("Grid_Card");
+			TowerTests.Until(() => Rows(held, "Label_Name").SequenceEqual(new[] { "Archer" }));
+			Assert.Equal("6", Text(held.GetChild(0), "Label_Coin"));
+			Assert.Equal(new[] { "Knight" }, Rows(cards, "Label_Name"));
+			Click(cards.GetChild(0), "Button_Hold");
+			var hold = Request<C2035_CG_GANG_HOLD_MERCENARY_1071>(sent);
+			Assert.Equal((2, 7102), (hold.index, hold.cardId));
+			TowerTests.Until(() => Rows(held, "Label_Name").SequenceEqual(new[] { "Archer", "Knight" }) && Rows(cards, "Label_Name").Length == 0);
+			Click(held.GetChild(0), "Button_Recall");
+			Assert.Equal(1, Request<C2035_CG_GANG_BACK_MERCENARY_1073>(sent).index);
+			TowerTests.Until(() => Rows(held, "Label_Name").SequenceEqual(new[] { "Knight" }) && Rows(cards, "Label_Name").SequenceEqual(new[] { "Archer" }));
 		}
 		finally
 		{
@@ -1060,6 +1103,29 @@ public class GangTests
 		}
 	}
 
+	// War job 35's sign-up: during the sign-up the guild that hasn't signed up sends its application; the reply shows it signed up.
+	[Fact]
+	public void GuildSignsUpForTheWar()
+	{
+		WarMap();
+		var server = Serve(Member, "on 20621035 20621036 state=0", "on 20621001 20621002");
+		var sent = Sent(server);
+		try
+		{
+			ClickWar();
+			var signUp = Shown<GangWarSignUp>(WindowResId.GangWarSignUpPanel);
+			Assert.Equal(LS.Str("gang_war_BaoMing"), Text(signUp, "Label_State"));
+			Click(signUp, "Button_Apply");
+			Request<C2062_CG_APPLY_GANG_WAR_1001>(sent);
+			TowerTests.Until(() => Text(signUp, "Label_State") == LS.Str("gang_war_YiBaoMing"));
+			Assert.False(signUp.transform.Find("Button_Apply").gameObject.activeSelf);
+		}
+		finally
+		{
+			Done(server);
+		}
+	}
+
 	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
 
 	// War job 36: the server's pushes reach the HUD: the scores, the top-three rows (guild and player halves) and, in the last
@@ -1090,7 +1156,7 @@ public class GangTests
 		}
 	}
 
-	// War job 41: the HUD's buttons open the war rules and the war store.
+	// War job 41: the HUD's buttons zoom the map in and out and open the war rules and the war store.
 	[Fact]
 	public void WarHudOpensRulesAndStore()
 	{
@@ -1098,6 +1164,11 @@ public class GangTests
 		try
 		{
 			var hud = OpenWarHud();
+			Transform whole = WindowStack.Instance.GetWindow(WindowResId.GangWarPanel).transform.Find("Map/Whole");
+			Click(hud, "ExceptClose/BottomRight/BtnSprite_Fangda");
+			Assert.Equal(Vector3.one, whole.localScale);
+			Click(hud, "ExceptClose/BottomRight/BtnSprite_Suoxiao");
+			Assert.Equal(Vector3.one * 0.5f, whole.localScale);
 			Click(hud, "ExceptClose/BottomRight/BtnSprite_Help");
 			Assert.Equal(5, Rows(Shown<GangHelpPanel>(WindowResId.GangHelpPanel).transform.Find("CustomGrid/table"), "LabelDesc").Length);
 			Click(hud, "ExceptClose/TopRight/BtnSprite_Jiangbei");
@@ -1242,44 +1313,69 @@ public class GangTests
 		}
 	}
 
-	// War job 40: the war rankings asked for reach their listeners.
+	// War job 40: the HUD's trophy opens the rankings, which ask for the war's guild and player ranks and list them; the
+	// history button asks for the last war's.
 	[Fact]
-	public void WarRankingsReachTheListeners()
+	public void WarRankingsAreListed()
 	{
-		var server = Serve("on 20621013 20621014", "on 20621015 20621016");
-		var heard = new List<string>();
-		Callback<C2062_GC_GANG_WAR_GET_PLAYER_RANK> players = msg => heard.Add("players");
-		Callback<C2062_GC_GANG_WAR_GET_GANG_RANK> gangs = msg => heard.Add("gangs");
-		Messenger.AddListener(GangEvent.GC_GANG_WAR_GET_PLAYER_RANK.ToString(), players);
-		Messenger.AddListener(GangEvent.GC_GANG_WAR_GET_GANG_RANK.ToString(), gangs);
+		WarMap();
+		var server = Serve(Member, War, Join, "on 20621015 20621016 gangRankList[0].rank=1 gangRankList[0].gangName=Us gangRankList[0].score=40",
+			"on 20621013 20621014 playerRankList[0].rank=1 playerRankList[0].playerName=Me playerRankList[0].score=7"
+			+ " playerRankList[1].rank=2 playerRankList[1].playerName=Bo playerRankList[1].score=3",
+			"on 20621047 20621048 gangRankList[0].rank=1 gangRankList[0].gangName=Old gangRankList[0].score=90", "on 20621049 20621050");
+		var sent = Sent(server);
 		try
 		{
-			GangController.Instance.CG_GANG_WAR_GET_PLAYER_RANK();
-			TowerTests.Until(() => heard.Count == 1);
-			GangController.Instance.CG_GANG_WAR_GET_GANG_RANK();
-			TowerTests.Until(() => heard.Count == 2);
-			Assert.Equal(new[] { "players", "gangs" }, heard);
+			OpenWar();
+			Click(WindowStack.Instance.GetWindow(WindowResId.GangWarPanel), "Main/ExceptClose/TopRight/BtnSprite_Jiangbei");
+			var ranks = Shown<GangWarScore>(WindowResId.GangWarStorePanel);
+			Transform gangs = ranks.transform.Find("Grid_Gang"), players = ranks.transform.Find("Grid_Player");
+			TowerTests.Until(() => Rows(gangs, "Label_Name").SequenceEqual(new[] { "Us" }) && Rows(players, "Label_Name").SequenceEqual(new[] { "Me", "Bo" }));
+			Assert.Equal(new[] { "7", "3" }, Rows(players, "Label_Score"));
+			Click(ranks, "Button_History");
+			Request<C2062_CG_GANG_WAR_GET_HIS_PLAYER_RANK_1049>(sent);
+			TowerTests.Until(() => Rows(gangs, "Label_Name").SequenceEqual(new[] { "Old" }) && Rows(players, "Label_Name").Length == 0);
 		}
 		finally
 		{
-			Messenger.RemoveListener(GangEvent.GC_GANG_WAR_GET_PLAYER_RANK.ToString(), players);
-			Messenger.RemoveListener(GangEvent.GC_GANG_WAR_GET_GANG_RANK.ToString(), gangs);
 			Done(server);
 		}
 	}
 
-	// War job 38: a fight asked for at a point puts its panel to matching (the server's time recorded); the server's state push
-	// for the player sends him into the war.
-	[Fact]
-	public void PointFightStartsMatching()
+	// The panel of point 1: the figure walks there from its camp and a second click opens it.
+	static GangWarPointPanel OpenPoint()
 	{
-		var server = Serve("on 20621011 20621012", "on 20621011 20621044 playerId=1 state=2");
+		var map = OpenWar();
+		WalkTo(map, 1);
+		UICamera.Click(map.PointList[0].gameObject);
+		return Shown<GangWarPointPanel>(WindowResId.GangWarPointPanel);
+	}
+
+	const string PointInfo = "on 20621019 20621020 memberList[0].playerId=1 memberList[0].playerName=Me memberList[0].level=30"
+		+ " enemyList[0].playerId=0";
+
+	// War job 38: on the point it stands on the player opens its panel, which shows the point, its progress and the players
+	// there (rebels on the enemy side); the attack starts a fight and the panel shows the matching until the server's state
+	// push for the player sends him into the war.
+	[Fact]
+	public void PointPanelAttacksThePoint()
+	{
+		WarMap();
+		var server = Serve(Member, War, Join, PointInfo, "on 20621021 20621022 progress=2 maxProgress=5", "on 20621011 20621012",
+			"on 20621011 20621044 playerId=1 state=2");
+		var sent = Sent(server);
 		try
 		{
-			var point = (GangWarPointPanel)WindowStack.Instance.OpenWindow(WindowResId.GangWarPointPanel);
-			point.MatchServerTime = -1;
-			GangController.CG_GANG_WAR_START_FIGHT();
-			TowerTests.Until(() => point.MatchServerTime != -1 && GlobalData.GangDataMng.isGoToGangWar);
+			var point = OpenPoint();
+			Assert.Equal("p2", Text(point, "Label_Name"));
+			TowerTests.Until(() => Text(point, "Label_Progress") == "2/5" && Rows(point.transform.Find("Grid_My"), "whole/Label_WJMZ").SequenceEqual(new[] { "Me" }));
+			Assert.True(point.transform.Find("Grid_Enemy").GetChild(0).Find("robort").gameObject.activeSelf);
+			Click(point, "Button_Attack");
+			Request<C2062_CG_GANG_WAR_START_FIGHT_1011>(sent);
+			TowerTests.Until(() => GlobalData.GangDataMng.isGoToGangWar);
+			Assert.True(point.transform.Find("Label_Matching").gameObject.activeSelf);
+			Assert.False(point.transform.Find("Button_Attack").gameObject.activeSelf);
+			Assert.Equal("icon-zhandouzhong", point.transform.Find("Grid_My").GetChild(0).Find("whole/Sprite_State").GetComponent<UISprite>().spriteName);
 		}
 		finally
 		{
@@ -1312,25 +1408,24 @@ public class GangTests
 		}
 	}
 
-	// War job 39: the leader's command is sent with its point, and the reply reaches the command's listeners.
+	// War job 39: on a point's panel the leader sends his command on it (0 on a point his guild doesn't hold); the reply closes
+	// the panel.
 	[Fact]
 	public void LeaderCommandIsSent()
 	{
-		var server = Serve("on 20621051 20621052");
+		WarMap();
+		var server = Serve(Member, War, Join, PointInfo, "on 20621051 20621052");
 		var sent = Sent(server);
-		bool heard = false;
-		Callback done = () => heard = true;
-		Messenger.AddListener(GangEvent.GANGWAR_LEADER_COMMAND.ToString(), done);
 		try
 		{
-			GangController.Instance.CG_GANG_WAR_LEADER_COMMAND(1, 3);
+			var point = OpenPoint();
+			Click(point, "Button_Command");
 			var request = Request<C2062_CG_GANG_WAR_LEADER_COMMAND_1051>(sent);
-			Assert.Equal((1, 3), (request.command, request.point));
-			TowerTests.Until(() => heard);
+			Assert.Equal((0, 1), (request.command, request.point));
+			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangWarPointPanel) == null);
 		}
 		finally
 		{
-			Messenger.RemoveListener(GangEvent.GANGWAR_LEADER_COMMAND.ToString(), done);
 			Done(server);
 		}
 	}

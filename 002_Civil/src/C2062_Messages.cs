@@ -258,6 +258,7 @@ public class C2062_GC_GANG_WAR_GET_GANG_RANK : ProtocolBase
 	public const int CmdKey = 20621016;
 
 	public short status { get; set; }
+	public listGangWarGangRank[] gangRankList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -265,6 +266,13 @@ public class C2062_GC_GANG_WAR_GET_GANG_RANK : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		int gangRankListCount = rnp.ReadShort();
+		gangRankList = new listGangWarGangRank[gangRankListCount];
+		for (int i = 0; i < gangRankListCount; i++)
+		{
+			gangRankList[i] = new listGangWarGangRank();
+			gangRankList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -273,6 +281,12 @@ public class C2062_GC_GANG_WAR_GET_GANG_RANK : ProtocolBase
 		wnp.Write((short)2062);
 		wnp.Write((short)1016);
 		wnp.Write(status);
+		int gangRankListCount = gangRankList == null ? 0 : gangRankList.Length;
+		wnp.Write((short)gangRankListCount);
+		for (int i = 0; i < gangRankListCount; i++)
+		{
+			gangRankList[i].Write(wnp);
+		}
 	}
 }
 
@@ -283,6 +297,7 @@ public class C2062_GC_GANG_WAR_GET_HIS_GANG_RANK : ProtocolBase
 	public const int CmdKey = 20621048;
 
 	public short status { get; set; }
+	public listGangWarGangRank[] gangRankList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -290,6 +305,13 @@ public class C2062_GC_GANG_WAR_GET_HIS_GANG_RANK : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		int gangRankListCount = rnp.ReadShort();
+		gangRankList = new listGangWarGangRank[gangRankListCount];
+		for (int i = 0; i < gangRankListCount; i++)
+		{
+			gangRankList[i] = new listGangWarGangRank();
+			gangRankList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -298,6 +320,12 @@ public class C2062_GC_GANG_WAR_GET_HIS_GANG_RANK : ProtocolBase
 		wnp.Write((short)2062);
 		wnp.Write((short)1048);
 		wnp.Write(status);
+		int gangRankListCount = gangRankList == null ? 0 : gangRankList.Length;
+		wnp.Write((short)gangRankListCount);
+		for (int i = 0; i < gangRankListCount; i++)
+		{
+			gangRankList[i].Write(wnp);
+		}
 	}
 }
 
@@ -308,6 +336,7 @@ public class C2062_GC_GANG_WAR_GET_HIS_PLAYER_RANK : ProtocolBase
 	public const int CmdKey = 20621050;
 
 	public short status { get; set; }
+	public listGangWarPlayerRank[] playerRankList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -315,6 +344,13 @@ public class C2062_GC_GANG_WAR_GET_HIS_PLAYER_RANK : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		int playerRankListCount = rnp.ReadShort();
+		playerRankList = new listGangWarPlayerRank[playerRankListCount];
+		for (int i = 0; i < playerRankListCount; i++)
+		{
+			playerRankList[i] = new listGangWarPlayerRank();
+			playerRankList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -323,6 +359,12 @@ public class C2062_GC_GANG_WAR_GET_HIS_PLAYER_RANK : ProtocolBase
 		wnp.Write((short)2062);
 		wnp.Write((short)1050);
 		wnp.Write(status);
+		int playerRankListCount = playerRankList == null ? 0 : playerRankList.Length;
+		wnp.Write((short)playerRankListCount);
+		for (int i = 0; i < playerRankListCount; i++)
+		{
+			playerRankList[i].Write(wnp);
+		}
 	}
 }
 
@@ -333,6 +375,7 @@ public class C2062_GC_GANG_WAR_GET_PLAYER_RANK : ProtocolBase
 	public const int CmdKey = 20621014;
 
 	public short status { get; set; }
+	public listGangWarPlayerRank[] playerRankList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -340,6 +383,13 @@ public class C2062_GC_GANG_WAR_GET_PLAYER_RANK : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		int playerRankListCount = rnp.ReadShort();
+		playerRankList = new listGangWarPlayerRank[playerRankListCount];
+		for (int i = 0; i < playerRankListCount; i++)
+		{
+			playerRankList[i] = new listGangWarPlayerRank();
+			playerRankList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -348,6 +398,12 @@ public class C2062_GC_GANG_WAR_GET_PLAYER_RANK : ProtocolBase
 		wnp.Write((short)2062);
 		wnp.Write((short)1014);
 		wnp.Write(status);
+		int playerRankListCount = playerRankList == null ? 0 : playerRankList.Length;
+		wnp.Write((short)playerRankListCount);
+		for (int i = 0; i < playerRankListCount; i++)
+		{
+			playerRankList[i].Write(wnp);
+		}
 	}
 }
 
@@ -358,6 +414,8 @@ public class C2062_GC_GANG_WAR_GET_POINT_INFO : ProtocolBase
 	public const int CmdKey = 20621020;
 
 	public short status { get; set; }
+	public ListGangWarMember[] memberList { get; set; }
+	public ListGangWarMember[] enemyList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -365,6 +423,20 @@ public class C2062_GC_GANG_WAR_GET_POINT_INFO : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		int memberListCount = rnp.ReadShort();
+		memberList = new ListGangWarMember[memberListCount];
+		for (int i = 0; i < memberListCount; i++)
+		{
+			memberList[i] = new ListGangWarMember();
+			memberList[i].Read(rnp);
+		}
+		int enemyListCount = rnp.ReadShort();
+		enemyList = new ListGangWarMember[enemyListCount];
+		for (int i = 0; i < enemyListCount; i++)
+		{
+			enemyList[i] = new ListGangWarMember();
+			enemyList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -373,6 +445,18 @@ public class C2062_GC_GANG_WAR_GET_POINT_INFO : ProtocolBase
 		wnp.Write((short)2062);
 		wnp.Write((short)1020);
 		wnp.Write(status);
+		int memberListCount = memberList == null ? 0 : memberList.Length;
+		wnp.Write((short)memberListCount);
+		for (int i = 0; i < memberListCount; i++)
+		{
+			memberList[i].Write(wnp);
+		}
+		int enemyListCount = enemyList == null ? 0 : enemyList.Length;
+		wnp.Write((short)enemyListCount);
+		for (int i = 0; i < enemyListCount; i++)
+		{
+			enemyList[i].Write(wnp);
+		}
 	}
 }
 
@@ -383,6 +467,8 @@ public class C2062_GC_GANG_WAR_GET_POINT_PROGRESS : ProtocolBase
 	public const int CmdKey = 20621022;
 
 	public short status { get; set; }
+	public int progress { get; set; }
+	public int maxProgress { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -390,6 +476,8 @@ public class C2062_GC_GANG_WAR_GET_POINT_PROGRESS : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		progress = rnp.ReadInt();
+		maxProgress = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -398,6 +486,8 @@ public class C2062_GC_GANG_WAR_GET_POINT_PROGRESS : ProtocolBase
 		wnp.Write((short)2062);
 		wnp.Write((short)1022);
 		wnp.Write(status);
+		wnp.Write(progress);
+		wnp.Write(maxProgress);
 	}
 }
 

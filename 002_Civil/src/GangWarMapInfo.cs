@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Layout of the guild-war map: one point per gang_war_point row, the row id being the map id (0 and 1
-/// are the spawn camps). Positions and types are filled by the map's owner.
+/// Layout of the guild-war map: one point per gang_war_loc row (its type and position), the row id being the
+/// map id (0 and 1 are the spawn camps).
 /// </summary>
 public class GangWarMapInfo
 {
@@ -21,17 +21,18 @@ public class GangWarMapInfo
 	public static MapInfo ParseMapInfo()
 	{
 		MapInfo info = new MapInfo();
-		var rows = DATA.GetItemsByFilename("gang_war_point") as Dictionary<int, object>;
+		var rows = DATA.GetItemsByFilename("gang_war_loc") as Dictionary<int, object>;
 		if (rows == null)
 		{
 			return info;
 		}
-		foreach (int id in rows.Keys)
+		foreach (Gang_war_locData row in rows.Values)
 		{
-			while (info.points.Count <= id)
+			while (info.points.Count <= row.id)
 			{
 				info.points.Add(new Point());
 			}
+			info.points[row.id] = new Point { x = row.x, y = row.y, type = row.type };
 		}
 		return info;
 	}

@@ -2,6 +2,9 @@
 /// The guild war screen (its file is not in the first commit): the war map and the HUD under it, both linked to
 /// this screen; the leader's command push goes on to the HUD's listeners and lights its point on the map, and the
 /// in-war pushes (scene info, ranks, end time, point owner) go on to the HUD and map methods that draw them.
+/// Shown on a running war the guild signed up for, it joins the war scene, whose reply puts the player's figure on
+/// the map; the figure walks on the frames; the HUD's zoom buttons scale the map, and a click on the point the
+/// figure stands on opens that point's panel.
 /// </summary>
 public class GangWar : JallavanDialogBase
 {
@@ -32,6 +35,22 @@ public class GangWar : JallavanDialogBase
 		add(C2062_GC_GANG_WAR_PUSH_RANK.CmdKey.ToString(), OnRank);
 		add(C2062_GC_GANG_WAR_END_TIME.CmdKey.ToString(), OnEndTime);
 		add(C2062_GC_GANG_WAR_PUSH_POINT_CHANGE.CmdKey.ToString(), OnPointChange);
+		add(C2062_GC_JOIN_GANG_WAR_SECEN.CmdKey.ToString(), OnJoin);
+	}
+
+	protected override void Update()
+	{
+		map.SelfCharacterUpdate();
+	}
+
+	private void OnJoin(object msg)
+	{
+		GangWarSyncInfo info = GlobalData.GangDataMng.gangWarInfo;
+		info.SetData((C2062_GC_JOIN_GANG_WAR_SECEN)msg);
+		hud.SetScore(info.gangScore, info.score);
+		map.SetListData(info.gangWarPointList);
+		map.SetFuhuodianCount(info.characterInfo.fuhuodian, info.fuhuodianOtherCount);
+		map.SetChacterLoc();
 	}
 
 	private void OnSceneInfo(object msg)
@@ -59,10 +78,28 @@ public class GangWar : JallavanDialogBase
 		map.PlayAlertEffect(data.point);
 	}
 
-	public void Show(GangWarBattleState state, bool isApply) { BattleState = state; }
+	public void Show(GangWarBattleState state, bool isApply)
+	{
+		BattleState = state;
+		if (state == GangWarBattleState.WAR_START && isApply)
+		{
+			NetService.Send(new C2062_CG_JOIN_GANG_WAR_SECEN_1005());
+		}
+	}
+
 	public void CloseButtonClick() { Close(); }
-	public void FangDa() { }
-	public void Suoxiao() { }
+	public void FangDa() { map.FangDa(); }
+	public void Suoxiao() { map.Suoxiao(); }
 	public void SetZhanDouJieShu() { }
-	public void OpenPointPanel(object pointType, int index) { }
+
+	/// <summary>
+	/// index is the point's number, 1 to 5 (its map id is index + 1); the panel is told whether the point can be
+	/// attacked (linked to the guild's points) and whether the guild holds it.
+	/// </summary>
+	public void OpenPointPanel(object pointType, int index)
+	{
+		GlobalData.GangDataMng.CurrentSelectPoint = index;
+		GangWarPointPanel panel = WindowStack.Instance.OpenWindow(WindowResId.GangWarPointPanel, this) as GangWarPointPanel;
+		panel.SetPoint((int)pointType, map.isShowAttackBtn(index + 1), map.PointList[index - 1].IsBelongMyGang());
+	}
 }

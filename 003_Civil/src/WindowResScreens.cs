@@ -33,23 +33,8 @@ public class HousePlantDetail : JallavanDialogBase { }
 public class HouseStore : JallavanDialogBase { }
 public class StorePanel : JallavanDialogBase { }
 public class BuyItemPanel : JallavanDialogBase { }
-public class GangMercenaryPanel : JallavanDialogBase { }
 public class GangHoldMercenaryPanel : JallavanDialogBase { }
-public class GangWarSignUp : JallavanDialogBase
-{
-	public void SetState(bool isApply, bool timeOut, GangWarBattleState state) { }
-}
 public class GangWarInfo : JallavanDialogBase { }
-public class GangWarScore : JallavanDialogBase { }
-public class GangWarPointPanel : JallavanDialogBase
-{
-	public long MatchServerTime;
-	public void GangWarGetPointInfo(object data) { }
-	public void GangWarGetPointProgress(object data) { }
-	public void GangWarPushState(object data) { }
-	public void SetStateReady() { }
-	public void SetStatePiPeiZhong() { }
-}
 public class StrategosPanel : JallavanDialogBase { }
 public class StrategosEquipListPanel : JallavanDialogBase { }
 public class StrategosEquipOutPutPanel : JallavanDialogBase { }
