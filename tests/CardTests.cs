@@ -72,10 +72,15 @@ static class GameSession
 	/// <summary>Runs the program to the home screen: the server sends the player, the start opens the big map.</summary>
 	public static void Home(string[] script, Action<BigMapInstance> play)
 	{
-		Run(new List<string>(script) { "push 20010103 status=0 playerId=42 playerName=Hero" }.ToArray(), () =>
+		Home(script, (server, bigMap) => play(bigMap));
+	}
+
+	public static void Home(string[] script, Action<GameServer, BigMapInstance> play)
+	{
+		Run(new List<string>(script) { "push 20010103 status=0 playerId=42 playerName=Hero" }.ToArray(), server =>
 		{
 			TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance bigMap && bigMap.mainUIPanel != null);
-			play((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance());
+			play(server, (BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance());
 		});
 	}
 

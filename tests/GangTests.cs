@@ -131,19 +131,8 @@ public class GangTests
 	// The main panel's war button, once the hall's own war state request is answered (else both replies open the war).
 	static void ClickWar()
 	{
-		bool hall = false;
-		Callback<C2062_GC_GET_GANG_WAR_STATE> heard = msg => hall = true;
-		Messenger.AddListener(GangEvent.GC_GET_GANG_WAR_STATE.ToString(), heard);
-		GangMainPanel main;
-		try
-		{
-			main = OpenMain();
-			TowerTests.Until(() => hall);
-		}
-		finally
-		{
-			Messenger.RemoveListener(GangEvent.GC_GET_GANG_WAR_STATE.ToString(), heard);
-		}
+		var main = Shown<GangMainPanel>(WindowResId.GangMainPanel);
+		TowerTests.Until(() => hallWarState);
 		Click(main, "ButtonWar");
 	}
 
@@ -170,10 +159,9 @@ public class GangTests
 	public void WarMapDrawsOwnersAndWalksTheFigureToAClickedPoint()
 	{
 		WarMap();
-		var server = Serve(Member, War, Join);
-		var sent = Sent(server);
-		try
+		Home(new[] { Member, War, Join }, server =>
 		{
+			var sent = Sent(server);
 			var map = OpenWar();
 			Request<C2062_CG_JOIN_GANG_WAR_SECEN_1005>(sent);
 			Assert.Equal(new[] { Color.red, Color.blue, Color.white }, map.PointList.Take(3).Select(p => p.transform.Find("Sprite_Point").GetComponent<UISprite>().color));
@@ -189,11 +177,7 @@ public class GangTests
 			Assert.Equal(4, map.GetComponentsInChildren<Transform>().Count(t => t.name.StartsWith("OtherCharacterPref") && t.parent.name == "Mount2"));
 			WalkTo(map, 4);
 			Assert.Equal(new Vector3(150, 100, 0), figure.transform.localPosition);
-		}
-		finally
-		{
-			Done(server);
-		}
+		});
 	}
 
 	// War rules (map not yet read): joining at the spawn camp leaves the player out of its crowd (never below 0) and puts the
@@ -318,6 +302,38 @@ public class GangTests
 	{
 		WindowStack.Instance.OpenWindow(WindowResId.GangPanel);
 		return Shown<GangMainPanel>(WindowResId.GangMainPanel);
+	}
+
+	static bool hallWarState;
+
+	// Guild jobs from the home screen: the program starts and signs in, the server sends the player, and the home screen's
+	// guild button opens the guild screen (a guild's main panel with Member); the server answers from the script.
+	static void Home(string[] script, System.Action<GameServer> play)
+	{
+		GlobalData.GangDataMng = new GangDataManager(); // a new player's guild
+		GlobalData.GangDataMng.Initialize();
+		hallWarState = false;
+		Callback<C2062_GC_GET_GANG_WAR_STATE> heard = msg => hallWarState = true;
+		Messenger.AddListener(GangEvent.GC_GET_GANG_WAR_STATE.ToString(), heard);
+		try
+		{
+			GameSession.Home(script, (server, bigMap) =>
+			{
+				try
+				{
+					UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("GangButton"));
+					play(server);
+				}
+				finally
+				{
+					WindowStack.Instance.DestoryAll();
+				}
+			});
+		}
+		finally
+		{
+			Messenger.RemoveListener(GangEvent.GC_GET_GANG_WAR_STATE.ToString(), heard);
+		}
 	}
 
 	const string Members = "on 20351057 20351058 gangNum=3 gangMaxNum=20 leftCount=1 approveRule=1"
@@ -1006,14 +1022,12 @@ public class GangTests
 	{
 		Table("card", 7101, new CardData { id = 7101, __name = "Archer" });
 		Table("card", 7102, new CardData { id = 7102, __name = "Knight" });
-		var server = Serve(Member, "on 20351069 20351070 mercenaryList[0].index=1 mercenaryList[0].cardId=7101 mercenaryList[0].rentGangCoin=6",
-			"on 20351071 20351072 index=2 cardId=7102", "on 20351073 20351074 index=1 holdGangCoin=20");
-		var sent = Sent(server);
-		try
+		Home(new[] { Member, "push 20076031 cardList[0].cardModelId=7101 cardList[1].cardModelId=7102",
+			"on 20351069 20351070 mercenaryList[0].index=1 mercenaryList[0].cardId=7101 mercenaryList[0].rentGangCoin=6",
+			"on 20351071 20351072 index=2 cardId=7102", "on 20351073 20351074 index=1 holdGangCoin=20" }, server =>
 		{
-			CardModel.Instance.Init();
-			TowerTests.Deliver(new C2007_GC_CARD_INFO { cardList = new[] { new listCard { cardModelId = 7101 }, new listCard { cardModelId = 7102 } } });
-			Click(OpenMain(), "ButtonMercenary");
+			var sent = Sent(server);
+			Click(Shown<GangMainPanel>(WindowResId.GangMainPanel), "ButtonMercenary");
 			var panel = Shown<GangMercenaryPanel>(WindowResId.GangMercenaryPanel);
 			Transform held = panel.transform.Find("Grid_My"), cards = panel.transform.Find("Grid_Card");
 			TowerTests.Until(() => Rows(held, "Label_Name").SequenceEqual(new[] { "Archer" }));
@@ -1026,11 +1040,7 @@ public class GangTests
 			Click(held.GetChild(0), "Button_Recall");
 			Assert.Equal(1, Request<C2035_CG_GANG_BACK_MERCENARY_1073>(sent).index);
 			TowerTests.Until(() => Rows(held, "Label_Name").SequenceEqual(new[] { "Knight" }) && Rows(cards, "Label_Name").SequenceEqual(new[] { "Archer" }));
-		}
-		finally
-		{
-			Done(server);
-		}
+		});
 	}
 
 	// Job 26 from the lineup: a battle that takes mercenaries lists the guild's; a tap rents one (after the alert's OK), and the reply
@@ -1108,10 +1118,9 @@ public class GangTests
 	public void GuildSignsUpForTheWar()
 	{
 		WarMap();
-		var server = Serve(Member, "on 20621035 20621036 state=0", "on 20621001 20621002");
-		var sent = Sent(server);
-		try
+		Home(new[] { Member, "on 20621035 20621036 state=0", "on 20621001 20621002" }, server =>
 		{
+			var sent = Sent(server);
 			ClickWar();
 			var signUp = Shown<GangWarSignUp>(WindowResId.GangWarSignUpPanel);
 			Assert.Equal(LS.Str("gang_war_BaoMing"), Text(signUp, "Label_State"));
@@ -1119,11 +1128,7 @@ public class GangTests
 			Request<C2062_CG_APPLY_GANG_WAR_1001>(sent);
 			TowerTests.Until(() => Text(signUp, "Label_State") == LS.Str("gang_war_YiBaoMing"));
 			Assert.False(signUp.transform.Find("Button_Apply").gameObject.activeSelf);
-		}
-		finally
-		{
-			Done(server);
-		}
+		});
 	}
 
 	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
@@ -1319,13 +1324,12 @@ public class GangTests
 	public void WarRankingsAreListed()
 	{
 		WarMap();
-		var server = Serve(Member, War, Join, "on 20621015 20621016 gangRankList[0].rank=1 gangRankList[0].gangName=Us gangRankList[0].score=40",
+		Home(new[] { Member, War, Join, "on 20621015 20621016 gangRankList[0].rank=1 gangRankList[0].gangName=Us gangRankList[0].score=40",
 			"on 20621013 20621014 playerRankList[0].rank=1 playerRankList[0].playerName=Me playerRankList[0].score=7"
 			+ " playerRankList[1].rank=2 playerRankList[1].playerName=Bo playerRankList[1].score=3",
-			"on 20621047 20621048 gangRankList[0].rank=1 gangRankList[0].gangName=Old gangRankList[0].score=90", "on 20621049 20621050");
-		var sent = Sent(server);
-		try
+			"on 20621047 20621048 gangRankList[0].rank=1 gangRankList[0].gangName=Old gangRankList[0].score=90", "on 20621049 20621050" }, server =>
 		{
+			var sent = Sent(server);
 			OpenWar();
 			Click(WindowStack.Instance.GetWindow(WindowResId.GangWarPanel), "Main/ExceptClose/TopRight/BtnSprite_Jiangbei");
 			var ranks = Shown<GangWarScore>(WindowResId.GangWarStorePanel);
@@ -1335,11 +1339,7 @@ public class GangTests
 			Click(ranks, "Button_History");
 			Request<C2062_CG_GANG_WAR_GET_HIS_PLAYER_RANK_1049>(sent);
 			TowerTests.Until(() => Rows(gangs, "Label_Name").SequenceEqual(new[] { "Old" }) && Rows(players, "Label_Name").Length == 0);
-		}
-		finally
-		{
-			Done(server);
-		}
+		});
 	}
 
 	// The panel of point 1: the figure walks there from its camp and a second click opens it.
@@ -1351,7 +1351,7 @@ public class GangTests
 		return Shown<GangWarPointPanel>(WindowResId.GangWarPointPanel);
 	}
 
-	const string PointInfo = "on 20621019 20621020 memberList[0].playerId=1 memberList[0].playerName=Me memberList[0].level=30"
+	const string PointInfo = "on 20621019 20621020 memberList[0].playerId=42 memberList[0].playerName=Hero memberList[0].level=30"
 		+ " enemyList[0].playerId=0";
 
 	// War job 38: on the point it stands on the player opens its panel, which shows the point, its progress and the players
@@ -1361,14 +1361,13 @@ public class GangTests
 	public void PointPanelAttacksThePoint()
 	{
 		WarMap();
-		var server = Serve(Member, War, Join, PointInfo, "on 20621021 20621022 progress=2 maxProgress=5", "on 20621011 20621012",
-			"on 20621011 20621044 playerId=1 state=2");
-		var sent = Sent(server);
-		try
+		Home(new[] { Member, War, Join, PointInfo, "on 20621021 20621022 progress=2 maxProgress=5", "on 20621011 20621012",
+			"on 20621011 20621044 playerId=42 state=2" }, server =>
 		{
+			var sent = Sent(server);
 			var point = OpenPoint();
 			Assert.Equal("p2", Text(point, "Label_Name"));
-			TowerTests.Until(() => Text(point, "Label_Progress") == "2/5" && Rows(point.transform.Find("Grid_My"), "whole/Label_WJMZ").SequenceEqual(new[] { "Me" }));
+			TowerTests.Until(() => Text(point, "Label_Progress") == "2/5" && Rows(point.transform.Find("Grid_My"), "whole/Label_WJMZ").SequenceEqual(new[] { "Hero" }));
 			Assert.True(point.transform.Find("Grid_Enemy").GetChild(0).Find("robort").gameObject.activeSelf);
 			Click(point, "Button_Attack");
 			Request<C2062_CG_GANG_WAR_START_FIGHT_1011>(sent);
@@ -1376,11 +1375,7 @@ public class GangTests
 			Assert.True(point.transform.Find("Label_Matching").gameObject.activeSelf);
 			Assert.False(point.transform.Find("Button_Attack").gameObject.activeSelf);
 			Assert.Equal("icon-zhandouzhong", point.transform.Find("Grid_My").GetChild(0).Find("whole/Sprite_State").GetComponent<UISprite>().spriteName);
-		}
-		finally
-		{
-			Done(server);
-		}
+		});
 	}
 
 	// War jobs 39 and 36: the leader's command pushed to the guild goes from the war screen to its HUD, which scrolls it, and lights
@@ -1414,19 +1409,14 @@ public class GangTests
 	public void LeaderCommandIsSent()
 	{
 		WarMap();
-		var server = Serve(Member, War, Join, PointInfo, "on 20621051 20621052");
-		var sent = Sent(server);
-		try
+		Home(new[] { Member, War, Join, PointInfo, "on 20621051 20621052" }, server =>
 		{
+			var sent = Sent(server);
 			var point = OpenPoint();
 			Click(point, "Button_Command");
 			var request = Request<C2062_CG_GANG_WAR_LEADER_COMMAND_1051>(sent);
 			Assert.Equal((0, 1), (request.command, request.point));
 			TowerTests.Until(() => WindowStack.Instance.GetWindow(WindowResId.GangWarPointPanel) == null);
-		}
-		finally
-		{
-			Done(server);
-		}
+		});
 	}
 }
