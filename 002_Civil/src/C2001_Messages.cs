@@ -78,15 +78,27 @@ public class C2001_GC_BASIS : ProtocolBase
 public class C2001_GC_BUY_RATIONS : ProtocolBase
 {
 	public const int CmdKey = 20010127;
+	public short status { get; set; }
+	public int ration { get; set; }
+	public int buyTimes { get; set; }
+	public int leftBuyTimes { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		status = rnp.ReadShort();
+		ration = rnp.ReadInt();
+		buyTimes = rnp.ReadInt();
+		leftBuyTimes = rnp.ReadInt();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2001); wnp.Write((short)127);
+		wnp.Write(status);
+		wnp.Write(ration);
+		wnp.Write(buyTimes);
+		wnp.Write(leftBuyTimes);
 	}
 }
 

@@ -9,11 +9,14 @@ public class C2059_GC_PYRAMID_DUN : ProtocolBase
 {
 	public const int CmdKey = 20591004;
 
+	public short status { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -21,6 +24,7 @@ public class C2059_GC_PYRAMID_DUN : ProtocolBase
 	{
 		wnp.Write((short)2059);
 		wnp.Write((short)1004);
+		wnp.Write(status);
 	}
 }
 

@@ -5,6 +5,20 @@ public partial class PlayerModel
 	{
 		NetService.Send(new C2001_CG_BUY_RATIONS_126());
 	}
+
+	/// <summary>The rations and the day's ration purchases (allowed, left): the purchase's reply, also sent with the player's data.</summary>
+	private void GC_BUY_RATIONS(object obj)
+	{
+		var data = (C2001_GC_BUY_RATIONS)obj;
+		if (data.status != 0)
+		{
+			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(data.status));
+			return;
+		}
+		GlobalData.PlayerVo.CurrPower = data.ration;
+		GlobalData.PlayerVo.TotalPurchaseFatigueTime = data.buyTimes;
+		GlobalData.PlayerVo.RemainingPurchaseFatigueTime = data.leftBuyTimes;
+	}
 }
 
 /// <summary>The ration purchase request (module 2001, command 126; the reply is C2001_GC_BUY_RATIONS).</summary>

@@ -1,5 +1,5 @@
 /// <summary>
-/// The pyramid's requests and replies: the map (PyramidMapEvent.ON_RECV_PYRAMID_DATA), a challenge's
+/// The pyramid's requests and replies: the map (PyramidMapEvent.ON_RECV_PYRAMID_DATA), a challenge and its
 /// result and an opened chest (ON_RECV_PYRAMID_CHEST) go into GlobalData.PyramidDataManager; a refused
 /// reply only shows its error.
 /// </summary>
@@ -10,6 +10,7 @@ public class PyramidMapModel
 	private PyramidMapModel()
 	{
 		NetService.Add(C2059_GC_PYRAMID_SYSTEM.CmdKey, GC_PYRAMID_SYSTEM);
+		NetService.Add(C2059_GC_PYRAMID_DUN.CmdKey, GC_PYRAMID_DUN);
 		NetService.Add(C2059_GC_PYRAMID_DUN_RESULT.CmdKey, GC_PYRAMID_DUN_RESULT);
 		NetService.Add(C2059_GC_PYRAMID_CHEST.CmdKey, GC_PYRAMID_CHEST);
 	}
@@ -29,6 +30,12 @@ public class PyramidMapModel
 		if (Refused(data.status)) return;
 		GlobalData.PyramidDataManager.SetDataPyramid(data);
 		Messenger.Broadcast(PyramidMapEvent.ON_RECV_PYRAMID_DATA.ToString());
+	}
+
+	/// <summary>The challenge's reply: a refusal shows its error; the battle comes with the server's fight init.</summary>
+	private void GC_PYRAMID_DUN(object obj)
+	{
+		Refused(((C2059_GC_PYRAMID_DUN)obj).status);
 	}
 
 	private void GC_PYRAMID_DUN_RESULT(object obj)

@@ -1,4 +1,8 @@
-/// <summary>The recharge shop's request and reply (module 2018): the reply fills GlobalData.ShopData and fires ShopEvent.SHOP_DATA.</summary>
+/// <summary>
+/// The recharge shop's request and reply (module 2018): the reply fills GlobalData.ShopData and fires ShopEvent.SHOP_DATA.
+/// The VIP messages (module 2024): the upgrade push updates GlobalData.VipMng and fires RoleEvent.VIP_UPGRADE; the
+/// gift list and a claimed gift keep VipMng's claimable levels and fire their RoleEvent.
+/// </summary>
 public class ShopModel
 {
 	public static readonly ShopModel Instance = new ShopModel();
@@ -6,6 +10,9 @@ public class ShopModel
 	public void Init()
 	{
 		NetService.Add(C2018_GC_GET_GOODS.CmdKey, GC_GET_GOODS);
+		NetService.Add(C2024_GC_VIP_UPGRADE_PUSH.CmdKey, GC_VIP_UPGRADE_PUSH);
+		NetService.Add(C2024_GC_VIP_GOODS_LIST.CmdKey, GC_VIP_GOODS_LIST);
+		NetService.Add(C2024_GC_VIP_RECEIVE_GOODS.CmdKey, GC_VIP_RECEIVE_GOODS);
 	}
 
 	public void CG_SHOP_JOIN()
@@ -13,15 +20,56 @@ public class ShopModel
 		NetService.Send(new C2018_CG_GET_GOODS_1001());
 	}
 
+	public void CG_VIP_GOODS_LIST()
+	{
+		NetService.Send(new C2024_CG_VIP_GOODS_LIST_8007());
+	}
+
+	public void CG_VIP_RECEIVE_GOODS(int vipLevel)
+	{
+		NetService.Send(new C2024_CG_VIP_RECEIVE_GOODS_8009 { vipLevel = vipLevel });
+	}
+
+	static bool Refused(short status)
+	{
+		if (status != 0)
+			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
+		return status != 0;
+	}
+
 	void GC_GET_GOODS(object obj)
 	{
 		C2018_GC_GET_GOODS data = (C2018_GC_GET_GOODS)obj;
-		if (data.status != 0)
-		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(data.status));
+		if (Refused(data.status))
 			return;
-		}
 		GlobalData.ShopData.SetGoods(data);
 		Messenger.Broadcast(ShopEvent.SHOP_DATA.ToString());
+	}
+
+	void GC_VIP_UPGRADE_PUSH(object obj)
+	{
+		C2024_GC_VIP_UPGRADE_PUSH data = (C2024_GC_VIP_UPGRADE_PUSH)obj;
+		if (data.status != 0)
+			return;
+		GlobalData.VipMng.UpdateVip(data);
+		Messenger.Broadcast(RoleEvent.VIP_UPGRADE.ToString());
+	}
+
+	void GC_VIP_GOODS_LIST(object obj)
+	{
+		C2024_GC_VIP_GOODS_LIST data = (C2024_GC_VIP_GOODS_LIST)obj;
+		if (Refused(data.status))
+			return;
+		GlobalData.VipMng.SetCanGetRewardVips(data);
+		Messenger.Broadcast(RoleEvent.GC_VIP_GOODS_LIST.ToString());
+	}
+
+	void GC_VIP_RECEIVE_GOODS(object obj)
+	{
+		C2024_GC_VIP_RECEIVE_GOODS data = (C2024_GC_VIP_RECEIVE_GOODS)obj;
+		if (Refused(data.status))
+			return;
+		GlobalData.VipMng.CancelCanGetReward(data.vipLevel);
+		Messenger.Broadcast(RoleEvent.GC_VIP_RECEIVE_GOODS.ToString());
 	}
 }

@@ -113,9 +113,3 @@ public class ContestSitePanel : JallavanDialogBase { }
 public class ContestBetOnPanel : JallavanDialogBase { }
 public class ContestTipsPanel : JallavanDialogBase { }
 public class ContestHallPanel : JallavanDialogBase { }
-public class OpenTreasureChestsPanel : JallavanDialogBase
-{
-	public Action<int> goOnOpenTreasurChest;
-	public void SetTreasureChestsData(object chestType, string title, int type, object size, object rewards, object cards) { }
-	public void SetRewardListData(object chestType, object rewards) { }
-}
