@@ -52,6 +52,10 @@ public class C2034_GC_GOLDENTOUCH_MAIN : ProtocolBase
 	public const int CmdKey = 20346571;
 
 	public short status { get; set; }
+	/// <summary>The uses left today, the diamonds the next use costs and the gold it gives.</summary>
+	public int leftCount { get; set; }
+	public int diamond { get; set; }
+	public int gold { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -59,6 +63,9 @@ public class C2034_GC_GOLDENTOUCH_MAIN : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		leftCount = rnp.ReadInt();
+		diamond = rnp.ReadInt();
+		gold = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -67,6 +74,9 @@ public class C2034_GC_GOLDENTOUCH_MAIN : ProtocolBase
 		wnp.Write((short)2034);
 		wnp.Write((short)6571);
 		wnp.Write(status);
+		wnp.Write(leftCount);
+		wnp.Write(diamond);
+		wnp.Write(gold);
 	}
 }
 
@@ -77,6 +87,8 @@ public class C2034_GC_GOLDENTOUCH_USE : ProtocolBase
 	public const int CmdKey = 20346573;
 
 	public short status { get; set; }
+	/// <summary>Each touch of the use: the gold got, its crit and the diamonds paid.</summary>
+	public listGoldenTouch[] goldenTouchList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -84,6 +96,12 @@ public class C2034_GC_GOLDENTOUCH_USE : ProtocolBase
 		rnp.ReadShort();
 		rnp.ReadShort();
 		status = rnp.ReadShort();
+		goldenTouchList = new listGoldenTouch[rnp.ReadShort()];
+		for (int i = 0; i < goldenTouchList.Length; i++)
+		{
+			goldenTouchList[i] = new listGoldenTouch();
+			goldenTouchList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -92,5 +110,9 @@ public class C2034_GC_GOLDENTOUCH_USE : ProtocolBase
 		wnp.Write((short)2034);
 		wnp.Write((short)6573);
 		wnp.Write(status);
+		int count = goldenTouchList == null ? 0 : goldenTouchList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			goldenTouchList[i].Write(wnp);
 	}
 }

@@ -1,5 +1,6 @@
 // Module 2068 messages that the callers name and no file declared: GC replies carry CmdKey =
-// module*10000+command; CG requests take the command from the name suffix.
+// module*10000+command; CG requests take the command from the name suffix. The replies on the war-god stages
+// carry the state of the stages they changed (dungeonList), the top info that of every open stage.
 using System.Reflection;
 using Net.Package;
 
@@ -12,6 +13,7 @@ public class C2068_GC_GET_WAR_TOP_INFO : ProtocolBase
 	public int tokenCount { get; set; }
 	public int tokenBuyCount { get; set; }
 	public int seekHelpCount { get; set; }
+	public listWarGodDungeon[] dungeonList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
@@ -22,6 +24,12 @@ public class C2068_GC_GET_WAR_TOP_INFO : ProtocolBase
 		tokenCount = rnp.ReadInt();
 		tokenBuyCount = rnp.ReadInt();
 		seekHelpCount = rnp.ReadInt();
+		dungeonList = new listWarGodDungeon[rnp.ReadShort()];
+		for (int i = 0; i < dungeonList.Length; i++)
+		{
+			dungeonList[i] = new listWarGodDungeon();
+			dungeonList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -33,6 +41,10 @@ public class C2068_GC_GET_WAR_TOP_INFO : ProtocolBase
 		wnp.Write(tokenCount);
 		wnp.Write(tokenBuyCount);
 		wnp.Write(seekHelpCount);
+		int count = dungeonList == null ? 0 : dungeonList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			dungeonList[i].Write(wnp);
 	}
 }
 
@@ -42,11 +54,21 @@ public class C2068_GC_WAR_GOD_BUY_DUNGEON : ProtocolBase
 {
 	public const int CmdKey = 20681008;
 
+	public short status { get; set; }
+	public listWarGodDungeon[] dungeonList { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		dungeonList = new listWarGodDungeon[rnp.ReadShort()];
+		for (int i = 0; i < dungeonList.Length; i++)
+		{
+			dungeonList[i] = new listWarGodDungeon();
+			dungeonList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -54,6 +76,11 @@ public class C2068_GC_WAR_GOD_BUY_DUNGEON : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1008);
+		wnp.Write(status);
+		int count = dungeonList == null ? 0 : dungeonList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			dungeonList[i].Write(wnp);
 	}
 }
 
@@ -63,11 +90,18 @@ public class C2068_GC_WAR_GOD_BUY_TOKEN : ProtocolBase
 {
 	public const int CmdKey = 20681004;
 
+	public short status { get; set; }
+	public int tokenCount { get; set; }
+	public int tokenBuyCount { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		tokenCount = rnp.ReadInt();
+		tokenBuyCount = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -75,6 +109,9 @@ public class C2068_GC_WAR_GOD_BUY_TOKEN : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1004);
+		wnp.Write(status);
+		wnp.Write(tokenCount);
+		wnp.Write(tokenBuyCount);
 	}
 }
 
@@ -84,11 +121,14 @@ public class C2068_GC_WAR_GOD_FIGHT : ProtocolBase
 {
 	public const int CmdKey = 20681010;
 
+	public short status { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
 	}
 
 	[DoNotToLua]
@@ -96,6 +136,7 @@ public class C2068_GC_WAR_GOD_FIGHT : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1010);
+		wnp.Write(status);
 	}
 }
 
@@ -105,11 +146,21 @@ public class C2068_GC_WAR_GOD_GET_DUNGEON_BOX : ProtocolBase
 {
 	public const int CmdKey = 20681016;
 
+	public short status { get; set; }
+	public listWarGodDungeon[] dungeonList { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		dungeonList = new listWarGodDungeon[rnp.ReadShort()];
+		for (int i = 0; i < dungeonList.Length; i++)
+		{
+			dungeonList[i] = new listWarGodDungeon();
+			dungeonList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -117,6 +168,11 @@ public class C2068_GC_WAR_GOD_GET_DUNGEON_BOX : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1016);
+		wnp.Write(status);
+		int count = dungeonList == null ? 0 : dungeonList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			dungeonList[i].Write(wnp);
 	}
 }
 
@@ -252,11 +308,23 @@ public class C2068_GC_WAR_GOD_SEEK_HELP : ProtocolBase
 {
 	public const int CmdKey = 20681014;
 
+	public short status { get; set; }
+	public int seekHelpCount { get; set; }
+	public listWarGodDungeon[] dungeonList { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		seekHelpCount = rnp.ReadInt();
+		dungeonList = new listWarGodDungeon[rnp.ReadShort()];
+		for (int i = 0; i < dungeonList.Length; i++)
+		{
+			dungeonList[i] = new listWarGodDungeon();
+			dungeonList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -264,6 +332,12 @@ public class C2068_GC_WAR_GOD_SEEK_HELP : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1014);
+		wnp.Write(status);
+		wnp.Write(seekHelpCount);
+		int count = dungeonList == null ? 0 : dungeonList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			dungeonList[i].Write(wnp);
 	}
 }
 
@@ -273,11 +347,23 @@ public class C2068_GC_WAR_GOD_SWEEP : ProtocolBase
 {
 	public const int CmdKey = 20681012;
 
+	public short status { get; set; }
+	public int tokenCount { get; set; }
+	public listWarGodDungeon[] dungeonList { get; set; }
+
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		status = rnp.ReadShort();
+		tokenCount = rnp.ReadInt();
+		dungeonList = new listWarGodDungeon[rnp.ReadShort()];
+		for (int i = 0; i < dungeonList.Length; i++)
+		{
+			dungeonList[i] = new listWarGodDungeon();
+			dungeonList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -285,5 +371,49 @@ public class C2068_GC_WAR_GOD_SWEEP : ProtocolBase
 	{
 		wnp.Write((short)2068);
 		wnp.Write((short)1012);
+		wnp.Write(status);
+		wnp.Write(tokenCount);
+		int count = dungeonList == null ? 0 : dungeonList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			dungeonList[i].Write(wnp);
+	}
+}
+
+/// <summary>One open war-god stage: its stars, attempts left and bought today, boxes waiting and help times.</summary>
+[Obfuscation(Exclude = true)]
+[CustomLuaClassAttribute]
+public class listWarGodDungeon : ProtocolBase
+{
+	public int dungeonId { get; set; }
+	public int star { get; set; }
+	public int leftCount { get; set; }
+	public int buyCount { get; set; }
+	public int boxCount { get; set; }
+	public long seekHelpEndTime { get; set; }
+	public long seekHelpResponeTime { get; set; }
+
+	[DoNotToLua]
+	public override void Read(ReadNetPacket rnp)
+	{
+		dungeonId = rnp.ReadInt();
+		star = rnp.ReadInt();
+		leftCount = rnp.ReadInt();
+		buyCount = rnp.ReadInt();
+		boxCount = rnp.ReadInt();
+		seekHelpEndTime = rnp.ReadLong();
+		seekHelpResponeTime = rnp.ReadLong();
+	}
+
+	[DoNotToLua]
+	public override void Write(WriteNetPacket wnp)
+	{
+		wnp.Write(dungeonId);
+		wnp.Write(star);
+		wnp.Write(leftCount);
+		wnp.Write(buyCount);
+		wnp.Write(boxCount);
+		wnp.Write(seekHelpEndTime);
+		wnp.Write(seekHelpResponeTime);
 	}
 }

@@ -2,6 +2,7 @@ public partial class GlobalData
 {
 	public static EscortManager EscortManager = new EscortManager();
 	public static GoldenTouchManager GoldenTouchMng = new GoldenTouchManager();
+	public static VipShopManager VipShopMng = New<VipShopManager>();
 	public static PyramidDataManager PyramidDataManager = New<PyramidDataManager>();
 	public static GoldsteinExchangeData GoldsteinExchangeData = new GoldsteinExchangeData();
 	public static CardUpGradeMaterialDataManager CardUpGradeMaterialDataMng = new CardUpGradeMaterialDataManager();

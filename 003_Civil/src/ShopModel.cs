@@ -13,6 +13,8 @@ public class ShopModel
 		NetService.Add(C2024_GC_VIP_UPGRADE_PUSH.CmdKey, GC_VIP_UPGRADE_PUSH);
 		NetService.Add(C2024_GC_VIP_GOODS_LIST.CmdKey, GC_VIP_GOODS_LIST);
 		NetService.Add(C2024_GC_VIP_RECEIVE_GOODS.CmdKey, GC_VIP_RECEIVE_GOODS);
+		NetService.Add(C2063_GC_VIP_SHOP_INFO.CmdKey, GC_VIP_SHOP_INFO);
+		NetService.Add(C2063_GC_VIP_SHOP_BUY.CmdKey, GC_VIP_SHOP_BUY);
 	}
 
 	public void CG_SHOP_JOIN()
@@ -28,6 +30,16 @@ public class ShopModel
 	public void CG_VIP_RECEIVE_GOODS(int vipLevel)
 	{
 		NetService.Send(new C2024_CG_VIP_RECEIVE_GOODS_8009 { vipLevel = vipLevel });
+	}
+
+	public void CG_VIP_SHOP_INFO()
+	{
+		NetService.Send(new C2063_CG_VIP_SHOP_INFO_1001());
+	}
+
+	public void CG_VIP_SHOP_BUY(int index)
+	{
+		NetService.Send(new C2063_CG_VIP_SHOP_BUY_1003 { index = index });
 	}
 
 	static bool Refused(short status)
@@ -71,5 +83,19 @@ public class ShopModel
 			return;
 		GlobalData.VipMng.CancelCanGetReward(data.vipLevel);
 		Messenger.Broadcast(RoleEvent.GC_VIP_RECEIVE_GOODS.ToString());
+	}
+
+	void GC_VIP_SHOP_INFO(object obj)
+	{
+		C2063_GC_VIP_SHOP_INFO data = (C2063_GC_VIP_SHOP_INFO)obj;
+		if (!Refused(data.status))
+			GlobalData.VipShopMng.SetVipShopInfo(data);
+	}
+
+	void GC_VIP_SHOP_BUY(object obj)
+	{
+		C2063_GC_VIP_SHOP_BUY data = (C2063_GC_VIP_SHOP_BUY)obj;
+		if (!Refused(data.status))
+			GlobalData.VipShopMng.SetVipShopBuy(data);
 	}
 }

@@ -20,13 +20,8 @@ public class StrategosSelectPanel : JallavanDialogBase
 	public void InitStrategosList(object strategos) { }
 	public void UpdateStrategos(object strategos) { }
 }
-public class VipPanel : JallavanDialogBase { }
 public class StoneMatrixFenjie : JallavanDialogBase { }
 public class StoneMatrixTujian : JallavanDialogBase { }
-public class BigSailPanel : JallavanDialogBase
-{
-	public void EnterSpecialPoint(object pointId) { }
-}
 public class BigSailCityPanel : JallavanDialogBase { }
 public class BigSailSweepPanel : JallavanDialogBase { }
 public class HousePlantDetail : JallavanDialogBase { }
@@ -55,7 +50,6 @@ public class CruciataPanel : JallavanDialogBase
 	public void ShowPanel() { }
 }
 public class FriendsGivePowerPanel : JallavanDialogBase { }
-public class VipShopPanel : JallavanDialogBase { }
 public class CardPanel : JallavanDialogBase { }
 public class CardGroupTipsPanel : JallavanDialogBase { }
 public class CardGetWayPanel : JallavanDialogBase
@@ -93,13 +87,11 @@ public class ActivityRewardPanel : JallavanDialogBase
 	public void SetOutputId(object outputId, string title, bool showButton) { }
 }
 public class AreaTreasurePanel : JallavanDialogBase { }
-public class GoldenTouchPanel : JallavanDialogBase { }
 public class DailyMissionPanel : JallavanDialogBase { }
 public class RechargeGiftPanel : JallavanDialogBase { }
 public class NoPowerTipPanel : JallavanDialogBase { }
 public class NoLevelTipPanel : JallavanDialogBase { }
 public class MonthCardPanel : JallavanDialogBase { }
-public class CruciataShadowPanel : JallavanDialogBase { }
 public class CruciataShadowAddPanel : JallavanDialogBase { }
 public class CruciataShadowTipsPanel : JallavanDialogBase { }
 public class CruciataShadowOpenBoxPanel : JallavanDialogBase { }
