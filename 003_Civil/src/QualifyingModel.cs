@@ -139,4 +139,10 @@ public class QualifyingModel
 	{
 		NetService.Send(new C2006_CG_QUALIFYING_INFO_1001());
 	}
+
+	/// <summary>The player's season (its reply, C2006_GC_GET_PLAYER_SEASON_INFO, goes to the season window).</summary>
+	public void CG_GET_PLAYER_SEASON_INFO()
+	{
+		NetService.Send(new C2006_CG_GET_PLAYER_SEASON_INFO_1029());
+	}
 }

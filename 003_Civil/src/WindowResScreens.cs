@@ -9,10 +9,6 @@ public enum RenamedNotificationType
 	GangName
 }
 
-public class RankPanel : JallavanDialogBase
-{
-	public void ShowPage(int type) { }
-}
 public class RankSelectPanel : JallavanDialogBase { }
 public class RelicTipPanel : JallavanDialogBase { }
 public class StrategosSelectPanel : JallavanDialogBase
@@ -68,10 +64,8 @@ public class CardMagicPanel : JallavanDialogBase
 	public void ShowMagicCardPanel(object card) { }
 }
 public class CardConvertPanel : JallavanDialogBase { }
-public class QualifyingTipPanel : JallavanDialogBase { }
 public class QualifyingSeasonStatisticsPanel : JallavanDialogBase { }
 public class QualifyingSeasonAwardTipsPanel : JallavanDialogBase { }
-public class QualifyingSeasonPanel : JallavanDialogBase { }
 public class QualifyingSeasonRankPanel : JallavanDialogBase { }
 public class QualifyingSeasonAwardPanel : JallavanDialogBase { }
 public class QualifyingSeasonHistoryPanel : JallavanDialogBase { }
