@@ -360,26 +360,6 @@ public class BagTests
 		}
 	}
 
-	// Job 12: a chest reward row shows a card's or an item's icon, its name in the quality's colour and the count.
-	[Fact]
-	public void AChestRewardRowShowsTheRewardsIconNameAndCount()
-	{
-		Resources.folder = Views();
-		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 3, __name = "axe" };
-		var go = new GameObject("Row");
-		Transform good = Child<UISprite>(go, "Good").transform;
-		Child<UILabel>(go, "LabelName");
-		Child<UILabel>(go, "LabelNum");
-		var row = go.AddComponent<OpenTreasureChestsItem>();
-		row.Init(go.transform);
-		row.SetData(new RewardList { type = 1, id = 501, count = 4 });
-		Assert.Equal("4", go.transform.Find("LabelNum").GetComponent<UILabel>().text);
-		Assert.Equal("[" + Assets.Scripts.utils.GameColorUtils.GetColorByQuality(3) + "]" + LSTransfer.Get("axe") + "[-]", go.transform.Find("LabelName").GetComponent<UILabel>().text);
-		Assert.Equal("501", good.Find("501/Sprite_Icon").GetComponent<UISprite>().spriteName);
-		Object.DestroyImmediate(go);
-		((Dictionary<int, object>)DATA.GetItemsByFilename("item")).Remove(501);
-	}
-
 	// Jobs 13, 20: the stone matrix opens on the formation; a stone in its bag shows its icon, count and bonus, and a
 	// click puts it into the formation.
 	[Fact]

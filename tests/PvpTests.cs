@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 [Collection("Engine")]
 public class PvpTests
@@ -194,26 +195,33 @@ public class PvpTests
 		});
 	}
 
-	// Job 5: a waiting wood chest is claimed; the reply opens the chest panel and the count drops.
-	// An empty chest sends nothing; before the season starts matching is refused.
+	// Job 5: a waiting wood chest is claimed; the reply opens the chest window with the chest's name and its reward,
+	// and the count drops; while another wood chest waits, the window's button claims it. An empty chest sends
+	// nothing; before the season starts matching is refused.
 	[Fact]
 	public void ClaimingAChestOpensItAndCountsDown()
 	{
 		int claims = 0;
-		Qualifying(new[] { "on 20061011 20061012 id=501 treasureType=0" }, (server, panel) =>
+		Qualifying(new[] { "on 20061011 20061012 id=501 treasureType=0 rewardList[0].id=9 rewardList[0].count=3" }, (server, panel) =>
 		{
 			server.Received += frame => claims += System.BitConverter.ToInt16(frame, 2) == 1011 ? 1 : 0;
+			GlobalData.TreasureDataManager.GetTreasureById(501).treasureName = "Wood chest";
 			Assert.Equal("2", ((UILabel)panel.Find("lblWoodTreasureNum")).text);
 			TowerTests.Click(panel, "woodTreasureObj");
 			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel) != null);
 			Assert.Equal("1", ((UILabel)panel.Find("lblWoodTreasureNum")).text);
 			Assert.Equal(new[] { 12 }, GlobalData.QualifyingMng.woodTreasureList.curList);
-			WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel).Close();
+			var chest = WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel);
+			Assert.Equal("Wood chest", ((UILabel)chest.Find("LabelTitle")).text);
+			Assert.Equal("3", ((UIGrid)chest.Find("Grid")).transform.GetChild(0).Find("LabelNum").GetComponent<UILabel>().text);
+			TowerTests.Click(chest, "ButtonGoOn");
+			GameSession.TickUntil(() => claims == 2);
+			chest.Close();
 			TowerTests.Click(panel, "globTreasureObj");
 			GlobalData.QualifyingMng.isStart = false;
 			TowerTests.Click(panel, "btnMatch");
 			GameSession.TickUntil(() => true);
-			Assert.Equal(1, claims);
+			Assert.Equal(2, claims);
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
 		});
 	}
@@ -231,19 +239,45 @@ public class PvpTests
 		});
 	}
 
-	// Job 7: the season, rank, grade cards and tips buttons open their windows.
+	static string Row(WindowBase window, int row, string label) => ((UIGrid)window.Find("Grid")).transform.GetChild(row).Find(label).GetComponent<UILabel>().text;
+
+	// Job 7: the season, rank, grade cards and tips buttons open their windows: the season window shows the player's
+	// season and its ranking from the server, the rank window the ranking of the type it asks for (101), the tips
+	// window the season rewards of the table.
 	[Fact]
 	public void QualifyingButtonsOpenTheirWindows()
 	{
-		Qualifying(new string[0], (_, panel) =>
+		var seasons = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("qualifying_season");
+		seasons[1] = new Qualifying_seasonData { id = 1, minRank = 1, maxRank = 10, outputId = 990071 };
+		Qualifying(new[] { "on 20061029 20061030 matchCount=9 winCount=6 rank=3 score=140 seasonRankList[0].rank=1 seasonRankList[0].name=Ann seasonRankList[0].score=300",
+			"on 20171001 20171002 type=101 ranklistList[0].ranking=1 ranklistList[0].name=Bob ranklistList[0].score=77" }, (server, panel) =>
 		{
-			foreach (var (button, window) in new[] { ("btnSeason", WindowResId.QualifyingSeasonPanel), ("btnRank", WindowResId.RankPanel),
-				("btnCards", WindowResId.QualifyingCardsPanel), ("btnTimeTip", WindowResId.QualifyingTipPanel) })
-			{
-				TowerTests.Click(panel, button);
-				WindowStack.Instance.GetWindow(window).Close();
-			}
+			int rankType = 0;
+			server.Received += frame => { if (System.BitConverter.ToInt16(frame, 0) == 2017) rankType = System.BitConverter.ToInt32(frame, 4); };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, __name = "axe" };
+			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990071] = new New_outputData { id = 990071, output_item = "501:1:3:3" };
+			GlobalData.OutputDataMng.InitData();
+			TowerTests.Click(panel, "btnSeason");
+			var season = WindowStack.Instance.GetWindow(WindowResId.QualifyingSeasonPanel);
+			GameSession.TickUntil(() => ((UILabel)season.Find("LabelScore")).text == "140");
+			Assert.Equal(new[] { "9", "6", "3" }, new[] { "LabelMatch", "LabelWin", "LabelRank" }.Select(l => ((UILabel)season.Find(l)).text));
+			Assert.Equal("Ann", Row(season, 0, "LabelName"));
+			season.Close();
+			TowerTests.Click(panel, "btnRank");
+			var rank = WindowStack.Instance.GetWindow(WindowResId.RankPanel);
+			GameSession.TickUntil(() => ((UIGrid)rank.Find("Grid")).transform.childCount == 1);
+			Assert.Equal(new[] { "1", "Bob", "77" }, new[] { "LabelRank", "LabelName", "LabelScore" }.Select(l => Row(rank, 0, l)));
+			Assert.Equal(101, rankType);
+			rank.Close();
+			TowerTests.Click(panel, "btnCards");
+			WindowStack.Instance.GetWindow(WindowResId.QualifyingCardsPanel).Close();
+			TowerTests.Click(panel, "btnTimeTip");
+			var tips = WindowStack.Instance.GetWindow(WindowResId.QualifyingTipPanel);
+			Assert.Equal("1-10", Row(tips, 0, "LabelRank"));
+			Assert.Equal(LSTransfer.Get("axe") + " x3", Row(tips, 0, "LabelReward"));
+			tips.Close();
 		});
+		seasons.Remove(1);
 	}
 
 	// Job 8: a match's result that reaches the next tier shows the old grade, then the new one after the

@@ -146,11 +146,14 @@ public class TowerTests
 		}
 	}
 
-	// Job 5: a chest floor's panel opens a chest; the reply updates the openings left and shows the rewards.
+	// Job 5: a chest floor's panel opens a chest; the reply updates the openings left and the chest window shows one
+	// row for each reward: its icon, its name in the quality's colour and its count.
 	[Fact]
 	public void ChestPanelOpensAChestAndShowsTheRewards()
 	{
-		var server = Start(new[] { "on 20801009 20801010 level=5 price=30 total=3 left=1 rewardList[0].id=7 rewardList[0].count=2" });
+		var server = Start(new[] { "on 20801009 20801010 level=5 price=30 total=3 left=1 rewardList[0].id=7 rewardList[0].count=2 rewardList[1].id=8 rewardList[1].count=4" });
+		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		items[7] = new ItemData { id = 7, quality = 3, __name = "axe" };
 		try
 		{
 			TowerBoxPanel panel = OpenBox(5, 2);
@@ -159,11 +162,20 @@ public class TowerTests
 			Until(() => WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel) != null);
 			Assert.Equal(1, GlobalData.TowerDataMng.GetBoxRewardInfo(5).left);
 			Assert.Equal("30", ((UILabel)panel.Find("Label_ZuanShi")).text);
-			WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel).Close();
+			var chest = WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel);
+			Transform rows = ((UIGrid)chest.Find("Grid")).transform;
+			Assert.Equal(2, rows.childCount);
+			Assert.Equal("2", rows.GetChild(0).Find("LabelNum").GetComponent<UILabel>().text);
+			Assert.Equal("[" + Assets.Scripts.utils.GameColorUtils.GetColorByQuality(3) + "]" + LSTransfer.Get("axe") + "[-]", rows.GetChild(0).Find("LabelName").GetComponent<UILabel>().text);
+			Assert.Equal("7", rows.GetChild(0).Find("Good/7/Sprite_Icon").GetComponent<UISprite>().spriteName);
+			Assert.Equal("4", rows.GetChild(1).Find("LabelNum").GetComponent<UILabel>().text);
+			Assert.False(((UIButton)chest.Find("ButtonGoOn")).gameObject.activeSelf);
+			chest.Close();
 			panel.Close();
 		}
 		finally
 		{
+			items.Remove(7);
 			Stop(server);
 		}
 	}

@@ -16,67 +16,61 @@ public class VipTests
 		Object.DestroyImmediate(SingletonMono<GameBehaviourUtils>.Instance.gameObject);
 	}
 
-	static void Player(int diamond, int total, int remaining)
+	// The player's diamonds: nothing sets them from the server yet (the resource messages are another issue's).
+	static void Player(int diamond)
 	{
-		if (GlobalData.VipMng.Vips == null || GlobalData.VipMng.Vips.Count == 0)
-		{
-			var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("vip_goods");
-			var levels = (Dictionary<int, object>)DATA.GetItemsByFilename("vip_level");
-			for (int vip = 1; vip <= 15; vip++)
-			{
-				goods[vip] = new Vip_goodsData { id = vip, __info = "vip" };
-				levels[vip] = new Vip_levelData { id = vip, diamond = vip * 100 };
-			}
-			GlobalData.VipMng.Initialize();
-		}
 		GlobalData.PlayerVo.diamond = diamond;
-		GlobalData.PlayerVo.TotalPurchaseFatigueTime = total;
-		GlobalData.PlayerVo.RemainingPurchaseFatigueTime = remaining;
 		GlobalData.VipMng.CurrentVipLevel = 0;
 	}
 
-	// Jobs 7 and 6: buying rations asks at the day's next price, and on "ok" sends the purchase; short of
-	// diamonds the same "ok" asks to recharge instead and opens the shop.
+	// Jobs 7 and 6: the day's ration purchases come from the server; buying asks at the day's next price, and on "ok"
+	// sends the purchase, whose reply sets the rations and the purchases left; short of diamonds the same "ok" asks to
+	// recharge instead and opens the shop; a refused purchase only tips.
 	[Fact]
 	public void RationBuyAsksThenSendsOrOffersTheShop()
 	{
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("ration_buy");
 		rows[904] = new Ration_buyData { id = 904, count = 4, diamond = 20, ration = 60 };
-		var server = TowerTests.Start(new[] { "on 20010126 20010127" });
-		bool sent = false;
-		server.Received += frame => sent |= System.BitConverter.ToInt16(frame, 2) == 126;
 		try
 		{
-			Player(100, 10, 7);
-			ConsumeUtil.CheckRationAndTipBuy();
-			Assert.Equal(string.Format(LS.Str("strength_buy_hint"), 20, 60), ((UILabel)ApplicationGlobal.alert.Find("Label_Msg")).text);
-			TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
-			TowerTests.Until(() => sent);
+			GameSession.Run(new[] { "on 20010126 20010127 ration=80 buyTimes=10 leftBuyTimes=6" }, () =>
+			{
+				TowerTests.Deliver(new C2001_GC_BUY_RATIONS { ration = 20, buyTimes = 10, leftBuyTimes = 7 });
+				Player(100);
+				ConsumeUtil.CheckRationAndTipBuy();
+				Assert.Equal(string.Format(LS.Str("strength_buy_hint"), 20, 60), ((UILabel)ApplicationGlobal.alert.Find("Label_Msg")).text);
+				TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
+				GameSession.TickUntil(() => GlobalData.PlayerVo.RemainingPurchaseFatigueTime == 6);
+				Assert.Equal(80, GlobalData.PlayerVo.CurrPower);
 
-			Player(5, 10, 7);
-			GameCommonValue.OpenRecharge = true;
-			Assert.False(ConsumeUtil.CheckDiamondAndTipRecharge(20));
-			TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
-			WindowBase shop = WindowStack.Instance.GetWindow(WindowResId.ShopPanel);
-			Assert.NotNull(shop);
-			shop.Close();
-			Assert.True(ConsumeUtil.CheckDiamondAndTipRecharge(5));
+				Player(5);
+				GameCommonValue.OpenRecharge = true;
+				Assert.False(ConsumeUtil.CheckDiamondAndTipRecharge(20));
+				TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
+				WindowBase shop = WindowStack.Instance.GetWindow(WindowResId.ShopPanel);
+				Assert.NotNull(shop);
+				shop.Close();
+				Assert.True(ConsumeUtil.CheckDiamondAndTipRecharge(5));
+
+				TowerTests.Deliver(new C2001_GC_BUY_RATIONS { status = 2 });
+				Assert.Equal(ErrorInfo.GetInfo(2), Tip());
+				Assert.Equal(6, GlobalData.PlayerVo.RemainingPurchaseFatigueTime);
+			});
 		}
 		finally
 		{
-			TowerTests.Stop(server);
 			rows.Remove(904);
 		}
 	}
 
 	// With recharge switched off the shop stays shut; with no purchase left the VIP tip names the next level.
+	// The VIP limits are filled by hand: loading them at the start (VipBuyData.Initialize) is the data issue's.
 	[Fact]
 	public void ClosedRechargeAndUsedUpRationsOnlyTip()
 	{
-		var server = TowerTests.Start(new string[0]);
-		try
+		GameSession.Run(new string[0], () =>
 		{
-			Player(0, 10, 0);
+			Player(0);
 			GameCommonValue.OpenRecharge = false;
 			ConsumeUtil.CheckDiamondAndTipRecharge(1);
 			TowerTests.Click(ApplicationGlobal.alert, "Button_Ok");
@@ -84,17 +78,14 @@ public class VipTests
 			Assert.Equal(LS.Str("vip_recharge_function_not_open"), Tip());
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.ShopPanel));
 
+			TowerTests.Deliver(new C2001_GC_BUY_RATIONS { buyTimes = 10, leftBuyTimes = 0 });
 			VipBuyData.rationDic.Clear();
 			VipBuyData.rationDic[0] = 2;
 			VipBuyData.rationDic[1] = 2;
 			VipBuyData.rationDic[2] = 5;
 			ConsumeUtil.CheckRationAndTipBuy();
 			Assert.Equal(LS.Str("yiji_cishuyongwan") + " VIP2 +3", Tip());
-		}
-		finally
-		{
-			TowerTests.Stop(server);
-		}
+		});
 	}
 
 	// Job 8: the next VIP level that allows more purchases and how many more, from the tables' rows; the top
@@ -123,50 +114,62 @@ public class VipTests
 			rows.Remove(id);
 	}
 
-	// Job 5: the VIP shop's info replaces the items; a purchase marks its slot bought, an unknown slot is ignored.
+	// Job 5: the VIP shop asks for its goods when shown and lists them with their reward and price; a good's buy
+	// sends its slot and the reply marks it sold; the refresh count shows.
 	[Fact]
-	public void VipShopInfoAndPurchase()
+	public void VipShopListsItsGoodsAndBuysOne()
 	{
-		var shop = new VipShopManager();
-		shop.Initialize();
-		shop.SetVipShopInfo(new C2063_GC_VIP_SHOP_INFO { buy = 1, leftRefreshCount = 2, shopList = new[] { new listShop { index = 1, vipShopModelId = 30 }, new listShop { index = 2, vipShopModelId = 31 } } });
-		shop.SetVipShopBuy(new C2063_GC_VIP_SHOP_BUY { index = 2 });
-		shop.SetVipShopBuy(new C2063_GC_VIP_SHOP_BUY { index = 9 });
-		Assert.Equal(2, shop.leftRefreshTime);
-		Assert.Equal(0, shop.VipShopItemDic[1].state);
-		Assert.Equal(1, shop.VipShopItemDic[2].state);
-		Assert.Equal(2, shop.VipShopItemDic.Count);
+		var consume = (Dictionary<int, object>)DATA.GetItemsByFilename("consume");
+		consume[9030] = new ConsumeData { id = 9030, consume_diamond = 20 };
+		GameSession.Run(new[] { "on 20631001 20631002 leftRefreshCount=2 shopList[0].index=2 shopList[0].vipShopModelId=31 shopList[1].index=1 shopList[1].vipShopModelId=30",
+			"on 20631003 20631004 index=2" }, server =>
+		{
+			var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
+			server.Received += frame => { if (System.BitConverter.ToInt16(frame, 2) == 1003) sent.Enqueue(frame); };
+			Outputs(990031);
+			GlobalData.VipShopMng.VipShopDic[30] = new VipShop { Id = 30, output_id = 990031, consume_id = 9030 };
+			GlobalData.VipShopMng.VipShopDic[31] = new VipShop { Id = 31, output_id = 990031, consume_id = 9030 };
+			Player(100);
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.VipShopPanel);
+			Transform grid = ((UIGrid)panel.Find("Grid")).transform;
+			GameSession.TickUntil(() => grid.childCount == 2);
+			Assert.Equal("2", ((UILabel)panel.Find("LabelRefresh")).text);
+			Transform second = grid.GetChild(1);
+			Assert.Equal("20", second.Find("LabelPrice").GetComponent<UILabel>().text);
+			Assert.Equal(GlobalData.OutputDataMng.GetNewOutPut("990031").NewOwnLists[0].Name, second.Find("LabelName").GetComponent<UILabel>().text);
+			UICamera.Click(second.Find("Button_Buy").gameObject);
+			GameSession.TickUntil(() => second.Find("LabelSold").gameObject.activeSelf);
+			sent.TryDequeue(out byte[] buy);
+			Assert.Equal(2, System.BitConverter.ToInt32(buy, 4));
+			Assert.False(second.Find("Button_Buy").gameObject.activeSelf);
+			Assert.True(grid.GetChild(0).Find("Button_Buy").gameObject.activeSelf);
+			panel.Close();
+		});
+		consume.Remove(9030);
+		GlobalData.VipShopMng.VipShopDic.Clear();
 	}
 
-	// Jobs 20 and 21: golden touch's info reply sets the manager and fires the init event; a use that the
-	// server refuses fires the failure event with its status and counts nothing.
+	// Jobs 20 and 21: golden touch asks for its state when shown and shows the uses left, price and gold; a use sends
+	// its request and the reply shows the gold got (with the crit) and asks the state again; a refused use tips.
 	[Fact]
-	public void GoldenTouchInfoAndRefusedUse()
+	public void GoldenTouchShowsItsStateAndUses()
 	{
-		var server = TowerTests.Start(new[] { "on 20346570 20346571", "on 20346572 20346573 status=4" });
-		short failed = 0;
-		bool init = false;
-		Callback onInit = () => init = true;
-		Callback<short> onFail = status => failed = status;
-		Messenger.AddListener(GoldenTouchEvent.GoldenTouch_Init.ToString(), onInit);
-		Messenger.AddListener(GoldenTouchEvent.GoldenTouch_UseFail.ToString(), onFail);
-		try
+		GameSession.Run(new[] { "on 20346570 20346571 leftCount=3 diamond=10 gold=500",
+			"on 20346572 20346573 goldenTouchList[0].gold=1000 goldenTouchList[0].crit=2 goldenTouchList[0].diamond=10" }, server =>
 		{
-			GoldenTouchModel.Instance.Init();
-			GlobalData.GoldenTouchMng.MainInfo = null;
-			GoldenTouchModel.Instance.CG_GOLDENTOUCH_MAIN();
-			TowerTests.Until(() => init);
-			Assert.NotNull(GlobalData.GoldenTouchMng.MainInfo);
-			GoldenTouchModel.Instance.CG_GOLDENTOUCH_USE(1);
-			TowerTests.Until(() => failed == 4);
-			Assert.Equal(0, GlobalData.GoldenTouchMng.UseCount);
-		}
-		finally
-		{
-			Messenger.RemoveListener(GoldenTouchEvent.GoldenTouch_Init.ToString(), onInit);
-			Messenger.RemoveListener(GoldenTouchEvent.GoldenTouch_UseFail.ToString(), onFail);
-			TowerTests.Stop(server);
-		}
+			int mains = 0;
+			server.Received += frame => mains += System.BitConverter.ToInt16(frame, 2) == 6570 ? 1 : 0;
+			Player(100);
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.GoldenTouchPanel);
+			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelLeft")).text == "3");
+			Assert.Equal("10", ((UILabel)panel.Find("LabelDiamond")).text);
+			Assert.Equal("500", ((UILabel)panel.Find("LabelGold")).text);
+			TowerTests.Click(panel, "Button_Use");
+			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelResult")).text == "+1000 x2" && mains == 2);
+			TowerTests.Deliver(new C2034_GC_GOLDENTOUCH_USE { status = 4 });
+			Assert.Equal(ErrorInfo.GetInfo(4), Tip());
+			panel.Close();
+		});
 	}
 
 	// Jobs 26 and 28: the pyramid's map reply lists the pyramids and chests; an opened chest is marked taken;
@@ -362,42 +365,54 @@ public class VipTests
 	}
 
 	// Jobs 1-4: the shop asks for its data and lists the shown offers under the VIP progress; an offer's tap pays
-	// through the billing stand-in, which answers unpaid; the VIP button opens the VIP screen; gifts claimable.
+	// through the billing stand-in, which answers unpaid; the VIP button opens the VIP screen, which asks for the
+	// waiting gifts and claims one; the server's VIP pushes (at the start and on an upgrade) set the level and the
+	// recharge toward the next, which the shop's progress shows.
+	// The recharge function's state is set by hand: the function states' message is another issue's.
 	[Fact]
 	public void ShopListsOffersPaysUnpaidAndOpensVip()
 	{
-		var server = TowerTests.Start(new[] { "on 20181001 20181002 rechargeDiamond=30" });
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("recharge");
 		rows[991] = new RechargeData { id = 991, goodsId = 6, isShow = 1, currency = "6", product = "p991" };
 		rows[992] = new RechargeData { id = 992, goodsId = 7, isShow = 0, currency = "9", product = "p992" };
 		var on = new ListFunStatus { key = (int)FunctionStateType.RECHARGE, state = 1 };
 		try
 		{
-			Player(0, 0, 0);
-			ShopModel.Instance.Init();
-			GlobalData.ShopData.IsRequest = false;
-			GlobalData.ShopData.RechargeDiamond = 30;
-			GlobalData.PlayerVo.FunStatus.Add(on);
-			var shop = WindowStack.Instance.OpenWindow(WindowResId.ShopPanel);
-			ShopItem offer = null;
-			TowerTests.Until(() => (offer = System.Array.Find(shop.GetComponentsInChildren<ShopItem>(), i => i.data != null)) != null);
-			Assert.Equal("30/100", ((UILabel)shop.Find("progressLabel")).text);
-			Assert.Equal(991, ((ShopVo)offer.data).Id);
-			Debounce();
-			UICamera.Click(offer.gameObject);
-			string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
-			Assert.StartsWith("OnPay", pay);
-			Assert.Contains("\"id\":\"991\"", pay);
-			Assert.Equal(0, GlobalData.PlayerVo.diamond);
+			GameSession.Run(new[] { "on 20181001 20181002 rechargeDiamond=30", "on 20248007 20248008 vipGoodsList[0].vipLevel=1 vipGoodsList[1].vipLevel=2",
+				"on 20248009 20248010 vipLevel=1" }, () =>
+			{
+				Player(0);
+				GlobalData.ShopData.IsRequest = false;
+				GlobalData.PlayerVo.FunStatus.Add(on);
+				TowerTests.Deliver(new C2024_GC_VIP_UPGRADE_PUSH { vipLevel = 0, vipDiamond = 30 });
+				var shop = WindowStack.Instance.OpenWindow(WindowResId.ShopPanel);
+				ShopItem offer = null;
+				GameSession.TickUntil(() => (offer = System.Array.Find(shop.GetComponentsInChildren<ShopItem>(), i => i.data != null)) != null);
+				Assert.Equal("30/100", ((UILabel)shop.Find("progressLabel")).text);
+				Assert.Equal(991, ((ShopVo)offer.data).Id);
+				Debounce();
+				UICamera.Click(offer.gameObject);
+				string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
+				Assert.StartsWith("OnPay", pay);
+				Assert.Contains("\"id\":\"991\"", pay);
+				Assert.Equal(0, GlobalData.PlayerVo.diamond);
 
-			TowerTests.Click(shop, "ButtonVip");
-			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.VipPanel));
-			WindowStack.Instance.GetWindow(WindowResId.VipPanel).Close();
-			shop.Close();
-			GlobalData.VipMng.SetCanGetRewardVips(new C2024_GC_VIP_GOODS_LIST { vipGoodsList = new[] { new listVipGoods { vipLevel = 1 }, new listVipGoods { vipLevel = 3 } } });
-			GlobalData.VipMng.CancelCanGetReward(1);
-			GlobalData.VipMng.CancelCanGetReward(2);
-			Assert.Equal(3, Assert.Single(GlobalData.VipMng.CanGetRewardVips).Level);
+				TowerTests.Deliver(new C2024_GC_VIP_UPGRADE_PUSH { vipLevel = 2, vipDiamond = 250 });
+				Assert.Equal("50/100", ((UILabel)shop.Find("progressLabel")).text);
+
+				TowerTests.Click(shop, "ButtonVip");
+				var vip = WindowStack.Instance.GetWindow(WindowResId.VipPanel);
+				Transform levels = ((UIGrid)vip.Find("Grid")).transform;
+				Assert.Equal("VIP2", ((UILabel)vip.Find("LabelLevel")).text);
+				Assert.Equal("250/300", ((UILabel)vip.Find("LabelRecharge")).text);
+				GameSession.TickUntil(() => levels.GetChild(1).Find("Button_Get").gameObject.activeSelf);
+				Assert.False(levels.GetChild(2).Find("Button_Get").gameObject.activeSelf);
+				UICamera.Click(levels.GetChild(0).Find("Button_Get").gameObject);
+				GameSession.TickUntil(() => !levels.GetChild(0).Find("Button_Get").gameObject.activeSelf);
+				Assert.Equal(2, Assert.Single(GlobalData.VipMng.CanGetRewardVips).Level);
+				vip.Close();
+				shop.Close();
+			});
 		}
 		finally
 		{
@@ -405,7 +420,7 @@ public class VipTests
 			rows.Remove(991);
 			rows.Remove(992);
 			GlobalData.ShopData.RechargeDiamond = 0;
-			TowerTests.Stop(server);
+			GlobalData.VipMng.CurrentVipLevel = 0;
 		}
 	}
 
@@ -502,11 +517,11 @@ public class VipTests
 			EngineLoop.Tick(0.9f);
 			Assert.True(grid.Find("Box0/Front").gameObject.activeSelf);
 
-			Player(10, 0, 0);
+			Player(10);
 			UICamera.Click(gifts.transform.Find("TakeAllBtn").gameObject);
 			Assert.Equal(LS.Str("common_zuanshibugou"), ((UILabel)ApplicationGlobal.alert.Find("Label_Msg")).text);
 			TowerTests.Click(ApplicationGlobal.alert, "Button_Cancel");
-			Player(100, 0, 0);
+			Player(100);
 			UICamera.Click(gifts.transform.Find("TakeAllBtn").gameObject);
 			TowerTests.Until(() => !gifts.gameObject.activeSelf);
 		}
@@ -519,14 +534,15 @@ public class VipTests
 	}
 
 	// Jobs 26-28: the pyramid map shows the pyramids and chests; a closed chest previews its rewards, a ready one
-	// opens and the map refreshes; an open pyramid goes through the lineup, whose start sends the challenge.
+	// opens and the map refreshes; an open pyramid goes through the lineup, whose start sends the challenge; the
+	// challenge's refusal shows its error.
 	[Fact]
 	public void PyramidMapPreviewsOpensAndChallenges()
 	{
 		var server = TowerTests.Start(new[] {
 			"on 20591001 20591002 fightLevel=1 finishPyramidsList[0].modelId=11 finishPyramidsList[0].state=1 finishPyramidsList[1].modelId=12 finishPyramidsList[2].modelId=13 " +
 			"receiveChestsList[0].index=1 receiveChestsList[0].modelId=21 receiveChestsList[1].index=2 receiveChestsList[1].state=1 receiveChestsList[2].index=3 receiveChestsList[2].state=2",
-			"on 20591005 20591006 index=2" });
+			"on 20591005 20591006 index=2", "on 20591003 20591004 status=5" });
 		bool fight = false;
 		server.Received += frame => fight |= System.BitConverter.ToInt16(frame, 2) == 1003;
 		var maps = (Dictionary<int, object>)DATA.GetItemsByFilename("pyramid");
@@ -551,7 +567,7 @@ public class VipTests
 			GlobalData.PlayerVo.CurrPower = 5;
 			UICamera.Click((GameObject)map.Find("Item0"));
 			GlobalData.StartFightFun();
-			TowerTests.Until(() => fight);
+			TowerTests.Until(() => fight && Tip() == ErrorInfo.GetInfo(5));
 			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel).Close();
 			map.Close();
 		}
