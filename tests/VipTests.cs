@@ -23,7 +23,7 @@ public class VipTests
 		GlobalData.VipMng.CurrentVipLevel = 0;
 	}
 
-	// Jobs 7 and 6: the day's ration purchases come from the server; buying asks at the day's next price, and on "ok"
+	// Jobs 7 and 6: the day's ration purchases come from the server at the start; buying asks at the day's next price, and on "ok"
 	// sends the purchase, whose reply sets the rations and the purchases left; short of diamonds the same "ok" asks to
 	// recharge instead and opens the shop; a refused purchase only tips.
 	[Fact]
@@ -33,9 +33,9 @@ public class VipTests
 		rows[904] = new Ration_buyData { id = 904, count = 4, diamond = 20, ration = 60 };
 		try
 		{
-			GameSession.Run(new[] { "on 20010126 20010127 ration=80 buyTimes=10 leftBuyTimes=6" }, () =>
+			GameSession.Run(new[] { "push 20010127 ration=20 buyTimes=10 leftBuyTimes=7", "on 20010126 20010127 ration=80 buyTimes=10 leftBuyTimes=6" }, () =>
 			{
-				TowerTests.Deliver(new C2001_GC_BUY_RATIONS { ration = 20, buyTimes = 10, leftBuyTimes = 7 });
+				GameSession.TickUntil(() => GlobalData.PlayerVo.RemainingPurchaseFatigueTime == 7);
 				Player(100);
 				ConsumeUtil.CheckRationAndTipBuy();
 				Assert.Equal(string.Format(LS.Str("strength_buy_hint"), 20, 60), ((UILabel)ApplicationGlobal.alert.Find("Label_Msg")).text);
@@ -68,8 +68,9 @@ public class VipTests
 	[Fact]
 	public void ClosedRechargeAndUsedUpRationsOnlyTip()
 	{
-		GameSession.Run(new string[0], () =>
+		GameSession.Run(new[] { "push 20010127 ration=20 buyTimes=10 leftBuyTimes=0" }, () =>
 		{
+			GameSession.TickUntil(() => GlobalData.PlayerVo.RemainingPurchaseFatigueTime == 0 && GlobalData.PlayerVo.CurrPower == 20);
 			Player(0);
 			GameCommonValue.OpenRecharge = false;
 			ConsumeUtil.CheckDiamondAndTipRecharge(1);
@@ -78,7 +79,6 @@ public class VipTests
 			Assert.Equal(LS.Str("vip_recharge_function_not_open"), Tip());
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.ShopPanel));
 
-			TowerTests.Deliver(new C2001_GC_BUY_RATIONS { buyTimes = 10, leftBuyTimes = 0 });
 			VipBuyData.rationDic.Clear();
 			VipBuyData.rationDic[0] = 2;
 			VipBuyData.rationDic[1] = 2;
@@ -127,6 +127,8 @@ public class VipTests
 			var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
 			server.Received += frame => { if (System.BitConverter.ToInt16(frame, 2) == 1003) sent.Enqueue(frame); };
 			Outputs(990031);
+			((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 3, type = 1, __name = "axe" };
+			GlobalData.OutputDataMng.InitData();
 			GlobalData.VipShopMng.VipShopDic[30] = new VipShop { Id = 30, output_id = 990031, consume_id = 9030 };
 			GlobalData.VipShopMng.VipShopDic[31] = new VipShop { Id = 31, output_id = 990031, consume_id = 9030 };
 			Player(100);
@@ -136,7 +138,7 @@ public class VipTests
 			Assert.Equal("2", ((UILabel)panel.Find("LabelRefresh")).text);
 			Transform second = grid.GetChild(1);
 			Assert.Equal("20", second.Find("LabelPrice").GetComponent<UILabel>().text);
-			Assert.Equal(GlobalData.OutputDataMng.GetNewOutPut("990031").NewOwnLists[0].Name, second.Find("LabelName").GetComponent<UILabel>().text);
+			Assert.Equal(LSTransfer.Get("axe"), second.Find("LabelName").GetComponent<UILabel>().text);
 			UICamera.Click(second.Find("Button_Buy").gameObject);
 			GameSession.TickUntil(() => second.Find("LabelSold").gameObject.activeSelf);
 			sent.TryDequeue(out byte[] buy);
@@ -149,18 +151,22 @@ public class VipTests
 		GlobalData.VipShopMng.VipShopDic.Clear();
 	}
 
-	// Jobs 20 and 21: golden touch asks for its state when shown and shows the uses left, price and gold; a use sends
-	// its request and the reply shows the gold got (with the crit) and asks the state again; a refused use tips.
+	// Jobs 20 and 21: the home screen's button opens golden touch, which asks for its state when shown and shows the
+	// uses left, price and gold; a use sends its request and the reply shows the gold got (with the crit) and asks the
+	// state again; a refused use tips.
 	[Fact]
 	public void GoldenTouchShowsItsStateAndUses()
 	{
-		GameSession.Run(new[] { "on 20346570 20346571 leftCount=3 diamond=10 gold=500",
+		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero", "on 20346570 20346571 leftCount=3 diamond=10 gold=500",
 			"on 20346572 20346573 goldenTouchList[0].gold=1000 goldenTouchList[0].crit=2 goldenTouchList[0].diamond=10" }, server =>
 		{
 			int mains = 0;
 			server.Received += frame => mains += System.BitConverter.ToInt16(frame, 2) == 6570 ? 1 : 0;
+			BigMapInstance bigMap = null;
+			GameSession.TickUntil(() => (bigMap = ApplicationGlobal.gameController.GetSceneInstance() as BigMapInstance)?.mainUIPanel != null);
 			Player(100);
-			var panel = WindowStack.Instance.OpenWindow(WindowResId.GoldenTouchPanel);
+			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("GoldenTouchButton"));
+			var panel = WindowStack.Instance.GetWindow(WindowResId.GoldenTouchPanel);
 			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelLeft")).text == "3");
 			Assert.Equal("10", ((UILabel)panel.Find("LabelDiamond")).text);
 			Assert.Equal("500", ((UILabel)panel.Find("LabelGold")).text);
@@ -368,23 +374,20 @@ public class VipTests
 	// through the billing stand-in, which answers unpaid; the VIP button opens the VIP screen, which asks for the
 	// waiting gifts and claims one; the server's VIP pushes (at the start and on an upgrade) set the level and the
 	// recharge toward the next, which the shop's progress shows.
-	// The recharge function's state is set by hand: the function states' message is another issue's.
 	[Fact]
 	public void ShopListsOffersPaysUnpaidAndOpensVip()
 	{
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("recharge");
 		rows[991] = new RechargeData { id = 991, goodsId = 6, isShow = 1, currency = "6", product = "p991" };
 		rows[992] = new RechargeData { id = 992, goodsId = 7, isShow = 0, currency = "9", product = "p992" };
-		var on = new ListFunStatus { key = (int)FunctionStateType.RECHARGE, state = 1 };
 		try
 		{
-			GameSession.Run(new[] { "on 20181001 20181002 rechargeDiamond=30", "on 20248007 20248008 vipGoodsList[0].vipLevel=1 vipGoodsList[1].vipLevel=2",
+			GameSession.Run(new[] { "push 20010146 funStatusList[0].key=404 funStatusList[0].state=1", "push 20248100 vipLevel=0 vipDiamond=30", "on 20181001 20181002 rechargeDiamond=30", "on 20248007 20248008 vipGoodsList[0].vipLevel=1 vipGoodsList[1].vipLevel=2",
 				"on 20248009 20248010 vipLevel=1" }, () =>
 			{
 				Player(0);
 				GlobalData.ShopData.IsRequest = false;
-				GlobalData.PlayerVo.FunStatus.Add(on);
-				TowerTests.Deliver(new C2024_GC_VIP_UPGRADE_PUSH { vipLevel = 0, vipDiamond = 30 });
+				GameSession.TickUntil(() => GlobalData.ShopData.RechargeDiamond == 30);
 				var shop = WindowStack.Instance.OpenWindow(WindowResId.ShopPanel);
 				ShopItem offer = null;
 				GameSession.TickUntil(() => (offer = System.Array.Find(shop.GetComponentsInChildren<ShopItem>(), i => i.data != null)) != null);
@@ -416,7 +419,6 @@ public class VipTests
 		}
 		finally
 		{
-			GlobalData.PlayerVo.FunStatus.Remove(on);
 			rows.Remove(991);
 			rows.Remove(992);
 			GlobalData.ShopData.RechargeDiamond = 0;
