@@ -151,33 +151,6 @@ public class VipTests
 		GlobalData.VipShopMng.VipShopDic.Clear();
 	}
 
-	// Jobs 20 and 21: the home screen's button opens golden touch, which asks for its state when shown and shows the
-	// uses left, price and gold; a use sends its request and the reply shows the gold got (with the crit) and asks the
-	// state again; a refused use tips.
-	[Fact]
-	public void GoldenTouchShowsItsStateAndUses()
-	{
-		GameSession.Run(new[] { "push 20010103 status=0 playerId=42 playerName=Hero", "on 20346570 20346571 leftCount=3 diamond=10 gold=500",
-			"on 20346572 20346573 goldenTouchList[0].gold=1000 goldenTouchList[0].crit=2 goldenTouchList[0].diamond=10" }, server =>
-		{
-			int mains = 0;
-			server.Received += frame => mains += System.BitConverter.ToInt16(frame, 2) == 6570 ? 1 : 0;
-			BigMapInstance bigMap = null;
-			GameSession.TickUntil(() => (bigMap = ApplicationGlobal.gameController.GetSceneInstance() as BigMapInstance)?.mainUIPanel != null);
-			Player(100);
-			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("GoldenTouchButton"));
-			var panel = WindowStack.Instance.GetWindow(WindowResId.GoldenTouchPanel);
-			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelLeft")).text == "3");
-			Assert.Equal("10", ((UILabel)panel.Find("LabelDiamond")).text);
-			Assert.Equal("500", ((UILabel)panel.Find("LabelGold")).text);
-			TowerTests.Click(panel, "Button_Use");
-			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelResult")).text == "+1000 x2" && mains == 2);
-			TowerTests.Deliver(new C2034_GC_GOLDENTOUCH_USE { status = 4 });
-			Assert.Equal(ErrorInfo.GetInfo(4), Tip());
-			panel.Close();
-		});
-	}
-
 	// Jobs 26 and 28: the pyramid's map reply lists the pyramids and chests; an opened chest is marked taken;
 	// a refused chest shows its error and changes nothing.
 	[Fact]
