@@ -1,5 +1,7 @@
 // Module 2023 messages that the callers name and no file declared: GC replies carry CmdKey =
-// module*10000+command; CG requests take the command from the name suffix.
+// module*10000+command; CG requests take the command from the name suffix. The bag's pushes carry
+// its items as the first commit's listBackpack rows (the whole bag, or the items added), or one
+// item's id with its new count.
 using System.Reflection;
 using Net.Package;
 
@@ -8,12 +10,19 @@ using Net.Package;
 public class C2023_GC_ADD_ITEM : ProtocolBase
 {
 	public const int CmdKey = 20231004;
+	public listBackpack[] backpackList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		backpackList = new listBackpack[rnp.ReadShort()];
+		for (int i = 0; i < backpackList.Length; i++)
+		{
+			backpackList[i] = new listBackpack();
+			backpackList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -21,6 +30,10 @@ public class C2023_GC_ADD_ITEM : ProtocolBase
 	{
 		wnp.Write((short)2023);
 		wnp.Write((short)1004);
+		int count = backpackList == null ? 0 : backpackList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			backpackList[i].Write(wnp);
 	}
 }
 
@@ -29,12 +42,19 @@ public class C2023_GC_ADD_ITEM : ProtocolBase
 public class C2023_GC_CONTAINER : ProtocolBase
 {
 	public const int CmdKey = 20231002;
+	public listBackpack[] backpackList { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		backpackList = new listBackpack[rnp.ReadShort()];
+		for (int i = 0; i < backpackList.Length; i++)
+		{
+			backpackList[i] = new listBackpack();
+			backpackList[i].Read(rnp);
+		}
 	}
 
 	[DoNotToLua]
@@ -42,6 +62,10 @@ public class C2023_GC_CONTAINER : ProtocolBase
 	{
 		wnp.Write((short)2023);
 		wnp.Write((short)1002);
+		int count = backpackList == null ? 0 : backpackList.Length;
+		wnp.Write((short)count);
+		for (int i = 0; i < count; i++)
+			backpackList[i].Write(wnp);
 	}
 }
 
@@ -50,12 +74,14 @@ public class C2023_GC_CONTAINER : ProtocolBase
 public class C2023_GC_REMOVE_ITEM : ProtocolBase
 {
 	public const int CmdKey = 20231005;
+	public int itemId { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		itemId = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -63,6 +89,7 @@ public class C2023_GC_REMOVE_ITEM : ProtocolBase
 	{
 		wnp.Write((short)2023);
 		wnp.Write((short)1005);
+		wnp.Write(itemId);
 	}
 }
 
@@ -95,12 +122,16 @@ public class C2023_GC_SELL : ProtocolBase
 public class C2023_GC_UPDATE_ITEM_NUMB : ProtocolBase
 {
 	public const int CmdKey = 20231003;
+	public int itemId { get; set; }
+	public int numb { get; set; }
 
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort();
 		rnp.ReadShort();
+		itemId = rnp.ReadInt();
+		numb = rnp.ReadInt();
 	}
 
 	[DoNotToLua]
@@ -108,6 +139,8 @@ public class C2023_GC_UPDATE_ITEM_NUMB : ProtocolBase
 	{
 		wnp.Write((short)2023);
 		wnp.Write((short)1003);
+		wnp.Write(itemId);
+		wnp.Write(numb);
 	}
 }
 

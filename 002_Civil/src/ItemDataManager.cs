@@ -26,11 +26,12 @@ public partial class ItemDataManager
 	}
 
 	/// <summary>
-	/// Whether a bag tab of this kind shows its red dot; nothing marks items for it yet.
+	/// Whether a bag tab of this kind shows its red dot: the bag holds an item of the tab's type whose row
+	/// asks for a tip (use_tips).
 	/// </summary>
 	public bool GetItemTip(ItemBelongType type)
 	{
-		return false;
+		return items.Exists(i => i.type == (int)type && i.use_tips != 0);
 	}
 
 	/// <summary>

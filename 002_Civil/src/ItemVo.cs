@@ -21,6 +21,7 @@ public class ItemVo
 	public bool sell;
 	public bool use;
 	public int use_limit_level;
+	public int use_tips;
 	public int use_effect_type;
 	public int use_effect_num;
 
@@ -39,6 +40,7 @@ public class ItemVo
 		sell = IsSet(data.sell);
 		use = IsSet(data.use);
 		use_limit_level = data.use_limit_level;
+		use_tips = data.use_tips;
 	}
 
 	// The table's sell and use columns are texts; empty or "0" means no.

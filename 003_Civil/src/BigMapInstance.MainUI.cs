@@ -37,11 +37,13 @@ public partial class BigMapInstance
 				bigMap.mainUIPanel.mainUIButtonLeftTip.CheckInviteList();
 				Messenger.BroadcastProtocol(C2001_GC_GET_FUNCTION_STATUS.CmdKey.ToString(), new C2001_GC_GET_FUNCTION_STATUS { funStatusList = GlobalData.PlayerVo.FunStatus.ToArray() });
 				Messenger.Broadcast<long>(OnLineRewardManage.ONLINERWARD_CHANGETIME, OnLineRewardManage.GetInstance().RemainTime);
+				bigMap.BuildChat();
 			}
 			else if (evt == SceneEvent.seDestory && bigMap.mainUIPanel != null)
 			{
 				Object.DestroyImmediate(bigMap.mainUIPanel.gameObject);
 				bigMap.mainUIPanel = null;
+				bigMap.DestroyChat();
 			}
 		}
 	}

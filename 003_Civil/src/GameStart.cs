@@ -23,7 +23,7 @@ public class GameStart : MonoBehaviour
 		"ChatModel", "CitySystemDataModel", "EscortModel", "FairPlayingController", "FightModel", "GangController", "GoldenTouchModel",
 		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController", "BattleLineDataModel",
 		"ActivityModel", "PlayerModel", "EmailController", "ScoopDiamondModel", "ShopModel", "Assets.Scripts.UIModule.Bag.DataModel.BagDataModel", "QualifyingModel", "CruciataShadowModel",
-		"FriendController", "SettingModel" };
+		"FriendController", "SettingModel", "StoneMatrixModel" };
 
 	private void Awake()
 	{

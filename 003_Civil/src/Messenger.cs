@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// Game-wide events by name. Listeners are kept per event name; a broadcast nobody listens to does
+/// Game-wide events by name. Listeners are kept per event name and form: a name heard in two forms (the
+/// bag's UPDATE_ITEM, plain by the bag and with the item's id by the guide) keeps the second form under
+/// "name`form", and a broadcast reaches the listeners of its own form. A broadcast nobody listens to does
 /// nothing. Protocol listeners are kept apart, keyed by the message key as a string, and are
 /// called by NetService after the message's own handler.
 /// </summary>
@@ -11,9 +13,17 @@ public static class Messenger
 	public static Dictionary<string, Delegate> eventTable = new Dictionary<string, Delegate>();
 	static Dictionary<string, Delegate> protocolTable = new Dictionary<string, Delegate>();
 
+	static string Key(Dictionary<string, Delegate> table, string eventType, Type form)
+	{
+		Delegate d;
+		string other = eventType + "`" + form;
+		return table.ContainsKey(other) || table.TryGetValue(eventType, out d) && d.GetType() != form ? other : eventType;
+	}
+
 	static void Add(Dictionary<string, Delegate> table, string eventType, Delegate handler)
 	{
 		Delegate d;
+		eventType = Key(table, eventType, handler.GetType());
 		table.TryGetValue(eventType, out d);
 		table[eventType] = Delegate.Combine(d, handler);
 	}
@@ -21,6 +31,7 @@ public static class Messenger
 	static void Remove(Dictionary<string, Delegate> table, string eventType, Delegate handler)
 	{
 		Delegate d;
+		eventType = Key(table, eventType, handler.GetType());
 		if (!table.TryGetValue(eventType, out d))
 			return;
 		d = Delegate.Remove(d, handler);
@@ -33,7 +44,7 @@ public static class Messenger
 	static T Get<T>(Dictionary<string, Delegate> table, string eventType) where T : Delegate
 	{
 		Delegate d;
-		table.TryGetValue(eventType, out d);
+		table.TryGetValue(Key(table, eventType, typeof(T)), out d);
 		return d as T;
 	}
 

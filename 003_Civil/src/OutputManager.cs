@@ -16,6 +16,8 @@ public class OutputManager
 
 	public void Init()
 	{
+		NetService.Add(C2001_GC_OUTPUT.CmdKey, msg => this.datamanager.OutputTotal.SetData((C2001_GC_OUTPUT)msg));
+		NetService.Add(C2001_GC_OUTPUT_REWARD.CmdKey, msg => this.datamanager.SetOutPutRewardData((C2001_GC_OUTPUT_REWARD)msg));
 	}
 
 	/// <summary>

@@ -1,12 +1,12 @@
 /// <summary>
 /// The stone matrix requests: the formation (GC_LAW_SYSTEM) goes to GlobalData.StoneDataMng and the open
-/// formation screen shows it.
+/// formation screen shows it. The start calls Init with the other models.
 /// </summary>
 public class StoneMatrixModel
 {
 	public static readonly StoneMatrixModel Instance = new StoneMatrixModel();
 
-	private StoneMatrixModel()
+	public void Init()
 	{
 		NetService.Add(C2064_GC_LAW_SYSTEM.CmdKey, GC_LAW_SYSTEM);
 	}

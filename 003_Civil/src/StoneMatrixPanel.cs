@@ -1,6 +1,10 @@
+using System.Collections.Generic;
+using UnityEngine;
+
 /// <summary>
-/// The stone matrix's frame (not in the first commit): it opens on the formation, opens compose over it, and
-/// hands a stone clicked in the bag (StoneMatrixBagItem) to compose when that is open, else to the formation.
+/// The stone matrix's frame (not in the first commit): it opens on the formation, opens compose over it, lists
+/// the bag's stones on its left (LeftBag), and hands a stone clicked there (StoneMatrixBagItem) to compose when
+/// that is open, else to the formation.
 /// </summary>
 public class StoneMatrixPanel : JallavanDialogBase
 {
@@ -20,6 +24,7 @@ public class StoneMatrixPanel : JallavanDialogBase
 	{
 		base.Show();
 		StoneMatrixZhenfa.ShowPanel(this);
+		RefreshLeftBag();
 	}
 
 	private void OnClickLeftItem(object clicked)
@@ -31,7 +36,17 @@ public class StoneMatrixPanel : JallavanDialogBase
 			StoneMatrixZhenfa.ZhuangBei(stone.type, stone.modelid);
 	}
 
-	public static void RefreshLeftBag() { }
+	/// <summary>The open frame's stone list: one StoneMatrixBagItem for each stone (matrix stone item) in the bag.</summary>
+	public static void RefreshLeftBag()
+	{
+		StoneMatrixPanel panel = WindowStack.Instance.GetWindow(WindowResId.StoneMatrixPanel) as StoneMatrixPanel;
+		if (panel == null) return;
+		List<object> stones = GlobalData.ItemDataMng.GetItems((int)ItemType.matrixstone)
+			.ConvertAll<object>(i => new StoneMatrixItemVo { name = i.name, modelid = i.itemModelId, number = i.numb, quality = i.quality });
+		CustomItemList list = (CustomItemList)panel.Find("LeftBag");
+		list.SetItemData(stones, list.transform.Find("StoneItem").gameObject,
+			(go, stone) => go.AddMissingComponent<StoneMatrixBagItem>().SetData(stone));
+	}
 
 	public static void ShowMainMatrix()
 	{

@@ -26,6 +26,12 @@ public class WindowQueueRegister
         RegisterGoto(WindowSourceType.CitySweepPanel, WindowResId.CitySweepPanel );
         RegisterGoto(WindowSourceType.StorePanel, WindowResId.StorePanel);
         RegisterGoto(WindowSourceType.CityDiscoveryPanel, WindowResId.CityDiscoveryPanel);
+        RegisterGoto(WindowSourceType.OtherStore, WindowResId.StorePanel);
+        RegisterGoto(WindowSourceType.GangIst, WindowResId.GangPanel);
+        RegisterGoto(WindowSourceType.CityAttack_TownBattle, WindowResId.CityDiscoveryPanel);
+        RegisterGoto(WindowSourceType.CityReset_TownReset, WindowResId.CitySweepPanel);
+        RegisterGoto(WindowSourceType.RisingSun_MainPanel, WindowResId.CruciataPanel);
+        RegisterGoto(WindowSourceType.SailWar_MainPanel, WindowResId.BigSailPanel);
         //房屋商店触发
         RegisterHouseShop();
 
