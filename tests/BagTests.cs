@@ -78,21 +78,38 @@ public class BagTests
 		rows.Remove(501);
 	}
 
-	// Job 10: a reward message becomes amounts, new items and one summary line; zero amounts stay out of it.
+	// Job 10: the server's reward messages reach the reward totals: an output becomes amounts, new items and one
+	// summary line (zero amounts stay out of it, an empty one gives none); an output reward becomes its items, a
+	// reward of an unknown type dropped.
 	[Fact]
-	public void RewardMessageSumsUpForDisplay()
+	public void RewardMessagesSumUpForDisplay()
 	{
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
 		rows[501] = new ItemData { id = 501 };
-		var total = new OutputTotalVO();
-		total.SetData(new C2001_GC_OUTPUT { gold = 50, outputItemList = new[] { new listOutputItem { itemModelId = 501, numb = 3 } }, outputCardList = new listOutputCard[0] });
-		Assert.Equal(50, total.Gold);
-		Assert.Equal(3, Assert.Single(total.newItemList).numb);
-		Assert.Equal(LS.Str("file_cs_GameLabelConstant_7") + LS.Str("file_cs_GameLabelConstant_3") + "x50," + total.newItemList[0].name + "x3", total.AwardString);
-		total.SetData(new C2001_GC_OUTPUT { outputItemList = new listOutputItem[0], outputCardList = new listOutputCard[0] });
-		Assert.Empty(total.newItemList);
-		Assert.Equal("", total.AwardString);
-		rows.Remove(501);
+		string name = GlobalData.ItemDataMng.GetItemData(501).name;
+		var seen = new List<string>();
+		OutputTotalVO total = GlobalData.OutputDataMng.OutputTotal;
+		ProtocolAction output = msg => seen.Add(total.Gold + "|" + string.Join(",", total.newItemList.ConvertAll(i => i.numb)) + "|" + total.AwardString);
+		ProtocolAction reward = msg => seen.Add(string.Join(",", total.newItemList.ConvertAll(i => i.itemModelId + "x" + i.numb)));
+		Messenger.AddListenerProtocol(C2001_GC_OUTPUT.CmdKey.ToString(), output);
+		Messenger.AddListenerProtocol(C2001_GC_OUTPUT_REWARD.CmdKey.ToString(), reward);
+		try
+		{
+			GameSession.Home(new[] {
+				"push 20010115 gold=50 outputItemList[0].itemModelId=501 outputItemList[0].numb=3",
+				"push 20010144 source=7 rewardList[0].type=1 rewardList[0].id=501 rewardList[0].count=4 rewardList[1].type=11 rewardList[1].id=9",
+				"push 20010115" }, (server, bigMap) => GameSession.TickUntil(() => seen.Count == 3));
+		}
+		finally
+		{
+			Messenger.RemoveListenerProtocol(C2001_GC_OUTPUT.CmdKey.ToString(), output);
+			Messenger.RemoveListenerProtocol(C2001_GC_OUTPUT_REWARD.CmdKey.ToString(), reward);
+			rows.Remove(501);
+		}
+		Assert.Equal(new[] {
+			"50|3|" + LS.Str("file_cs_GameLabelConstant_7") + LS.Str("file_cs_GameLabelConstant_3") + "x50," + name + "x3",
+			"501x4",
+			"0||" }, seen);
 	}
 
 	static string Views([CallerFilePath] string file = "")
@@ -209,42 +226,49 @@ public class BagTests
 		}
 	}
 
-	// Job 1: the bag opens on all items in a 400-slot grid; a tab lists only the items of its type.
+	static string Item(int index, int itemId, int modelId, int numb)
+	{
+		return $" backpackList[{index}].itemId={itemId} backpackList[{index}].itemModelId={modelId} backpackList[{index}].numb={numb}";
+	}
+
+	// Job 1: the home screen's bag button opens the server's container on all items in a 400-slot grid; a tab
+	// lists only the items of its type; a tab whose type holds an item marked for a tip shows its red dot.
 	[Fact]
 	public void TheBagsTabsShowTheItemsOfTheirType()
 	{
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
 		rows[501] = new ItemData { id = 501, type = 1, sell = "1", use = "0", sell_price = 20, __name = "axe" };
-		rows[502] = new ItemData { id = 502, type = 0, sell = "", use = "1" };
-		GlobalData.ItemDataMng.items.AddRange(new[] { InBag(502, 4), InBag(501, 2) });
-		var server = TowerTests.Start(new string[0]);
+		rows[502] = new ItemData { id = 502, type = 0, sell = "", use = "1", use_tips = 1 };
 		try
 		{
-			var panel = WindowStack.Instance.OpenWindow(WindowResId.BagPanel);
-			var grid = (CustomGrid)panel.Find("gridTable");
-			TowerTests.Until(() => grid.GetItem(1) != null);
-			Assert.Equal(400, grid.GetDataLength());
-			Assert.Equal("4", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);
-			Assert.Equal(501, ((ItemVo)grid.GetItem(1).data).itemModelId);
+			GameSession.Home(new[] { "push 20231002" + Item(0, 1, 502, 4) + Item(1, 2, 501, 2) }, (server, bigMap) =>
+			{
+				UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("BagButton"));
+				var panel = WindowStack.Instance.GetWindow(WindowResId.BagPanel);
+				var grid = (CustomGrid)panel.Find("gridTable");
+				Assert.Equal(400, grid.GetDataLength());
+				Assert.Equal("4", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);
+				Assert.Equal(501, ((ItemVo)grid.GetItem(1).data).itemModelId);
+				Assert.True(((GameObject)panel.Find("goTip2")).activeSelf);
+				Assert.False(((GameObject)panel.Find("goTip4")).activeSelf);
 
-			TowerTests.Click(panel, "tabBtn4");
-			TowerTests.Until(() => grid.GetItem(1) != null);
-			Assert.Equal(501, ((ItemVo)grid.GetItem(0).data).itemModelId);
-			Assert.Null(grid.GetItem(1).data);
-			Assert.Contains(LSTransfer.Get("axe"), ((UILabel)panel.Find("lblIconName")).text);
-			panel.Close();
+				TowerTests.Click(panel, "tabBtn4");
+				Assert.Equal(501, ((ItemVo)grid.GetItem(0).data).itemModelId);
+				Assert.Null(grid.GetItem(1).data);
+				Assert.Contains(LSTransfer.Get("axe"), ((UILabel)panel.Find("lblIconName")).text);
+				panel.Close();
+			});
 		}
 		finally
 		{
-			GlobalData.ItemDataMng.items.Clear();
 			rows.Remove(501);
 			rows.Remove(502);
-			TowerTests.Stop(server);
 		}
 	}
 
 	// Jobs 7-8 (item sources): the panel shows the item's progress and a row per kind of source, the open kind
-	// first; of the war-god forts the last three stay, an unlocked one pushing out the oldest; a locked one tips why.
+	// first; of the war-god forts the last three stay, an unlocked one pushing out the oldest; a locked one tips why,
+	// an open one goes to its screen (the store's route).
 	[Fact]
 	public void TheSourcePanelListsPlacesAndTipsWhyALockedOneIsShut()
 	{
@@ -254,77 +278,86 @@ public class BagTests
 		for (int i = 1; i <= 4; i++)
 			rows[i] = new Output_gotoData { id = i, item_id = 501, type = 5, target_id = 70 + i, __target_name = "fort" + i, __function_name = "forts" };
 		rows[5] = new Output_gotoData { id = 5, item_id = 501, type = 6, function_id = 14, __function_name = "suite" };
+		rows[6] = new Output_gotoData { id = 6, item_id = 501, type = 1, function_id = 50, __target_name = "shop", __function_name = "store" };
 		GlobalData.OutputGoToMng = GlobalData.Initialized(new OutputGoToManager());
 		GlobalData.CruciataVO.forts[74] = new FortData { id = 74, state = FortState.opened };
-		var server = TowerTests.Start(new string[0]);
 		try
 		{
-			var panel = (OutputGotoPanel)WindowStack.Instance.OpenWindow(WindowResId.OutputGotoPanel);
-			panel.ShowPanel(501, "3/10");
-			Assert.Equal(0.3f, ((UISlider)panel.Find("Temp_ProgressBar")).value, 3);
-			OutputGoToItem[] kinds = panel.GetComponentsInChildren<OutputGoToItem>();
-			Assert.Equal(new[] { "suite", "forts" }, System.Array.ConvertAll(kinds, k => k.transform.Find("Label_Name").GetComponent<UILabel>().text));
-			OutputGoToPlace[] forts = kinds[1].GetComponentsInChildren<OutputGoToPlace>();
-			UILabel[] names = System.Array.ConvertAll(forts, f => f.transform.Find("Label_Name").GetComponent<UILabel>());
-			Assert.Equal(new[] { "fort2", "fort3", "fort4" }, System.Array.ConvertAll(names, n => n.text));
-			Assert.Equal(Color.green, names[2].color);
-			Assert.Equal(Color.white, names[0].color);
-			UICamera.Click(forts[0].gameObject);
-			Assert.Equal(LS.Str("function_goto_03") + "fort2", ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
-			panel.Close();
+			GameSession.Run(new string[0], () =>
+			{
+				var panel = (OutputGotoPanel)WindowStack.Instance.OpenWindow(WindowResId.OutputGotoPanel);
+				panel.ShowPanel(501, "3/10");
+				Assert.Equal(0.3f, ((UISlider)panel.Find("Temp_ProgressBar")).value, 3);
+				OutputGoToItem[] kinds = panel.GetComponentsInChildren<OutputGoToItem>();
+				Assert.Equal(new[] { "suite", "forts", "store" }, System.Array.ConvertAll(kinds, k => k.transform.Find("Label_Name").GetComponent<UILabel>().text));
+				OutputGoToPlace[] forts = kinds[1].GetComponentsInChildren<OutputGoToPlace>();
+				UILabel[] names = System.Array.ConvertAll(forts, f => f.transform.Find("Label_Name").GetComponent<UILabel>());
+				Assert.Equal(new[] { "fort2", "fort3", "fort4" }, System.Array.ConvertAll(names, n => n.text));
+				Assert.Equal(Color.green, names[2].color);
+				Assert.Equal(Color.white, names[0].color);
+				UICamera.Click(forts[0].gameObject);
+				Assert.Equal(LS.Str("function_goto_03") + "fort2", ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+				UICamera.Click(kinds[2].GetComponentInChildren<OutputGoToPlace>().gameObject);
+				Assert.IsType<StorePanel>(WindowStack.Instance.GetWindow(WindowResId.StorePanel));
+				WindowStack.Instance.CloseWindow(WindowResId.StorePanel);
+				panel.Close();
+			});
 		}
 		finally
 		{
-			TowerTests.Stop(server);
 			items.Remove(501);
-			for (int i = 1; i <= 5; i++)
+			for (int i = 1; i <= 6; i++)
 				rows.Remove(i);
 			GlobalData.OutputGoToMng = GlobalData.Initialized(new OutputGoToManager());
 			GlobalData.CruciataVO.forts.Remove(74);
 		}
 	}
 
-	// Jobs 2-4: use and sell open the quantity dialog on the selected item; one less is sent, and the server's
-	// success closes the dialog. An added item fills the next slot; a count change redraws the slots.
+	// Jobs 2-4: use and sell open the quantity dialog on the selected item and send the count chosen; the server's
+	// success closes the dialog. The server's count change redraws the slot, its added item fills the next slot,
+	// and its removed item leaves the grid.
 	[Fact]
 	public void UseAndSellGoThroughTheQuantityDialogAndTheGridFollowsTheBag()
 	{
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
 		rows[501] = new ItemData { id = 501, type = 0, sell = "1", use = "1", sell_price = 20 };
-		ItemVo item = InBag(501, 3);
-		item.itemId = 77;
-		GlobalData.ItemDataMng.items.Add(item);
 		try
 		{
-			GameSession.Run(new[] { "on 20231010 20231011", "on 20231008 20231009" }, server =>
+			GameSession.Home(new[] {
+				"push 20231002" + Item(0, 77, 501, 5),
+				"on 20231010 20231003 itemId=77 numb=1",
+				"on 20231010 20231004" + Item(0, 78, 501, 2),
+				"on 20231010 20231011",
+				"on 20231008 20231005 itemId=77",
+				"on 20231008 20231009" }, (server, bigMap) =>
 			{
 				var sent = new List<string>();
-				server.Received += f => { lock (sent) sent.Add(System.BitConverter.ToInt16(f, 2) + ":" + System.BitConverter.ToInt64(f, 4) + "x" + System.BitConverter.ToInt32(f, 12)); };
+				server.Received += f => { if (System.BitConverter.ToInt16(f, 0) == 2023) lock (sent) sent.Add(System.BitConverter.ToInt16(f, 2) + ":" + System.BitConverter.ToInt64(f, 4) + "x" + System.BitConverter.ToInt32(f, 12)); };
 				var bag = WindowStack.Instance.OpenWindow(WindowResId.BagPanel);
-				foreach (string button in new[] { "btnUse", "btnSell" })
-				{
-					TowerTests.Click(bag, button);
-					var dialog = (BagSellPanel)WindowStack.Instance.GetWindow(WindowResId.BagSellPanel);
-					TowerTests.Click(dialog, "goMinus");
-					Assert.Equal("2/3", ((UILabel)dialog.Find("lblSellNum")).text);
-					TowerTests.Click(dialog, "btnSell");
-					GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.BagSellPanel) == null);
-				}
-				lock (sent) Assert.Equal(new[] { "1010:77x2", "1008:77x2" }, sent);
-
 				var grid = (CustomGrid)bag.Find("gridTable");
-				ItemVo added = InBag(501, 1);
-				Messenger.Broadcast(BagEvent.ITEM_ADD.ToString(), added);
-				Assert.Same(added, grid.GetItem(1).data);
-				item.numb = 9;
-				Messenger.Broadcast(BagEvent.UPDATE_ITEM_COUNT.ToString(), 501);
-				Assert.Equal("9", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);
+				TowerTests.Click(bag, "btnUse");
+				var dialog = (BagSellPanel)WindowStack.Instance.GetWindow(WindowResId.BagSellPanel);
+				TowerTests.Click(dialog, "goMinus");
+				Assert.Equal("4/5", ((UILabel)dialog.Find("lblSellNum")).text);
+				TowerTests.Click(dialog, "btnSell");
+				GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.BagSellPanel) == null);
+				Assert.Equal("1", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);
+				Assert.Equal(78, ((ItemVo)grid.GetItem(1).data).itemId);
+
+				TowerTests.Click(bag, "btnSell");
+				dialog = (BagSellPanel)WindowStack.Instance.GetWindow(WindowResId.BagSellPanel);
+				Assert.Equal("1/1", ((UILabel)dialog.Find("lblSellNum")).text);
+				TowerTests.Click(dialog, "btnSell");
+				GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.BagSellPanel) == null);
+				lock (sent) Assert.Equal(new[] { "1010:77x4", "1008:77x1" }, sent);
+				Assert.Equal(78, ((ItemVo)grid.GetItem(0).data).itemId);
+				Assert.Null(grid.GetItem(1).data);
+				Assert.Equal(new long[] { 78 }, GlobalData.ItemDataMng.items.ConvertAll(i => i.itemId));
 				bag.Close();
 			});
 		}
 		finally
 		{
-			GlobalData.ItemDataMng.items.Clear();
 			rows.Remove(501);
 		}
 	}
@@ -360,42 +393,53 @@ public class BagTests
 		}
 	}
 
-	// Jobs 13, 20: the stone matrix opens on the formation; a stone in its bag shows its icon, count and bonus, and a
-	// click puts it into the formation.
+	// Jobs 13, 20: the formation the server pushes at the start is kept before the stone matrix first opens; the
+	// frame lists the bag's stones, each with its icon, count and bonus; a click puts it into the formation, and
+	// the count the server then sends shows in the list.
 	[Fact]
 	public void AStoneInTheBagShowsItselfAndAClickEquipsIt()
 	{
+		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
+		items[700301] = new ItemData { id = 700301, type = (int)ItemType.matrixstone, __name = "Fang stone" };
 		((Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr"))[700301] = new Law_stone_attrData { id = 700301, runeType = 1, level = 2, attributes = "atk_0_50", __name = "Fang" };
 		GlobalData.StoneDataMng = new StoneDataManager();
 		StoneMatrixZhenfa.isTweening = false; // a formation closed mid-move leaves it set
-		var go = new GameObject("Stone");
-		Child<UISprite>(Child<UISprite>(go, "Sprite_icon").gameObject, "Sprite_iconfuhao");
-		foreach (var name in new[] { "Label_mingcheng ", "Label_shuliang", "Label_miaoshu", "Label_value" }) Child<UILabel>(go, name);
-		var stone = go.AddComponent<StoneMatrixBagItem>();
-		GameSession.Run(new[] { "on 20641001 20641002 lawList[0].runeList[0].runeType=0 lawList[0].runeList[1].runeType=1 lawList[0].runeList[1].equipList[0].itemId=0", "on 20641003 20641004" }, server =>
+		try
 		{
-			var equip = new List<int>();
-			server.Received += f => { if (System.BitConverter.ToInt16(f, 2) == 1003) lock (equip) equip.Add(System.BitConverter.ToInt32(f, 8)); };
-			var matrix = WindowStack.Instance.OpenWindow(WindowResId.StoneMatrixPanel);
-			var formation = (StoneMatrixZhenfa)WindowStack.Instance.GetWindow(WindowResId.StoneMatrixZhenfaPanel);
-			try
+			GameSession.Home(new[] {
+				"push 20231002" + Item(0, 5, 700301, 3),
+				"push 20641002 lawList[0].runeList[0].runeType=0 lawList[0].runeList[1].runeType=1 lawList[0].runeList[1].equipList[0].itemId=0",
+				"on 20641003 20231003 itemId=5 numb=2",
+				"on 20641003 20641004" }, (server, bigMap) =>
 			{
-				GameSession.TickUntil(() => GlobalData.StoneDataMng.GetMainInfo() != null);
-				stone.SetData(new StoneMatrixItemVo { modelid = 700301, number = 3, name = "Fang stone" });
-				string sign;
-				Assert.Equal(StoneMatrixBagItem.BgSprite(2, 1, out sign), go.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
-				Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "atk"), go.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
-				Assert.Equal("x3", go.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
-				Assert.Contains("50", go.transform.Find("Label_value").GetComponent<UILabel>().text);
-				UICamera.Click(go);
-				GameSession.TickUntil(() => { lock (equip) return equip.Contains(700301); });
-			}
-			finally
-			{
-				formation.Close();
-				matrix.Close();
-				Object.DestroyImmediate(go);
-			}
-		});
+				var equip = new List<int>();
+				server.Received += f => { if (System.BitConverter.ToInt16(f, 2) == 1003) lock (equip) equip.Add(System.BitConverter.ToInt32(f, 8)); };
+				Assert.NotNull(GlobalData.StoneDataMng.GetMainInfo());
+				var matrix = WindowStack.Instance.OpenWindow(WindowResId.StoneMatrixPanel);
+				var formation = (StoneMatrixZhenfa)WindowStack.Instance.GetWindow(WindowResId.StoneMatrixZhenfaPanel);
+				EngineLoop.Tick(1f / 30f);
+				try
+				{
+					GameObject stone = Assert.Single(matrix.GetComponentsInChildren<StoneMatrixBagItem>()).gameObject;
+					string sign;
+					Assert.Equal(StoneMatrixBagItem.BgSprite(2, 1, out sign), stone.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
+					Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "atk"), stone.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
+					Assert.Equal("x3", stone.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
+					Assert.Contains("50", stone.transform.Find("Label_value").GetComponent<UILabel>().text);
+					UICamera.Click(stone);
+					GameSession.TickUntil(() => { lock (equip) return equip.Contains(700301); });
+					GameSession.TickUntil(() => stone.transform.Find("Label_shuliang").GetComponent<UILabel>().text == "x2");
+				}
+				finally
+				{
+					formation.Close();
+					matrix.Close();
+				}
+			});
+		}
+		finally
+		{
+			items.Remove(700301);
+		}
 	}
 }

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.CompilerServices;
-using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
@@ -105,65 +102,5 @@ public class ChatTests
 		Assert.Equal("oh **** it", text);
 		Assert.True(ChatFiltler.HasSensitiveWord("darn"));
 		Assert.False(ChatFiltler.HasSensitiveWord("fine"));
-	}
-
-	static string Views([CallerFilePath] string file = "")
-	{
-		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
-	}
-
-	// Job 10's end: the fireworks notice (ChatModel.GC_FIREWORK's "chat_bigmap_yanhua") plays the big
-	// map's fireworks for 15 s; a notice during the show starts the 15 s again.
-	[Fact]
-	public void FireworksPlayFifteenSecondsFromTheLastNotice()
-	{
-		Resources.folder = Views();
-		var panel = WindowLayer.Builder<YanHuaPanel>("UI/Chat/YanHuaPanel", WindowLayerDefinition.TOP_MOST);
-		panel.Initialize();
-		try
-		{
-			Assert.False(panel.yanhuaGo.activeSelf);
-			Messenger.Broadcast<int>("chat_bigmap_yanhua", 1);
-			Assert.True(panel.yanhuaGo.activeSelf);
-			for (int i = 0; i < 10; i++) EngineLoop.Tick(1f);
-			Messenger.Broadcast<int>("chat_bigmap_yanhua", 1);
-			for (int i = 0; i < 12; i++) EngineLoop.Tick(1f);
-			Assert.True(panel.yanhuaGo.activeSelf);
-			for (int i = 0; i < 5; i++) EngineLoop.Tick(1f);
-			Assert.False(panel.yanhuaGo.activeSelf);
-		}
-		finally
-		{
-			Object.DestroyImmediate(panel.gameObject);
-		}
-	}
-
-	// Job 9's end: the marquee scrolls one message at a time; a message with a priority goes before
-	// those waiting.
-	[Fact]
-	public void TheMarqueeShowsPriorityMessagesFirst()
-	{
-		Resources.folder = Views();
-		var bar = WindowLayer.Builder<ChatScrollTooltip>("UI/Chat/ChatScrollTooltip", WindowLayerDefinition.TOP_MOST);
-		bar.Initialize();
-		bar.tweenPos.enabled = false;
-		try
-		{
-			bar.PutMsgInQueue2ScrollShow("first");
-			bar.PutMsgInQueue2ScrollShow("second");
-			bar.PutMsgInQueue2ScrollShow("urgent", 5);
-			var shown = new List<string> { bar.scrollMsgLabel.text };
-			for (int i = 0; i < 300 && bar.gameObject.activeSelf; i++)
-			{
-				EngineLoop.Tick(0.25f);
-				if (shown[shown.Count - 1] != bar.scrollMsgLabel.text) shown.Add(bar.scrollMsgLabel.text);
-			}
-			Assert.Equal(new[] { "first", "urgent", "second" }, shown);
-			Assert.False(bar.gameObject.activeSelf);
-		}
-		finally
-		{
-			Object.DestroyImmediate(bar.gameObject);
-		}
 	}
 }

@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The big map's chat panels: the chat panel, the fireworks layer and the system marquee, built on the scene
 /// layer with the home screen (MainUI's builder calls BuildChat and DestroyChat). The chat panel waits off
-/// screen at the start of its slide; the marquee scrolls the scope-0 system messages (chat_AddScrollingBroadcast).
+/// screen at the start of its slide, and the marquee hidden until the scope-0 system messages
+/// (chat_AddScrollingBroadcast) come: as the prefabs start, their tweens still.
 /// </summary>
 public partial class BigMapInstance
 {
@@ -21,6 +22,8 @@ public partial class BigMapInstance
 		yanHuaPanel.Initialize();
 		chatScrollTooltip = WindowLayer.Builder<ChatScrollTooltip>("UI/Chat/ChatScrollTooltip", WindowLayerDefinition.wldSceneWindowLayer);
 		chatScrollTooltip.Initialize();
+		chatScrollTooltip.tweenPos.enabled = false;
+		chatScrollTooltip.gameObject.SetActive(false);
 		Messenger.AddListener<ChatSystemData>(ChatEvent.chat_AddScrollingBroadcast.ToString(), OnScrollingBroadcast);
 	}
 
