@@ -97,4 +97,29 @@ public class NetTests
 		Assert.Equal(new[] { "first 1", "second 1", "pair 2", "second 3" }, heard);
 		Assert.False(Messenger.eventTable.ContainsKey("test_event"));
 	}
+
+	// One name heard in two forms (the bag's UPDATE_ITEM: plain by the bag, with the item's id by the guide):
+	// both listen at once, each broadcast reaches its own form, and either form can go first or stay alone.
+	[Fact]
+	public void MessengerKeepsOneNamesFormsApart()
+	{
+		var heard = new List<string>();
+		Callback plain = () => heard.Add("plain");
+		Callback<int> withId = n => heard.Add("id " + n);
+		Messenger.AddListener("test_forms", withId);
+		Messenger.AddListener("test_forms", plain);
+		Messenger.Broadcast("test_forms");
+		Messenger.Broadcast("test_forms", 7);
+		Messenger.RemoveListener("test_forms", withId);
+		Messenger.Broadcast("test_forms", 8);
+		Messenger.AddListener("test_forms", withId);
+		Messenger.Broadcast("test_forms", 9);
+		Messenger.RemoveListener("test_forms", plain);
+		Messenger.Broadcast("test_forms");
+		Messenger.Broadcast("test_forms", 10);
+		Messenger.RemoveListener("test_forms", withId);
+		Messenger.Broadcast("test_forms", 11);
+		Assert.Equal(new[] { "plain", "id 7", "id 9", "id 10" }, heard);
+		Assert.False(Messenger.eventTable.ContainsKey("test_forms"));
+	}
 }
