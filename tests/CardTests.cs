@@ -59,8 +59,10 @@ static class GameSession
 		return boot;
 	}
 
+	/// <summary>Leaves the scene (its screens and listeners go with it), then tears the start scene down.</summary>
 	public static void Stop(GameObject boot)
 	{
+		ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
 		SignInSdk.GameServer = setting;
 		HeartModel.Instance.Stop();
 		NetService.Close();

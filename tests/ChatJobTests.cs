@@ -44,7 +44,6 @@ public class ChatJobTests : IDisposable
 
 	public void Dispose()
 	{
-		ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
 		GameSession.Stop(boot);
 		server.Stop();
 	}
