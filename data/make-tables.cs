@@ -1,4 +1,5 @@
 #:project ../Civil.csproj
+#:property PublishAot=false
 // Writes the shipped config tables, data/config/<table>.bytes, through the rows' own Write: the rows one
 // after another. Run from the repository root:
 //     dotnet run --file data/make-tables.cs -p:UseArtifactsOutput=true -p:ArtifactsPath=/tmp/make-tables
@@ -16,10 +17,22 @@ Save("localization",
 Save("errorCode",
 	new ErrorCodeData { id = 1, __tip = "error_1" },
 	new ErrorCodeData { id = 2, __tip = "error_2" });
+// 501 top card quality, 701 top card star, 901 world chat VIP level, 1801 free gold draws a day, 1901 extra
+// vitality; 2062003 guild war shown, 2062004 its fee, 2062005/2062006 guild boss tries and attack rewards;
+// 2064001/2064002 stone compose rate and speed; 2065001 quick chat marquee priority.
 Save("common",
+	new CommonData { id = 501, __val = "5" },
 	new CommonData { id = 701, __val = "5" },
 	new CommonData { id = 901, __val = "0" },
-	new CommonData { id = 1901, __val = "1" });
+	new CommonData { id = 1801, __val = "3" },
+	new CommonData { id = 1901, __val = "1" },
+	new CommonData { id = 2062003, __val = "1" },
+	new CommonData { id = 2062004, __val = "100" },
+	new CommonData { id = 2062005, __val = "3" },
+	new CommonData { id = 2062006, __val = "501" },
+	new CommonData { id = 2064001, __val = "10" },
+	new CommonData { id = 2064002, __val = "5" },
+	new CommonData { id = 2065001, __val = "1" });
 // The fifteen VIP levels (GameUtils.VipLevelUpperLimit) that the start loads: level n at n*100 diamonds.
 var levels = new DataBase[15];
 var goods = new DataBase[15];
@@ -40,11 +53,168 @@ Save("gang_war_loc",
 	new Gang_war_locData { id = 5, type = 1, x = 150, y = 100 },
 	new Gang_war_locData { id = 6, type = 1, x = 150, y = -100 });
 
+// VipBuyData: the daily purchase limits of each VIP level 0 to 15 (golden touch, rations, big sail, war-god
+// dungeons), one more every five levels; the rations' price of the day's first and second purchase.
+var golden = new DataBase[16];
+var rations = new DataBase[16];
+var sail = new DataBase[16];
+var warGod = new DataBase[16];
+for (int vip = 0; vip <= 15; vip++)
+{
+	golden[vip] = new Goldentouch_levelData { id = vip, vip = vip, times = 3 + vip / 5 };
+	rations[vip] = new RationData { id = vip, vip = vip, buy_times = 2 + vip / 5, max_rations = 100, recover_ration_time = 300 };
+	sail[vip] = new Channel_vip_buy_timesData { id = vip, times = 1 + vip / 5 };
+	warGod[vip] = new War_god_buy_dun_count_limitData { id = vip, count = 1 + vip / 5 };
+}
+Save("goldentouch_level", golden);
+Save("ration", rations);
+Save("channel_vip_buy_times", sail);
+Save("war_god_buy_dun_count_limit", warGod);
+Save("ration_buy",
+	new Ration_buyData { id = 1, count = 1, diamond = 20, ration = 60 },
+	new Ration_buyData { id = 2, count = 2, diamond = 40, ration = 60 });
+
+// Items, cards and rewards that the screens below name: an ore (501), a usable one (502), the tavern's wine
+// (100089) and a stone (700301); a troop card (7101, troop 101) and a skill card (7102); the general 301.
+// new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
+Save("item",
+	new ItemData { id = 501, __name = "item_name_501", __info = "item_info_501", quality = 2, type = 1, icon = 501, sell = "1", sell_price = 20, use = "0", stack_number = 999 },
+	new ItemData { id = 502, __name = "item_name_502", __info = "item_info_502", quality = 1, type = 0, icon = 502, sell = "", use = "1", stack_number = 999 },
+	new ItemData { id = 100089, __name = "item_name_100089", __info = "item_info_100089", quality = 3, type = 0, icon = 100089, sell = "", use = "0", stack_number = 999 },
+	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 11, icon = 700301, sell = "", use = "0", stack_number = 99 });
+Save("card",
+	new CardData { id = 7101, __name = "card_name_7101", __info = "card_info_7101", quality_level = 2, star = 1 },
+	new CardData { id = 7102, __name = "card_name_7102", __info = "card_info_7102", quality_level = 2, star = 1 });
+Save("troop", new TroopData { id = 101, card_id = "7101", __name = "troop_name_101", model_id = 101, troop_type = 1, radius = 1, star = 1 });
+Save("strategos", new StrategosData { id = 301, __name = "strategos_name_301", __info = "strategos_info_301", model = 301, icon = 301 });
+Save("strategos_level", new Strategos_levelData { id = 1, grid = 2, nextgridlevel = 5, exp = 100 });
+Save("new_output",
+	new New_outputData { id = 990012, output_item = "501:1:3:3" },
+	new New_outputData { id = 990013, output_item = "501:1:2:2,501:1:4:4" },
+	new New_outputData { id = 990015, output_item = "7101:2:1:1" });
+Save("output_goto", new Output_gotoData { id = 1, item_id = 501, type = 1, function_id = 3, __function_name = "output_goto_1" });
+Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
+
+// Consumes: 70005 a guild's creation and feast, 70006 and 70007 the gold and diamond worship (the latter
+// with an ore).
+Save("consume",
+	new ConsumeData { id = 70005, consume_diamond = 300, consume_item = "" },
+	new ConsumeData { id = 70006, consume_gold = 1000, consume_item = "" },
+	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "31" });
+Save("consume_item", new Consume_itemData { id = 31, item_model_id = 501, number = 1 });
+
+// Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place.
+Save("task",
+	new TaskData { id = 910001, taskType = 1, where = 1, rewardOutPutId = 990012, __name = "task_name_910001", __info = "task_info_910001" },
+	new TaskData { id = 920001, taskType = 2, rewardOutPutId = 990012, __name = "task_name_920001", __info = "task_info_920001" },
+	new TaskData { id = 930001, taskType = 3, rewardOutPutId = 990012, __name = "task_name_930001", __info = "task_info_930001" });
+Save("city", new CityData { id = 1, group = 1, coordinate_id = 1, __name = "city_name_1", city_background = "bg1" });
+Save("city_group", new City_groupData { id = 1, position = 1 });
+Save("city_dungeon", new City_dungeonData { id = 101, city = 1, reward_output_id = 990012, ration = 5 });
+Save("bigmap_coordinate", new Bigmap_coordinateData { id = 1, x = 0, y = 0 });
+
+// Guild: create and apply, worship, feast, hall log, levels, tasks, icons, shop, boss, war points, banners.
+Save("gang_approve_rule",
+	new Gang_approve_ruleData { id = 0, isAuto = "false", floorLevel = 1 },
+	new Gang_approve_ruleData { id = 1, isAuto = "true", floorLevel = 1 });
+Save("gang_worship",
+	new Gang_worshipData { id = 1, outputId = 990012, __desc = "gang_worship_1" },
+	new Gang_worshipData { id = 2, outputId = 990012, consumeId = 70006, __desc = "gang_worship_2" },
+	new Gang_worshipData { id = 3, outputId = 990012, consumeId = 70007, __desc = "gang_worship_3" });
+Save("gang_feast",
+	new Gang_feastData { id = 1, consumeId = 70005, outputId = 990013, vipLv = 0, duration = 3600, dailyLimitCount = 1 },
+	new Gang_feastData { id = 2, consumeId = 70005, outputId = 990013, vipLv = 5, duration = 3600, dailyLimitCount = 1 });
+Save("gang_log", new Gang_logData { id = 1, __log = "gang_log_1" });
+Save("gang_level",
+	new Gang_levelData { id = 1, count = 10, taskCount = 1, exp = 100 },
+	new Gang_levelData { id = 2, count = 20, taskCount = 2, exp = 200 });
+Save("gang_task", new Gang_taskData { id = 1, __name = "gang_task_name_1", __des = "gang_task_des_1", cont = 30, coin = 10, level = 1 });
+Save("gang_icon", new Gang_iconData { id = 1, iconId = 1 });
+Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 990012 });
+Save("gang_boss", new Gang_bossData { id = 1, name = "gang_boss_1", skills = "-", battleId = 1, icon = 1, image = 1, bossIndex = 1, gangLimitLevel = 1 });
+Save("gang_war_point",
+	new Gang_war_pointData { id = 1, name = "gang_war_point_1", linkPoints = "2" },
+	new Gang_war_pointData { id = 2, name = "gang_war_point_2", linkPoints = "1" });
+Save("gang_color",
+	new Gang_colorData { id = 1, r = 255 },
+	new Gang_colorData { id = 2, b = 255 });
+
+// Recharge shop: two offers of diamonds, each doubled on its first purchase.
+Save("recharge",
+	new RechargeData { id = 1, goodsId = 1, __name = "recharge_name_1", product = "diamond_60", currency = "6", addDiamond = 60, firstMultiple = 2, isShow = 1, icon = 1 },
+	new RechargeData { id = 2, goodsId = 2, __name = "recharge_name_2", product = "diamond_300", currency = "30", addDiamond = 300, firstMultiple = 2, isShow = 1, icon = 2 });
+
+// Dungeon hub: an entry for each screen that it opens (FuBenSingleItem: type 1 battles, 2 shops, by function).
+Save("fuben",
+	new FubenData { id = 1, type = 1, funtionId = 2, index = 1, __name = "fuben_name_1", __info = "fuben_info_1", icon = "fuben1" },
+	new FubenData { id = 2, type = 1, funtionId = 51, index = 2, __name = "fuben_name_2", __info = "fuben_info_2", icon = "fuben2", freeCount = 3 },
+	new FubenData { id = 3, type = 1, funtionId = 55, index = 3, __name = "fuben_name_3", __info = "fuben_info_3", icon = "fuben3", freeCount = 3, cdTime = 300 },
+	new FubenData { id = 4, type = 1, funtionId = 56, index = 4, __name = "fuben_name_4", __info = "fuben_info_4", icon = "fuben4" },
+	new FubenData { id = 5, type = 1, funtionId = 57, index = 5, __name = "fuben_name_5", __info = "fuben_info_5", icon = "fuben5", freeCount = 5, cdTime = 300 },
+	new FubenData { id = 6, type = 1, funtionId = 58, index = 6, __name = "fuben_name_6", __info = "fuben_info_6", icon = "fuben6", freeCount = 5, cdTime = 300 },
+	new FubenData { id = 7, type = 1, funtionId = 65, index = 7, __name = "fuben_name_7", __info = "fuben_info_7", icon = "fuben7" },
+	new FubenData { id = 8, type = 1, funtionId = 66, index = 8, __name = "fuben_name_8", __info = "fuben_info_8", icon = "fuben8" },
+	new FubenData { id = 9, type = 2, funtionId = 50, index = 9, __name = "fuben_name_9", __info = "fuben_info_9", icon = "fuben9" },
+	new FubenData { id = 10, type = 2, funtionId = 61, index = 10, __name = "fuben_name_10", __info = "fuben_info_10", icon = "fuben10" });
+Save("colosseum", new ColosseumData { id = 1, level = 1, battles = 1, output_id = "990012", wave_number = "1", tips = 990012 });
+Save("escort_battle", new Escort_battleData { id = 71, battle_id = 1, output_id = 990012, level = 1 });
+Save("escort", new EscortData { id = 71, open_level = 1, sweep_level = 5, times = 5 });
+Save("pyramid", new PyramidData { id = 11, index = 1, level = 1, rations = 5, battles = 1, output_id = 990012 });
+Save("pyramid_chest", new Pyramid_chestData { id = 21, index = 1, level = 1, output_id = 990012 });
+Save("common_treasure", new Common_treasureData { id = 501, output_id = 990012, __treasure_name = "treasure_name_501", __treasure_openTips = "treasure_tips_501" });
+
+// PvP: the hub's order, the ranked grades, chests, cards and talk, the fair-play room's deck and goods.
+Save("fair_pvp_open",
+	new Fair_pvp_openData { id = 1, pvpType = 0, order = 1 },
+	new Fair_pvp_openData { id = 2, pvpType = 2, order = 2 });
+Save("rank",
+	new RankData { id = 6, min_rank = 0, max_rank = 99, distance_id = 1, star = 1, __info = "rank_6" },
+	new RankData { id = 7, min_rank = 100, max_rank = 199, distance_id = 2, star = 1, __info = "rank_7" });
+Save("qualifying_grade",
+	new Qualifying_gradeData { id = 1, open_score = 0, cards = "7101", __description = "qualifying_grade_1" },
+	new Qualifying_gradeData { id = 2, open_score = 100, cards = "7102", __description = "qualifying_grade_2" });
+Save("qualifying_talk",
+	new Qualifying_talkData { id = 1, __description = "qualifying_talk_1" },
+	new Qualifying_talkData { id = 2, __description = "qualifying_talk_2" });
+Save("qualifying_treasure", new Qualifying_treasureData { id = 1, treasure_type = 0, treasure_id = 501, big_rank_id = 1, wins = 0 });
+Save("fair_play_deck", new Fair_play_deckData { id = 3, type = 0, cards = "901", strategos = "902" });
+Save("fair_play_card", new Fair_play_cardData { id = 901, cardId = 7102, quality = 2, star = 1 });
+Save("fair_play_strategos", new Fair_play_strategosData { id = 902, level = 1, strategosId = 301 });
+Save("fair_play_goods", new Fair_play_goodsData { id = 5, outputId = 990012, score = 30 });
+
+// Tavern: the cellar's wine; the stone matrix's stone and its compose to level 2.
+Save("pub_wine", new Pub_wineData { id = 1, wineItemId = 100089, diamond = 50, wineCount = 5 });
+Save("law_stone_attr", new Law_stone_attrData { id = 700301, runeType = 1, level = 1, attributes = "hp_1_50", __name = "stone_name_700301" });
+Save("law_compose", new Law_composeData { id = 1, runeType = 1, level = 2, consumeId = 70005, probability = "40_60|60_80|80_100|100_100" });
+
+// Chat: a quick phrase and a system marquee.
+Save("fast_chat", new Fast_chatData { id = 3, showType = 1, __content = "fast_chat_3", __contentSelect = "fast_chat_select_3", __btnContent = "fast_chat_btn_3", __tip = "fast_chat_tip_3" });
+Save("broadcast", new BroadcastData { id = 1, info = "broadcast_1", scope = 0, type = 1, priority = 1 });
+
+// Newcomer week, online reward and the guide book.
+Save("noob_week_day_task", new Noob_week_day_taskData { id = 9951, dayIndex = 1, type = 1, smalltype = 995, rewardOutputId = 990012, __name = "noob_week_task_9951" });
+Save("noob_week_week_tasks", new Noob_week_week_tasksData { id = 1, TaskNum = 3, rewardOutputId = 990012 });
+Save("noob_week_day_reward", new Noob_week_day_rewardData { id = 1, dayIndex = 7, outputId = 990015 });
+Save("noob_week_shop", new Noob_week_shopData { id = 7, dayIndex = 1, outputId = 990012, originConsumeId = 70006, currentConsumeId = 70006, limitBuyCount = 1 });
+Save("daily_online_task", new Daily_online_taskData { id = 1, outputId = 990012, onlineTime = 1800 });
+Save("novice_raiders",
+	new Novice_raidersData { id = 1, tab = 1, sub_tab = 0, __title = "novice_raiders_title_1", __desc = "novice_raiders_desc_1" },
+	new Novice_raidersData { id = 2, tab = 2, sub_tab = 1, button = 1, fonction_id = 3, __title = "novice_raiders_title_2", __desc = "novice_raiders_desc_2", __BtnDes = "novice_raiders_btn_2" });
+
+// Battle: the fight's row (its deploy circle, win text and enemies) and the tower's defender.
+Save("battle", new BattleData { id = 1, type = 0, xy0 = "1 1", xy1 = "1 1", r = "3", __win = "battle_win_1", battle_background_audio = 1, enemies = 2 });
+Save("CruciataEnemy", new CruciataEnemyData { id = 1, iconId = 7101, __name = "cruciata_enemy_1", __info = "cruciata_enemy_info_1", quality = 2, star = 1 });
+
+// A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)
 {
 	var wd = new WriteData();
 	foreach (var row in rows)
 	{
+		foreach (var field in row.GetType().GetFields())
+		{
+			if (field.FieldType == typeof(string) && field.GetValue(row) == null) field.SetValue(row, "");
+		}
 		row.Write(wd);
 	}
 	File.WriteAllBytes(Path.Combine("data", "config", table + ".bytes"), wd.GetData());

@@ -88,30 +88,25 @@ public class VipTests
 		});
 	}
 
-	// Job 8: the next VIP level that allows more purchases and how many more, from the tables' rows; the top
-	// level keeps its own limit; an unknown kind gives nothing.
+	// Job 8: the next VIP level that allows more purchases and how many more, from the shipped rows (one more
+	// every five levels); the top level keeps its own limit; an unknown kind gives nothing.
 	[Fact]
 	public void NextVipLevelForMorePurchases()
 	{
 		GlobalData.VipMng.CurrentVipLevel = 1;
-		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("goldentouch_level");
-		rows[900] = new Goldentouch_levelData { id = 900, vip = 0, times = 1 };
-		for (int vip = 1; vip <= 15; vip++)
-			rows[900 + vip] = new Goldentouch_levelData { id = 900 + vip, vip = vip, times = vip < 4 ? 3 : 7 };
 		new VipBuyData().Initialize();
 		UpperVip next = VipBuyData.GetMoreBuyNumAndVipLevel(VipBuyType.Gold);
-		Assert.Equal(4, next.upperLevel);
-		Assert.Equal(4, next.extraNum);
+		Assert.Equal(5, next.upperLevel);
+		Assert.Equal(1, next.extraNum);
 		Assert.False(VipBuyData.goldVipDic.ContainsKey(0));
 
 		GlobalData.VipMng.CurrentVipLevel = 15;
 		next = VipBuyData.GetMoreBuyNumAndVipLevel(VipBuyType.Gold);
 		Assert.Equal(15, next.upperLevel);
-		Assert.Equal(7, next.extraNum);
+		Assert.Equal(6, next.extraNum);
 		Assert.Equal(0, VipBuyData.GetMoreBuyNumAndVipLevel((VipBuyType)99).upperLevel);
 		GlobalData.VipMng.CurrentVipLevel = 0;
-		for (int id = 900; id <= 915; id++)
-			rows.Remove(id);
+		new VipBuyData().Initialize();
 	}
 
 	// Job 5: the VIP shop asks for its goods when shown and lists them with their reward and price; a good's buy

@@ -3,6 +3,7 @@ using System;
 [Serializable]
 public class BattleData : DataBase
 {
+	public int id;
 	public int type;
 	public string xy0;
 	public string xy1;
@@ -24,6 +25,7 @@ public class BattleData : DataBase
 		}
 	}
 	public override void Read(ReadData rd){
+		id = rd.ReadInt();
 		type = rd.ReadInt();
 		xy0 = rd.ReadString();
 		xy1 = rd.ReadString();
@@ -34,6 +36,7 @@ public class BattleData : DataBase
 		lockOp = rd.ReadInt();
 	}
 	public override void Write(WriteData wd){
+		wd.Write(id);
 		wd.Write(type);
 		wd.Write(xy0);
 		wd.Write(xy1);

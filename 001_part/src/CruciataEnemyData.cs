@@ -3,6 +3,7 @@ using System;
 [Serializable]
 public class CruciataEnemyData : DataBase
 {
+	public int id;
 	public int iconId;
 	public string __name;
 	private string _name;
@@ -33,6 +34,7 @@ public class CruciataEnemyData : DataBase
 		}
 	}
 	public override void Read(ReadData rd){
+		id = rd.ReadInt();
 		iconId = rd.ReadInt();
 		__name = rd.ReadString();
 		__info = rd.ReadString();
@@ -40,6 +42,7 @@ public class CruciataEnemyData : DataBase
 		star = rd.ReadInt();
 	}
 	public override void Write(WriteData wd){
+		wd.Write(id);
 		wd.Write(iconId);
 		wd.Write(__name);
 		wd.Write(__info);

@@ -34,6 +34,7 @@ public class GameStart : MonoBehaviour
 		WindowQueueRegister.Initialize();
 		foreach (string model in models) InitModel(model);
 		GlobalData.VipMng.Initialize();
+		new VipBuyData().Initialize();
 		Messenger.AddListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
 		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
