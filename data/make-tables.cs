@@ -196,7 +196,9 @@ Save("noob_week_day_task", new Noob_week_day_taskData { id = 9951, dayIndex = 1,
 Save("noob_week_week_tasks", new Noob_week_week_tasksData { id = 1, TaskNum = 3, rewardOutputId = 990012 });
 Save("noob_week_day_reward", new Noob_week_day_rewardData { id = 1, dayIndex = 7, outputId = 990015 });
 Save("noob_week_shop", new Noob_week_shopData { id = 7, dayIndex = 1, outputId = 990012, originConsumeId = 70006, currentConsumeId = 70006, limitBuyCount = 1 });
-Save("daily_online_task", new Daily_online_taskData { id = 1, outputId = 990012, onlineTime = 1800 });
+Save("daily_online_task",
+	new Daily_online_taskData { id = 1, outputId = 990012, onlineTime = 1800 },
+	new Daily_online_taskData { id = 2, outputId = 990012, onlineTime = 3600 });
 Save("novice_raiders",
 	new Novice_raidersData { id = 1, tab = 1, sub_tab = 0, __title = "novice_raiders_title_1", __desc = "novice_raiders_desc_1" },
 	new Novice_raidersData { id = 2, tab = 2, sub_tab = 1, button = 1, fonction_id = 3, __title = "novice_raiders_title_2", __desc = "novice_raiders_desc_2", __BtnDes = "novice_raiders_btn_2" });

@@ -51,11 +51,12 @@ static class GameSession
 	{
 		setting = SignInSdk.GameServer;
 		SignInSdk.GameServer = gameServer;
-		GlobalData.ResetLogin();
 		Resources.folder = Views();
 		UnityEngine.Object.Instantiate(Resources.Load("Start/UI Root")).name = "UI Root";
 		var boot = new GameObject("Boot");
 		boot.AddComponent<GameStart>();
+		// After the start's Awake, which reads the localisation that the shipped rows' texts need.
+		GlobalData.ResetLogin();
 		return boot;
 	}
 

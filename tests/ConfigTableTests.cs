@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
@@ -41,6 +43,37 @@ public class ConfigTableTests
 		{
 			Assert.Equal(f.GetValue(row), f.GetValue(back));
 		}
+	}
+
+	/// <summary>Forgets the tables that DATA has read, so that they are read again from the shipped files.</summary>
+	public static void ShippedTables()
+	{
+		((Dictionary<string, Dictionary<int, object>>)typeof(DATA).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+	}
+
+	// The start loads every shipped table through DATA (each row keyed by its id) with no exception, and the
+	// battle guide's guide.xml is there beside them.
+	[Fact]
+	public void StartLoadsEveryShippedTable()
+	{
+		ShippedTables();
+		var exceptions = new List<string>();
+		Application.LogCallback log = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message); };
+		Application.logMessageReceived += log;
+		try
+		{
+			GameSession.Run(new string[0], () =>
+			{
+				foreach (string file in Directory.GetFiles(ResPath.ConfigPath, "*.bytes"))
+					Assert.NotEmpty((Dictionary<int, object>)DATA.GetItemsByFilename(Path.GetFileNameWithoutExtension(file)));
+			});
+		}
+		finally
+		{
+			Application.logMessageReceived -= log;
+		}
+		Assert.Empty(exceptions);
+		Assert.NotEmpty(GameTool.LoadXmlFile(Path.Combine(ResPath.ConfigPath, "guide.xml")).Children);
 	}
 
 	[Fact]

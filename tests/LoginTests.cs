@@ -288,26 +288,66 @@ public class LoginGameTests
 		Assert.Equal("Hero", GlobalData.PlayerVo.playerName);
 	}
 
-	// Jobs 17-18: a home screen button opens its module's screen; the toggle tweens the button bar down and back up.
+	// Jobs 17-18 and the shipped data: each home screen button opens its screen, as the shipped tables give it, with no
+	// exception (the dungeon hub lists the table's ten entries, the shop its two offers, the guild's apply screen the
+	// creation cost, the PvP hub its modes in the table's order, the guide book its tabs); the mission and position
+	// buttons run on the server's missions and city; the toggle tweens the button bar down and back up.
 	[Fact]
-	public void HomeScreenButtonOpensItsModuleAndTheToggleFoldsTheBar()
+	public void HomeScreenButtonsOpenTheirScreensWithTheShippedData()
 	{
-		GameSession.Home(new string[0], bigMap =>
+		ConfigTableTests.ShippedTables();
+		string hub = "on 20671001 20671002";
+		for (int i = 0; i < 10; i++) hub += " fubenList[" + i + "].id=" + (i + 1);
+		var exceptions = new List<string>();
+		Application.LogCallback log = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message); };
+		Application.logMessageReceived += log;
+		try
 		{
-			MainUIButton buttons = bigMap.mainUIPanel.mainUIButton;
-			WindowStack.Instance.CloseWindow(WindowResId.PlayerInformationPanel);
-			UICamera.Click((GameObject)buttons.Find("RoleInfoButton"));
-			Assert.IsType<PlayerInformationPanel>(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
-			Transform bar = ((GameObject)buttons.Find("bottomContainer")).transform;
-			foreach (float y in new[] { 168f, -180f })
+			GameSession.Home(new[] { hub, "on 20181001 20181002", "on 20351001 20351002", "on 20771001 20771002 pvpList[0].pvpType=0 pvpList[1].pvpType=2",
+				"on 20731005 20731006 state=1 time=5000", "push 20731008 listRewards[0].rewardId=1 listRewards[1].rewardId=2", "push 20010146 funStatusList[0].key=407 funStatusList[0].state=1",
+				"push 20131002 missionList[0].missionId=910001 missionList[0].missionState=1", "push 30361002 currentCity=1 cityGroupList[0].group=1" }, bigMap =>
 			{
-				UICamera.Click((GameObject)buttons.Find("ToggleButton"));
-				for (int i = 0; i < 7; i++) EngineLoop.Tick(0.1f);
-				Assert.Equal(y, bar.localPosition.y, 2);
-			}
-			HeartModel.Instance.Stop();
-			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
-		});
+				MainUIButton buttons = bigMap.mainUIPanel.mainUIButton;
+				GameSession.TickUntil(() => ((GameObject)buttons.Find("btn_onLineReward")).activeSelf && GlobalData.CitySystemVo.CurrentCity == 1);
+				foreach (var (button, screen, shows) in new (string, WindowRes, Func<WindowBase, bool>)[] {
+					("RoleInfoButton", WindowResId.PlayerInformationPanel, null), ("CardButton", WindowResId.CardPanel, null),
+					("GeneralButton", WindowResId.StrategosPanel, null), ("RankingButton", WindowResId.RankPanel, null),
+					("FriendButton", WindowResId.FriendPanel, null), ("ActivityButton", WindowResId.ActivityPanel, null),
+					("EmailButton", WindowResId.EmailPanel, null), ("MysteryButton", WindowResId.CardBagPanel, null),
+					("playerVipBtn", WindowResId.VipPanel, null), ("GrowMissionButton", WindowResId.AchievementPanel, null),
+					("CurrentGrowButton", WindowResId.AchievementPanel, null), ("DailyMissionButton", WindowResId.DailyMissionPanel, null),
+					("GoldenTouchButton", WindowResId.GoldenTouchPanel, null), ("StoneMatrixButton", WindowResId.StoneMatrixPanel, null),
+					("ButtonMonthCard", WindowResId.MonthCardPanel, null), ("ButtonCityWarLog", WindowResId.CityWarLogPanel, null),
+					("btn_onLineReward", WindowResId.OnLineRwardPanel, null), ("Button5NookWeek", WindowResId.NoobWeekPanel, null),
+					("ButtonRelicFuBen", WindowResId.FuBenCollectPanel, w => w.GetComponentsInChildren<FuBenSingleItem>().Length == 10
+						&& ((UILabel)w.GetComponentInChildren<FuBenSingleItem>().Find("FuBenName")).text == "fuben_name_1"),
+					("ShopButton", WindowResId.ShopPanel, w => Array.FindAll(w.GetComponentsInChildren<ShopItem>(), i => i.data != null).Length == 2),
+					("GangButton", WindowResId.GangApplyPanel, w => ((UILabel)w.Find("LabelConst")).text == "300"),
+					("PKButton", WindowResId.PVPOpenInfoPanel, w => ((UIScrollView)w.Find("ScrollView")).transform.Find("1_0") != null
+						&& ((UIScrollView)w.Find("ScrollView")).transform.Find("2_2") != null),
+					("Button4Strategy", WindowResId.NoviceRaidersPanel, w => w.transform.Find("TabScrollView/2") != null) })
+				{
+					Assert.True(UICamera.Click((GameObject)buttons.Find(button)), button);
+					GameSession.TickUntil(() => WindowStack.Instance.GetWindow(screen) != null && (shows == null || shows(WindowStack.Instance.GetWindow(screen))));
+					WindowStack.Instance.DestoryAll();
+				}
+				UICamera.Click((GameObject)buttons.Find("CurrentMissionButton"));
+				UICamera.Click((GameObject)buttons.Find("roleCurrentPos"));
+				Transform bar = ((GameObject)buttons.Find("bottomContainer")).transform;
+				foreach (float y in new[] { 168f, -180f })
+				{
+					UICamera.Click((GameObject)buttons.Find("ToggleButton"));
+					for (int i = 0; i < 7; i++) EngineLoop.Tick(0.1f);
+					Assert.Equal(y, bar.localPosition.y, 2);
+				}
+				ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+			});
+		}
+		finally
+		{
+			Application.logMessageReceived -= log;
+		}
+		Assert.Empty(exceptions);
 	}
 
 	// Job 21: the left tips show what the server sent: an unread mail, a friend request, a stamina gift to claim (the

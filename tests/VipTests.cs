@@ -346,7 +346,6 @@ public class VipTests
 	public void ShopListsOffersPaysUnpaidAndOpensVip()
 	{
 		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("recharge");
-		rows[991] = new RechargeData { id = 991, goodsId = 6, isShow = 1, currency = "6", product = "p991" };
 		rows[992] = new RechargeData { id = 992, goodsId = 7, isShow = 0, currency = "9", product = "p992" };
 		try
 		{
@@ -360,12 +359,12 @@ public class VipTests
 				ShopItem offer = null;
 				GameSession.TickUntil(() => (offer = System.Array.Find(shop.GetComponentsInChildren<ShopItem>(), i => i.data != null)) != null);
 				Assert.Equal("30/100", ((UILabel)shop.Find("progressLabel")).text);
-				Assert.Equal(991, ((ShopVo)offer.data).Id);
+				Assert.Equal(1, ((ShopVo)offer.data).Id);
 				Debounce();
 				UICamera.Click(offer.gameObject);
 				string pay = SignInSdk.Calls[SignInSdk.Calls.Count - 1];
 				Assert.StartsWith("OnPay", pay);
-				Assert.Contains("\"id\":\"991\"", pay);
+				Assert.Contains("\"id\":\"1\"", pay);
 				Assert.Equal(0, GlobalData.PlayerVo.diamond);
 
 				TowerTests.Deliver(new C2024_GC_VIP_UPGRADE_PUSH { vipLevel = 2, vipDiamond = 250 });
@@ -387,7 +386,6 @@ public class VipTests
 		}
 		finally
 		{
-			rows.Remove(991);
 			rows.Remove(992);
 			GlobalData.ShopData.RechargeDiamond = 0;
 			GlobalData.VipMng.CurrentVipLevel = 0;
