@@ -132,9 +132,15 @@ Save("gang_task", new Gang_taskData { id = 1, __name = "gang_task_name_1", __des
 Save("gang_icon", new Gang_iconData { id = 1, iconId = 1 });
 Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 990012 });
 Save("gang_boss", new Gang_bossData { id = 1, name = "gang_boss_1", skills = "-", battleId = 1, icon = 1, image = 1, bossIndex = 1, gangLimitLevel = 1 });
+// The war map's points by map id (gang_war_loc): each camp reaches its side's two points, the middle one all four.
 Save("gang_war_point",
-	new Gang_war_pointData { id = 1, name = "gang_war_point_1", linkPoints = "2" },
-	new Gang_war_pointData { id = 2, name = "gang_war_point_2", linkPoints = "1" });
+	new Gang_war_pointData { id = 0, name = "gang_war_point_0", linkPoints = "2 3" },
+	new Gang_war_pointData { id = 1, name = "gang_war_point_1", linkPoints = "5 6" },
+	new Gang_war_pointData { id = 2, name = "gang_war_point_2", linkPoints = "3 4" },
+	new Gang_war_pointData { id = 3, name = "gang_war_point_3", linkPoints = "2 4" },
+	new Gang_war_pointData { id = 4, name = "gang_war_point_4", linkPoints = "2 3 5 6" },
+	new Gang_war_pointData { id = 5, name = "gang_war_point_5", linkPoints = "4 6" },
+	new Gang_war_pointData { id = 6, name = "gang_war_point_6", linkPoints = "4 5" });
 Save("gang_color",
 	new Gang_colorData { id = 1, r = 255 },
 	new Gang_colorData { id = 2, b = 255 });
