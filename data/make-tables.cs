@@ -75,12 +75,13 @@ Save("ration_buy",
 	new Ration_buyData { id = 2, count = 2, diamond = 40, ration = 60 });
 
 // Items, cards and rewards that the screens below name: an ore (501), a usable one (502), the tavern's wine
-// (100089) and a stone (700301); a troop card (7101, troop 101) and a skill card (7102); the general 301.
-// new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
+// (100089), the war-god dungeons' token (110091) and a stone (700301); a troop card (7101, troop 101) and a
+// skill card (7102); the general 301. new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
 Save("item",
 	new ItemData { id = 501, __name = "item_name_501", __info = "item_info_501", quality = 2, type = 1, icon = 501, sell = "1", sell_price = 20, use = "0", stack_number = 999 },
 	new ItemData { id = 502, __name = "item_name_502", __info = "item_info_502", quality = 1, type = 0, icon = 502, sell = "", use = "1", stack_number = 999 },
 	new ItemData { id = 100089, __name = "item_name_100089", __info = "item_info_100089", quality = 3, type = 0, icon = 100089, sell = "", use = "0", stack_number = 999 },
+	new ItemData { id = 110091, __name = "item_name_110091", __info = "item_info_110091", quality = 3, type = 0, icon = 110091, sell = "", use = "0", stack_number = 999 },
 	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 11, icon = 700301, sell = "", use = "0", stack_number = 99 });
 Save("card",
 	new CardData { id = 7101, __name = "card_name_7101", __info = "card_info_7101", quality_level = 2, star = 1 },
@@ -193,9 +194,11 @@ Save("pub_wine", new Pub_wineData { id = 1, wineItemId = 100089, diamond = 50, w
 Save("law_stone_attr", new Law_stone_attrData { id = 700301, runeType = 1, level = 1, attributes = "hp_1_50", __name = "stone_name_700301" });
 Save("law_compose", new Law_composeData { id = 1, runeType = 1, level = 2, consumeId = 70005, probability = "40_60|60_80|80_100|100_100" });
 
-// Chat: a quick phrase and a system marquee.
+// Chat: a quick phrase, a system marquee, a reward's personal line and a city-war message (the city-war log's entry).
 Save("fast_chat", new Fast_chatData { id = 3, showType = 1, __content = "fast_chat_3", __contentSelect = "fast_chat_select_3", __btnContent = "fast_chat_btn_3", __tip = "fast_chat_tip_3" });
 Save("broadcast", new BroadcastData { id = 1, info = "broadcast_1", scope = 0, type = 1, priority = 1 });
+Save("item_reward_reason", new Item_reward_reasonData { id = 1, addChat = 1, __info = "item_reward_reason_1" });
+Save("city_war_log", new City_war_logData { id = 1, __log = "city_war_log_1" });
 
 // Newcomer week, online reward and the guide book.
 Save("noob_week_day_task", new Noob_week_day_taskData { id = 9951, dayIndex = 1, type = 1, smalltype = 995, rewardOutputId = 990012, __name = "noob_week_task_9951" });

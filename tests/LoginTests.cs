@@ -312,7 +312,7 @@ public class LoginGameTests
 				foreach (var (button, screen, shows) in new (string, WindowRes, Func<WindowBase, bool>)[] {
 					("RoleInfoButton", WindowResId.PlayerInformationPanel, null), ("CardButton", WindowResId.CardPanel, null),
 					("GeneralButton", WindowResId.StrategosPanel, null), ("RankingButton", WindowResId.RankPanel, null),
-					("FriendButton", WindowResId.FriendPanel, null), ("ActivityButton", WindowResId.ActivityPanel, null),
+					("FriendButton", WindowResId.FriendPanel, null), ("BagButton", WindowResId.BagPanel, null), ("ActivityButton", WindowResId.ActivityPanel, null),
 					("EmailButton", WindowResId.EmailPanel, null), ("MysteryButton", WindowResId.CardBagPanel, null),
 					("playerVipBtn", WindowResId.VipPanel, null), ("GrowMissionButton", WindowResId.AchievementPanel, null),
 					("CurrentGrowButton", WindowResId.AchievementPanel, null), ("DailyMissionButton", WindowResId.DailyMissionPanel, null),
