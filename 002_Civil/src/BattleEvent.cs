@@ -121,7 +121,6 @@ public enum BattleEvent
 	SHOW_HIT_POWER,
 	SHOW_HP,
 	SHOW_HP_MODIFY,
-	SHOW_RESULT,
 	SOLDIERS_CHANGE,
 	STAGE_PAUSE,
 	STAGE_RESUME,
@@ -145,4 +144,5 @@ public enum BattleEvent
 	status = SHOW_ARMY_STATUS,
 	Number = SHOW_HP_MODIFY,
 	GENERAL_ANIMATION = BATTLE_STATE_CHANGE,
+	SHOW_RESULT = BATTLE_RESULT, // SceneManager's result broadcast, heard by SimplyResult
 }

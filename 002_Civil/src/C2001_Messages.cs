@@ -718,15 +718,18 @@ public class C2001_GC_SYSTEM_OPEN : ProtocolBase
 public class C2001_GC_UPDATE_DIAMOND : ProtocolBase
 {
 	public const int CmdKey = 20010112;
+	public int diamond { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		diamond = rnp.ReadInt();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2001); wnp.Write((short)112);
+		wnp.Write(diamond);
 	}
 }
 
@@ -735,15 +738,18 @@ public class C2001_GC_UPDATE_DIAMOND : ProtocolBase
 public class C2001_GC_UPDATE_GOLD : ProtocolBase
 {
 	public const int CmdKey = 20010111;
+	public int gold { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		gold = rnp.ReadInt();
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2001); wnp.Write((short)111);
+		wnp.Write(gold);
 	}
 }
 

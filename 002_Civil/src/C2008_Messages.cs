@@ -76,15 +76,30 @@ public class C2008_GC_SKILL_UPGRADE : ProtocolBase
 public class C2008_GC_STRATEGOS : ProtocolBase
 {
 	public const int CmdKey = 20086002;
+	public short status { get; set; }
+	public listStrategos[] strategosList { get; set; }
 	[DoNotToLua]
 	public override void Read(ReadNetPacket rnp)
 	{
 		rnp.ReadShort(); rnp.ReadShort();
+		status = rnp.ReadShort();
+		int strategosListCount = rnp.ReadShort();
+		strategosList = new listStrategos[strategosListCount];
+		for (int i = 0; i < strategosListCount; i++)
+		{
+			strategosList[i] = new listStrategos();
+			strategosList[i].Read(rnp);
+		}
 	}
 	[DoNotToLua]
 	public override void Write(WriteNetPacket wnp)
 	{
 		wnp.Write((short)2008); wnp.Write((short)6002);
+		wnp.Write(status);
+		int strategosListCount = strategosList == null ? 0 : strategosList.Length;
+		wnp.Write((short)strategosListCount);
+		for (int i = 0; i < strategosListCount; i++)
+			strategosList[i].Write(wnp);
 	}
 }
 

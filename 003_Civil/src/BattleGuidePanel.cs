@@ -103,6 +103,7 @@ public class BattleGuidePanel : WindowLayerBase
         }
         RemoveGuideDataById(guideId);
         Messenger.Broadcast(BattleEvent.BATTLE_GUIDE_END.ToString());
+        Messenger.Broadcast(GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL.ToString());
         GlobalData.SceneVo.isBattleGuid = false;
         // Listeners must use this exact event name.
         Messenger.Broadcast<int>("guide_action_done", guideId);

@@ -69,6 +69,7 @@ public class FightModel
         NetService.Add(20061024, GC_PVP_FINISH);
 		NetService.Add(20041061, GC_BATTLE_TIP);
 		NetService.Add(20041007, val => Messenger.Broadcast(BattleEvent.USE_CARD_REF.ToString(), ((C2004_GC_CASE_CARD)val).status, ((C2004_GC_CASE_CARD)val).cardId));
+		NetService.Add(C2002_GC_ADD_TROOP.CmdKey, GC_ADD_TROOP);
 		NetService.Add(20041009, val => Messenger.Broadcast((((C2004_GC_CASE_GENERAL)val).status == 0 ? BattleGuideEvent.USE_SKILL_OK : BattleGuideEvent.USE_SKILL_FAIL).ToString(), GameCommonValue.UseSkillId));
 		InitEventListener ();
     }
@@ -198,6 +199,12 @@ public class FightModel
 	private void GC_ADD_CONTROL(object val)
 	{
 	}
+	private void GC_ADD_TROOP(object val)
+	{
+		var vo = new Civil.Modules.Battle.VO.EntityVO();
+		vo.SetData(val as C2002_GC_ADD_TROOP);
+		Messenger.Broadcast(BattleEvent.OCCUPY_INIT_TROOP.ToString(), vo);
+	}
     private void GC_FIGHT_INIT(object val)
     {
 		// Battle state and any pending guide are reset before the new scene data is parsed.
@@ -240,6 +247,7 @@ public class FightModel
         C2004_GC_INIT_GENERAL data = val as C2004_GC_INIT_GENERAL;
 		GlobalData.PlayerVo.GeneralId = data.generalId;
 		GlobalData.SceneVo.GaneralInfo = data;
+		Messenger.Broadcast(BattleEvent.GENERAL_INITIALIZED.ToString(), data.generalId);
 
 		// Before both flags are set, the payload is stored on PlayerVo and is not broadcast. It is
 		// held there for whatever reads it once the battle is ready.

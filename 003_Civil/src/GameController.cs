@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Switches scenes. EnterScene tells the listeners that the old scene exits and is destroyed, loads the
 /// engine scene of that name if one is given, makes the new scene's instance and tells them it was created
-/// and entered. LastSceneWindow is the screen to reopen on coming back from a battle.
+/// and entered; a PvP load shows the versus screen (PvpLoadingPanel) meanwhile. LastSceneWindow is the screen to reopen on coming back from a battle.
 /// </summary>
 public class GameController : SingletonMono<GameController>, SceneEventBase
 {
@@ -30,6 +30,13 @@ public class GameController : SingletonMono<GameController>, SceneEventBase
 		{
 			Notify(SceneEvent.seExit);
 			Notify(SceneEvent.seDestory);
+		}
+		if (loadType == LoadType.PVP)
+		{
+			// A PvP fight loads behind the versus screen, which goes once the battle has loaded (ON_LOADING_COMPLETED).
+			PvpLoadingPanel loading = ScriptManager.Instance.WrapperScriptBehaviour<PvpLoadingPanel>(ResourceLoader.Instantiate("UI/Loading/PvpLoadingPanel", ApplicationGlobal.UIRoot));
+			loading.Initialize();
+			loading.ShowPvpAnmation();
 		}
 		if (!string.IsNullOrEmpty(sceneName)) Application.LoadLevel(sceneName);
 		sceneInstance = sceneDefine == SceneDefinition.sdBigMap || sceneDefine == SceneDefinition.CITY_SCENE ? new BigMapInstance()

@@ -23,7 +23,7 @@ public class GameStart : MonoBehaviour
 		"ChatModel", "CitySystemDataModel", "EscortModel", "FairPlayingController", "FightModel", "GangController", "GoldenTouchModel",
 		"HouseModel", "LevelModel", "MissionModel", "NoobWeekController", "OnLineRewardManage", "OutputManager", "PVPOpenInfoController", "BattleLineDataModel",
 		"ActivityModel", "PlayerModel", "EmailController", "ScoopDiamondModel", "ShopModel", "Assets.Scripts.UIModule.Bag.DataModel.BagDataModel", "QualifyingModel", "CruciataShadowModel",
-		"FriendController", "SettingModel", "StoneMatrixModel" };
+		"FriendController", "SettingModel", "StoneMatrixModel", "StrategosDataModel" };
 
 	private void Awake()
 	{
@@ -34,6 +34,7 @@ public class GameStart : MonoBehaviour
 		WindowQueueRegister.Initialize();
 		foreach (string model in models) InitModel(model);
 		GlobalData.VipMng.Initialize();
+		GlobalData.CardUpGradeMaterialDataMng.Initialize();
 		Messenger.AddListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
 		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);

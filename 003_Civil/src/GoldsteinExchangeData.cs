@@ -20,10 +20,11 @@ public class GoldsteinExchangeData
 }
 
 /// <summary>
-/// One star level's upgrade materials of a card (the card_star_level table, whose rows are not in this tree).
+/// One star level's upgrade materials of a card: its card_star_level row.
 /// </summary>
 public class CardUpGradeMaterialVO
 {
+	public Card_star_levelData Data;
 }
 
 /// <summary>
@@ -32,6 +33,23 @@ public class CardUpGradeMaterialVO
 public class CardUpGradeMaterialDataManager
 {
 	public Dictionary<string, List<CardUpGradeMaterialVO>> Materials = new Dictionary<string, List<CardUpGradeMaterialVO>>();
+
+	/// <summary>Fills Materials from the card_star_level rows (the start calls it): each card's levels by star.</summary>
+	public void Initialize()
+	{
+		Materials.Clear();
+		var rows = new List<Card_star_levelData>();
+		foreach (object row in ((Dictionary<int, object>)DATA.GetItemsByFilename("card_star_level")).Values)
+			rows.Add((Card_star_levelData)row);
+		rows.Sort((a, b) => a.star.CompareTo(b.star));
+		foreach (Card_star_levelData row in rows)
+		{
+			List<CardUpGradeMaterialVO> levels;
+			if (!Materials.TryGetValue(row.cardId.ToString(), out levels))
+				Materials[row.cardId.ToString()] = levels = new List<CardUpGradeMaterialVO>();
+			levels.Add(new CardUpGradeMaterialVO { Data = row });
+		}
+	}
 
 	public List<CardUpGradeMaterialVO> GetCardUpGradeMaterialVOsById(string cardId)
 	{

@@ -10,6 +10,8 @@ public partial class PlayerModel
 		NetService.Add(C2001_GC_PLAYER_UPDATE_NAME.CmdKey, GC_PLAYER_UPDATE_NAME);
 		NetService.Add(C2001_GC_GET_FUNCTION_STATUS.CmdKey, GC_GET_FUNCTION_STATUS);
 		NetService.Add(C2001_GC_BUY_RATIONS.CmdKey, GC_BUY_RATIONS);
+		NetService.Add(C2001_GC_UPDATE_DIAMOND.CmdKey, GC_UPDATE_DIAMOND);
+		NetService.Add(C2001_GC_UPDATE_GOLD.CmdKey, GC_UPDATE_GOLD);
 	}
 
 	/// <summary>The functions' switches; the home screen hears the message after this.</summary>

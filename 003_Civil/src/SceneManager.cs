@@ -186,6 +186,7 @@ public class SceneManager : MonoBehaviour
     {
         GlobalData.IsBattleLoaded = true;
         GlobalData.CheckBattleInit();
+        Messenger.Broadcast(GameEvent.ON_LOADING_COMPLETED.ToString());
         StartCoroutine(playBattleCountDown());
     }
 
@@ -486,6 +487,7 @@ public class SceneManager : MonoBehaviour
                         bbController.AddBloodBar(troop);
                     }
                     Messenger.Broadcast<object>("be_add_new_troop_finish", troop.Id);
+                    Messenger.Broadcast<Puppet>(BattleEvent.PUPPET_NEW.ToString(), troop);
                     CheckIfMainBuilding(troop);
                 }
             }

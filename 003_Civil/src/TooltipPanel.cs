@@ -2,12 +2,13 @@ using UnityEngine;
 
 /// <summary>
 /// The tooltip layer: short messages (errors, gang chat scroll) on its labels, and the battle tooltips of
-/// cards and skills (no art here: they are logged).
+/// cards (no art here: they are logged) and of the commander skills (TooltipSkillInfo, made on first use).
 /// </summary>
 public class TooltipPanel : WindowLayerBase
 {
 	private UILabel errorMessage;
 	private UILabel chatScroll;
+	private TooltipSkillInfo skillInfo;
 
 	public override void Initialize()
 	{
@@ -33,8 +34,18 @@ public class TooltipPanel : WindowLayerBase
 
 	public void TooltipSkillInfo(object skill, Vector3 position)
 	{
-		Debug.Log("Tooltip skill " + skill);
+		if (skillInfo == null)
+		{
+			skillInfo = ScriptManager.Instance.WrapperScriptBehaviour<TooltipSkillInfo>(ResourceLoader.Instantiate("UI/Battle/TooltipSkillInfo", gameObject));
+			skillInfo.Initialize();
+		}
+		skillInfo.gameObject.SetActive(true);
+		skillInfo.transform.position = position;
+		skillInfo.UpdateSkillInfo(skill as Civil.Const.GeneralSkillDataVO);
 	}
 
-	public void CloseBattleTooltip() { }
+	public void CloseBattleTooltip()
+	{
+		if (skillInfo != null) skillInfo.gameObject.SetActive(false);
+	}
 }

@@ -11,11 +11,6 @@ public enum RenamedNotificationType
 
 public class RankSelectPanel : JallavanDialogBase { }
 public class RelicTipPanel : JallavanDialogBase { }
-public class StrategosSelectPanel : JallavanDialogBase
-{
-	public void InitStrategosList(object strategos) { }
-	public void UpdateStrategos(object strategos) { }
-}
 public class StoneMatrixFenjie : JallavanDialogBase { }
 public class StoneMatrixTujian : JallavanDialogBase { }
 public class BigSailCityPanel : JallavanDialogBase { }
@@ -34,10 +29,6 @@ public class StrategosExpUpPanel : JallavanDialogBase { }
 public class StrategosStrengthenPanel : JallavanDialogBase { }
 public class StrategosUpStartPanel : JallavanDialogBase { }
 public class GeneralDialoguePanel : JallavanDialogBase { }
-public class IntroDialoguePanel : JallavanDialogBase
-{
-	public void SetData(object data) { }
-}
 public class AchievementPanel : JallavanDialogBase { }
 public class UnifyAwardPanel : JallavanDialogBase { }
 public class CruciataPanel : JallavanDialogBase
@@ -46,7 +37,6 @@ public class CruciataPanel : JallavanDialogBase
 	public void ShowPanel() { }
 }
 public class FriendsGivePowerPanel : JallavanDialogBase { }
-public class CardPanel : JallavanDialogBase { }
 public class CardGroupTipsPanel : JallavanDialogBase { }
 public class CardGetWayPanel : JallavanDialogBase
 {
