@@ -39,6 +39,19 @@ Save("gang_war_loc",
 	new Gang_war_locData { id = 4, type = 1, x = 0, y = 0 },
 	new Gang_war_locData { id = 5, type = 1, x = 150, y = 100 },
 	new Gang_war_locData { id = 6, type = 1, x = 150, y = -100 });
+// Cards: card 1001 as the tavern draws it, its piece item 10010 (the pub_goods row's output, which the reveal
+// and the trophy exchange show) and its star levels 0 to 4, whose materials the exchange reads.
+Save("card", new CardData { id = 1001, __name = "card_1001", __info = "" });
+Save("pub_goods", new Pub_goodsData { id = 1, outputId = 1001, cupCount = 10, cardId = 1001 });
+Save("new_output", new New_outputData { id = 1001, rewards = "", output_item = "10010:1:1:1", randRewards = "" });
+Save("item", new ItemData { id = 10010, type = 11, quality = 1, icon = 10010, __name = "item_10010", __info = "", __nature = "",
+	convert_str = "", sell = "", sell_prompt = "", use = "", consume = "", use_info = "" });
+var starLevels = new DataBase[5];
+for (int star = 0; star < 5; star++)
+{
+	starLevels[star] = new Card_star_levelData { id = 1001 * 10 + star, cardId = 1001, star = star };
+}
+Save("card_star_level", starLevels);
 
 static void Save(string table, params DataBase[] rows)
 {

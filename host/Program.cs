@@ -1,7 +1,9 @@
 // The host example: does the engine's part of the start. It builds the start scene (the "UI Root" view and
 // the boot object), runs the frame loop, writes the screen as text to standard output (the game's log goes
 // to standard error) and takes commands on standard input:
-//   click <object path> | type <object path> <text> | frames <n> | show | quit
+//   click <object path> | type <object path> <text> | drag <from object path> <to object path> | frames <n> | show | quit
+// A click presses the mouse button over the object for one frame and releases it the next; a drag presses on
+// the first object, moves the pointer to the second over a frame and releases it there.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -73,12 +75,74 @@ public static class Host
 			string command = space < 0 ? line : line.Substring(0, space), rest = space < 0 ? "" : line.Substring(space + 1);
 			if (command == "quit") break;
 			if (command == "frames") Frames(int.Parse(rest));
-			else if (command == "click") screen.WriteLine(UICamera.Click(GameObject.Find(rest)) ? "clicked " + rest : "cannot click " + rest);
+			else if (command == "click") screen.WriteLine(Click(GameObject.Find(rest)) ? "clicked " + rest : "cannot click " + rest);
+			else if (command == "drag") screen.WriteLine(Drag(rest) ? "dragged " + rest : "cannot drag " + rest);
 			else if (command == "type") screen.WriteLine(TypeInto(rest) ? "typed" : "cannot type " + rest);
-			else if (command != "show") { screen.WriteLine("commands: click <path> | type <path> <text> | frames <n> | show | quit"); continue; }
+			else if (command != "show") { screen.WriteLine("commands: click <path> | type <path> <text> | drag <from path> <to path> | frames <n> | show | quit"); continue; }
 			if (command != "show" && command != "frames") Frames(1);
 			screen.Write(Screen());
 		}
+	}
+
+	/// <summary>Where the object is on the screen: through the UI camera for the UI, the main camera for the scene.</summary>
+	static Vector3 ScreenPoint(GameObject go)
+	{
+		Transform root = go.transform.root;
+		Camera camera = root.name == "UI Root" ? root.GetComponentInChildren<Camera>() : Camera.main;
+		return camera == null ? Vector3.zero : camera.WorldToScreenPoint(go.transform.position);
+	}
+
+	/// <summary>The mouse button (and Fire1) goes down or up with the pointer where it is.</summary>
+	static void Button(bool pressed)
+	{
+		Input.SetMouseButton(0, pressed);
+		Input.SetButton("Fire1", pressed);
+	}
+
+	/// <summary>Clicks the object (NGUI's press, release and click) with the mouse button down over it for a frame; the button goes up for the next.</summary>
+	static bool Click(GameObject go)
+	{
+		if (go == null) return false;
+		Input.mousePosition = ScreenPoint(go);
+		Button(true);
+		bool clicked = UICamera.Click(go);
+		Frames(1);
+		Button(false);
+		return clicked;
+	}
+
+	/// <summary>
+	/// Presses on the first object (OnPress, OnDragStart, the mouse button) for a frame, moves the pointer to the
+	/// second (OnDrag) for a frame, and releases there (OnDragEnd, OnDrop on the second, OnPress off, the button up).
+	/// Both paths are found as the longest start of the rest that names an active object, and what follows it.
+	/// </summary>
+	static bool Drag(string rest)
+	{
+		GameObject from = null, to = null;
+		for (int end = rest.LastIndexOf(' '); end > 0 && to == null; end = rest.LastIndexOf(' ', end - 1))
+		{
+			from = GameObject.Find(rest.Substring(0, end));
+			to = from == null ? null : GameObject.Find(rest.Substring(end + 1));
+		}
+		if (to == null) return false;
+		Input.mousePosition = ScreenPoint(from);
+		UICamera.currentTouch = new UICamera.MouseOrTouch { pos = Input.mousePosition, current = from, pressed = from, dragged = from };
+		UICamera.hoveredObject = from;
+		Button(true);
+		UICamera.Notify(from, "OnPress", true);
+		UICamera.Notify(from, "OnDragStart", null);
+		Frames(1);
+		Vector3 start = Input.mousePosition;
+		Input.mousePosition = ScreenPoint(to);
+		UICamera.currentTouch.pos = Input.mousePosition;
+		UICamera.currentTouch.current = UICamera.hoveredObject = to;
+		UICamera.Notify(UICamera.currentTouch.dragged, "OnDrag", (Vector2)(Input.mousePosition - start));
+		Frames(1);
+		UICamera.Notify(UICamera.currentTouch.dragged, "OnDragEnd", null);
+		UICamera.Notify(to, "OnDrop", UICamera.currentTouch.dragged);
+		Button(false);
+		UICamera.Notify(from, "OnPress", false);
+		return true;
 	}
 
 	// The object path is the longest start of the rest that names an active object; the text follows it.

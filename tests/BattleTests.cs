@@ -16,28 +16,31 @@ public class BattleTests
 		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
 	}
 
-	// Job 16: the commander skill tooltip shows the skill's name, description, food cost and level.
+	// Job 16: pressing a commander skill's slot shows the skill's tooltip; letting go hides it.
 	[Fact]
 	public void SkillTooltipShowsTheSkill()
 	{
-		Resources.folder = Views();
-		GameObject go = Object.Instantiate(Resources.Load("UI/Battle/TooltipSkillInfo")) as GameObject;
-		var tip = go.AddComponent<TooltipSkillInfo>();
-		tip.Initialize();
+		var rows = (Dictionary<int, object>)DATA.GetItemsByFilename("strategos_skill");
+		rows[40] = new Strategos_skillData { id = 40, __name = "Fire" };
 		try
 		{
-			tip.UpdateSkillInfo(new GeneralSkillDataVO { SkillName = "Fire", SkillInfo = "Burns", FoodConsume = 3, Level = 2 });
-			Assert.Equal("Fire", (tip.Find("NameLabel") as UILabel).text);
-			Assert.Equal("Burns", (tip.Find("InfoLabel") as UILabel).text);
-			Assert.Equal("3", (tip.Find("Label_Cost") as UILabel).text);
-			Assert.StartsWith("2", (tip.Find("LevelLabel") as UILabel).text);
-			// A null skill keeps what is shown.
-			tip.UpdateSkillInfo(null);
-			Assert.Equal("Fire", (tip.Find("NameLabel") as UILabel).text);
+			InBattle(() =>
+			{
+				GameSession.TickUntil(() => GlobalData.IsBattleReady);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_INIT_GENERAL { fightGeneralList = new[] { new listFightGeneral { numb = 0, isOpen = 1, generalModelId = 40 } } });
+				GameObject icon = War.mainUIBattlePanel.mainUISkillPanel.transform.Find("40/root/Sprite_Icon").gameObject;
+				UICamera.Notify(icon, "OnPress", true);
+				Transform tip = ApplicationGlobal.tooltip.transform.Find("TooltipSkillInfo");
+				Assert.True(tip.gameObject.activeSelf);
+				Assert.Equal("Fire", tip.Find("NameLabel").GetComponent<UILabel>().text);
+				UICamera.Notify(icon, "OnPress", false);
+				Assert.False(tip.gameObject.activeSelf);
+			});
 		}
 		finally
 		{
-			Object.DestroyImmediate(go);
+			rows.Remove(40);
 		}
 	}
 
@@ -118,10 +121,8 @@ public class BattleTests
 		{
 			InBattle(() =>
 			{
-				var vo = new EntityVO();
-				vo.SetData(new C2002_GC_ADD_TROOP { visualId = 7, controlId = 1, troopBaseId = 101, x = 1, y = 1, hp = 50,
-					troopAttrList = new[] { new listTroopAttrs { attrId = "sd", attrValue = 300 } } });
-				Messenger.Broadcast(BattleEvent.OCCUPY_INIT_TROOP.ToString(), vo);
+				TowerTests.Deliver(new C2002_GC_ADD_TROOP { visualId = 7, controlId = 1, troopBaseId = 101, x = 1, y = 1, hp = 50,
+					troopAttrList = new[] { new listTroopAttrs { attrId = "sd", attrValue = 300 } }, buffList = new listBuff[0] });
 				GameSession.TickUntil(() => SceneManager.Instance.DO.Count == 1);
 				Puppet unit = SceneManager.Instance.DO[0];
 				Assert.IsType<Civil.Modules.Battle.VO.NewAi>(unit);
@@ -321,7 +322,8 @@ public class BattleTests
 		}, sent, 7, 1);
 	}
 
-	// Job 13: the server's result ends the battle and brings up the result screen.
+	// Jobs 13 and 14: the server's result ends the battle and, after the finish, shows the result screen (a
+	// win: its drops); a tap on it, once its lock is over, leaves for the city.
 	[Fact]
 	public void ResultEndsTheBattleWithItsScreen()
 	{
@@ -330,7 +332,16 @@ public class BattleTests
 			TowerTests.Deliver(new C2004_GC_PLAYER_RESULT_FIGHT { winResult = 1, rewardList = new RewardList[0], datas = new map[0] });
 			Assert.True(GlobalData.IsBattleEnd);
 			Assert.True(SceneCityPanel.lastFightWin);
-			GameSession.TickUntil(() => GameObject.Find("SimplyResult")?.GetComponent<SimplyResult>() != null);
+			// Made at the end, the screen hides itself until the result is shown.
+			GameObject result = null;
+			GameSession.TickUntil(() => (result = GameObject.Find("SimplyResult")) != null);
+			GameSession.TickUntil(() => !result.activeSelf);
+			GameSession.TickUntil(() => result.activeSelf);
+			Assert.True(result.transform.Find("ResultGo/Win_Layer/Layer_diaoluo").gameObject.activeSelf);
+			Assert.False(result.transform.Find("ResultGo/Lose_Layer").gameObject.activeSelf);
+			EngineLoop.Tick(1.1f);
+			UICamera.Click(result.transform.Find("bg").gameObject);
+			Assert.Equal(SceneDefinition.CityScene, ApplicationGlobal.gameController.sceneDefinition);
 		});
 	}
 
@@ -408,12 +419,11 @@ public class BattleTests
 		{
 			WithUnits(() =>
 			{
-				var vo = new EntityVO();
-				vo.SetData(new C2002_GC_ADD_TROOP { visualId = 9, controlId = 2, troopBaseId = 102, x = 1, y = 2, hp = 3500 });
-				SceneManager.Instance.OnAddTroop(vo);
-				GameSession.TickUntil(() => SceneUtil.GetPlayer(9) != null);
 				MainUIBossPanel boss = War.mainUIBattlePanel.mainUIBossPanel;
-				Messenger.Broadcast(BattleEvent.PUPPET_NEW.ToString(), SceneUtil.GetPlayer(9));
+				Assert.False(((GameObject)boss.Find("BossFrom")).activeSelf);
+				TowerTests.Deliver(new C2002_GC_ADD_TROOP { visualId = 9, controlId = 2, troopBaseId = 102, x = 1, y = 2, hp = 3500,
+					troopAttrList = new listTroopAttrs[0], buffList = new listBuff[0] });
+				GameSession.TickUntil(() => SceneUtil.GetPlayer(9) != null);
 				Assert.True(((GameObject)boss.Find("BossFrom")).activeSelf);
 				Messenger.Broadcast(BattleEvent.PUPPET_UPDATE_HP.ToString(), (object)9, (object)1750, (object)3500);
 				Assert.Equal("1750/3500", ((UILabel)boss.Find("LabelHp")).text);
@@ -427,10 +437,12 @@ public class BattleTests
 		}
 	}
 
-	// Job 30: the HUD's face button offers the battle's faces; one picked is sent to the server.
+	// Job 30: the HUD's face button, shown once the battle's guide is over, offers the battle's faces; one
+	// picked is sent to the server.
 	[Fact]
 	public void QuickChatFaceIsSent()
 	{
+		Guides();
 		var faces = (Dictionary<int, object>)DATA.GetItemsByFilename("fast_chat");
 		faces[3] = new Fast_chatData { id = 3, sendType = (int)ChatType.BATTLE };
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
@@ -439,8 +451,12 @@ public class BattleTests
 			InBattle(() =>
 			{
 				MainUIQuickChatPanel chat = War.mainUIBattlePanel.mainUIQuickChatPanel;
-				// The button shows once the battle's guide hands the HUD back.
-				Messenger.Broadcast(GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL.ToString());
+				Assert.False(((GameObject)chat.Find("faceBtn")).activeSelf);
+				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+				TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 7 });
+				WindowBase dialogue = null;
+				GameSession.TickUntil(() => (dialogue = WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel)) != null);
+				UICamera.Click(dialogue.gameObject);
 				TowerTests.Click(chat, "faceBtn");
 				Assert.True(((GameObject)chat.Find("selectPanel")).activeSelf);
 				UICamera.Click(((UIGrid)chat.Find("selectFaceGrid")).transform.Find("3").gameObject);
@@ -464,11 +480,11 @@ public class BattleTests
 		{
 			InBattle(() =>
 			{
-				Messenger.Broadcast(BattleEvent.GENERAL_INITIALIZED.ToString(), 5);
+				TowerTests.Deliver(new C2004_GC_INIT_GENERAL { generalId = 5, fightGeneralList = new listFightGeneral[0] });
 				MainUIGeneralModel model = War.mainUIBattlePanel.mainUIGeneralModel;
 				Assert.Equal("Cao", model._generalName.text);
 				GlobalData.SceneVo.FightScript = 10008;
-				Messenger.Broadcast(BattleEvent.GENERAL_INITIALIZED.ToString(), 6);
+				TowerTests.Deliver(new C2004_GC_INIT_GENERAL { generalId = 6, fightGeneralList = new listFightGeneral[0] });
 				Assert.Equal(string.Empty, model._generalName.text);
 			});
 		}
@@ -505,9 +521,12 @@ public class BattleTests
 			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
 			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 7 });
 			Assert.True(GlobalData.SceneVo.isBattleGuid);
-			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel) != null);
+			WindowBase dialogue = null;
+			GameSession.TickUntil(() => (dialogue = WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel)) != null);
+			Assert.Equal("Hi", ((UILabel)dialogue.Find("Label_Content")).text);
 			Assert.Empty(sent);
-			Messenger.Broadcast(MissionEvent.DIALOG_CLOSE.ToString());
+			UICamera.Click(dialogue.gameObject);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel));
 			Assert.Equal(7, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
 			Assert.False(GlobalData.SceneVo.isBattleGuid);
 		}, sent);

@@ -13,20 +13,29 @@ public class LineupTests
 {
 	const string Fight = "on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101";
 
-	// The start's session with the player's general 301 (two grids at level 1) and troop cards 7101 and 7102.
+	// The start's session with the player's generals 301 and 302 (two grids at level 1), as the server sends
+	// them, and troop cards 7101 and 7102.
 	internal static void Session(string[] script, Action<GameServer> play)
 	{
 		Player();
 		try
 		{
-			GameSession.Run(script, play);
+			GameSession.Run(script, server =>
+			{
+				TowerTests.Deliver(new C2008_GC_STRATEGOS { strategosList = new[] { General(301), General(302) } });
+				play(server);
+			});
 		}
 		finally
 		{
 			GlobalData.PlayerVo.GetCardsList().Clear();
 			foreach (int id in new[] { 7101, 7102 })
 				((Dictionary<int, object>)DATA.GetItemsByFilename("troop")).Remove(id);
-			GlobalData.Strategosvo.StrategosDic.Remove(301);
+			foreach (int id in new[] { 301, 302 })
+			{
+				GlobalData.Strategosvo.StrategosDic.Remove(id);
+				((Dictionary<int, object>)DATA.GetItemsByFilename("strategos")).Remove(id);
+			}
 			GlobalData.Strategosvo.MainStrategos = 0;
 			GlobalData.StartFightFun = null;
 		}
@@ -42,10 +51,15 @@ public class LineupTests
 			troops[id] = new TroopData { id = id, card_id = id.ToString(), food = 3 };
 			GlobalData.PlayerVo.GetCardsList().Add(new CardVO { CardModelId = id, CardAcquire = 1, CardQuality = 2, FixedData = new CardSkillDataVO { CardId = id, CardType = CardDataType.CARD_TROOP } });
 		}
-		GlobalData.Strategosvo.StrategosDic[301] = new StrategosItemVO { HasNow = true, Level = 1, BaseData = { Id = 301, Name = "Hero" } };
+		var generals = (Dictionary<int, object>)DATA.GetItemsByFilename("strategos");
+		generals[301] = new StrategosData { id = 301, __name = "Hero" };
+		generals[302] = new StrategosData { id = 302, __name = "Other" };
 		GlobalData.Strategosvo.MainStrategos = 301;
 		GameCommonValue.BattleCardCount = -1;
 	}
+
+	static listStrategos General(int id) => new listStrategos { modelId = id, level = 1, attrList = new listAttr[0],
+		strategosPosList = new listStrategosPos[0], strategosEquipsList = new listStrategosEquips[0] };
 
 	internal static BattleLineupPanel Open(BattleType battle, Action fight)
 	{
@@ -142,7 +156,8 @@ public class LineupTests
 		});
 	}
 
-	// Job 5: picking another general sends it as the battle's main general; the reply rebuilds the view.
+	// Job 5: the change button lists the player's generals; the one picked is sent as the battle's main general
+	// and the reply rebuilds the view.
 	[Fact]
 	public void ChangingTheGeneralAsksTheServer()
 	{
@@ -150,13 +165,16 @@ public class LineupTests
 		{
 			var panel = Open(BattleType.ARENA_FIGHT, null);
 			GameSession.TickUntil(() => Tile(panel, 7102) != null);
-			var other = new StrategosItemVO { HasNow = true, Level = 1, BaseData = { Id = 302, Name = "Other" } };
-			BattleLineupStrategosItemControl.SelectedItem = new GameObject("pick").AddComponent<BattleLineupStrategosItemControl>();
-			BattleLineupStrategosItemControl.SelectedItem.Strategosvo = other;
-			Messenger.Broadcast(BattleLineupEvent.SELECT_STRATEGOS.ToString());
+			TowerTests.Click(panel, "Button_Change");
+			var picker = WindowStack.Instance.GetWindow(WindowResId.StrategosSelectPanel);
+			Transform grid = ((UIGrid)picker.Find("StrategosGrid")).transform;
+			Assert.Equal(2, grid.childCount);
+			Assert.Equal("Other", grid.Find("302/Label_Name").GetComponent<UILabel>().text);
+			UICamera.Click(grid.Find("302").gameObject);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.StrategosSelectPanel));
 			GameSession.TickUntil(() => GlobalData.Strategosvo.MainStrategos == 302);
 			Assert.Equal("Other", ((UILabel)panel.Find("Label_Name")).text);
-			Assert.Same(other, GlobalData.Strategosvo.CurrentStrategos);
+			Assert.Same(GlobalData.Strategosvo.StrategosDic[302], GlobalData.Strategosvo.CurrentStrategos);
 			panel.Close();
 		});
 	}

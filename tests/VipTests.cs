@@ -424,25 +424,18 @@ public class VipTests
 		}
 	}
 
-	// Jobs 22 and 23: each exchange slot shows its card's fragment progress; short of trophies the exchange only
-	// tips, with enough it sends the request; the card opens its preview.
+	// Jobs 22 and 23, on the shipped trophy row of card 1001 and its star levels: the exchange slot shows the
+	// card's fragment progress; short of trophies the exchange only tips, with enough it sends the request; the
+	// card opens its preview.
 	[Fact]
 	public void GoldsteinExchangeShowsProgressAndExchanges()
 	{
-		var server = TowerTests.Start(new string[0]);
 		bool sent = false;
-		server.Received += frame => sent |= System.BitConverter.ToInt16(frame, 2) == 1005;
-		var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("pub_goods");
-		goods[801] = new Pub_goodsData { id = 801, outputId = 990031, cupCount = 10, cardId = 70 };
-		var common = (Dictionary<int, object>)DATA.GetItemsByFilename("common");
-		object cap = common.GetValueOrDefault(701);
-		common[701] = new CommonData { id = 701, __val = "5" };
-		var card = new Civil.Data.Card.CardVO { CardModelId = 70, CardStar = 1, CardItemNum = 30, RisingStarNum = 60, FixedData = new Civil.Data.Skill.CardSkillDataVO { CardId = 70, Name = "K" } };
-		try
+		GameSession.Run(new[] { "on 20076030 20076031 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=30 cardList[0].risingStarNum=60" }, server =>
 		{
-			Outputs(990031);
-			GlobalData.PlayerVo.GetCardsList().Add(card);
-			GlobalData.CardUpGradeMaterialDataMng.Materials["70"] = new List<CardUpGradeMaterialVO> { new CardUpGradeMaterialVO(), new CardUpGradeMaterialVO() };
+			server.Received += frame => sent |= System.BitConverter.ToInt16(frame, 2) == 1005;
+			CardModel.Instance.CG_CARD_INFO();
+			GameSession.TickUntil(() => GlobalData.PlayerVo.GetCardVoByModelId(1001) != null);
 			var panel = WindowStack.Instance.OpenWindow(WindowResId.GoldsteinExchangePanel);
 			var slot = (GoldsteinExchangeItem)panel.Find("ExchangeCard1");
 			Assert.Equal("30/60", ((UILabel)slot.Find("ProcessLabel")).text);
@@ -452,18 +445,12 @@ public class VipTests
 			Assert.Equal(LS.Str("Bar_001"), Tip());
 			GlobalData.PlayerVo.cup = 10;
 			TowerTests.Click(slot, "ExchangeBtn");
-			TowerTests.Until(() => sent);
+			GameSession.TickUntil(() => sent);
 			TowerTests.Click(slot, "CardBtn");
 			WindowStack.Instance.GetWindow(WindowResId.CardPreviewPanel).Close();
 			panel.Close();
-		}
-		finally
-		{
-			goods.Remove(801);
-			if (cap == null) common.Remove(701); else common[701] = cap;
-			GlobalData.PlayerVo.GetCardsList().Remove(card);
-			TowerTests.Stop(server);
-		}
+		});
+		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
 	// Jobs 24 and 25: a box's tap asks the server, whose index picks the box that opens (the others turn over
