@@ -494,6 +494,42 @@ public class BattleTests
 		}
 	}
 
+	// Job 15: a PvP fight (the server's fight init with pvp set) loads behind the versus screen, which shows
+	// the player's and the opponent's grades and the opponent's name, and goes once the battle has loaded.
+	[Fact]
+	public void PvpFightLoadsBehindTheVersusScreen()
+	{
+		var battles = (Dictionary<int, object>)DATA.GetItemsByFilename("battle");
+		var ranks = (Dictionary<int, object>)DATA.GetItemsByFilename("rank");
+		battles[1] = new BattleData { enemies = 2 };
+		ranks[7] = new RankData { id = 7, min_rank = 100, max_rank = 199, info = "Silver" };
+		ranks[8] = new RankData { id = 8, min_rank = 200, max_rank = 299, info = "Gold" };
+		try
+		{
+			GameSession.Run(new[] { "on 20061001 20061002 score=120" }, () =>
+			{
+				QualifyingModel.Instance.CG_QUALIFYING_INFO();
+				GameSession.TickUntil(() => GlobalData.QualifyingMng.rankId == 7);
+				TowerTests.Deliver(new C2006_GC_QUALIFYING_OPPONENT { playerName = "Rival", rankId = 8, serverName = "" });
+				TowerTests.Deliver(new C2004_GC_FIGHT_INIT { battleId = 1, mapId = 1, camp = 1, fightScript = 10001, pvp = 1 });
+				PvpLoadingPanel versus = null;
+				GameSession.TickUntil(() => (versus = ApplicationGlobal.UIRoot.GetComponentInChildren<PvpLoadingPanel>()) != null);
+				GameSession.TickUntil(() => ((UILabel)versus.Find("enemyName")).text == "Rival");
+				Assert.Equal("Silver", ((UILabel)versus.Find("myLv")).text);
+				Assert.Equal("Gold", ((UILabel)versus.Find("enemyLv")).text);
+				GameSession.TickUntil(() => GlobalData.IsBattleLoaded);
+				GameSession.TickUntil(() => versus == null);
+				ApplicationGlobal.gameController.EnterScene(SceneDefinition.sdBigMap);
+			});
+		}
+		finally
+		{
+			battles.Remove(1);
+			ranks.Remove(7);
+			ranks.Remove(8);
+		}
+	}
+
 	// Writes guide.xml (read once a run): guides 7 to 11, each one step of an action with one item.
 	static void Guides()
 	{

@@ -222,22 +222,16 @@ public class CardTests
 		return row;
 	}
 
-	// Job 7: the tavern asks for its free draws on opening; a gold draw's reply reveals the drawn card.
+	// Job 7: the tavern asks for its free draws on opening; a gold draw's reply shows the drawn card (the
+	// shipped card 1001) in its pack, and a tap on the pack reveals the card's face with its name.
 	[Fact]
 	public void TavernShowsFreeDrawsAndRevealsAGoldDraw()
 	{
 		Row("common", 1801, new CommonData { id = 1801, __val = "3" });
-		Row("card", 7301, new CardData { id = 7301, __name = "Archer" });
-		// The card's piece: the item that the tavern exchange row naming the card gives.
-		var goods = (Dictionary<int, object>)DATA.GetItemsByFilename("pub_goods");
-		goods[7301] = new Pub_goodsData { id = 7301, cardId = 7301, outputId = 990073 };
-		Row("new_output", 990073, new New_outputData { id = 990073, output_item = "7390:1:5:5" });
-		Row("item", 7390, new ItemData { id = 7390, type = 11 });
 		GameSession.Run(new[] {
 			"on 20201001 20201002 goldTime=0 goldCount=2 diamondTime=9000 leftDiamondCount=0 cupCount=4",
-			"on 20201003 20201004 cardAddList[0].type=1 cardAddList[0].cardModelId=7301 cardAddList[0].cardStar=2" }, () =>
+			"on 20201003 20201004 cardAddList[0].type=1 cardAddList[0].cardModelId=1001 cardAddList[0].cardStar=2" }, () =>
 		{
-			GlobalData.OutputDataMng.InitData();
 			var panel = (CardBagPanel)WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
 			GameSession.TickUntil(() => GlobalData.PlayerVo.GoldCount == 2);
 			Assert.Equal("4", panel.transform.Find("labelCup").GetComponent<UILabel>().text);
@@ -245,16 +239,23 @@ public class CardTests
 			UICamera.Click(panel.transform.Find("btnGoldBuyOne").gameObject);
 			GameSession.TickUntil(() => panel.transform.Find("panelAwardObj").gameObject.activeSelf);
 			var shown = panel.transform.Find("panelAwardObj/oneAwardObj/0");
-			Assert.Equal("7301", shown.Find("CommonItem/Sprite_Icon").GetComponent<UISprite>().spriteName);
+			Assert.Equal("1001", shown.Find("CommonItem/Sprite_Icon").GetComponent<UISprite>().spriteName);
 			Assert.True(shown.Find("Stars/Sprite1").gameObject.activeSelf);
 			Assert.False(shown.Find("Stars/Sprite2").gameObject.activeSelf);
+			GameObject pack = panel.transform.Find("EffectClickBox").gameObject;
+			GameSession.TickUntil(() => pack.activeInHierarchy);
+			UICamera.Click(pack);
+			Transform face = panel.transform.Find("panelCardObj/CardPrefab");
+			GameSession.TickUntil(() => face.gameObject.activeInHierarchy);
+			Assert.Equal("card_1001", face.Find("Name").GetComponent<UILabel>().text);
+			Assert.Equal("1001", face.Find("Icon").GetComponent<UISprite>().spriteName);
 			panel.Close();
 		});
-		goods.Remove(7301);
+		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
-	// Job 8: the tavern's wine button opens the cellar, a row per pub_wine row; buying with enough diamonds
-	// reaches the server, short of diamonds it asks first and sends nothing.
+	// Job 8: the tavern's wine button opens the cellar, a row per pub_wine row; buying with enough diamonds (as
+	// the server counts them) reaches the server, short of diamonds it asks first and sends nothing.
 	[Fact]
 	public void CellarBuysWineOnlyWithEnoughDiamonds()
 	{
@@ -271,11 +272,11 @@ public class CardTests
 				var cellar = WindowStack.Instance.GetWindow(WindowResId.CellarPanel);
 				var row = cellar.transform.Find("CellarGrid").GetChild(0);
 				Assert.Equal("5", row.Find("LabelNum").GetComponent<UILabel>().text);
-				GlobalData.PlayerVo.diamond = 10;
+				TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 10 });
 				UICamera.Click(row.Find("BuyButton").gameObject);
 				Assert.True(ApplicationGlobal.alert.Alert.gameObject.activeSelf);
 				ApplicationGlobal.alert.Alert.gameObject.SetActive(false);
-				GlobalData.PlayerVo.diamond = 50;
+				TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 50 });
 				UICamera.Click(row.Find("BuyButton").gameObject);
 				GameSession.TickUntil(() => bought == 1);
 				cellar.Close();
@@ -357,48 +358,52 @@ public class CardTests
 		}
 	}
 
-	// Job 10: a tile's tap opens the get-way screen for an unheld card, the property or magic screen for a held
-	// troop or skill card (a troop row naming the card makes it a troop card), and converts when the pieces suffice.
+	// Jobs 10 and 11: the card screen asks for the player's cards and shows a tile each. A tile's tap opens the
+	// get-way screen for an unheld card, the property or magic screen for a held troop or skill card (a troop
+	// row naming the card makes it a troop card), and converts when the pieces suffice; a card's star-up sends
+	// the upgrade, whose reply redraws its stars.
 	[Fact]
-	public void CardTileTapsOpenTheirScreensOrConvert()
+	public void CardScreenTilesOpenTheirScreensConvertAndRiseAStar()
 	{
 		Row("common", 501, new CommonData { id = 501, __val = "5" });
+		foreach (int id in new[] { 7501, 7502, 7503, 7504 })
+			Row("card", id, new CardData { id = id });
 		Row("troop", 9501, new TroopData { id = 9501, card_id = "7501" });
-		Row("card", 7501, new CardData { id = 7501 });
-		Row("card", 7502, new CardData { id = 7502 });
-		Row("card_beginner", 750110, new Card_beginnerData { id = 750110, consume_id = 75 });
+		Row("troop", 9503, new TroopData { id = 9503, card_id = "7503" });
+		Row("card_beginner", 750310, new Card_beginnerData { id = 750310, consume_id = 75 });
 		Row("consume", 75, new ConsumeData { id = 75 });
-		var converted = new List<int>();
-		GameSession.Run(new string[0], server =>
+		var sent = new List<short>();
+		GameSession.Run(new[] {
+			"on 20076030 20076031 cardList[0].cardModelId=7501 cardList[0].cardQuality=1 cardList[0].risingStarNum=10 " +
+			"cardList[1].cardModelId=7502 cardList[1].cardAcquire=1 cardList[1].cardQuality=1 " +
+			"cardList[2].cardModelId=7503 cardList[2].cardAcquire=1 cardList[2].cardQuality=1 cardList[2].cardStar=1 " +
+			"cardList[3].cardModelId=7504 cardList[3].cardQuality=1 cardList[3].cardItemNum=10 cardList[3].risingStarNum=10",
+			"on 20076037 20076038 cardModelId=7503 cardStar=2" }, server =>
 		{
-			server.Received += frame =>
+			server.Received += frame => { lock (sent) sent.Add(BitConverter.ToInt16(frame, 2)); };
+			var panel = WindowStack.Instance.OpenWindow(WindowResId.CardPanel);
+			Transform grid = ((UIGrid)panel.Find("CardGrid")).transform;
+			GameSession.TickUntil(() => grid.childCount == 4);
+			// Each screen a tap opens is closed again, which shows the card screen again.
+			Type Tap(int id, WindowRes opens)
 			{
-				var sent = new C2007_CG_CARD_CONVERT_6049();
-				if (BitConverter.ToInt16(frame, 2) != 6049) return;
-				sent.Read(new Net.Package.ReadNetPacket(frame));
-				lock (converted) converted.Add(sent.cardModelId);
-			};
-			var owner = new GameObject("CardScreen");
-			var troops = owner.AddComponent<CardTroopPanelManager>();
-			var skills = owner.AddComponent<CardSkillPanelManager>();
-			WindowBase Tap(int id, byte acquire, short pieces, WindowRes opens)
-			{
-				var tile = ResourceLoader.Instantiate("Prefabs/Card/SmallCardPrefab", owner).GetComponent<SmallCardPrefabInfoManager>();
-				tile.cardTroopPanelManager = troops;
-				tile.cardSkillPanelManager = skills;
-				tile.UpdateInfo(new Civil.Data.Card.CardVO { CardModelId = id, CardAcquire = acquire, CardQuality = 1, CardItemNum = pieces, RisingStarNum = 10, FixedData = Civil.Data.Skill.SkillDataManager.GetCardSkill(id) });
-				UICamera.Click(tile.gameObject);
-				return opens == null ? null : WindowStack.Instance.GetWindow(opens);
+				UICamera.Click(grid.Find(id + "/" + id).gameObject);
+				WindowBase opened = opens == null ? null : WindowStack.Instance.GetWindow(opens);
+				opened?.Close();
+				return opened?.GetType();
 			}
-			Assert.IsType<CardGetWayPanel>(Tap(7501, 0, 0, WindowResId.CardGetWayPanel));
-			Assert.IsType<CardPropertyPanel>(Tap(7501, 1, 0, WindowResId.CardPropertyPanel));
-			Assert.IsType<CardMagicPanel>(Tap(7502, 1, 0, WindowResId.CardMagicPanel));
-			Tap(7502, 0, 10, null);
-			GameSession.TickUntil(() => converted.Count == 1);
-			Assert.Equal(7502, converted[0]);
+			Assert.Equal(typeof(CardGetWayPanel), Tap(7501, WindowResId.CardGetWayPanel));
+			Assert.Equal(typeof(CardPropertyPanel), Tap(7503, WindowResId.CardPropertyPanel));
+			Assert.Equal(typeof(CardMagicPanel), Tap(7502, WindowResId.CardMagicPanel));
+			Tap(7504, null);
+			GameSession.TickUntil(() => sent.Contains(6049));
+			Assert.False(grid.Find("7503/7503/Stars/Stars/Star1").gameObject.activeSelf);
+			UICamera.Click(grid.Find("7503/Button_Star").gameObject);
+			GameSession.TickUntil(() => GlobalData.PlayerVo.GetCardVoByModelId(7503).CardStar == 2);
+			Assert.True(grid.Find("7503/7503/Stars/Stars/Star1").gameObject.activeSelf);
 			WindowStack.Instance.DestoryAll();
-			UnityEngine.Object.DestroyImmediate(owner);
 		});
+		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
 	// Job 12: the grades' cards screen shows a row per grade; cards of grades above the player's best are locked.

@@ -244,7 +244,7 @@ public class CityTests
 	public void SweepACityThenAgainFromTheResult()
 	{
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[501] = new ItemData { id = 501, quality = 2 };
-		Table("new_output", new New_outputData { id = 990012, output_item = "501:1:3:3" });
+		((Dictionary<int, object>)DATA.GetItemsByFilename("new_output"))[990012] = new New_outputData { id = 990012, output_item = "501:1:3:3" };
 		GlobalData.OutputDataMng.InitData();
 		OnMap(new[] { 101 }, new[] { "on 30361008 30361009 city=1 times=1 citySweepList[0].times=1 citySweepList[0].rewardList[0].type=1 citySweepList[0].rewardList[0].id=501 citySweepList[0].rewardList[0].count=3" }, (sent, scene) =>
 		{
