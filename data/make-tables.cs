@@ -19,7 +19,8 @@ Save("errorCode",
 Save("common",
 	new CommonData { id = 701, __val = "5" },
 	new CommonData { id = 901, __val = "0" },
-	new CommonData { id = 1901, __val = "1" });
+	new CommonData { id = 1901, __val = "1" },
+	new CommonData { id = 501, __val = "5" });
 // The fifteen VIP levels (GameUtils.VipLevelUpperLimit) that the start loads: level n at n*100 diamonds.
 var levels = new DataBase[15];
 var goods = new DataBase[15];
@@ -40,7 +41,8 @@ Save("gang_war_loc",
 	new Gang_war_locData { id = 5, type = 1, x = 150, y = 100 },
 	new Gang_war_locData { id = 6, type = 1, x = 150, y = -100 });
 // Cards: card 1001 as the tavern draws it, its piece item 10010 (the pub_goods row's output, which the reveal
-// and the trophy exchange show) and its star levels 0 to 4, whose materials the exchange reads.
+// and the trophy exchange show) and its star levels 0 to 4, whose materials the exchange reads. (Common row
+// 501 above is the cards' highest quality, which a card tile reads.)
 Save("card", new CardData { id = 1001, __name = "card_1001", __info = "" });
 Save("pub_goods", new Pub_goodsData { id = 1, outputId = 1001, cupCount = 10, cardId = 1001 });
 Save("new_output", new New_outputData { id = 1001, rewards = "", output_item = "10010:1:1:1", randRewards = "" });

@@ -365,7 +365,6 @@ public class CardTests
 	[Fact]
 	public void CardScreenTilesOpenTheirScreensConvertAndRiseAStar()
 	{
-		Row("common", 501, new CommonData { id = 501, __val = "5" });
 		foreach (int id in new[] { 7501, 7502, 7503, 7504 })
 			Row("card", id, new CardData { id = id });
 		Row("troop", 9501, new TroopData { id = 9501, card_id = "7501" });
