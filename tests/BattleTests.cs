@@ -61,18 +61,18 @@ public class BattleTests
 		Assert.Equal(1, done);
 	}
 
-	// The program's start, a fight init for map 1 (camp 1) and frames until the level and its path grid
-	// are in (and the server's init end, unless not inited); play runs in the battle, which is left for the big map after.
+	// The program's start, the server's fight init for map 1 (camp 1) at the login and frames until the level and
+	// its path grid are in (and the server's init end, unless not inited); play runs in the battle, which is left
+	// for the big map after.
 	static void InBattle(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent = null, bool inited = true)
 	{
 		var battles = (Dictionary<int, object>)DATA.GetItemsByFilename("battle");
 		battles[1] = new BattleData { enemies = 2 };
 		try
 		{
-			GameSession.Run(new string[0], server =>
+			GameSession.Run(new[] { "push 20041001 battleId=1 mapId=1 camp=1 fightScript=10002" }, server =>
 			{
 				if (sent != null) server.Received += sent.Enqueue;
-				TowerTests.Deliver(new C2004_GC_FIGHT_INIT { battleId = 1, mapId = 1, camp = 1, fightScript = 10002 });
 				GameSession.TickUntil(() => GlobalData.IsBattleLoaded);
 				if (inited) TowerTests.Deliver(new C2004_GC_FIGHT_INIT_END());
 				play();
@@ -506,12 +506,12 @@ public class BattleTests
 		ranks[8] = new RankData { id = 8, min_rank = 200, max_rank = 299, info = "Gold" };
 		try
 		{
-			GameSession.Run(new[] { "on 20061001 20061002 score=120" }, () =>
+			// The ranked match's opponent and fight init come after the player's ranking.
+			GameSession.Run(new[] { "on 20061001 20061002 score=120", "on 20061001 20061010 playerName=Rival rankId=8 serverName=",
+				"on 20061001 20041001 battleId=1 mapId=1 camp=1 fightScript=10001 pvp=1" }, () =>
 			{
 				QualifyingModel.Instance.CG_QUALIFYING_INFO();
 				GameSession.TickUntil(() => GlobalData.QualifyingMng.rankId == 7);
-				TowerTests.Deliver(new C2006_GC_QUALIFYING_OPPONENT { playerName = "Rival", rankId = 8, serverName = "" });
-				TowerTests.Deliver(new C2004_GC_FIGHT_INIT { battleId = 1, mapId = 1, camp = 1, fightScript = 10001, pvp = 1 });
 				PvpLoadingPanel versus = null;
 				GameSession.TickUntil(() => (versus = ApplicationGlobal.UIRoot.GetComponentInChildren<PvpLoadingPanel>()) != null);
 				GameSession.TickUntil(() => ((UILabel)versus.Find("enemyName")).text == "Rival");

@@ -265,14 +265,14 @@ public class CardTests
 		Messenger.AddListener(CardSystemEvent.DrawUseWineBack.ToString(), wine);
 		try
 		{
-			GameSession.Run(new[] { "on 20201007 20201008" }, () =>
+			GameSession.Run(new[] { "on 20201007 20201008", "push 20010112 diamond=10" }, () =>
 			{
 				var bag = WindowStack.Instance.OpenWindow(WindowResId.CardBagPanel);
 				UICamera.Click(bag.transform.Find("wineButton").gameObject);
 				var cellar = WindowStack.Instance.GetWindow(WindowResId.CellarPanel);
 				var row = cellar.transform.Find("CellarGrid").GetChild(0);
 				Assert.Equal("5", row.Find("LabelNum").GetComponent<UILabel>().text);
-				TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 10 });
+				GameSession.TickUntil(() => GlobalData.PlayerVo.diamond == 10);
 				UICamera.Click(row.Find("BuyButton").gameObject);
 				Assert.True(ApplicationGlobal.alert.Alert.gameObject.activeSelf);
 				ApplicationGlobal.alert.Alert.gameObject.SetActive(false);
@@ -358,7 +358,7 @@ public class CardTests
 		}
 	}
 
-	// Jobs 10 and 11: the card screen asks for the player's cards and shows a tile each. A tile's tap opens the
+	// Jobs 10 and 11: the card screen (the home screen's card button) asks for the player's cards and shows a tile each. A tile's tap opens the
 	// get-way screen for an unheld card, the property or magic screen for a held troop or skill card (a troop
 	// row naming the card makes it a troop card), and converts when the pieces suffice; a card's star-up sends
 	// the upgrade, whose reply redraws its stars.
@@ -372,15 +372,16 @@ public class CardTests
 		Row("card_beginner", 750310, new Card_beginnerData { id = 750310, consume_id = 75 });
 		Row("consume", 75, new ConsumeData { id = 75 });
 		var sent = new List<short>();
-		GameSession.Run(new[] {
+		GameSession.Home(new[] {
 			"on 20076030 20076031 cardList[0].cardModelId=7501 cardList[0].cardQuality=1 cardList[0].risingStarNum=10 " +
 			"cardList[1].cardModelId=7502 cardList[1].cardAcquire=1 cardList[1].cardQuality=1 " +
 			"cardList[2].cardModelId=7503 cardList[2].cardAcquire=1 cardList[2].cardQuality=1 cardList[2].cardStar=1 " +
 			"cardList[3].cardModelId=7504 cardList[3].cardQuality=1 cardList[3].cardItemNum=10 cardList[3].risingStarNum=10",
-			"on 20076037 20076038 cardModelId=7503 cardStar=2" }, server =>
+			"on 20076037 20076038 cardModelId=7503 cardStar=2" }, (server, bigMap) =>
 		{
 			server.Received += frame => { lock (sent) sent.Add(BitConverter.ToInt16(frame, 2)); };
-			var panel = WindowStack.Instance.OpenWindow(WindowResId.CardPanel);
+			TowerTests.Click(bigMap.mainUIPanel, "CardButton");
+			var panel = WindowStack.Instance.GetWindow(WindowResId.CardPanel);
 			Transform grid = ((UIGrid)panel.Find("CardGrid")).transform;
 			GameSession.TickUntil(() => grid.childCount == 4);
 			// Each screen a tap opens is closed again, which shows the card screen again.

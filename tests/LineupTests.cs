@@ -20,9 +20,9 @@ public class LineupTests
 		Player();
 		try
 		{
-			GameSession.Run(script, server =>
+			GameSession.Run(new List<string>(script) { "push 20086002 strategosList[0].modelId=301 strategosList[0].level=1 strategosList[1].modelId=302 strategosList[1].level=1" }.ToArray(), server =>
 			{
-				TowerTests.Deliver(new C2008_GC_STRATEGOS { strategosList = new[] { General(301), General(302) } });
+				GameSession.TickUntil(() => GlobalData.Strategosvo.StrategosDic.ContainsKey(302));
 				play(server);
 			});
 		}
@@ -57,9 +57,6 @@ public class LineupTests
 		GlobalData.Strategosvo.MainStrategos = 301;
 		GameCommonValue.BattleCardCount = -1;
 	}
-
-	static listStrategos General(int id) => new listStrategos { modelId = id, level = 1, attrList = new listAttr[0],
-		strategosPosList = new listStrategosPos[0], strategosEquipsList = new listStrategosEquips[0] };
 
 	internal static BattleLineupPanel Open(BattleType battle, Action fight)
 	{
