@@ -20,11 +20,10 @@ public class GoldsteinExchangeData
 }
 
 /// <summary>
-/// One star level's upgrade materials of a card: its card_star_level row.
+/// One star level's upgrade materials of a card (a card_star_level row).
 /// </summary>
 public class CardUpGradeMaterialVO
 {
-	public Card_star_levelData Data;
 }
 
 /// <summary>
@@ -47,7 +46,7 @@ public class CardUpGradeMaterialDataManager
 			List<CardUpGradeMaterialVO> levels;
 			if (!Materials.TryGetValue(row.cardId.ToString(), out levels))
 				Materials[row.cardId.ToString()] = levels = new List<CardUpGradeMaterialVO>();
-			levels.Add(new CardUpGradeMaterialVO { Data = row });
+			levels.Add(new CardUpGradeMaterialVO());
 		}
 	}
 
