@@ -73,7 +73,8 @@ public class BattleTests
 			GameSession.Run(new[] { "push 20041001 battleId=1 mapId=1 camp=1 fightScript=10002" }, server =>
 			{
 				if (sent != null) server.Received += sent.Enqueue;
-				GameSession.TickUntil(() => GlobalData.IsBattleLoaded);
+				// The scene is there once the fight init has come (which clears the last battle's flags).
+				GameSession.TickUntil(() => SceneManager.Instance != null && GlobalData.IsBattleLoaded);
 				if (inited) TowerTests.Deliver(new C2004_GC_FIGHT_INIT_END());
 				play();
 				ApplicationGlobal.gameController.EnterScene(SceneDefinition.sdBigMap);
