@@ -74,6 +74,8 @@ public static class NetService
 		}
 		catch (IOException) { }
 		catch (ObjectDisposedException) { }
+		// A connection closed before its first read (a quick reconnect) no longer reads.
+		catch (InvalidOperationException) { }
 		disconnected = true;
 	}
 
