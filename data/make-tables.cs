@@ -29,7 +29,7 @@ Save("common",
 	new CommonData { id = 2062003, __val = "1" },
 	new CommonData { id = 2062004, __val = "100" },
 	new CommonData { id = 2062005, __val = "3" },
-	new CommonData { id = 2062006, __val = "501" },
+	new CommonData { id = 2062006, __val = "2001" },
 	new CommonData { id = 2064001, __val = "10" },
 	new CommonData { id = 2064002, __val = "5" },
 	new CommonData { id = 2065001, __val = "1" });
@@ -52,6 +52,17 @@ Save("gang_war_loc",
 	new Gang_war_locData { id = 4, type = 1, x = 0, y = 0 },
 	new Gang_war_locData { id = 5, type = 1, x = 150, y = 100 },
 	new Gang_war_locData { id = 6, type = 1, x = 150, y = -100 });
+// Cards: card 1001 as the tavern draws it, its piece item 10010 (the pub_goods row's output 1001, which the
+// reveal and the trophy exchange show; the card, item and output rows are with the items below) and its star
+// levels 0 to 4, whose materials the exchange reads. (Common row 501 above is the cards' highest quality, which
+// a card tile reads.)
+Save("pub_goods", new Pub_goodsData { id = 1, outputId = 1001, cupCount = 10, cardId = 1001 });
+var starLevels = new DataBase[5];
+for (int star = 0; star < 5; star++)
+{
+	starLevels[star] = new Card_star_levelData { id = 1001 * 10 + star, cardId = 1001, star = star };
+}
+Save("card_star_level", starLevels);
 
 // VipBuyData: the daily purchase limits of each VIP level 0 to 15 (golden touch, rations, big sail, war-god
 // dungeons), one more every five levels; the rations' price of the day's first and second purchase.
@@ -74,26 +85,30 @@ Save("ration_buy",
 	new Ration_buyData { id = 1, count = 1, diamond = 20, ration = 60 },
 	new Ration_buyData { id = 2, count = 2, diamond = 40, ration = 60 });
 
-// Items, cards and rewards that the screens below name: an ore (501), a usable one (502), the tavern's wine
-// (100089), the war-god dungeons' token (110091) and a stone (700301); a troop card (7101, troop 101) and a
-// skill card (7102); the general 301. new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
+// Items, cards and rewards that the screens below name: an ore (2001), a usable one (2002), the tavern's wine
+// (100089), the war-god dungeons' token (110091) and a stone (700301); a troop card (1002, troop 1002) and a
+// skill card (1003); the general 310. new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
 Save("item",
-	new ItemData { id = 501, __name = "item_name_501", __info = "item_info_501", quality = 2, type = 1, icon = 501, sell = "1", sell_price = 20, use = "0", stack_number = 999 },
-	new ItemData { id = 502, __name = "item_name_502", __info = "item_info_502", quality = 1, type = 0, icon = 502, sell = "", use = "1", stack_number = 999 },
+	new ItemData { id = 10010, type = 11, quality = 1, icon = 10010, __name = "item_10010", __info = "", __nature = "",
+		convert_str = "", sell = "", sell_prompt = "", use = "", consume = "", use_info = "" },
+	new ItemData { id = 2001, __name = "item_name_2001", __info = "item_info_2001", quality = 2, type = 1, icon = 2001, sell = "1", sell_price = 20, use = "0", stack_number = 999 },
+	new ItemData { id = 2002, __name = "item_name_2002", __info = "item_info_2002", quality = 1, type = 0, icon = 2002, sell = "", use = "1", stack_number = 999 },
 	new ItemData { id = 100089, __name = "item_name_100089", __info = "item_info_100089", quality = 3, type = 0, icon = 100089, sell = "", use = "0", stack_number = 999 },
 	new ItemData { id = 110091, __name = "item_name_110091", __info = "item_info_110091", quality = 3, type = 0, icon = 110091, sell = "", use = "0", stack_number = 999 },
 	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 11, icon = 700301, sell = "", use = "0", stack_number = 99 });
 Save("card",
-	new CardData { id = 7101, __name = "card_name_7101", __info = "card_info_7101", quality_level = 2, star = 1 },
-	new CardData { id = 7102, __name = "card_name_7102", __info = "card_info_7102", quality_level = 2, star = 1 });
-Save("troop", new TroopData { id = 101, card_id = "7101", __name = "troop_name_101", model_id = 101, troop_type = 1, radius = 1, star = 1 });
-Save("strategos", new StrategosData { id = 301, __name = "strategos_name_301", __info = "strategos_info_301", model = 301, icon = 301 });
+	new CardData { id = 1001, __name = "card_1001", __info = "" },
+	new CardData { id = 1002, __name = "card_name_1002", __info = "card_info_1002", quality_level = 2, star = 1 },
+	new CardData { id = 1003, __name = "card_name_1003", __info = "card_info_1003", quality_level = 2, star = 1 });
+Save("troop", new TroopData { id = 1002, card_id = "1002", __name = "troop_name_1002", model_id = 1002, troop_type = 1, radius = 1, star = 1 });
+Save("strategos", new StrategosData { id = 310, __name = "strategos_name_310", __info = "strategos_info_310", model = 310, icon = 310 });
 Save("strategos_level", new Strategos_levelData { id = 1, grid = 2, nextgridlevel = 5, exp = 100 });
 Save("new_output",
-	new New_outputData { id = 990012, output_item = "501:1:3:3" },
-	new New_outputData { id = 990013, output_item = "501:1:2:2,501:1:4:4" },
-	new New_outputData { id = 990015, output_item = "7101:2:1:1" });
-Save("output_goto", new Output_gotoData { id = 1, item_id = 501, type = 1, function_id = 3, __function_name = "output_goto_1" });
+	new New_outputData { id = 1001, rewards = "", output_item = "10010:1:1:1", randRewards = "" },
+	new New_outputData { id = 3001, output_item = "2001:1:3:3" },
+	new New_outputData { id = 3002, output_item = "2001:1:2:2,2001:1:4:4" },
+	new New_outputData { id = 3003, output_item = "1002:2:1:1" });
+Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, function_id = 3, __function_name = "output_goto_1" });
 Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
 
 // Consumes: 70005 a guild's creation and feast, 70006 and 70007 the gold and diamond worship (the latter
@@ -101,17 +116,17 @@ Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
 Save("consume",
 	new ConsumeData { id = 70005, consume_diamond = 300, consume_item = "" },
 	new ConsumeData { id = 70006, consume_gold = 1000, consume_item = "" },
-	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "31" });
-Save("consume_item", new Consume_itemData { id = 31, item_model_id = 501, number = 1 });
+	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "3101" });
+Save("consume_item", new Consume_itemData { id = 3101, item_model_id = 2001, number = 1 });
 
 // Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place.
 Save("task",
-	new TaskData { id = 910001, taskType = 1, where = 1, rewardOutPutId = 990012, __name = "task_name_910001", __info = "task_info_910001" },
-	new TaskData { id = 920001, taskType = 2, rewardOutPutId = 990012, __name = "task_name_920001", __info = "task_info_920001" },
-	new TaskData { id = 930001, taskType = 3, rewardOutPutId = 990012, __name = "task_name_930001", __info = "task_info_930001" });
+	new TaskData { id = 910001, taskType = 1, where = 1, rewardOutPutId = 3001, __name = "task_name_910001", __info = "task_info_910001" },
+	new TaskData { id = 920001, taskType = 2, rewardOutPutId = 3001, __name = "task_name_920001", __info = "task_info_920001" },
+	new TaskData { id = 930001, taskType = 3, rewardOutPutId = 3001, __name = "task_name_930001", __info = "task_info_930001" });
 Save("city", new CityData { id = 1, group = 1, coordinate_id = 1, __name = "city_name_1", city_background = "bg1" });
 Save("city_group", new City_groupData { id = 1, position = 1 });
-Save("city_dungeon", new City_dungeonData { id = 101, city = 1, reward_output_id = 990012, ration = 5 });
+Save("city_dungeon", new City_dungeonData { id = 101, city = 1, reward_output_id = 3001, ration = 5 });
 Save("bigmap_coordinate", new Bigmap_coordinateData { id = 1, x = 0, y = 0 });
 
 // Guild: create and apply, worship, feast, hall log, levels, tasks, icons, shop, boss, war points, banners.
@@ -119,19 +134,19 @@ Save("gang_approve_rule",
 	new Gang_approve_ruleData { id = 0, isAuto = "false", floorLevel = 1 },
 	new Gang_approve_ruleData { id = 1, isAuto = "true", floorLevel = 1 });
 Save("gang_worship",
-	new Gang_worshipData { id = 1, outputId = 990012, __desc = "gang_worship_1" },
-	new Gang_worshipData { id = 2, outputId = 990012, consumeId = 70006, __desc = "gang_worship_2" },
-	new Gang_worshipData { id = 3, outputId = 990012, consumeId = 70007, __desc = "gang_worship_3" });
+	new Gang_worshipData { id = 1, outputId = 3001, __desc = "gang_worship_1" },
+	new Gang_worshipData { id = 2, outputId = 3001, consumeId = 70006, __desc = "gang_worship_2" },
+	new Gang_worshipData { id = 3, outputId = 3001, consumeId = 70007, __desc = "gang_worship_3" });
 Save("gang_feast",
-	new Gang_feastData { id = 1, consumeId = 70005, outputId = 990013, vipLv = 0, duration = 3600, dailyLimitCount = 1 },
-	new Gang_feastData { id = 2, consumeId = 70005, outputId = 990013, vipLv = 5, duration = 3600, dailyLimitCount = 1 });
+	new Gang_feastData { id = 1, consumeId = 70005, outputId = 3002, vipLv = 0, duration = 3600, dailyLimitCount = 1 },
+	new Gang_feastData { id = 2, consumeId = 70005, outputId = 3002, vipLv = 5, duration = 3600, dailyLimitCount = 1 });
 Save("gang_log", new Gang_logData { id = 1, __log = "gang_log_1" });
 Save("gang_level",
 	new Gang_levelData { id = 1, count = 10, taskCount = 1, exp = 100 },
 	new Gang_levelData { id = 2, count = 20, taskCount = 2, exp = 200 });
 Save("gang_task", new Gang_taskData { id = 1, __name = "gang_task_name_1", __des = "gang_task_des_1", cont = 30, coin = 10, level = 1 });
 Save("gang_icon", new Gang_iconData { id = 1, iconId = 1 });
-Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 990012 });
+Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 3001 });
 Save("gang_boss", new Gang_bossData { id = 1, name = "gang_boss_1", skills = "-", battleId = 1, icon = 1, image = 1, bossIndex = 1, gangLimitLevel = 1 });
 // The war map's points by map id (gang_war_loc): each camp reaches its side's two points, the middle one all four.
 Save("gang_war_point",
@@ -163,12 +178,12 @@ Save("fuben",
 	new FubenData { id = 8, type = 1, funtionId = 66, index = 8, __name = "fuben_name_8", __info = "fuben_info_8", icon = "fuben8" },
 	new FubenData { id = 9, type = 2, funtionId = 50, index = 9, __name = "fuben_name_9", __info = "fuben_info_9", icon = "fuben9" },
 	new FubenData { id = 10, type = 2, funtionId = 61, index = 10, __name = "fuben_name_10", __info = "fuben_info_10", icon = "fuben10" });
-Save("colosseum", new ColosseumData { id = 1, level = 1, battles = 1, output_id = "990012", wave_number = "1", tips = 990012 });
-Save("escort_battle", new Escort_battleData { id = 71, battle_id = 1, output_id = 990012, level = 1 });
+Save("colosseum", new ColosseumData { id = 1, level = 1, battles = 1, output_id = "3001", wave_number = "1", tips = 3001 });
+Save("escort_battle", new Escort_battleData { id = 71, battle_id = 1, output_id = 3001, level = 1 });
 Save("escort", new EscortData { id = 71, open_level = 1, sweep_level = 5, times = 5 });
-Save("pyramid", new PyramidData { id = 11, index = 1, level = 1, rations = 5, battles = 1, output_id = 990012 });
-Save("pyramid_chest", new Pyramid_chestData { id = 21, index = 1, level = 1, output_id = 990012 });
-Save("common_treasure", new Common_treasureData { id = 501, output_id = 990012, __treasure_name = "treasure_name_501", __treasure_openTips = "treasure_tips_501" });
+Save("pyramid", new PyramidData { id = 11, index = 1, level = 1, rations = 5, battles = 1, output_id = 3001 });
+Save("pyramid_chest", new Pyramid_chestData { id = 21, index = 1, level = 1, output_id = 3001 });
+Save("common_treasure", new Common_treasureData { id = 2101, output_id = 3001, __treasure_name = "treasure_name_2101", __treasure_openTips = "treasure_tips_2101" });
 
 // PvP: the hub's order, the ranked grades, chests, cards and talk, the fair-play room's deck and goods.
 Save("fair_pvp_open",
@@ -178,16 +193,16 @@ Save("rank",
 	new RankData { id = 6, min_rank = 0, max_rank = 99, distance_id = 1, star = 1, __info = "rank_6" },
 	new RankData { id = 7, min_rank = 100, max_rank = 199, distance_id = 2, star = 1, __info = "rank_7" });
 Save("qualifying_grade",
-	new Qualifying_gradeData { id = 1, open_score = 0, cards = "7101", __description = "qualifying_grade_1" },
-	new Qualifying_gradeData { id = 2, open_score = 100, cards = "7102", __description = "qualifying_grade_2" });
+	new Qualifying_gradeData { id = 1, open_score = 0, cards = "1002", __description = "qualifying_grade_1" },
+	new Qualifying_gradeData { id = 2, open_score = 100, cards = "1003", __description = "qualifying_grade_2" });
 Save("qualifying_talk",
 	new Qualifying_talkData { id = 1, __description = "qualifying_talk_1" },
 	new Qualifying_talkData { id = 2, __description = "qualifying_talk_2" });
-Save("qualifying_treasure", new Qualifying_treasureData { id = 1, treasure_type = 0, treasure_id = 501, big_rank_id = 1, wins = 0 });
+Save("qualifying_treasure", new Qualifying_treasureData { id = 1, treasure_type = 0, treasure_id = 2101, big_rank_id = 1, wins = 0 });
 Save("fair_play_deck", new Fair_play_deckData { id = 3, type = 0, cards = "901", strategos = "902" });
-Save("fair_play_card", new Fair_play_cardData { id = 901, cardId = 7102, quality = 2, star = 1 });
-Save("fair_play_strategos", new Fair_play_strategosData { id = 902, level = 1, strategosId = 301 });
-Save("fair_play_goods", new Fair_play_goodsData { id = 5, outputId = 990012, score = 30 });
+Save("fair_play_card", new Fair_play_cardData { id = 901, cardId = 1003, quality = 2, star = 1 });
+Save("fair_play_strategos", new Fair_play_strategosData { id = 902, level = 1, strategosId = 310 });
+Save("fair_play_goods", new Fair_play_goodsData { id = 5, outputId = 3001, score = 30 });
 
 // Tavern: the cellar's wine; the stone matrix's stone and its compose to level 2.
 Save("pub_wine", new Pub_wineData { id = 1, wineItemId = 100089, diamond = 50, wineCount = 5 });
@@ -201,20 +216,20 @@ Save("item_reward_reason", new Item_reward_reasonData { id = 1, addChat = 1, __i
 Save("city_war_log", new City_war_logData { id = 1, __log = "city_war_log_1" });
 
 // Newcomer week, online reward and the guide book.
-Save("noob_week_day_task", new Noob_week_day_taskData { id = 9951, dayIndex = 1, type = 1, smalltype = 995, rewardOutputId = 990012, __name = "noob_week_task_9951" });
-Save("noob_week_week_tasks", new Noob_week_week_tasksData { id = 1, TaskNum = 3, rewardOutputId = 990012 });
-Save("noob_week_day_reward", new Noob_week_day_rewardData { id = 1, dayIndex = 7, outputId = 990015 });
-Save("noob_week_shop", new Noob_week_shopData { id = 7, dayIndex = 1, outputId = 990012, originConsumeId = 70006, currentConsumeId = 70006, limitBuyCount = 1 });
+Save("noob_week_day_task", new Noob_week_day_taskData { id = 9951, dayIndex = 1, type = 1, smalltype = 995, rewardOutputId = 3001, __name = "noob_week_task_9951" });
+Save("noob_week_week_tasks", new Noob_week_week_tasksData { id = 1, TaskNum = 3, rewardOutputId = 3001 });
+Save("noob_week_day_reward", new Noob_week_day_rewardData { id = 1, dayIndex = 7, outputId = 3003 });
+Save("noob_week_shop", new Noob_week_shopData { id = 7, dayIndex = 1, outputId = 3001, originConsumeId = 70006, currentConsumeId = 70006, limitBuyCount = 1 });
 Save("daily_online_task",
-	new Daily_online_taskData { id = 1, outputId = 990012, onlineTime = 1800 },
-	new Daily_online_taskData { id = 2, outputId = 990012, onlineTime = 3600 });
+	new Daily_online_taskData { id = 1, outputId = 3001, onlineTime = 1800 },
+	new Daily_online_taskData { id = 2, outputId = 3001, onlineTime = 3600 });
 Save("novice_raiders",
 	new Novice_raidersData { id = 1, tab = 1, sub_tab = 0, __title = "novice_raiders_title_1", __desc = "novice_raiders_desc_1" },
 	new Novice_raidersData { id = 2, tab = 2, sub_tab = 1, button = 1, fonction_id = 3, __title = "novice_raiders_title_2", __desc = "novice_raiders_desc_2", __BtnDes = "novice_raiders_btn_2" });
 
 // Battle: the fight's row (its deploy circle, win text and enemies) and the tower's defender.
 Save("battle", new BattleData { id = 1, type = 0, xy0 = "1 1", xy1 = "1 1", r = "3", __win = "battle_win_1", battle_background_audio = 1, enemies = 2 });
-Save("CruciataEnemy", new CruciataEnemyData { id = 1, iconId = 7101, __name = "cruciata_enemy_1", __info = "cruciata_enemy_info_1", quality = 2, star = 1 });
+Save("CruciataEnemy", new CruciataEnemyData { id = 1, iconId = 1002, __name = "cruciata_enemy_1", __info = "cruciata_enemy_info_1", quality = 2, star = 1 });
 
 // A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)
