@@ -262,6 +262,14 @@ public class CityTests
 			EngineLoop.Tick(1f);
 			UICamera.Click(((UIButton)result.Find("Button_Once_Again")).gameObject);
 			GameSession.TickUntil(() => sent.Count(f => BitConverter.ToInt16(f, 2) == 1008) == 2);
+
+			// The confirmed result shows the total rewards, which fly to the bag and close.
+			GameSession.TickUntil(() => ((UIButton)result.Find("Button_Certain")).gameObject.activeSelf);
+			UICamera.Click(((UIButton)result.Find("Button_Certain")).gameObject);
+			WindowBase award = WindowStack.Instance.GetWindow(WindowResId.SweepAwardPanel);
+			GameSession.TickUntil(() => award.GetComponentsInChildren<CitySweepAwardControl>().Length == 1);
+			Assert.Equal("3", award.GetComponentInChildren<CitySweepAwardControl>().transform.Find("CommonItem/Label_Num").GetComponent<UILabel>().text);
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.SweepAwardPanel) == null);
 		});
 	}
 

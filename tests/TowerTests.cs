@@ -88,6 +88,10 @@ public class TowerTests
 			var floors = panel.GetComponentsInChildren<TowerLevelFloor>();
 			Assert.Equal(new[] { 2, 3, 4, 5 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
 			Assert.Equal(2f / 35f, ((UISlider)panel.Find("ProgressBar")).value, 3);
+			// The floors stay in place: the scroll tween plays only when the screen starts it.
+			for (int i = 0; i < 200; i++)
+				EngineLoop.Tick(0.02f);
+			Assert.Equal(new[] { 2, 3, 4, 5 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
 
 			TowerLevelFloor current = floors.Single(f => f.TowerLevel == 3);
 			Click(current.GetComponentsInChildren<TowerDungenonItem>()[1], "Sprite_BG");
