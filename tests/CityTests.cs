@@ -134,7 +134,7 @@ public class CityTests
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[11] = new ItemData { id = 11, quality = 3 };
 		OnMap(new[] { 101 }, new[] {
 			"on 30361037 30361038 cityId=1 exploreCount=5",
-			"on 30361039 30361038 cityId=1 buyCount=1 exploreCount=6",
+			"on 30361039 30361040 cityId=1 buyCount=1 exploreCount=6",
 			"on 30361013 30361016 cityId=1 exploreCount=4 exploreList[0].rewardList[0].type=1 exploreList[0].rewardList[0].id=11 exploreList[0].rewardList[0].count=2" }, (sent, scene) =>
 		{
 			UICamera.Click(scene.transform.Find("1").gameObject);

@@ -181,6 +181,49 @@ public class C3036_CG_BUY_EXPLORE_COUNT_1039:ProtocolBase
 
 [CustomLuaClass]
 [System.Reflection.ObfuscationAttribute(Exclude = true)]
+public class C3036_GC_BUY_EXPLORE_COUNT:ProtocolBase
+{
+/// <summary>
+/// 3036 * 10000 + 1040. This is the reply to the explore count purchase, Cmd 1039.
+/// </summary>
+public const int CmdKey = 30361040;
+		public short status { get; set; }  //返回码
+		public int cityId { get; set; }  //城池ID
+		public int buyCount { get; set; }  //购买次数
+		public int exploreCount { get; set; }  //探索次数
+
+
+    public C3036_GC_BUY_EXPLORE_COUNT()
+	{
+	}
+
+    // 反序列化
+    [DoNotToLua]
+    public override void Read(ReadNetPacket rnp)
+    {
+        rnp.ReadShort();
+        rnp.ReadShort();
+		status = rnp.ReadShort();
+		cityId = rnp.ReadInt();
+		buyCount = rnp.ReadInt();
+		exploreCount = rnp.ReadInt();
+    }
+
+    // 序列化
+    [DoNotToLua]
+    public override void Write(WriteNetPacket wnp) 
+    {
+        wnp.Write((short)3036); // Head
+        wnp.Write((short)1040); // Cmd
+		wnp.Write(status);
+		wnp.Write(cityId);
+		wnp.Write(buyCount);
+		wnp.Write(exploreCount);
+    }
+}
+
+[CustomLuaClass]
+[System.Reflection.ObfuscationAttribute(Exclude = true)]
 public class C3036_CG_GIVE_UP_STRONGHOLD_1041:ProtocolBase
 {
 		public int strongholdId { get; set; }  //据点Id

@@ -252,6 +252,8 @@ public class ProtocolFactory
                 return new C3036_GC_RECEIVE_CITY_CHEST();
             case 30361038:
                 return new C3036_GC_GET_EXPLORE_INFO();
+            case 30361040:
+                return new C3036_GC_BUY_EXPLORE_COUNT();
             case 30361042:
                 return new C3036_GC_GIVE_UP_STRONGHOLD();
             case 30361044:

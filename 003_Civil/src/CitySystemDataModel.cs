@@ -35,6 +35,7 @@ public class CitySystemDataModel : BaseDataModel
         NetService.Add(30361034, GC_SET_CITY_NOTICE);
         NetService.Add(30361036, GC_RECEIVE_CITY_CHEST);
         NetService.Add(30361038, GC_GET_EXPLORE_INFO);
+        NetService.Add(30361040, GC_BUY_EXPLORE_COUNT);
         NetService.Add(30361042, GC_GIVE_UP_STRONGHOLD);
         NetService.Add(30361044, GC_FIGHT_CONSUME_BUY);
         NetService.Add(30361046, GC_CITY_USE_VITALITY);
@@ -347,6 +348,15 @@ public class CitySystemDataModel : BaseDataModel
         if (DealStatus(data.status, true))
             return;
         GlobalData.CityDiscoveryDataMng.UpdateBuyInfo(data);
+        Messenger.Broadcast(CityDiscoveryEvent.CITY_DISCOVERY_MAIN.ToString());
+    }
+
+    private void GC_BUY_EXPLORE_COUNT(object obj)
+    {
+        C3036_GC_BUY_EXPLORE_COUNT data = (C3036_GC_BUY_EXPLORE_COUNT)obj;
+        if (DealStatus(data.status, true))
+            return;
+        GlobalData.CityDiscoveryDataMng.exploreCount = data.exploreCount;
         Messenger.Broadcast(CityDiscoveryEvent.CITY_DISCOVERY_MAIN.ToString());
     }
 
