@@ -17,10 +17,11 @@ Save("localization",
 Save("errorCode",
 	new ErrorCodeData { id = 1, __tip = "error_1" },
 	new ErrorCodeData { id = 2, __tip = "error_2" });
-// 501 top card quality, 701 top card star, 901 world chat VIP level, 1801 free gold draws a day, 1901 extra
-// vitality; 2062003 guild war shown, 2062004 its fee, 2062005/2062006 guild boss tries and attack rewards;
-// 2064001/2064002 stone compose rate and speed; 2065001 quick chat marquee priority.
+// 2 a stronghold attack cost's pack, 501 top card quality, 701 top card star, 901 world chat VIP level, 1801
+// free gold draws a day, 1901 extra vitality; 2062003 guild war shown, 2062004 its fee, 2062005/2062006 guild
+// boss tries and attack rewards; 2064001/2064002 stone compose rate and speed; 2065001 quick chat marquee priority.
 Save("common",
+	new CommonData { id = 2, __val = "1" },
 	new CommonData { id = 501, __val = "5" },
 	new CommonData { id = 701, __val = "5" },
 	new CommonData { id = 901, __val = "0" },
@@ -112,22 +113,31 @@ Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, func
 Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
 
 // Consumes: 70005 a guild's creation and feast, 70006 and 70007 the gold and diamond worship (the latter
-// with an ore).
+// with an ore), 70008 a stronghold's attack (an ore).
 Save("consume",
 	new ConsumeData { id = 70005, consume_diamond = 300, consume_item = "" },
 	new ConsumeData { id = 70006, consume_gold = 1000, consume_item = "" },
-	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "3101" });
-Save("consume_item", new Consume_itemData { id = 3101, item_model_id = 2001, number = 1 });
+	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "3101" },
+	new ConsumeData { id = 70008, consume_item = "3102" });
+Save("consume_item",
+	new Consume_itemData { id = 3101, item_model_id = 2001, number = 1 },
+	new Consume_itemData { id = 3102, item_model_id = 2001, number = 1 });
 
-// Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place.
+// Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place,
+// the city's sweep, and city 2 on the road from it.
 Save("task",
 	new TaskData { id = 910001, taskType = 1, where = 1, rewardOutPutId = 3001, __name = "task_name_910001", __info = "task_info_910001" },
 	new TaskData { id = 920001, taskType = 2, rewardOutPutId = 3001, __name = "task_name_920001", __info = "task_info_920001" },
 	new TaskData { id = 930001, taskType = 3, rewardOutPutId = 3001, __name = "task_name_930001", __info = "task_info_930001" });
-Save("city", new CityData { id = 1, group = 1, coordinate_id = 1, __name = "city_name_1", city_background = "bg1" });
+Save("city",
+	new CityData { id = 1, group = 1, coordinate_id = 1, __name = "city_name_1", city_background = "bg1", sweep_output_id = 3001, sweep_ration = 1 },
+	new CityData { id = 2, group = 1, coordinate_id = 2, __name = "city_name_2", city_background = "bg1", sweep_output_id = 3001, sweep_ration = 1 });
 Save("city_group", new City_groupData { id = 1, position = 1 });
-Save("city_dungeon", new City_dungeonData { id = 101, city = 1, reward_output_id = 3001, ration = 5 });
-Save("bigmap_coordinate", new Bigmap_coordinateData { id = 1, x = 0, y = 0 });
+Save("city_dungeon",
+	new City_dungeonData { id = 101, city = 1, reward_output_id = 3001, ration = 5, __name = "city_dungeon_name_101" },
+	new City_dungeonData { id = 102, city = 2, reward_output_id = 3001, ration = 5, __name = "city_dungeon_name_102" });
+Save("bigmap_coordinate", new Bigmap_coordinateData { id = 1, x = 0, y = 0 }, new Bigmap_coordinateData { id = 2, x = 300, y = 0 });
+Save("city_waypoint", new City_waypointData { id = 1, from = 1, to = 2, distance = 1 });
 
 // Guild: create and apply, worship, feast, hall log, levels, tasks, icons, shop, boss, war points, banners.
 Save("gang_approve_rule",
@@ -230,6 +240,22 @@ Save("novice_raiders",
 // Battle: the fight's row (its deploy circle, win text and enemies) and the tower's defender.
 Save("battle", new BattleData { id = 1, type = 0, xy0 = "1 1", xy1 = "1 1", r = "3", __win = "battle_win_1", battle_background_audio = 1, enemies = 2 });
 Save("CruciataEnemy", new CruciataEnemyData { id = 1, iconId = 1002, __name = "cruciata_enemy_1", __info = "cruciata_enemy_info_1", quality = 2, star = 1 });
+
+// Tower and city war: four tower floors (a dungeon, a statue, a chest, a dungeon), the star chest, the lineup
+// rule, a buff and a shop goods; city 1's stronghold (attacked for consume 70008), its background and the
+// vitality prices.
+Save("tower_level",
+	new Tower_levelData { id = 1, type = 1, __name = "tower_level_1" },
+	new Tower_levelData { id = 2, type = 2, __name = "tower_level_2" },
+	new Tower_levelData { id = 3, type = 3, __name = "tower_level_3" },
+	new Tower_levelData { id = 4, type = 1, __name = "tower_level_4" });
+Save("tower_star", new Tower_starData { id = 1, star = 3, outputId = 3001 });
+Save("tower_lineup_rule", new Tower_lineup_ruleData { id = 1, troopCondition = "1", costCondition = "1 20", __desc = "tower_lineup_rule_1" });
+Save("tower_buff", new Tower_buffData { id = 1, attrType = 1, attributes = "1_1_10", __name = "tower_buff_1" });
+Save("tower_shop", new Tower_shopData { id = 1, outputId = 3001, buyCount = 1, price = 1 });
+Save("city_war_stronghold", new City_war_strongholdData { id = 1, cityId = 1, strongholdType = 1, position = "0,0", iconList = "1", attackConsumeId = 70008, __strongholdName = "city_war_stronghold_1" });
+Save("city_flame_postion", new City_flame_postionData { id = 1, city_background = "bg1", flamePos = "0_0" });
+Save("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, new City_buy_vilatityData { id = 2, diamond = 20 });
 
 // A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)

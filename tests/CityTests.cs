@@ -58,7 +58,7 @@ public class CityTests
 	{
 		Table("city_group", new City_groupData { id = 1 }, new City_groupData { id = 2, position = 8 });
 		Table("city", new[] { 1, 2, 3 }.Select(id => (object)new CityData { id = id, group = (id + 1) / 2, coordinate_id = id + 5, name = "City" + id }).ToArray());
-		Table("city_dungeon", new[] { 101, 102, 103 }.Select(id => (object)new City_dungeonData { id = id, city = id - 100, enemies = "" }).ToArray());
+		Table("city_dungeon", new[] { 101, 102, 103 }.Select(id => (object)new City_dungeonData { id = id, city = id - 100, enemies = "", __name = "Dungeon" + id }).ToArray());
 		Table("city_chest", new City_chestData { id = 5, dungeonId = 101 }, new City_chestData { id = 6, cityGroupId = 2 });
 		Table("city_waypoint", new City_waypointData { id = 1, from = 1, to = 2, distance = 5 },
 			new City_waypointData { id = 2, from = 2, to = 3, distance = 4 }, new City_waypointData { id = 3, from = 1, to = 3, distance = 20 });
@@ -211,6 +211,7 @@ public class CityTests
 			Assert.False(Button(panel, "Button_Enter").activeSelf);
 			UICamera.Click((GameObject)panel.Find("Button_Fight1"));
 			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.CityFightPanel) != null);
+			Assert.Equal("Dungeon102", ((UILabel)WindowStack.Instance.GetWindow(WindowResId.CityFightPanel).Find("Label_Name")).text);
 			Assert.Equal(2, GlobalData.CitySystemVo.CurrentCity);
 			Assert.True(Sent(sent, 1012));
 

@@ -25,8 +25,8 @@ public class ServicesTests
 		Assert.Equal("999", ErrorInfo.GetInfo((short)999));
 		Assert.Equal("no_such_key", LS.Str("no_such_key"));
 		Assert.Equal(string.Empty, GlobalData.CommonValue.GetValue(12345));
-		Assert.Empty((Dictionary<int, object>)DATA.GetItemsByFilename("tower_level"));
-		Assert.False(DATA.IsConfigLoaded("tower_level"));
+		Assert.Empty((Dictionary<int, object>)DATA.GetItemsByFilename("city_revenue_time"));
+		Assert.False(DATA.IsConfigLoaded("city_revenue_time"));
 		Assert.Null(DATA.GetItemsByFilename("no_such_table"));
 	}
 }

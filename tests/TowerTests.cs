@@ -75,25 +75,25 @@ public class TowerTests
 	public void TowerScreenShowsTheTowerAndOpensADungeonOfTheCurrentFloor()
 	{
 		var server = Start(new[] {
-			"on 20801001 20801002 currentLevel=3 levelRecord=5 energy=40 scrap=7 star=2 rune=9",
-			"on 20801003 20801004 level=3 difficulty=2 energy=5 scrap=6 rune=1 defence[0].id=70 defence[0].star=2 defence[0].quality=3",
-			"on 20801011 20801012 level=3 difficulty=2" });
+			"on 20801001 20801002 currentLevel=1 levelRecord=1 energy=40 scrap=7 star=2 rune=9",
+			"on 20801003 20801004 level=1 difficulty=2 energy=5 scrap=6 rune=1 defence[0].id=70 defence[0].star=2 defence[0].quality=3",
+			"on 20801011 20801012 level=1 difficulty=2" });
 		((Dictionary<int, object>)DATA.GetItemsByFilename("CruciataEnemy"))[70] = new CruciataEnemyData { iconId = 700, quality = 3, star = 2 };
 		((Dictionary<int, object>)DATA.GetItemsByFilename("card"))[700] = new CardData { id = 700 };
 		try
 		{
 			var panel = (TowerPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerPanel);
 			Until(() => Text(panel, "Label_FuShi") == "9");
-			Assert.Equal(new[] { "40", "7", "2" }, new[] { Text(panel, "Label_NengLiang"), Text(panel, "Label_SuiPian"), Text(panel, "Label_StarNum") });
+			Assert.Equal(new[] { "40", "7", "2/3" }, new[] { Text(panel, "Label_NengLiang"), Text(panel, "Label_SuiPian"), Text(panel, "Label_StarNum") });
 			var floors = panel.GetComponentsInChildren<TowerLevelFloor>();
-			Assert.Equal(new[] { 2, 3, 4, 5 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
-			Assert.Equal(2f / 35f, ((UISlider)panel.Find("ProgressBar")).value, 3);
+			Assert.Equal(new[] { 0, 1, 2, 3 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
+			Assert.Equal(0f, ((UISlider)panel.Find("ProgressBar")).value, 3);
 			// The floors stay in place: the scroll tween plays only when the screen starts it.
 			for (int i = 0; i < 200; i++)
 				EngineLoop.Tick(0.02f);
-			Assert.Equal(new[] { 2, 3, 4, 5 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
+			Assert.Equal(new[] { 0, 1, 2, 3 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
 
-			TowerLevelFloor current = floors.Single(f => f.TowerLevel == 3);
+			TowerLevelFloor current = floors.Single(f => f.TowerLevel == 1);
 			Click(current.GetComponentsInChildren<TowerDungenonItem>()[1], "Sprite_BG");
 			var dungeon = (TowerDungeonPanel)WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel);
 			Until(() => Text(dungeon, "Label_SuiPan") == "6");
@@ -102,14 +102,13 @@ public class TowerTests
 			Assert.Equal(LS.Str("tower_tip_shujubucunzai"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
 
 			// Job 3: with its lineup rule the dungeon goes to the lineup screen, whose start sends the fight.
-			((Dictionary<int, object>)DATA.GetItemsByFilename("tower_lineup_rule"))[4] = new Tower_lineup_ruleData { id = 4, troopCondition = "1 2", costCondition = "1 20" };
-			Deliver(new C2080_GC_TOWER_BATTLE_INFO { level = 3, difficulty = 2, lineUpRuleId = 4, buffList = new buffList[0], defence = new defenceList[0] });
+			Deliver(new C2080_GC_TOWER_BATTLE_INFO { level = 1, difficulty = 2, lineUpRuleId = 1, buffList = new buffList[0], defence = new defenceList[0] });
 			Click(dungeon, "Sprite_EnterBattle");
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
 			Assert.Equal(BattleType.Tower, GameCommonValue.Battle);
 			GlobalData.StartFightFun();
 			Until(() => WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel) == null);
-			Assert.Equal(new[] { 3, 2 }, new[] { GlobalData.TowerDataMng.BattlBackDate.TowerLevel, GlobalData.TowerDataMng.BattlBackDate.DungeonDifficulty });
+			Assert.Equal(new[] { 1, 2 }, new[] { GlobalData.TowerDataMng.BattlBackDate.TowerLevel, GlobalData.TowerDataMng.BattlBackDate.DungeonDifficulty });
 			GlobalData.TowerDataMng.BattlBackDate.Reset();
 			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel)?.Close();
 			panel.Close();
@@ -125,27 +124,24 @@ public class TowerTests
 	public void StarChestPreviewsThenOpens()
 	{
 		var server = Start(new[] { "on 20801021 20801024 starId=1 rewardList[0].id=5 rewardList[0].count=1" });
-		var stars = (Dictionary<int, object>)DATA.GetItemsByFilename("tower_star");
-		stars[1] = new Tower_starData { id = 1, star = 4, outputId = 77 };
 		try
 		{
 			Assert.NotNull(TowerModel.Instance);
-			Deliver(new C2080_GC_TOWER_SYSTEM { star = 3, starTreasureId = 0, currentLevel = 1, levelClearedList = new levelClearedList[0] });
+			Deliver(new C2080_GC_TOWER_SYSTEM { star = 2, starTreasureId = 0, currentLevel = 1, levelClearedList = new levelClearedList[0] });
 			var panel = (TowerPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerPanel);
 			Click(panel, "Sprite_StarBox");
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.ActivityRewardPanel));
 			WindowStack.Instance.GetWindow(WindowResId.ActivityRewardPanel).Close();
-			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { star = 4 });
+			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { star = 3 });
 			Click(panel, "Sprite_StarBox");
 			Until(() => GlobalData.TowerDataMng.StarBoxId == 1);
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel));
-			Assert.Equal("4", Text(panel, "Label_StarNum"));
+			Assert.Equal("3", Text(panel, "Label_StarNum"));
 			WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel).Close();
 			panel.Close();
 		}
 		finally
 		{
-			stars.Remove(1);
 			Stop(server);
 		}
 	}
@@ -155,16 +151,16 @@ public class TowerTests
 	[Fact]
 	public void ChestPanelOpensAChestAndShowsTheRewards()
 	{
-		var server = Start(new[] { "on 20801009 20801010 level=5 price=30 total=3 left=1 rewardList[0].id=7 rewardList[0].count=2 rewardList[1].id=8 rewardList[1].count=4" });
+		var server = Start(new[] { "on 20801009 20801010 level=3 price=30 total=3 left=1 rewardList[0].id=7 rewardList[0].count=2 rewardList[1].id=8 rewardList[1].count=4" });
 		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
 		items[7] = new ItemData { id = 7, quality = 3, __name = "axe" };
 		try
 		{
-			TowerBoxPanel panel = OpenBox(5, 2);
+			TowerBoxPanel panel = OpenBox(3, 2);
 			Assert.Equal("20", ((UILabel)panel.Find("Label_ZuanShi")).text);
 			Click(panel, "Button_Open");
 			Until(() => WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel) != null);
-			Assert.Equal(1, GlobalData.TowerDataMng.GetBoxRewardInfo(5).left);
+			Assert.Equal(1, GlobalData.TowerDataMng.GetBoxRewardInfo(3).left);
 			Assert.Equal("30", ((UILabel)panel.Find("Label_ZuanShi")).text);
 			var chest = WindowStack.Instance.GetWindow(WindowResId.OpenTreasureChestsPanel);
 			Transform rows = ((UIGrid)chest.Find("Grid")).transform;
@@ -188,13 +184,13 @@ public class TowerTests
 	[Fact]
 	public void NextFloorAfterConfirmLevelsUpAndClosesThePanel()
 	{
-		var server = Start(new[] { "on 20801015 20801018 level=6 nextLevel=7" });
+		var server = Start(new[] { "on 20801015 20801018 level=3 nextLevel=4" });
 		try
 		{
-			TowerBoxPanel panel = OpenBox(6, 1);
+			TowerBoxPanel panel = OpenBox(3, 1);
 			Click(panel, "Button_Next");
 			Click(ApplicationGlobal.alert, "Button_Ok");
-			Until(() => GlobalData.TowerDataMng.CurLevel == 7);
+			Until(() => GlobalData.TowerDataMng.CurLevel == 4);
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.TowerBoxPanel));
 		}
 		finally
@@ -207,22 +203,22 @@ public class TowerTests
 	[Fact]
 	public void StatueBuffIsExchangedWithRunes()
 	{
-		var server = Start(new[] { "on 20801007 20801008 level=9 klasse=2" });
+		var server = Start(new[] { "on 20801007 20801008 level=2 klasse=2" });
 		try
 		{
 			Assert.NotNull(TowerModel.Instance);
 			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { rune = 10, energy = 1 });
-			Deliver(new C2080_GC_TOWER_EXCHANGE_INFO { level = 9, exchangeKlasseList = new[] {
+			Deliver(new C2080_GC_TOWER_EXCHANGE_INFO { level = 2, exchangeKlasseList = new[] {
 				new exchangeKlasseList { klasse = 1, cost = 50, type = 2, value = 3 }, new exchangeKlasseList { klasse = 2, cost = 5, type = 2, value = 4 } } });
 			var panel = (TowerBuffPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerBuffPanel);
-			panel.SetTowerLevel(9);
+			panel.SetTowerLevel(2);
 			TowerBuffItem[] items = panel.GetComponentsInChildren<TowerBuffItem>();
 			Click(items[0], "Button_DuiHuan");
 			Assert.Equal(LS.Str("tower_tip_fushibuzu"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
 			Click(items[1], "Button_DuiHuan");
 			Until(() => items[1].Data.isbought == 1);
 			Assert.False(((UIButton)items[1].Find("Button_DuiHuan")).gameObject.activeSelf);
-			Assert.Equal(1, GlobalData.TowerDataMng.GetExchangeCountByLevel(9));
+			Assert.Equal(1, GlobalData.TowerDataMng.GetExchangeCountByLevel(2));
 			panel.Close();
 		}
 		finally
@@ -235,14 +231,14 @@ public class TowerTests
 	[Fact]
 	public void RefusedReplyAndEmptyChestChangeNothing()
 	{
-		var server = Start(new[] { "on 20801009 20801010 status=1 level=8 left=0" });
+		var server = Start(new[] { "on 20801009 20801010 status=1 level=3 left=0" });
 		try
 		{
-			TowerBoxPanel panel = OpenBox(8, 1);
+			TowerBoxPanel panel = OpenBox(3, 1);
 			Click(panel, "Button_Open");
 			Until(() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text == ErrorInfo.GetInfo(1));
-			Assert.Equal(1, GlobalData.TowerDataMng.GetBoxRewardInfo(8).left);
-			Deliver(new C2080_GC_TOWER_REWARD_INFO { level = 8, left = 0, price = 5 });
+			Assert.Equal(1, GlobalData.TowerDataMng.GetBoxRewardInfo(3).left);
+			Deliver(new C2080_GC_TOWER_REWARD_INFO { level = 3, left = 0, price = 5 });
 			Click(panel, "Button_Open");
 			Assert.Equal(LS.Str("tower_tip_baoxianglingwan"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
 			panel.Close();
@@ -287,7 +283,7 @@ public class TowerTests
 			Deliver(new C2080_GC_TOWER_SYSTEM { currentLevel = 2, scrap = 9, levelClearedList = new levelClearedList[0] });
 			var panel = (TowerShopPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerShopPanel);
 			EngineLoop.Tick(0.02f);
-			GameObject buy = panel.GetComponentsInChildren<TowerShopItem>().Single().transform.Find("LevelUpBtn").gameObject;
+			GameObject buy = panel.GetComponentsInChildren<TowerShopItem>().Single(i => i.IsThisItem(6)).transform.Find("LevelUpBtn").gameObject;
 			UICamera.Click(buy);
 			Assert.Equal(LS.Str("tower_tip_suipianbuzu"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
 			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { scrap = 10 });
