@@ -338,7 +338,8 @@ public class CityWarTests
 	}
 	// Job 4: attacking without the cost offers to buy it (CG_FIGHT_CONSUME_BUY), and the reply refreshes the
 	// cost; with the cost held the lineup opens on the stronghold's general, and entering battle sends the
-	// attack (CG_ATTACK_CITY) and closes the stronghold.
+	// attack (CG_ATTACK_CITY) with the lineup's cards for the fight and closes the stronghold. The bought items
+	// are put in the bag by hand until the bag's item messages fill it.
 	[Fact]
 	public void AttackAStronghold()
 	{
@@ -364,6 +365,7 @@ public class CityWarTests
 				UICamera.Click((GameObject)lineup.Find("Button_Enter"));
 				GameSession.TickUntil(() => Sent(sent, 1027));
 				Assert.True(Sent(sent, 1043));
+				Assert.Equal(7101, ((Civil.Data.Card.CardVO)WarSceneLoader.CardList[0]).CardModelId);
 				Assert.False(siege.gameObject.activeSelf);
 			}
 			finally

@@ -22,6 +22,7 @@ public class TowerModel : BaseDataModel
 		Add<C2080_GC_TOWER_STAR_TREASURE>(C2080_GC_TOWER_STAR_TREASURE.CmdKey, m => m.status, m => GlobalData.TowerDataMng.GC_TOWER_STAR_TREASURE(m));
 		Add<C2080_GC_TOWER_SHOP_LIST>(C2080_GC_TOWER_SHOP_LIST.CmdKey, m => m.status, m => GlobalData.TowerDataMng.GC_TOWER_SHOP_LIST(m));
 		Add<C2080_GC_TOWER_SHOP_BUY>(C2080_GC_TOWER_SHOP_BUY.CmdKey, m => m.status, m => GlobalData.TowerDataMng.GC_TOWER_SHOP_BUY(m));
+		// An accepted fight changes no data: the battle comes with the server's fight init, as for the other dungeons.
 		Add<C2080_GC_TOWER_REQUEST_FIGHT>(C2080_GC_TOWER_REQUEST_FIGHT.CmdKey, m => m.status, m => { });
 	}
 
