@@ -152,24 +152,23 @@ public class CityTests
 		});
 	}
 
-	// The big map from the start with its city layer over Map()'s cities; CG_GET_CITY is answered with the
-	// player in city 1 and the given dungeons passed.
+	// The home screen's big map from the start with its city layer over Map()'s cities; CG_GET_CITY is answered
+	// with the player in city 1 and the given dungeons passed.
 	static void OnMap(int[] passed, string[] script, Action<ConcurrentQueue<byte[]>, SceneCityPanel> play)
 	{
 		var city = Map();
 		string getCity = "on 30361001 30361002 currentCity=1 cityGroupList[0].group=1"
 			+ string.Concat(passed.Select((id, i) => $" cityDungeonList[{i}].id={id} cityDungeonList[{i}].star=3"));
-		GameSession.Run(script.Prepend(getCity).ToArray(), server =>
+		GameSession.Home(script.Prepend(getCity).ToArray(), (server, bigMap) =>
 		{
 			var sent = new ConcurrentQueue<byte[]>();
 			server.Received += sent.Enqueue;
 			SingletonMono<UIPriorityManager>.Instance.Reset();
-			ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
 			try
 			{
 				CitySystemDataModel.Instance.CG_GET_CITY();
 				GameSession.TickUntil(() => city.IsInit);
-				play(sent, ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).sceneCityPanel);
+				play(sent, bigMap.sceneCityPanel);
 			}
 			finally
 			{

@@ -69,21 +69,26 @@ public class TowerTests
 
 	static string Text(ScriptBehaviour window, string name) => ((UILabel)window.Find(name)).text;
 
-	// Jobs 1, 2 and 3: the tower screen asks for the tower and shows its floors and resources; a card of the
-	// current floor opens its difficulty with the defenders and rewards the server sends, then its fight.
+	// Jobs 1, 2 and 3: the home screen's dungeon hub opens the tower, which asks for the tower and shows its floors
+	// and resources; a card of the current floor opens its difficulty with the defenders and rewards the server
+	// sends, then its fight.
 	[Fact]
 	public void TowerScreenShowsTheTowerAndOpensADungeonOfTheCurrentFloor()
 	{
-		var server = Start(new[] {
-			"on 20801001 20801002 currentLevel=1 levelRecord=1 energy=40 scrap=7 star=2 rune=9",
-			"on 20801003 20801004 level=1 difficulty=2 energy=5 scrap=6 rune=1 defence[0].id=70 defence[0].star=2 defence[0].quality=3",
-			"on 20801011 20801012 level=1 difficulty=2" });
 		((Dictionary<int, object>)DATA.GetItemsByFilename("CruciataEnemy"))[70] = new CruciataEnemyData { iconId = 700, quality = 3, star = 2 };
 		((Dictionary<int, object>)DATA.GetItemsByFilename("card"))[700] = new CardData { id = 700 };
-		try
+		GameSession.Home(new[] {
+			"on 20671001 20671002 fubenList[0].id=8",
+			"on 20801001 20801002 currentLevel=1 levelRecord=1 energy=40 scrap=7 star=2 rune=9",
+			"on 20801003 20801004 level=1 difficulty=2 energy=5 scrap=6 rune=1 defence[0].id=70 defence[0].star=2 defence[0].quality=3",
+			"on 20801011 20801012 level=1 difficulty=2" }, bigMap =>
 		{
-			var panel = (TowerPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerPanel);
-			Until(() => Text(panel, "Label_FuShi") == "9");
+			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("ButtonRelicFuBen"));
+			WindowBase hub = WindowStack.Instance.GetWindow(WindowResId.FuBenCollectPanel);
+			GameSession.TickUntil(() => hub.GetComponentInChildren<FuBenSingleItem>() != null);
+			UICamera.Click(hub.GetComponentInChildren<FuBenSingleItem>().gameObject);
+			var panel = (TowerPanel)WindowStack.Instance.GetWindow(WindowResId.TowerPanel);
+			GameSession.TickUntil(() => Text(panel, "Label_FuShi") == "9");
 			Assert.Equal(new[] { "40", "7", "2/3" }, new[] { Text(panel, "Label_NengLiang"), Text(panel, "Label_SuiPian"), Text(panel, "Label_StarNum") });
 			var floors = panel.GetComponentsInChildren<TowerLevelFloor>();
 			Assert.Equal(new[] { 0, 1, 2, 3 }, floors.Select(f => f.TowerLevel).OrderBy(l => l));
@@ -96,7 +101,7 @@ public class TowerTests
 			TowerLevelFloor current = floors.Single(f => f.TowerLevel == 1);
 			Click(current.GetComponentsInChildren<TowerDungenonItem>()[1], "Sprite_BG");
 			var dungeon = (TowerDungeonPanel)WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel);
-			Until(() => Text(dungeon, "Label_SuiPan") == "6");
+			GameSession.TickUntil(() => Text(dungeon, "Label_SuiPan") == "6");
 			Assert.Single(dungeon.GetComponentsInChildren<CommonTroopItem>());
 			Click(dungeon, "Sprite_EnterBattle");
 			Assert.Equal(LS.Str("tower_tip_shujubucunzai"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
@@ -107,16 +112,12 @@ public class TowerTests
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
 			Assert.Equal(BattleType.Tower, GameCommonValue.Battle);
 			GlobalData.StartFightFun();
-			Until(() => WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel) == null);
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.TowerDungeonPanel) == null);
 			Assert.Equal(new[] { 1, 2 }, new[] { GlobalData.TowerDataMng.BattlBackDate.TowerLevel, GlobalData.TowerDataMng.BattlBackDate.DungeonDifficulty });
 			GlobalData.TowerDataMng.BattlBackDate.Reset();
-			WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel)?.Close();
-			panel.Close();
-		}
-		finally
-		{
-			Stop(server);
-		}
+			WindowStack.Instance.DestoryAll();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
+		});
 	}
 
 	// Job 7: with too few stars the star chest only previews its rewards; with enough it is opened.
