@@ -336,15 +336,16 @@ public class CityWarTests
 			}
 		});
 	}
-	// Job 4: attacking without the cost offers to buy it (CG_FIGHT_CONSUME_BUY), and the reply refreshes the
-	// cost; with the cost held the lineup opens on the stronghold's general, and entering battle sends the
-	// attack (CG_ATTACK_CITY) with the lineup's cards for the fight and closes the stronghold. The bought items
-	// are put in the bag by hand until the bag's item messages fill it.
+	// Job 4: attacking without the cost offers to buy it (CG_FIGHT_CONSUME_BUY); the bought items come to the bag
+	// and the reply refreshes the cost; with the cost held the lineup opens on the stronghold's general, and
+	// entering battle sends the attack (CG_ATTACK_CITY) with the lineup's cards for the fight and closes the
+	// stronghold.
 	[Fact]
 	public void AttackAStronghold()
 	{
 		LineupTests.Session(new[] { HoldInfo, "on 30361019 30361020 id=5 strongholdType=1 playerId=9 name=Bob strategosIdList[0].strategosId=301",
-			"on 30361043 30361044", "on 20086011 20086012 main_strategos=301", "on 30361023 30361024",
+			"on 30361043 20231004 backpackList[0].itemId=81 backpackList[0].itemModelId=11 backpackList[0].numb=100", "on 30361043 30361044",
+			"on 20086011 20086012 main_strategos=301", "on 30361023 30361024",
 			"on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101", "on 30361027 30361028" }, server =>
 		{
 			var sent = new ConcurrentQueue<byte[]>();
@@ -353,25 +354,15 @@ public class CityWarTests
 			Assert.Contains("5/0", Text(siege, "Label_Cost"));
 			TowerTests.Click(siege, "Button_Fight");
 			Ok();
-			var bought = GlobalData.ItemDataMng.GetItemData(11);
-			bought.numb = 100;
-			GlobalData.ItemDataMng.items.Add(bought);
-			try
-			{
-				GameSession.TickUntil(() => Text(siege, "Label_Cost").Contains("5/100"));
-				TowerTests.Click(siege, "Button_Fight");
-				var lineup = (BattleLineupPanel)WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel);
-				GameSession.TickUntil(() => LineupTests.Shows(LineupTests.Slot(lineup, 0), 7101));
-				UICamera.Click((GameObject)lineup.Find("Button_Enter"));
-				GameSession.TickUntil(() => Sent(sent, 1027));
-				Assert.True(Sent(sent, 1043));
-				Assert.Equal(7101, ((Civil.Data.Card.CardVO)WarSceneLoader.CardList[0]).CardModelId);
-				Assert.False(siege.gameObject.activeSelf);
-			}
-			finally
-			{
-				GlobalData.ItemDataMng.items.Remove(bought);
-			}
+			GameSession.TickUntil(() => Text(siege, "Label_Cost").Contains("5/100"));
+			TowerTests.Click(siege, "Button_Fight");
+			var lineup = (BattleLineupPanel)WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel);
+			GameSession.TickUntil(() => LineupTests.Shows(LineupTests.Slot(lineup, 0), 7101));
+			UICamera.Click((GameObject)lineup.Find("Button_Enter"));
+			GameSession.TickUntil(() => Sent(sent, 1027));
+			Assert.True(Sent(sent, 1043));
+			Assert.Equal(7101, ((Civil.Data.Card.CardVO)WarSceneLoader.CardList[0]).CardModelId);
+			Assert.False(siege.gameObject.activeSelf);
 			panel.Close();
 		});
 	}
