@@ -254,6 +254,7 @@ public class CityTests
 			WindowBase sweep = WindowStack.Instance.GetWindow(WindowResId.CitySweepPanel);
 			Assert.Equal("City1", ((UILabel)sweep.Find("Label_Title")).text);
 			Assert.Single(sweep.GetComponentsInChildren<OutputItemControl>());
+			Wait(1f);
 			UICamera.Click(((UIButton)sweep.Find("Button_One")).gameObject);
 			SweepResultPanel result = null;
 			GameSession.TickUntil(() => (result = WindowStack.Instance.GetWindow(WindowResId.SweepResultPanel) as SweepResultPanel) != null

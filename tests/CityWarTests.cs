@@ -295,31 +295,29 @@ public class CityWarTests
 		});
 	}
 
-	// Job 11: a card short of vitality gets an item used on it (CG_CITY_USE_VITALITY) and its vitality back;
-	// with no item left the buy screen opens at the next purchase's price, and buying (CG_CITY_BUY_VILATILY)
+	// Job 11: a card short of vitality gets the bag's item used on it (CG_CITY_USE_VITALITY) and its vitality back;
+	// with the item used up the buy screen opens at the next purchase's price, and buying (CG_CITY_BUY_VILATILY)
 	// updates the purchases left.
 	[Fact]
 	public void UseAndBuyVitalityForACard()
 	{
-		GameSession.Run(new[] { "on 30361045 30361046 cardId=7101 vitality=100",
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[110136] = new ItemData { id = 110136 };
+		GameSession.Run(new[] { "push 20231004 backpackList[0].itemId=82 backpackList[0].itemModelId=110136 backpackList[0].numb=1",
+			"on 30361045 20231005 itemId=82", "on 30361045 30361046 cardId=7101 vitality=100",
 			"on 30361073 30361074 buyCount=1", "on 30361047 30361048 buyCount=2 leftBuyVitalityCount=3" }, () =>
 		{
 			var card = new Civil.Data.Card.CardVO { CardModelId = 7101, FixedData = new Civil.Data.Skill.CardSkillDataVO { CardId = 7101, Name = "Spear" } };
 			GlobalData.PlayerVo.GetCardsList().Add(card);
-			((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[110136] = new ItemData { id = 110136 };
-			var item = GlobalData.ItemDataMng.GetItemData(110136);
-			item.numb = 1;
-			GlobalData.ItemDataMng.items.Add(item);
-			Table("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, new City_buy_vilatityData { id = 2, diamond = 20 });
 			try
 			{
+				GameSession.TickUntil(() => GlobalData.ItemDataMng.GetItemNumByModelId(110136) == 1);
 				var panel = (CityWarVitalityPanel)WindowStack.Instance.OpenWindow(WindowResId.CityWarVitalityPanel);
 				panel.GetVitalityPanel(7101);
 				Assert.Equal(string.Format(LS.Str("ex_c_city_war_ui_desc_44"), 1), Text(panel, "lblLeftVitality"));
 				TowerTests.Click(panel, "SureButton");
 				GameSession.TickUntil(() => card.realVitality == 100);
 
-				GlobalData.ItemDataMng.items.Remove(item);
+				Assert.Equal(0, GlobalData.ItemDataMng.GetItemNumByModelId(110136));
 				panel = (CityWarVitalityPanel)WindowStack.Instance.OpenWindow(WindowResId.CityWarVitalityPanel);
 				panel.GetVitalityPanel(7101);
 				TowerTests.Click(panel, "SureButton");
@@ -332,7 +330,6 @@ public class CityWarTests
 			finally
 			{
 				GlobalData.PlayerVo.GetCardsList().Remove(card);
-				GlobalData.ItemDataMng.items.Remove(item);
 			}
 		});
 	}
@@ -343,6 +340,7 @@ public class CityWarTests
 	[Fact]
 	public void AttackAStronghold()
 	{
+		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[11] = new ItemData { id = 11, quality = 3, icon = 11 };
 		LineupTests.Session(new[] { HoldInfo, "on 30361019 30361020 id=5 strongholdType=1 playerId=9 name=Bob strategosIdList[0].strategosId=301",
 			"on 30361043 20231004 backpackList[0].itemId=81 backpackList[0].itemModelId=11 backpackList[0].numb=100", "on 30361043 30361044",
 			"on 20086011 20086012 main_strategos=301", "on 30361023 30361024",
