@@ -152,7 +152,7 @@ public class CityTests
 		});
 	}
 
-	// The home screen's big map from the start with its city layer over Map()'s cities; CG_GET_CITY is answered
+	// The home screen's big map from the start with its city layer over Map()'s cities; its city request is answered
 	// with the player in city 1 and the given dungeons passed.
 	static void OnMap(int[] passed, string[] script, Action<ConcurrentQueue<byte[]>, SceneCityPanel> play)
 	{
@@ -166,7 +166,6 @@ public class CityTests
 			SingletonMono<UIPriorityManager>.Instance.Reset();
 			try
 			{
-				CitySystemDataModel.Instance.CG_GET_CITY();
 				GameSession.TickUntil(() => city.IsInit);
 				play(sent, bigMap.sceneCityPanel);
 			}

@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The big map's city layer. City, a scene listener that the start adds, builds it from
 /// "UI/CitySystem/BigMap" on the scene layer when a big map is entered (after the home screen is made,
-/// which the city panel reads), then the new-player guide over it (the guide locks the layer's camera),
-/// tells that the big map is ready, and destroys both with the big map.
+/// which the city panel reads) and asks the server for the cities, then the new-player guide over it (the
+/// guide locks the layer's camera), tells that the big map is ready, and destroys both with the big map.
 /// </summary>
 public partial class BigMapInstance
 {
@@ -34,6 +34,7 @@ public partial class BigMapInstance
 				bigMap.sceneCityPanel = map.transform.Find("SceneCityPanel").gameObject.AddComponent<SceneCityPanel>();
 				bigMap.sceneCityPanel.instance = bigMap;
 				bigMap.sceneCityPanel.Initialize();
+				CitySystemDataModel.Instance.CG_GET_CITY();
 				bigMap.guidePanel = ResourceLoader.Instantiate("UI/Guide/GuidePanel", LayerHolder.GetLayerRootObject(WindowLayerDefinition.TOP_MOST)).GetComponent<GuidePanel>();
 				bigMap.guidePanel.instance = bigMap;
 				bigMap.guidePanel.Initialize();
