@@ -125,10 +125,23 @@ namespace UnityEngine
 		{
 			Type t;
 			if (types.TryGetValue(name, out t)) return t;
+			if (types.Count == 0) LoadReferences(System.Reflection.Assembly.GetEntryAssembly(), new HashSet<string>());
 			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
 				foreach (var candidate in SafeTypes(asm))
 					if ((candidate.FullName == name || candidate.Name == name) && typeof(Component).IsAssignableFrom(candidate)) t = candidate;
 			return types[name] = t;
+		}
+		// An assembly loads when first used, and a view may name a component of one that is not used yet: load the
+		// program's own references (not the framework's) before the first look-up.
+		static void LoadReferences(System.Reflection.Assembly asm, HashSet<string> seen)
+		{
+			if (asm == null) return;
+			foreach (var reference in asm.GetReferencedAssemblies())
+			{
+				if (reference.Name.StartsWith("System") || reference.Name.StartsWith("Microsoft") || !seen.Add(reference.Name)) continue;
+				try { LoadReferences(System.Reflection.Assembly.Load(reference), seen); }
+				catch (IOException) { }
+			}
 		}
 		static Type[] SafeTypes(System.Reflection.Assembly asm)
 		{

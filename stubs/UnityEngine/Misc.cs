@@ -39,6 +39,7 @@ namespace UnityEngine
 		static void Write(LogType type, string message, string stack = "")
 		{
 			(type == LogType.Log ? Console.Out : Console.Error).WriteLine(type == LogType.Log ? message : type + ": " + message);
+			if (stack.Length > 0) Console.Error.WriteLine(stack);
 			Application.RaiseLog(message, stack, type);
 		}
 		public static void Log(object message) { Write(LogType.Log, message?.ToString() ?? "Null"); }
