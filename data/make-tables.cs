@@ -88,7 +88,8 @@ Save("ration_buy",
 
 // Items, cards and rewards that the screens below name: an ore (2001), a usable one (2002), the tavern's wine
 // (100089), the war-god dungeons' token (110091) and a stone (700301); a troop card (1002, troop 1002) and a
-// skill card (1003); the general 310. new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
+// skill card (1003); the general 310. new_output rows are "id:type:min:max" (type 1 an item, 2 a card). The
+// stone comes from the store (output_goto type 1, function 50).
 Save("item",
 	new ItemData { id = 10010, type = 11, quality = 1, icon = 10010, __name = "item_10010", __info = "", __nature = "",
 		convert_str = "", sell = "", sell_prompt = "", use = "", consume = "", use_info = "" },
@@ -96,7 +97,7 @@ Save("item",
 	new ItemData { id = 2002, __name = "item_name_2002", __info = "item_info_2002", quality = 1, type = 0, icon = 2002, sell = "", use = "1", stack_number = 999 },
 	new ItemData { id = 100089, __name = "item_name_100089", __info = "item_info_100089", quality = 3, type = 0, icon = 100089, sell = "", use = "0", stack_number = 999 },
 	new ItemData { id = 110091, __name = "item_name_110091", __info = "item_info_110091", quality = 3, type = 0, icon = 110091, sell = "", use = "0", stack_number = 999 },
-	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 11, icon = 700301, sell = "", use = "0", stack_number = 99 });
+	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 13, icon = 700301, sell = "", use = "0", stack_number = 99 });
 Save("card",
 	new CardData { id = 1001, __name = "card_1001", __info = "" },
 	new CardData { id = 1002, __name = "card_name_1002", __info = "card_info_1002", quality_level = 2, star = 1 },
@@ -109,7 +110,8 @@ Save("new_output",
 	new New_outputData { id = 3001, output_item = "2001:1:3:3" },
 	new New_outputData { id = 3002, output_item = "2001:1:2:2,2001:1:4:4" },
 	new New_outputData { id = 3003, output_item = "1002:2:1:1" });
-Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, function_id = 3, __function_name = "output_goto_1" });
+Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, function_id = 3, __function_name = "output_goto_1" },
+	new Output_gotoData { id = 2, item_id = 700301, type = 1, function_id = 50, __function_name = "output_goto_2" });
 Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
 
 // Consumes: 70005 a guild's creation and feast, 70006 and 70007 the gold and diamond worship (the latter

@@ -399,47 +399,37 @@ public class BagTests
 	[Fact]
 	public void AStoneInTheBagShowsItselfAndAClickEquipsIt()
 	{
-		var items = (Dictionary<int, object>)DATA.GetItemsByFilename("item");
-		items[700301] = new ItemData { id = 700301, type = (int)ItemType.matrixstone, __name = "Fang stone" };
-		((Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr"))[700301] = new Law_stone_attrData { id = 700301, runeType = 1, level = 2, attributes = "atk_0_50", __name = "Fang" };
 		GlobalData.StoneDataMng = new StoneDataManager();
 		StoneMatrixZhenfa.isTweening = false; // a formation closed mid-move leaves it set
-		try
+		GameSession.Home(new[] {
+			"push 20231002" + Item(0, 5, 700301, 3),
+			"push 20641002 lawList[0].runeList[0].runeType=0 lawList[0].runeList[1].runeType=1 lawList[0].runeList[1].equipList[0].itemId=0",
+			"on 20641003 20231003 itemId=5 numb=2",
+			"on 20641003 20641004" }, (server, bigMap) =>
 		{
-			GameSession.Home(new[] {
-				"push 20231002" + Item(0, 5, 700301, 3),
-				"push 20641002 lawList[0].runeList[0].runeType=0 lawList[0].runeList[1].runeType=1 lawList[0].runeList[1].equipList[0].itemId=0",
-				"on 20641003 20231003 itemId=5 numb=2",
-				"on 20641003 20641004" }, (server, bigMap) =>
+			var equip = new List<int>();
+			server.Received += f => { if (System.BitConverter.ToInt16(f, 2) == 1003) lock (equip) equip.Add(System.BitConverter.ToInt32(f, 8)); };
+			Assert.NotNull(GlobalData.StoneDataMng.GetMainInfo());
+			var matrix = WindowStack.Instance.OpenWindow(WindowResId.StoneMatrixPanel);
+			var formation = (StoneMatrixZhenfa)WindowStack.Instance.GetWindow(WindowResId.StoneMatrixZhenfaPanel);
+			EngineLoop.Tick(1f / 30f);
+			try
 			{
-				var equip = new List<int>();
-				server.Received += f => { if (System.BitConverter.ToInt16(f, 2) == 1003) lock (equip) equip.Add(System.BitConverter.ToInt32(f, 8)); };
-				Assert.NotNull(GlobalData.StoneDataMng.GetMainInfo());
-				var matrix = WindowStack.Instance.OpenWindow(WindowResId.StoneMatrixPanel);
-				var formation = (StoneMatrixZhenfa)WindowStack.Instance.GetWindow(WindowResId.StoneMatrixZhenfaPanel);
-				EngineLoop.Tick(1f / 30f);
-				try
-				{
-					GameObject stone = Assert.Single(matrix.GetComponentsInChildren<StoneMatrixBagItem>()).gameObject;
-					string sign;
-					Assert.Equal(StoneMatrixBagItem.BgSprite(2, 1, out sign), stone.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
-					Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "atk"), stone.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
-					Assert.Equal("x3", stone.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
-					Assert.Contains("50", stone.transform.Find("Label_value").GetComponent<UILabel>().text);
-					UICamera.Click(stone);
-					GameSession.TickUntil(() => { lock (equip) return equip.Contains(700301); });
-					GameSession.TickUntil(() => stone.transform.Find("Label_shuliang").GetComponent<UILabel>().text == "x2");
-				}
-				finally
-				{
-					formation.Close();
-					matrix.Close();
-				}
-			});
-		}
-		finally
-		{
-			items.Remove(700301);
-		}
+				GameObject stone = Assert.Single(matrix.GetComponentsInChildren<StoneMatrixBagItem>()).gameObject;
+				string sign;
+				Assert.Equal(StoneMatrixBagItem.BgSprite(1, 1, out sign), stone.transform.Find("Sprite_icon").GetComponent<UISprite>().spriteName);
+				Assert.Equal(StoneMatrixBagItem.RemarkSprite(sign, "hp"), stone.transform.Find("Sprite_icon/Sprite_iconfuhao").GetComponent<UISprite>().spriteName);
+				Assert.Equal("x3", stone.transform.Find("Label_shuliang").GetComponent<UILabel>().text);
+				Assert.Contains("50", stone.transform.Find("Label_value").GetComponent<UILabel>().text);
+				UICamera.Click(stone);
+				GameSession.TickUntil(() => { lock (equip) return equip.Contains(700301); });
+				GameSession.TickUntil(() => stone.transform.Find("Label_shuliang").GetComponent<UILabel>().text == "x2");
+			}
+			finally
+			{
+				formation.Close();
+				matrix.Close();
+			}
+		});
 	}
 }
