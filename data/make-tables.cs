@@ -155,7 +155,9 @@ Save("gang_level",
 	new Gang_levelData { id = 1, count = 10, taskCount = 1, exp = 100 },
 	new Gang_levelData { id = 2, count = 20, taskCount = 2, exp = 200 });
 Save("gang_task", new Gang_taskData { id = 1, __name = "gang_task_name_1", __des = "gang_task_des_1", cont = 30, coin = 10, level = 1 });
-Save("gang_icon", new Gang_iconData { id = 1, iconId = 1 });
+Save("gang_icon",
+	new Gang_iconData { id = 1, iconId = 1 },
+	new Gang_iconData { id = 2, iconId = 2 });
 Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 3001 });
 Save("gang_boss", new Gang_bossData { id = 1, name = "gang_boss_1", skills = "-", battleId = 1, icon = 1, image = 1, bossIndex = 1, gangLimitLevel = 1 });
 // The war map's points by map id (gang_war_loc): each camp reaches its side's two points, the middle one all four.
