@@ -259,6 +259,10 @@ Save("city_war_stronghold", new City_war_strongholdData { id = 1, cityId = 1, st
 Save("city_flame_postion", new City_flame_postionData { id = 1, city_background = "bg1", flamePos = "0_0" });
 Save("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, new City_buy_vilatityData { id = 2, diamond = 20 });
 
+// War-god dungeons: a stage of the first layer (CruciataGodDataMng lists the table's stages) and its attempt's price.
+Save("war_god_dungeon", new War_god_dungeonData { id = 1, layers = 1, name = "war_god_dungeon_1", degreeName = "war_god_dungeon_degree_1", levelLimit = 1, sweepLevel = 1, battleId = 1, battleOutputIds = "3001" });
+Save("war_god_buy_dun_pri", new War_god_buy_dun_priData { id = 1, layers = 1, count = 1, diamond = 20 });
+
 // A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)
 {
