@@ -263,6 +263,9 @@ Save("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, ne
 Save("war_god_dungeon", new War_god_dungeonData { id = 1, layers = 1, name = "war_god_dungeon_1", degreeName = "war_god_dungeon_degree_1", levelLimit = 1, sweepLevel = 1, battleId = 1, battleOutputIds = "3001" });
 Save("war_god_buy_dun_pri", new War_god_buy_dun_priData { id = 1, layers = 1, count = 1, diamond = 20 });
 
+// VIP shop: a good (the ore's output 3001 for consume 70005's diamonds) that the server's shop list names.
+Save("vip_shop", new Vip_shopData { id = 1, output_id = 3001, consume_id = 70005 });
+
 // A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)
 {
