@@ -157,7 +157,9 @@ Save("gang_level",
 	new Gang_levelData { id = 1, count = 10, taskCount = 1, exp = 100 },
 	new Gang_levelData { id = 2, count = 20, taskCount = 2, exp = 200 });
 Save("gang_task", new Gang_taskData { id = 1, __name = "gang_task_name_1", __des = "gang_task_des_1", cont = 30, coin = 10, level = 1 });
-Save("gang_icon", new Gang_iconData { id = 1, iconId = 1 });
+Save("gang_icon",
+	new Gang_iconData { id = 1, iconId = 1 },
+	new Gang_iconData { id = 2, iconId = 2 });
 Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 3001 });
 Save("gang_boss", new Gang_bossData { id = 1, name = "gang_boss_1", skills = "-", battleId = 1, icon = 1, image = 1, bossIndex = 1, gangLimitLevel = 1 });
 // The war map's points by map id (gang_war_loc): each camp reaches its side's two points, the middle one all four.
@@ -258,6 +260,13 @@ Save("tower_shop", new Tower_shopData { id = 1, outputId = 3001, buyCount = 1, p
 Save("city_war_stronghold", new City_war_strongholdData { id = 1, cityId = 1, strongholdType = 1, position = "0,0", iconList = "1", attackConsumeId = 70008, __strongholdName = "city_war_stronghold_1" });
 Save("city_flame_postion", new City_flame_postionData { id = 1, city_background = "bg1", flamePos = "0_0" });
 Save("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, new City_buy_vilatityData { id = 2, diamond = 20 });
+
+// War-god dungeons: a stage of the first layer (CruciataGodDataMng lists the table's stages) and its attempt's price.
+Save("war_god_dungeon", new War_god_dungeonData { id = 1, layers = 1, name = "war_god_dungeon_1", degreeName = "war_god_dungeon_degree_1", levelLimit = 1, sweepLevel = 1, battleId = 1, battleOutputIds = "3001" });
+Save("war_god_buy_dun_pri", new War_god_buy_dun_priData { id = 1, layers = 1, count = 1, diamond = 20 });
+
+// VIP shop: a good (the ore's output 3001 for consume 70005's diamonds) that the server's shop list names.
+Save("vip_shop", new Vip_shopData { id = 1, output_id = 3001, consume_id = 70005 });
 
 // A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)
