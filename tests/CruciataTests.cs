@@ -253,7 +253,7 @@ public class CruciataTests
 			WarGod("tokenCount=0 tokenBuyCount=1 dungeonList[0].dungeonId=41 dungeonList[0].leftCount=1 dungeonList[0].buyCount=2", new[] { "on 20681003 20681004 tokenCount=3 tokenBuyCount=4" }, (server, panel) =>
 			{
 				server.Received += frame => { if (BitConverter.ToInt16(frame, 2) == 1003) pack = BitConverter.ToInt32(frame, 4); };
-				GlobalData.PlayerVo.diamond = 100;
+				TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 100 });
 				Debounce();
 				Press(panel, 41, "Normal/BtnBattle");
 				Assert.Null(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
@@ -280,7 +280,7 @@ public class CruciataTests
 		finally
 		{
 			prices.Clear();
-			GlobalData.PlayerVo.diamond = 0;
+			TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 0 });
 		}
 	}
 }

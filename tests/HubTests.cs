@@ -305,12 +305,11 @@ public class HubTests
 	[Fact]
 	public void GoldenTouchShowsItsStateAndUses()
 	{
-		GameSession.Home(new[] { "on 20346570 20346571 leftCount=3 diamond=10 gold=500",
+		GameSession.Home(new[] { "push 20010112 diamond=100", "on 20346570 20346571 leftCount=3 diamond=10 gold=500",
 			"on 20346572 20346573 goldenTouchList[0].gold=1000 goldenTouchList[0].crit=2 goldenTouchList[0].diamond=10" }, (server, bigMap) =>
 		{
 			int mains = 0;
 			server.Received += frame => mains += System.BitConverter.ToInt16(frame, 2) == 6570 ? 1 : 0;
-			GlobalData.PlayerVo.diamond = 100; // the diamonds' messages are another issue's
 			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("GoldenTouchButton"));
 			var panel = WindowStack.Instance.GetWindow(WindowResId.GoldenTouchPanel);
 			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelLeft")).text == "3");

@@ -16,10 +16,10 @@ public class VipTests
 		Object.DestroyImmediate(SingletonMono<GameBehaviourUtils>.Instance.gameObject);
 	}
 
-	// The player's diamonds: nothing sets them from the server yet (the resource messages are another issue's).
+	// The player's diamonds, as the server's diamond message sets them.
 	static void Player(int diamond)
 	{
-		GlobalData.PlayerVo.diamond = diamond;
+		TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = diamond });
 		GlobalData.VipMng.CurrentVipLevel = 0;
 	}
 
