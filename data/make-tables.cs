@@ -87,7 +87,8 @@ Save("ration_buy",
 
 // Items, cards and rewards that the screens below name: an ore (2001), a usable one (2002), the tavern's wine
 // (100089), the war-god dungeons' token (110091) and a stone (700301); a troop card (1002, troop 1002) and a
-// skill card (1003); the general 310. new_output rows are "id:type:min:max" (type 1 an item, 2 a card).
+// skill card (1003); the generals 310 and 311 (a lineup changes between them). new_output rows are
+// "id:type:min:max" (type 1 an item, 2 a card).
 Save("item",
 	new ItemData { id = 10010, type = 11, quality = 1, icon = 10010, __name = "item_10010", __info = "", __nature = "",
 		convert_str = "", sell = "", sell_prompt = "", use = "", consume = "", use_info = "" },
@@ -100,8 +101,10 @@ Save("card",
 	new CardData { id = 1001, __name = "card_1001", __info = "" },
 	new CardData { id = 1002, __name = "card_name_1002", __info = "card_info_1002", quality_level = 2, star = 1 },
 	new CardData { id = 1003, __name = "card_name_1003", __info = "card_info_1003", quality_level = 2, star = 1 });
-Save("troop", new TroopData { id = 1002, card_id = "1002", __name = "troop_name_1002", model_id = 1002, troop_type = 1, radius = 1, star = 1 });
-Save("strategos", new StrategosData { id = 310, __name = "strategos_name_310", __info = "strategos_info_310", model = 310, icon = 310 });
+Save("troop", new TroopData { id = 1002, card_id = "1002", __name = "troop_name_1002", model_id = 1002, troop_type = 1, radius = 1, star = 1, skill_id = "1002" });
+Save("strategos",
+	new StrategosData { id = 310, __name = "strategos_name_310", __info = "strategos_info_310", model = 310, icon = 310 },
+	new StrategosData { id = 311, __name = "strategos_name_311", __info = "strategos_info_311", model = 311, icon = 311 });
 Save("strategos_level", new Strategos_levelData { id = 1, grid = 2, nextgridlevel = 5, exp = 100 });
 Save("new_output",
 	new New_outputData { id = 1001, rewards = "", output_item = "10010:1:1:1", randRewards = "" },
@@ -227,8 +230,15 @@ Save("novice_raiders",
 	new Novice_raidersData { id = 1, tab = 1, sub_tab = 0, __title = "novice_raiders_title_1", __desc = "novice_raiders_desc_1" },
 	new Novice_raidersData { id = 2, tab = 2, sub_tab = 1, button = 1, fonction_id = 3, __title = "novice_raiders_title_2", __desc = "novice_raiders_desc_2", __BtnDes = "novice_raiders_btn_2" });
 
-// Battle: the fight's row (its deploy circle, win text and enemies) and the tower's defender.
+// Battle: the fight's row (its deploy circle, win text and enemies), the tower's defender; the skills cast at the drop
+// point: the skill cards' (0, as a card that no troop row names casts), troop 1002's and the commander skill 3101 of a
+// general's slot.
 Save("battle", new BattleData { id = 1, type = 0, xy0 = "1 1", xy1 = "1 1", r = "3", __win = "battle_win_1", battle_background_audio = 1, enemies = 2 });
+Save("baseSkill",
+	new BaseSkillData { id = 0, __name = "skill_name_0", target = "sc=cnt" },
+	new BaseSkillData { id = 1002, __name = "skill_name_1002", target = "sc=cnt" },
+	new BaseSkillData { id = 3101, __name = "skill_name_3101", target = "sc=cnt" });
+Save("strategos_skill", new Strategos_skillData { id = 3101, __name = "strategos_skill_3101", iconid = 3101 });
 Save("CruciataEnemy", new CruciataEnemyData { id = 1, iconId = 1002, __name = "cruciata_enemy_1", __info = "cruciata_enemy_info_1", quality = 2, star = 1 });
 
 // A row's unset text fields are written empty, as a table gives them.
