@@ -111,8 +111,8 @@ namespace UnityEngine
 		public static int allCamerasCount { get { return allCameras.Length; } }
 
 		public float fieldOfView { get; set; } = 60f;
-		public bool orthographic { get; set; }
-		public float orthographicSize { get; set; } = 5f;
+		[field: SerializeField] public bool orthographic { get; set; }
+		[field: SerializeField] public float orthographicSize { get; set; } = 5f;
 		public float nearClipPlane { get; set; } = 0.3f;
 		public float farClipPlane { get; set; } = 1000f;
 		public float depth { get; set; }
