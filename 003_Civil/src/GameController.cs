@@ -4,13 +4,15 @@ using UnityEngine;
 /// <summary>
 /// Switches scenes. EnterScene tells the listeners that the old scene exits and is destroyed, loads the
 /// engine scene of that name if one is given, makes the new scene's instance and tells them it was created
-/// and entered; a PvP load shows the versus screen (PvpLoadingPanel) meanwhile. LastSceneWindow is the screen to reopen on coming back from a battle.
+/// and entered; a PvP load shows the versus screen (PvpLoadingPanel) meanwhile. LastSceneWindow is the screen to reopen on coming back from a battle:
+/// it opens in the frame after the big map came from the battle (a retry names it just after entering).
 /// </summary>
 public class GameController : SingletonMono<GameController>, SceneEventBase
 {
 	public SceneDefinition sceneDefinition;
 	private SceneInstance sceneInstance;
 	private readonly List<SceneListener> listeners = new List<SceneListener>();
+	private bool backFromBattle;
 
 	public WindowRes LastSceneWindow { get; set; }
 
@@ -45,8 +47,17 @@ public class GameController : SingletonMono<GameController>, SceneEventBase
 		sceneInstance.LastSceneDefine = sceneDefinition;
 		sceneInstance.CurrentSceneDefine = sceneDefine;
 		sceneDefinition = sceneDefine;
+		backFromBattle = sceneInstance is BigMapInstance && sceneInstance.LastSceneDefine == SceneDefinition.sdBattle;
 		Notify(SceneEvent.seCreate);
 		Notify(SceneEvent.seInto);
+	}
+
+	void Update()
+	{
+		if (!backFromBattle) return;
+		backFromBattle = false;
+		if (LastSceneWindow != null) WindowStack.Instance.OpenWindow(LastSceneWindow);
+		LastSceneWindow = null;
 	}
 
 	public SceneInstance GetSceneInstance()

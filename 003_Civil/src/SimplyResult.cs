@@ -214,6 +214,7 @@ public class SimplyResult : WindowControl
         // window after disposal.
         Messenger.RemoveListener<int>(BattleEvent.BATTLE_RESULT.ToString(), ShowResoultWindow);
         Messenger.RemoveListener<int>("guide_action_done", GuidFinish);
+        Messenger.RemoveListener(GameEvent.UI_REMOVE_PRINT_WINDOW.ToString(), RemoveWindow);
         labelExp = null;
         labelGold = null;
     }
@@ -223,7 +224,13 @@ public class SimplyResult : WindowControl
     {
         Messenger.AddListener<int>(BattleEvent.BATTLE_RESULT.ToString(), ShowResoultWindow);
         Messenger.AddListener<int>("guide_action_done", GuidFinish);
+        Messenger.AddListener(GameEvent.UI_REMOVE_PRINT_WINDOW.ToString(), RemoveWindow);
+    }
 
+    /// <summary>The window's close (and the retry's) removes the result window from its layer.</summary>
+    private void RemoveWindow()
+    {
+        Destroy(gameObject);
     }
 
     public void ShowStarByNum(int num)
