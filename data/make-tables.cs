@@ -235,7 +235,7 @@ Save("novice_raiders",
 // general's slot.
 Save("battle", new BattleData { id = 1, type = 0, xy0 = "1 1", xy1 = "1 1", r = "3", __win = "battle_win_1", battle_background_audio = 1, enemies = 2 });
 Save("baseSkill",
-	new BaseSkillData { id = 0, __name = "skill_name_0", target = "sc=cnt" },
+	new BaseSkillData { id = 0, __name = "skill_name_0", target = "sc=cxyr" },
 	new BaseSkillData { id = 1002, __name = "skill_name_1002", target = "sc=cnt" },
 	new BaseSkillData { id = 3101, __name = "skill_name_3101", target = "sc=cnt" });
 Save("strategos_skill", new Strategos_skillData { id = 3101, __name = "strategos_skill_3101", iconid = 3101 });

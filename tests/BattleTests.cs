@@ -61,29 +61,20 @@ public class BattleTests
 		Assert.Equal(1, done);
 	}
 
-	// The program's start, the server's fight init for map 1 (camp 1) at the login and frames until the level and
-	// its path grid are in (and the server's init end, unless not inited); play runs in the battle, which is left
-	// for the big map after.
-	static void InBattle(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent = null, bool inited = true)
+	// The program's start, the server's fight init of the shipped battle 1 on map 1 (camp 1, fight script 10002 unless
+	// given) at the login and frames until the level and its path grid are in (and the server's init end, unless not
+	// inited); play runs in the battle, which is left for the big map after.
+	static void InBattle(Action play, System.Collections.Concurrent.ConcurrentQueue<byte[]> sent = null, bool inited = true, int script = 10002)
 	{
-		var battles = (Dictionary<int, object>)DATA.GetItemsByFilename("battle");
-		battles[1] = new BattleData { enemies = 2 };
-		try
+		GameSession.Run(new[] { "push 20041001 battleId=1 mapId=1 camp=1 fightScript=" + script }, server =>
 		{
-			GameSession.Run(new[] { "push 20041001 battleId=1 mapId=1 camp=1 fightScript=10002" }, server =>
-			{
-				if (sent != null) server.Received += sent.Enqueue;
-				// The scene is there once the fight init has come (which clears the last battle's flags).
-				GameSession.TickUntil(() => SceneManager.Instance != null && GlobalData.IsBattleLoaded);
-				if (inited) TowerTests.Deliver(new C2004_GC_FIGHT_INIT_END());
-				play();
-				ApplicationGlobal.gameController.EnterScene(SceneDefinition.sdBigMap);
-			});
-		}
-		finally
-		{
-			battles.Remove(1);
-		}
+			if (sent != null) server.Received += sent.Enqueue;
+			// The scene is there once the fight init has come (which clears the last battle's flags).
+			GameSession.TickUntil(() => SceneManager.Instance != null && GlobalData.IsBattleLoaded);
+			if (inited) TowerTests.Deliver(new C2004_GC_FIGHT_INIT_END());
+			play();
+			ApplicationGlobal.gameController.EnterScene(SceneDefinition.sdBigMap);
+		});
 	}
 
 	// Job 1: the server's fight init loads the battle level; the scene takes the camp's camera, the map's
@@ -343,7 +334,29 @@ public class BattleTests
 			EngineLoop.Tick(1.1f);
 			UICamera.Click(result.transform.Find("bg").gameObject);
 			Assert.Equal(SceneDefinition.CityScene, ApplicationGlobal.gameController.sceneDefinition);
+			GameSession.TickUntil(() => !result);
 		});
+	}
+
+	// Job 14: a lost king's fight (10003) offers to fight again; that goes to the city, the result screen gone, and
+	// opens the lineup for the fight.
+	[Fact]
+	public void LostKingFightRetriesThroughTheLineup()
+	{
+		InBattle(() =>
+		{
+			TowerTests.Deliver(new C2004_GC_PLAYER_RESULT_FIGHT { winResult = 0, rewardList = new RewardList[0], datas = new map[0] });
+			GameObject result = null;
+			GameSession.TickUntil(() => (result = GameObject.Find("SimplyResult")) != null);
+			GameSession.TickUntil(() => !result.activeSelf);
+			GameSession.TickUntil(() => result.activeSelf);
+			UICamera.Click(result.transform.Find("ResultGo/Battle_Again_Once").gameObject);
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel) != null);
+			Assert.Equal(SceneDefinition.CityScene, ApplicationGlobal.gameController.sceneDefinition);
+			Assert.True(!result);
+			Assert.Equal(BattleType.COUNTRY_KING, GameCommonValue.Battle);
+			WindowStack.Instance.DestoryAll();
+		}, null, true, 10003);
 	}
 
 	// Job 9: a unit's bar shows its HP and the server's dialog over it until hidden; the unit hides and shows its
@@ -500,9 +513,7 @@ public class BattleTests
 	[Fact]
 	public void PvpFightLoadsBehindTheVersusScreen()
 	{
-		var battles = (Dictionary<int, object>)DATA.GetItemsByFilename("battle");
 		var ranks = (Dictionary<int, object>)DATA.GetItemsByFilename("rank");
-		battles[1] = new BattleData { enemies = 2 };
 		ranks[7] = new RankData { id = 7, min_rank = 100, max_rank = 199, info = "Silver" };
 		ranks[8] = new RankData { id = 8, min_rank = 200, max_rank = 299, info = "Gold" };
 		try
@@ -525,7 +536,6 @@ public class BattleTests
 		}
 		finally
 		{
-			battles.Remove(1);
 			ranks.Remove(7);
 			ranks.Remove(8);
 		}
@@ -539,7 +549,7 @@ public class BattleTests
 			(7, "dialogue", "'icon':'1','name':'n','content':'Hi','audio':'0','side':'0'"),
 			(8, "tipDialog", "'cx':'1','cy':'1','csize':'50','tx':'1','ty':'1','content':'Tap','audio':'0','left':'1'"),
 			(9, "moveTroop", "'id':'101','camp':'0','width':'1','height':'1','content':'Go','audio':'0','left':'0','tx':'1','tz':'0','twidth':'1','theight':'1'"),
-			(10, "card", "'id':'7101','tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Drag','audio':'0'"),
+			(10, "card", "'id':'1003','tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Drag','audio':'0'"),
 			(11, "skill", "'tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Cast','audio':'0'") })
 			xml += "<guide id=\"" + id + "\">" + System.Security.SecurityElement.Escape(("[{'action':'" + action + "','timer':'0','data':[{" + fields + "}]}]").Replace('\'', '"')) + "</guide>";
 		Directory.CreateDirectory(ResPath.ConfigPath);
@@ -598,36 +608,27 @@ public class BattleTests
 	[InlineData(1)]
 	public void CardDraggedOutIsUsed(short status)
 	{
-		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
-		var skills = (Dictionary<int, object>)DATA.GetItemsByFilename("baseSkill");
-		cards[7101] = new CardData { id = 7101 };
-		skills[0] = new BaseSkillData { target = "sc=cnt" };
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
-		try
+		InBattle(() =>
 		{
-			InBattle(() =>
-			{
-				GameSession.TickUntil(() => GlobalData.IsBattleReady);
-				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
-				TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 7101 } } });
-				MainUIButtomCardListPanel hand = War.mainUIBattlePanel.mainUIButtomCardListPanel;
-				Transform card = hand.transform.Find("7101");
-				var bg = card.Find("Container/CardPrefab/Sprite_Quality").gameObject;
-				UICamera.Notify(bg, "OnPress", true);
-				card.localPosition += new Vector3(0, 100, 0);
-				UICamera.Notify(bg, "OnPress", false);
-				Assert.Equal(11, Sent<C2004_CG_CASE_CARD_1006>(sent, 1006).cardId);
-				Assert.Empty(hand.GetCardList());
-				TowerTests.Deliver(new C2004_GC_CASE_CARD { status = status, cardId = 11 });
-				GameSession.TickUntil(() => !card == (status == 0));
-				Assert.Equal(status == 0 ? 0 : 1, hand.GetCardList().Count);
-			}, sent);
-		}
-		finally
-		{
-			cards.Remove(7101);
-			skills.Remove(0);
-		}
+			GameSession.TickUntil(() => GlobalData.IsBattleReady);
+			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+			TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 1003 } } });
+			MainUIButtomCardListPanel hand = War.mainUIBattlePanel.mainUIButtomCardListPanel;
+			Transform card = hand.transform.Find("1003");
+			var bg = card.Find("Container/CardPrefab/Sprite_Quality").gameObject;
+			Input.mousePosition = SceneManager.Instance.UICamera.WorldToScreenPoint(bg.transform.position);
+			UICamera.Notify(bg, "OnPress", true);
+			Input.mousePosition += new Vector3(0, 100, 0);
+			EngineLoop.Tick(1f / 30f);
+			UICamera.Notify(bg, "OnPress", false);
+			Input.mousePosition = Vector3.zero;
+			Assert.Equal(11, Sent<C2004_CG_CASE_CARD_1006>(sent, 1006).cardId);
+			Assert.Empty(hand.GetCardList());
+			TowerTests.Deliver(new C2004_GC_CASE_CARD { status = status, cardId = 11 });
+			GameSession.TickUntil(() => !card == (status == 0));
+			Assert.Equal(status == 0 ? 0 : 1, hand.GetCardList().Count);
+		}, sent);
 	}
 
 	// Gives the commander skill 40 to slot 0 (then starts the guide, if any, till it frames something)
@@ -779,44 +780,29 @@ public class BattleTests
 	public void GuideCardEndsWhenTheCardIsUsed()
 	{
 		Guides();
-		var cards = (Dictionary<int, object>)DATA.GetItemsByFilename("card");
-		var skills = (Dictionary<int, object>)DATA.GetItemsByFilename("baseSkill");
-		cards[7101] = new CardData { id = 7101 };
-		skills[0] = new BaseSkillData { target = "sc=cxyr" };
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
-		try
+		InBattle(() =>
 		{
-			InBattle(() =>
-			{
-				var battle = (BattleData)DATA.GetItemInFileById("battle", 1);
-				battle.xy0 = battle.xy1 = "1 1";
-				battle.r = "3";
-				GameSession.TickUntil(() => GlobalData.IsBattleReady);
-				TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
-				TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 7101 } } });
-				TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 10 });
-				GameSession.TickUntil(() => GameObject.Find("BattleGuidSelected") != null);
-				Assert.Equal("Drag", GameObject.Find("BattleGuidSelected/Label").GetComponent<UILabel>().text);
-				Transform card = War.mainUIBattlePanel.mainUIButtomCardListPanel.transform.Find("7101");
-				GameObject bg = card.Find("Container/CardPrefab/Sprite_Quality").gameObject;
-				Vector3 start = card.localPosition;
-				Input.SetButton("Fire1", true);
-				UICamera.Notify(bg, "OnPress", true);
-				card.localPosition = start + new Vector3(0, 100, 0);
-				EngineLoop.Tick(1f / 30f);
-				card.localPosition = start + new Vector3(0, 100, 0);
-				// Its face hidden once out of the hand, the card is let go by the button's release.
-				Input.SetButton("Fire1", false);
-				EngineLoop.Tick(1f / 30f);
-				Assert.Equal(11, Sent<C2004_CG_CASE_CARD_1006>(sent, 1006).cardId);
-				Assert.Equal(10, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
-			}, sent);
-		}
-		finally
-		{
-			cards.Remove(7101);
-			skills.Remove(0);
-		}
+			GameSession.TickUntil(() => GlobalData.IsBattleReady);
+			TowerTests.Deliver(new C2004_GC_BEGIN_FIGHT());
+			TowerTests.Deliver(new C2004_GC_INIT_CARDS { fightCardList = new[] { new listFightCard { cardId = 11, cardModelId = 1003 } } });
+			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 10 });
+			GameSession.TickUntil(() => GameObject.Find("BattleGuidSelected") != null);
+			Assert.Equal("Drag", GameObject.Find("BattleGuidSelected/Label").GetComponent<UILabel>().text);
+			Transform card = War.mainUIBattlePanel.mainUIButtomCardListPanel.transform.Find("1003");
+			GameObject bg = card.Find("Container/CardPrefab/Sprite_Quality").gameObject;
+			Input.mousePosition = SceneManager.Instance.UICamera.WorldToScreenPoint(bg.transform.position);
+			Input.SetButton("Fire1", true);
+			UICamera.Notify(bg, "OnPress", true);
+			Input.mousePosition += new Vector3(0, 100, 0);
+			EngineLoop.Tick(1f / 30f);
+			// Its face hidden once out of the hand, the card is let go by the button's release.
+			Input.SetButton("Fire1", false);
+			EngineLoop.Tick(1f / 30f);
+			Input.mousePosition = Vector3.zero;
+			Assert.Equal(11, Sent<C2004_CG_CASE_CARD_1006>(sent, 1006).cardId);
+			Assert.Equal(10, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
+		}, sent);
 	}
 
 	// Job 21: the guide's skill step frames the skill; a refused cast keeps the step, the server's yes ends it.
