@@ -17,10 +17,11 @@ Save("localization",
 Save("errorCode",
 	new ErrorCodeData { id = 1, __tip = "error_1" },
 	new ErrorCodeData { id = 2, __tip = "error_2" });
-// 501 top card quality, 701 top card star, 901 world chat VIP level, 1801 free gold draws a day, 1901 extra
-// vitality; 2062003 guild war shown, 2062004 its fee, 2062005/2062006 guild boss tries and attack rewards;
-// 2064001/2064002 stone compose rate and speed; 2065001 quick chat marquee priority.
+// 2 a stronghold attack cost's pack, 501 top card quality, 701 top card star, 901 world chat VIP level, 1801
+// free gold draws a day, 1901 extra vitality; 2062003 guild war shown, 2062004 its fee, 2062005/2062006 guild
+// boss tries and attack rewards; 2064001/2064002 stone compose rate and speed; 2065001 quick chat marquee priority.
 Save("common",
+	new CommonData { id = 2, __val = "1" },
 	new CommonData { id = 501, __val = "5" },
 	new CommonData { id = 701, __val = "5" },
 	new CommonData { id = 901, __val = "0" },
@@ -88,7 +89,7 @@ Save("ration_buy",
 // Items, cards and rewards that the screens below name: an ore (2001), a usable one (2002), the tavern's wine
 // (100089), the war-god dungeons' token (110091) and a stone (700301); a troop card (1002, troop 1002) and a
 // skill card (1003); the generals 310 and 311 (a lineup changes between them). new_output rows are
-// "id:type:min:max" (type 1 an item, 2 a card).
+// "id:type:min:max" (type 1 an item, 2 a card). The stone comes from the store (output_goto type 1, function 50).
 Save("item",
 	new ItemData { id = 10010, type = 11, quality = 1, icon = 10010, __name = "item_10010", __info = "", __nature = "",
 		convert_str = "", sell = "", sell_prompt = "", use = "", consume = "", use_info = "" },
@@ -96,7 +97,7 @@ Save("item",
 	new ItemData { id = 2002, __name = "item_name_2002", __info = "item_info_2002", quality = 1, type = 0, icon = 2002, sell = "", use = "1", stack_number = 999 },
 	new ItemData { id = 100089, __name = "item_name_100089", __info = "item_info_100089", quality = 3, type = 0, icon = 100089, sell = "", use = "0", stack_number = 999 },
 	new ItemData { id = 110091, __name = "item_name_110091", __info = "item_info_110091", quality = 3, type = 0, icon = 110091, sell = "", use = "0", stack_number = 999 },
-	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 11, icon = 700301, sell = "", use = "0", stack_number = 99 });
+	new ItemData { id = 700301, __name = "item_name_700301", __info = "item_info_700301", quality = 2, type = 13, icon = 700301, sell = "", use = "0", stack_number = 99 });
 Save("card",
 	new CardData { id = 1001, __name = "card_1001", __info = "" },
 	new CardData { id = 1002, __name = "card_name_1002", __info = "card_info_1002", quality_level = 2, star = 1 },
@@ -111,26 +112,36 @@ Save("new_output",
 	new New_outputData { id = 3001, output_item = "2001:1:3:3" },
 	new New_outputData { id = 3002, output_item = "2001:1:2:2,2001:1:4:4" },
 	new New_outputData { id = 3003, output_item = "1002:2:1:1" });
-Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, function_id = 3, __function_name = "output_goto_1" });
+Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, function_id = 3, __function_name = "output_goto_1" },
+	new Output_gotoData { id = 2, item_id = 700301, type = 1, function_id = 50, __function_name = "output_goto_2" });
 Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
 
 // Consumes: 70005 a guild's creation and feast, 70006 and 70007 the gold and diamond worship (the latter
-// with an ore).
+// with an ore), 70008 a stronghold's attack (an ore).
 Save("consume",
 	new ConsumeData { id = 70005, consume_diamond = 300, consume_item = "" },
 	new ConsumeData { id = 70006, consume_gold = 1000, consume_item = "" },
-	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "3101" });
-Save("consume_item", new Consume_itemData { id = 3101, item_model_id = 2001, number = 1 });
+	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "3101" },
+	new ConsumeData { id = 70008, consume_item = "3102" });
+Save("consume_item",
+	new Consume_itemData { id = 3101, item_model_id = 2001, number = 1 },
+	new Consume_itemData { id = 3102, item_model_id = 2001, number = 1 });
 
-// Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place.
+// Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place,
+// the city's sweep, and city 2 on the road from it.
 Save("task",
 	new TaskData { id = 910001, taskType = 1, where = 1, rewardOutPutId = 3001, __name = "task_name_910001", __info = "task_info_910001" },
 	new TaskData { id = 920001, taskType = 2, rewardOutPutId = 3001, __name = "task_name_920001", __info = "task_info_920001" },
 	new TaskData { id = 930001, taskType = 3, rewardOutPutId = 3001, __name = "task_name_930001", __info = "task_info_930001" });
-Save("city", new CityData { id = 1, group = 1, coordinate_id = 1, __name = "city_name_1", city_background = "bg1" });
+Save("city",
+	new CityData { id = 1, group = 1, coordinate_id = 1, __name = "city_name_1", city_background = "bg1", sweep_output_id = 3001, sweep_ration = 1 },
+	new CityData { id = 2, group = 1, coordinate_id = 2, __name = "city_name_2", city_background = "bg1", sweep_output_id = 3001, sweep_ration = 1 });
 Save("city_group", new City_groupData { id = 1, position = 1 });
-Save("city_dungeon", new City_dungeonData { id = 101, city = 1, reward_output_id = 3001, ration = 5 });
-Save("bigmap_coordinate", new Bigmap_coordinateData { id = 1, x = 0, y = 0 });
+Save("city_dungeon",
+	new City_dungeonData { id = 101, city = 1, reward_output_id = 3001, ration = 5, __name = "city_dungeon_name_101" },
+	new City_dungeonData { id = 102, city = 2, reward_output_id = 3001, ration = 5, __name = "city_dungeon_name_102" });
+Save("bigmap_coordinate", new Bigmap_coordinateData { id = 1, x = 0, y = 0 }, new Bigmap_coordinateData { id = 2, x = 300, y = 0 });
+Save("city_waypoint", new City_waypointData { id = 1, from = 1, to = 2, distance = 1 });
 
 // Guild: create and apply, worship, feast, hall log, levels, tasks, icons, shop, boss, war points, banners.
 Save("gang_approve_rule",
@@ -148,7 +159,9 @@ Save("gang_level",
 	new Gang_levelData { id = 1, count = 10, taskCount = 1, exp = 100 },
 	new Gang_levelData { id = 2, count = 20, taskCount = 2, exp = 200 });
 Save("gang_task", new Gang_taskData { id = 1, __name = "gang_task_name_1", __des = "gang_task_des_1", cont = 30, coin = 10, level = 1 });
-Save("gang_icon", new Gang_iconData { id = 1, iconId = 1 });
+Save("gang_icon",
+	new Gang_iconData { id = 1, iconId = 1 },
+	new Gang_iconData { id = 2, iconId = 2 });
 Save("gang_shop", new Gang_shopData { id = 1, gang_coin = 10, gang_level = 1, output_id = 3001 });
 Save("gang_boss", new Gang_bossData { id = 1, name = "gang_boss_1", skills = "-", battleId = 1, icon = 1, image = 1, bossIndex = 1, gangLimitLevel = 1 });
 // The war map's points by map id (gang_war_loc): each camp reaches its side's two points, the middle one all four.
@@ -240,6 +253,29 @@ Save("baseSkill",
 	new BaseSkillData { id = 3101, __name = "skill_name_3101", target = "sc=cnt" });
 Save("strategos_skill", new Strategos_skillData { id = 3101, __name = "strategos_skill_3101", iconid = 3101 });
 Save("CruciataEnemy", new CruciataEnemyData { id = 1, iconId = 1002, __name = "cruciata_enemy_1", __info = "cruciata_enemy_info_1", quality = 2, star = 1 });
+
+// Tower and city war: four tower floors (a dungeon, a statue, a chest, a dungeon), the star chest, the lineup
+// rule, a buff and a shop goods; city 1's stronghold (attacked for consume 70008), its background and the
+// vitality prices.
+Save("tower_level",
+	new Tower_levelData { id = 1, type = 1, __name = "tower_level_1" },
+	new Tower_levelData { id = 2, type = 2, __name = "tower_level_2" },
+	new Tower_levelData { id = 3, type = 3, __name = "tower_level_3" },
+	new Tower_levelData { id = 4, type = 1, __name = "tower_level_4" });
+Save("tower_star", new Tower_starData { id = 1, star = 3, outputId = 3001 });
+Save("tower_lineup_rule", new Tower_lineup_ruleData { id = 1, troopCondition = "1", costCondition = "1 20", __desc = "tower_lineup_rule_1" });
+Save("tower_buff", new Tower_buffData { id = 1, attrType = 1, attributes = "1_1_10", __name = "tower_buff_1" });
+Save("tower_shop", new Tower_shopData { id = 1, outputId = 3001, buyCount = 1, price = 1 });
+Save("city_war_stronghold", new City_war_strongholdData { id = 1, cityId = 1, strongholdType = 1, position = "0,0", iconList = "1", attackConsumeId = 70008, __strongholdName = "city_war_stronghold_1" });
+Save("city_flame_postion", new City_flame_postionData { id = 1, city_background = "bg1", flamePos = "0_0" });
+Save("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, new City_buy_vilatityData { id = 2, diamond = 20 });
+
+// War-god dungeons: a stage of the first layer (CruciataGodDataMng lists the table's stages) and its attempt's price.
+Save("war_god_dungeon", new War_god_dungeonData { id = 1, layers = 1, name = "war_god_dungeon_1", degreeName = "war_god_dungeon_degree_1", levelLimit = 1, sweepLevel = 1, battleId = 1, battleOutputIds = "3001" });
+Save("war_god_buy_dun_pri", new War_god_buy_dun_priData { id = 1, layers = 1, count = 1, diamond = 20 });
+
+// VIP shop: a good (the ore's output 3001 for consume 70005's diamonds) that the server's shop list names.
+Save("vip_shop", new Vip_shopData { id = 1, output_id = 3001, consume_id = 70005 });
 
 // A row's unset text fields are written empty, as a table gives them.
 static void Save(string table, params DataBase[] rows)

@@ -58,7 +58,7 @@ public class CityTests
 	{
 		Table("city_group", new City_groupData { id = 1 }, new City_groupData { id = 2, position = 8 });
 		Table("city", new[] { 1, 2, 3 }.Select(id => (object)new CityData { id = id, group = (id + 1) / 2, coordinate_id = id + 5, name = "City" + id }).ToArray());
-		Table("city_dungeon", new[] { 101, 102, 103 }.Select(id => (object)new City_dungeonData { id = id, city = id - 100, enemies = "" }).ToArray());
+		Table("city_dungeon", new[] { 101, 102, 103 }.Select(id => (object)new City_dungeonData { id = id, city = id - 100, enemies = "", __name = "Dungeon" + id }).ToArray());
 		Table("city_chest", new City_chestData { id = 5, dungeonId = 101 }, new City_chestData { id = 6, cityGroupId = 2 });
 		Table("city_waypoint", new City_waypointData { id = 1, from = 1, to = 2, distance = 5 },
 			new City_waypointData { id = 2, from = 2, to = 3, distance = 4 }, new City_waypointData { id = 3, from = 1, to = 3, distance = 20 });
@@ -134,7 +134,7 @@ public class CityTests
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[11] = new ItemData { id = 11, quality = 3 };
 		OnMap(new[] { 101 }, new[] {
 			"on 30361037 30361038 cityId=1 exploreCount=5",
-			"on 30361039 30361038 cityId=1 buyCount=1 exploreCount=6",
+			"on 30361039 30361040 cityId=1 buyCount=1 exploreCount=6",
 			"on 30361013 30361016 cityId=1 exploreCount=4 exploreList[0].rewardList[0].type=1 exploreList[0].rewardList[0].id=11 exploreList[0].rewardList[0].count=2" }, (sent, scene) =>
 		{
 			UICamera.Click(scene.transform.Find("1").gameObject);
@@ -152,24 +152,22 @@ public class CityTests
 		});
 	}
 
-	// The big map from the start with its city layer over Map()'s cities; CG_GET_CITY is answered with the
-	// player in city 1 and the given dungeons passed.
+	// The home screen's big map from the start with its city layer over Map()'s cities; its city request is answered
+	// with the player in city 1 and the given dungeons passed.
 	static void OnMap(int[] passed, string[] script, Action<ConcurrentQueue<byte[]>, SceneCityPanel> play)
 	{
 		var city = Map();
 		string getCity = "on 30361001 30361002 currentCity=1 cityGroupList[0].group=1"
 			+ string.Concat(passed.Select((id, i) => $" cityDungeonList[{i}].id={id} cityDungeonList[{i}].star=3"));
-		GameSession.Run(script.Prepend(getCity).ToArray(), server =>
+		GameSession.Home(script.Prepend(getCity).ToArray(), (server, bigMap) =>
 		{
 			var sent = new ConcurrentQueue<byte[]>();
 			server.Received += sent.Enqueue;
 			SingletonMono<UIPriorityManager>.Instance.Reset();
-			ApplicationGlobal.gameController.EnterScene(SceneDefinition.COUNTRY_SCENE);
 			try
 			{
-				CitySystemDataModel.Instance.CG_GET_CITY();
 				GameSession.TickUntil(() => city.IsInit);
-				play(sent, ((BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance()).sceneCityPanel);
+				play(sent, bigMap.sceneCityPanel);
 			}
 			finally
 			{
@@ -211,6 +209,7 @@ public class CityTests
 			Assert.False(Button(panel, "Button_Enter").activeSelf);
 			UICamera.Click((GameObject)panel.Find("Button_Fight1"));
 			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.CityFightPanel) != null);
+			Assert.Equal("Dungeon102", ((UILabel)WindowStack.Instance.GetWindow(WindowResId.CityFightPanel).Find("Label_Name")).text);
 			Assert.Equal(2, GlobalData.CitySystemVo.CurrentCity);
 			Assert.True(Sent(sent, 1012));
 
@@ -254,6 +253,7 @@ public class CityTests
 			WindowBase sweep = WindowStack.Instance.GetWindow(WindowResId.CitySweepPanel);
 			Assert.Equal("City1", ((UILabel)sweep.Find("Label_Title")).text);
 			Assert.Single(sweep.GetComponentsInChildren<OutputItemControl>());
+			Wait(1f);
 			UICamera.Click(((UIButton)sweep.Find("Button_One")).gameObject);
 			SweepResultPanel result = null;
 			GameSession.TickUntil(() => (result = WindowStack.Instance.GetWindow(WindowResId.SweepResultPanel) as SweepResultPanel) != null
@@ -262,6 +262,14 @@ public class CityTests
 			EngineLoop.Tick(1f);
 			UICamera.Click(((UIButton)result.Find("Button_Once_Again")).gameObject);
 			GameSession.TickUntil(() => sent.Count(f => BitConverter.ToInt16(f, 2) == 1008) == 2);
+
+			// The confirmed result shows the total rewards, which fly to the bag and close.
+			GameSession.TickUntil(() => ((UIButton)result.Find("Button_Certain")).gameObject.activeSelf);
+			UICamera.Click(((UIButton)result.Find("Button_Certain")).gameObject);
+			WindowBase award = WindowStack.Instance.GetWindow(WindowResId.SweepAwardPanel);
+			GameSession.TickUntil(() => award.GetComponentsInChildren<CitySweepAwardControl>().Length == 1);
+			Assert.Equal("3", award.GetComponentInChildren<CitySweepAwardControl>().transform.Find("CommonItem/Label_Num").GetComponent<UILabel>().text);
+			GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.SweepAwardPanel) == null);
 		});
 	}
 
