@@ -13,18 +13,10 @@ public class ColosseumModel
 		NetService.Add(C2060_GC_COLOSSEUM_DUN_RESULT.CmdKey, GC_COLOSSEUM_DUN_RESULT);
 	}
 
-	private static bool Failed(short status)
-	{
-		if (status == (int)Respond.Success)
-			return false;
-		ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		return true;
-	}
-
 	private void GC_COLOSSEUM_SYSTEM(object obj)
 	{
 		var recv = (C2060_GC_COLOSSEUM_SYSTEM)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		ColosseumManager mng = GlobalData.ColosseumManager;
 		mng.Times = recv.times;
@@ -36,13 +28,13 @@ public class ColosseumModel
 
 	private void GC_COLOSSEUM_DUN(object obj)
 	{
-		Failed(((C2060_GC_COLOSSEUM_DUN)obj).status);
+		ErrorInfo.Refused(((C2060_GC_COLOSSEUM_DUN)obj).status);
 	}
 
 	private void GC_COLOSSEUM_DUN_RESULT(object obj)
 	{
 		var recv = (C2060_GC_COLOSSEUM_DUN_RESULT)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.ColosseumManager.fightResult.modelId = recv.modelId;
 		GlobalData.ColosseumManager.fightResult.state = recv.fightResult;

@@ -12,7 +12,7 @@ public class CruciataShadowModel
 		NetService.Add(C2068_GC_GET_WAR_TOP_INFO.CmdKey, GC_GET_WAR_TOP_INFO);
 		NetService.Add(C2068_GC_WAR_GOD_BUY_TOKEN.CmdKey, GC_WAR_GOD_BUY_TOKEN);
 		NetService.Add(C2068_GC_WAR_GOD_BUY_DUNGEON.CmdKey, GC_WAR_GOD_BUY_DUNGEON);
-		NetService.Add(C2068_GC_WAR_GOD_FIGHT.CmdKey, obj => Refused(((C2068_GC_WAR_GOD_FIGHT)obj).status));
+		NetService.Add(C2068_GC_WAR_GOD_FIGHT.CmdKey, obj => ErrorInfo.Refused(((C2068_GC_WAR_GOD_FIGHT)obj).status));
 		NetService.Add(C2068_GC_WAR_GOD_SWEEP.CmdKey, GC_WAR_GOD_SWEEP);
 		NetService.Add(C2068_GC_WAR_GOD_SEEK_HELP.CmdKey, GC_WAR_GOD_SEEK_HELP);
 		NetService.Add(C2068_GC_WAR_GOD_GET_DUNGEON_BOX.CmdKey, GC_WAR_GOD_GET_DUNGEON_BOX);
@@ -26,17 +26,10 @@ public class CruciataShadowModel
 	public void CG_WAR_GOD_SEEK_HELP(int id) { NetService.Send(new C2068_CG_WAR_GOD_SEEK_HELP_1013 { dungeonId = id }); }
 	public void CG_WAR_GOD_GET_DUNGEON_BOX(int id) { NetService.Send(new C2068_CG_WAR_GOD_GET_DUNGEON_BOX_1015 { dungeonId = id }); }
 
-	static bool Refused(short status)
-	{
-		if (status != 0)
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		return status != 0;
-	}
-
 	void GC_GET_WAR_TOP_INFO(object obj)
 	{
 		C2068_GC_GET_WAR_TOP_INFO data = (C2068_GC_GET_WAR_TOP_INFO)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.CruciataGodDataMng.SetBaseData(data);
 		Messenger.Broadcast(CruciataShadowEvent.gc_GET_WAR_TOP_INFO.ToString());
@@ -45,7 +38,7 @@ public class CruciataShadowModel
 	void GC_WAR_GOD_BUY_TOKEN(object obj)
 	{
 		C2068_GC_WAR_GOD_BUY_TOKEN data = (C2068_GC_WAR_GOD_BUY_TOKEN)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.CruciataGodDataMng.BaseData.tokenCount = data.tokenCount;
 		GlobalData.CruciataGodDataMng.BaseData.tokenBuyCount = data.tokenBuyCount;
@@ -55,7 +48,7 @@ public class CruciataShadowModel
 	void GC_WAR_GOD_BUY_DUNGEON(object obj)
 	{
 		C2068_GC_WAR_GOD_BUY_DUNGEON data = (C2068_GC_WAR_GOD_BUY_DUNGEON)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.CruciataGodDataMng.UpdateStages(data.dungeonList);
 		Messenger.Broadcast(CruciataShadowEvent.gc_WAR_GOD_BUY_DUNGEON.ToString());
@@ -65,7 +58,7 @@ public class CruciataShadowModel
 	void GC_WAR_GOD_SWEEP(object obj)
 	{
 		C2068_GC_WAR_GOD_SWEEP data = (C2068_GC_WAR_GOD_SWEEP)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.CruciataGodDataMng.BaseData.tokenCount = data.tokenCount;
 		foreach (CruciataGodFuBenVO stage in GlobalData.CruciataGodDataMng.UpdateStages(data.dungeonList))
@@ -76,7 +69,7 @@ public class CruciataShadowModel
 	void GC_WAR_GOD_SEEK_HELP(object obj)
 	{
 		C2068_GC_WAR_GOD_SEEK_HELP data = (C2068_GC_WAR_GOD_SEEK_HELP)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.CruciataGodDataMng.BaseData.seekHelpCount = data.seekHelpCount;
 		GlobalData.CruciataGodDataMng.UpdateStages(data.dungeonList);
@@ -86,7 +79,7 @@ public class CruciataShadowModel
 	void GC_WAR_GOD_GET_DUNGEON_BOX(object obj)
 	{
 		C2068_GC_WAR_GOD_GET_DUNGEON_BOX data = (C2068_GC_WAR_GOD_GET_DUNGEON_BOX)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.CruciataGodDataMng.UpdateStages(data.dungeonList);
 		Messenger.Broadcast(CruciataShadowEvent.gc_WAR_GOD_GET_DUNGEON_BOX.ToString());

@@ -76,4 +76,12 @@ public class ErrorInfo
 		ErrorCodeData data = DATA.GetItemInFileById("errorCode", status) as ErrorCodeData;
 		return data == null ? status.ToString() : data.tip;
 	}
+
+	/// <summary>A refused reply (a status other than 0) shows its tip; true when refused.</summary>
+	public static bool Refused(int status)
+	{
+		if (status != 0)
+			ApplicationGlobal.tooltip.TooltipErrorMessage(GetInfo(status));
+		return status != 0;
+	}
 }

@@ -26,17 +26,10 @@ public class EmailController
 		get { return WindowStack.Instance.GetWindow(WindowResId.EmailPanel) as EmailPanel; }
 	}
 
-	static bool Failed(short status)
-	{
-		if (status == 0) return false;
-		ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		return true;
-	}
-
 	void GC_EMAIL_LIST(object obj)
 	{
 		C2029_GC_EMAIL_LIST msg = (C2029_GC_EMAIL_LIST)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		GlobalData.EmailMng.SetEmails(msg.emailList);
 		if (Panel != null) Panel.OnInitEmail();
 		if (BigMapInstance.LeftTips != null) BigMapInstance.LeftTips.CheckRead();
@@ -45,7 +38,7 @@ public class EmailController
 	void GC_EMAIL_DELETE(object obj)
 	{
 		C2029_GC_EMAIL_DELETE msg = (C2029_GC_EMAIL_DELETE)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		EmailData vo = GlobalData.EmailMng.GetEmailById(msg.id);
 		if (vo == null) return;
 		if (msg.type == 2) GlobalData.EmailMng.RemoveEmail(msg.id);
@@ -58,7 +51,7 @@ public class EmailController
 	void GC_EMAIL_PUSH(object obj)
 	{
 		C2029_GC_EMAIL_PUSH msg = (C2029_GC_EMAIL_PUSH)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		foreach (listEmail mail in msg.emailList)
 		{
 			GlobalData.EmailMng.AddEmail(mail);

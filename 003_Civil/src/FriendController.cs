@@ -31,13 +31,6 @@ public class FriendController
 		get { return GlobalData.FriendManager; }
 	}
 
-	static bool Failed(short status)
-	{
-		if (status == 0) return false;
-		ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		return true;
-	}
-
 	/// <summary>Redraws what shows the friends: the friend screen and the home screen's tips.</summary>
 	static void Refresh()
 	{
@@ -52,7 +45,7 @@ public class FriendController
 	void GC_FRIEND(object obj)
 	{
 		C2009_GC_FRIEND msg = (C2009_GC_FRIEND)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.SetData(msg);
 		Refresh();
 	}
@@ -60,13 +53,13 @@ public class FriendController
 	void GC_FRIEND_RECOMMEND(object obj)
 	{
 		C2009_GC_FRIEND_RECOMMEND msg = (C2009_GC_FRIEND_RECOMMEND)obj;
-		if (!Failed(msg.status)) Friends.SetIntroduceList(msg);
+		if (!ErrorInfo.Refused(msg.status)) Friends.SetIntroduceList(msg);
 	}
 
 	void GC_FRIEND_FIND(object obj)
 	{
 		C2009_GC_FRIEND_FIND msg = (C2009_GC_FRIEND_FIND)obj;
-		if (!Failed(msg.status)) Friends.SetPlayerList(msg);
+		if (!ErrorInfo.Refused(msg.status)) Friends.SetPlayerList(msg);
 	}
 
 	void GC_FRIEND_UPDATE_NAME(object obj)
@@ -83,7 +76,7 @@ public class FriendController
 	void GC_FRIEND_ADD_LIST(object obj)
 	{
 		C2009_GC_FRIEND_ADD_LIST msg = (C2009_GC_FRIEND_ADD_LIST)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.SetInviteList(msg);
 		Refresh();
 	}
@@ -103,20 +96,20 @@ public class FriendController
 	void GC_FRIEND_ADD_AGREE(object obj)
 	{
 		C2009_GC_FRIEND_ADD_AGREE msg = (C2009_GC_FRIEND_ADD_AGREE)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.AddFriend(msg);
 		Refresh();
 	}
 
 	void GC_FRIEND_APPLY_AGREE_ALL(object obj)
 	{
-		Failed(((C2009_GC_FRIEND_APPLY_AGREE_ALL)obj).status);
+		ErrorInfo.Refused(((C2009_GC_FRIEND_APPLY_AGREE_ALL)obj).status);
 	}
 
 	void GC_FRIEND_AGREE_ALL(object obj)
 	{
 		C2009_GC_FRIEND_AGREE_ALL msg = (C2009_GC_FRIEND_AGREE_ALL)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.AddAllFriend(msg);
 		Refresh();
 	}
@@ -130,7 +123,7 @@ public class FriendController
 	void GC_FRIEND_GET_GIVE_RATION(object obj)
 	{
 		C2009_GC_FRIEND_GET_GIVE_RATION msg = (C2009_GC_FRIEND_GET_GIVE_RATION)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.SetFriendGiveRationListData(msg);
 		Friends.leftGetRationCount = msg.leftRation;
 		Friends.leftGivePowerCount = msg.leftGiveCount;
@@ -140,7 +133,7 @@ public class FriendController
 	void GC_FRIEND_GIVE_RATION(object obj)
 	{
 		C2009_GC_FRIEND_GIVE_RATION msg = (C2009_GC_FRIEND_GIVE_RATION)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.leftGivePowerCount = msg.leftGiveCount;
 		Refresh();
 	}
@@ -148,7 +141,7 @@ public class FriendController
 	void GC_FRIEND_RECEIVE_RATION(object obj)
 	{
 		C2009_GC_FRIEND_RECEIVE_RATION msg = (C2009_GC_FRIEND_RECEIVE_RATION)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		Friends.DelFriendGiveRationListData(msg.id);
 		Friends.leftGetRationCount = msg.leftRation;
 		Friends.leftGivePowerCount = msg.leftGiveCount;
@@ -158,7 +151,7 @@ public class FriendController
 	void GC_FRIEND_RECEIVE_ALL_RATION(object obj)
 	{
 		C2009_GC_FRIEND_RECEIVE_ALL_RATION msg = (C2009_GC_FRIEND_RECEIVE_ALL_RATION)obj;
-		if (Failed(msg.status)) return;
+		if (ErrorInfo.Refused(msg.status)) return;
 		foreach (listFriendGiveId given in msg.friendGiveIdList)
 			Friends.DelFriendGiveRationListData(given.id);
 		Friends.leftGetRationCount = msg.leftRation;

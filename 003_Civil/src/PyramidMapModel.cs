@@ -15,19 +15,10 @@ public class PyramidMapModel
 		NetService.Add(C2059_GC_PYRAMID_CHEST.CmdKey, GC_PYRAMID_CHEST);
 	}
 
-	private static bool Refused(short status)
-	{
-		if (status != (short)StatusId.sucess)
-		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		}
-		return status != (short)StatusId.sucess;
-	}
-
 	private void GC_PYRAMID_SYSTEM(object obj)
 	{
 		C2059_GC_PYRAMID_SYSTEM data = (C2059_GC_PYRAMID_SYSTEM)obj;
-		if (Refused(data.status)) return;
+		if (ErrorInfo.Refused(data.status)) return;
 		GlobalData.PyramidDataManager.SetDataPyramid(data);
 		Messenger.Broadcast(PyramidMapEvent.ON_RECV_PYRAMID_DATA.ToString());
 	}
@@ -35,20 +26,20 @@ public class PyramidMapModel
 	/// <summary>The challenge's reply: a refusal shows its error; the battle comes with the server's fight init.</summary>
 	private void GC_PYRAMID_DUN(object obj)
 	{
-		Refused(((C2059_GC_PYRAMID_DUN)obj).status);
+		ErrorInfo.Refused(((C2059_GC_PYRAMID_DUN)obj).status);
 	}
 
 	private void GC_PYRAMID_DUN_RESULT(object obj)
 	{
 		C2059_GC_PYRAMID_DUN_RESULT data = (C2059_GC_PYRAMID_DUN_RESULT)obj;
-		if (Refused(data.status)) return;
+		if (ErrorInfo.Refused(data.status)) return;
 		GlobalData.PyramidDataManager.SetDataResult(data);
 	}
 
 	private void GC_PYRAMID_CHEST(object obj)
 	{
 		C2059_GC_PYRAMID_CHEST data = (C2059_GC_PYRAMID_CHEST)obj;
-		if (Refused(data.status)) return;
+		if (ErrorInfo.Refused(data.status)) return;
 		GlobalData.PyramidDataManager.SetDataBox(data);
 		Messenger.Broadcast(PyramidMapEvent.ON_RECV_PYRAMID_CHEST.ToString());
 	}

@@ -21,18 +21,10 @@ public class QualifyingModel
 		NetService.Add(C2006_GC_C_WIN_TREASURE_TIME.CmdKey, GC_C_WIN_TREASURE_TIME);
 	}
 
-	private static bool Failed(short status)
-	{
-		if (status == (int)Respond.Success)
-			return false;
-		ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		return true;
-	}
-
 	private void GC_QUALIFYING_INFO(object obj)
 	{
 		var recv = (C2006_GC_QUALIFYING_INFO)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.SetInfo(recv);
 		Messenger.Broadcast(QualifyingEvent.QUALIFY_INFO.ToString());
@@ -41,7 +33,7 @@ public class QualifyingModel
 	private void GC_QUALIFYING_OPPONENT(object obj)
 	{
 		var recv = (C2006_GC_QUALIFYING_OPPONENT)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.SetEnemy(recv);
 	}
@@ -49,20 +41,20 @@ public class QualifyingModel
 	/// <summary>A refused match ends the matching as a cancel does.</summary>
 	private void GC_QUALIFYING_MATCH(object obj)
 	{
-		if (Failed(((C2006_GC_QUALIFYING_MATCH)obj).status))
+		if (ErrorInfo.Refused(((C2006_GC_QUALIFYING_MATCH)obj).status))
 			Messenger.Broadcast(QualifyingEvent.CANCEL_SUCCEES.ToString());
 	}
 
 	private void GC_QUALIFYING_REMOVE_MATCH(object obj)
 	{
-		if (!Failed(((C2006_GC_QUALIFYING_REMOVE_MATCH)obj).status))
+		if (!ErrorInfo.Refused(((C2006_GC_QUALIFYING_REMOVE_MATCH)obj).status))
 			Messenger.Broadcast(QualifyingEvent.CANCEL_SUCCEES.ToString());
 	}
 
 	private void GC_QUALIFYING_RECEIVE_TREASURE(object obj)
 	{
 		var recv = (C2006_GC_QUALIFYING_RECEIVE_TREASURE)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.ReceiveTreasure(recv);
 		Messenger.Broadcast<object, object>(QualifyingEvent.OPEN_QUALIFYING_TREASURE.ToString(), recv, null);
@@ -72,7 +64,7 @@ public class QualifyingModel
 	private void GC_UPDATE_QUARTZ(object obj)
 	{
 		var recv = (C2006_GC_UPDATE_QUARTZ)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.cbResetTime = recv.cbResetTime;
 		if (recv.id > 0 && !GlobalData.QualifyingMng.timerTreasureList.Contains(recv.id))
@@ -83,14 +75,14 @@ public class QualifyingModel
 	private void GC_ADD_TREASURE(object obj)
 	{
 		var recv = (C2006_GC_ADD_TREASURE)obj;
-		if (!Failed(recv.status))
+		if (!ErrorInfo.Refused(recv.status))
 			GlobalData.QualifyingMng.AddTreasures(recv.listAllTreasures);
 	}
 
 	private void GC_QUALIFYING_DATA(object obj)
 	{
 		var recv = (C2006_GC_QUALIFYING_DATA)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.SetData(recv);
 		Messenger.Broadcast(QualifyingEvent.NOTICE_UPDATEQUALIFYMG.ToString());
@@ -99,7 +91,7 @@ public class QualifyingModel
 	private void GC_WOOD_TREASURE_TIME(object obj)
 	{
 		var recv = (C2006_GC_WOOD_TREASURE_TIME)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.woodCDTime = recv.woodCDTime;
 		GlobalData.QualifyingMng.woodResetTime = recv.woodResetTime;
@@ -109,7 +101,7 @@ public class QualifyingModel
 	private void GC_C_WIN_TREASURE_TIME(object obj)
 	{
 		var recv = (C2006_GC_C_WIN_TREASURE_TIME)obj;
-		if (Failed(recv.status))
+		if (ErrorInfo.Refused(recv.status))
 			return;
 		GlobalData.QualifyingMng.cwtbResetTime = recv.cwtbResetTime;
 		Messenger.Broadcast(QualifyingEvent.NOTICE_WIN_PUSH_TIME.ToString());

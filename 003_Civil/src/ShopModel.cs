@@ -42,17 +42,10 @@ public class ShopModel
 		NetService.Send(new C2063_CG_VIP_SHOP_BUY_1003 { index = index });
 	}
 
-	static bool Refused(short status)
-	{
-		if (status != 0)
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
-		return status != 0;
-	}
-
 	void GC_GET_GOODS(object obj)
 	{
 		C2018_GC_GET_GOODS data = (C2018_GC_GET_GOODS)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.ShopData.SetGoods(data);
 		Messenger.Broadcast(ShopEvent.SHOP_DATA.ToString());
@@ -70,7 +63,7 @@ public class ShopModel
 	void GC_VIP_GOODS_LIST(object obj)
 	{
 		C2024_GC_VIP_GOODS_LIST data = (C2024_GC_VIP_GOODS_LIST)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.VipMng.SetCanGetRewardVips(data);
 		Messenger.Broadcast(RoleEvent.GC_VIP_GOODS_LIST.ToString());
@@ -79,7 +72,7 @@ public class ShopModel
 	void GC_VIP_RECEIVE_GOODS(object obj)
 	{
 		C2024_GC_VIP_RECEIVE_GOODS data = (C2024_GC_VIP_RECEIVE_GOODS)obj;
-		if (Refused(data.status))
+		if (ErrorInfo.Refused(data.status))
 			return;
 		GlobalData.VipMng.CancelCanGetReward(data.vipLevel);
 		Messenger.Broadcast(RoleEvent.GC_VIP_RECEIVE_GOODS.ToString());
@@ -88,14 +81,14 @@ public class ShopModel
 	void GC_VIP_SHOP_INFO(object obj)
 	{
 		C2063_GC_VIP_SHOP_INFO data = (C2063_GC_VIP_SHOP_INFO)obj;
-		if (!Refused(data.status))
+		if (!ErrorInfo.Refused(data.status))
 			GlobalData.VipShopMng.SetVipShopInfo(data);
 	}
 
 	void GC_VIP_SHOP_BUY(object obj)
 	{
 		C2063_GC_VIP_SHOP_BUY data = (C2063_GC_VIP_SHOP_BUY)obj;
-		if (!Refused(data.status))
+		if (!ErrorInfo.Refused(data.status))
 			GlobalData.VipShopMng.SetVipShopBuy(data);
 	}
 }
