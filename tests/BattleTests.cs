@@ -458,7 +458,7 @@ public class BattleTests
 	{
 		Guides();
 		var faces = (Dictionary<int, object>)DATA.GetItemsByFilename("fast_chat");
-		faces[3] = new Fast_chatData { id = 3, sendType = (int)ChatType.BATTLE };
+		faces[3] = new Fast_chatData { id = 3, sendType = (int)ChatType.BATTLE, iconName = "face;1-1;8", content = "Charge!" };
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
 		try
 		{
@@ -476,6 +476,11 @@ public class BattleTests
 				UICamera.Click(((UIGrid)chat.Find("selectFaceGrid")).transform.Find("3").gameObject);
 				Assert.Equal(3, Sent<C2010_CG_SEND_FAST_CHAT_6311>(sent, 6311).modelId);
 				Assert.False(((GameObject)chat.Find("selectPanel")).activeSelf);
+				TowerTests.Deliver(new C2010_GC_SEND_FAST_CHAT { modelId = 3, playerId = GlobalData.PlayerVo.playerId });
+				GameSession.TickUntil(() => chat.GetComponentInChildren<MainUIQuickChatItem>() != null);
+				MainUIQuickChatItem bubble = chat.GetComponentInChildren<MainUIQuickChatItem>();
+				Assert.Equal("Charge!", bubble.transform.Find("whole/Label").GetComponent<UILabel>().text);
+				Assert.Equal("face", bubble.GetComponentInChildren<UISpriteAnimation>().namePrefix);
 			}, sent);
 		}
 		finally

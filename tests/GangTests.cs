@@ -1073,7 +1073,7 @@ public class GangTests
 		});
 	}
 
-	// Job 28: the hall's chat feed shows the new world chat lines.
+	// Job 28: the hall's chat feed and the war HUD's show the new world chat lines.
 	[Fact]
 	public void ChatFeedShowsNewLines()
 	{
@@ -1081,9 +1081,12 @@ public class GangTests
 		try
 		{
 			var main = OpenMain();
+			var hud = OpenWarHud();
 			Messenger.Broadcast("chat_new_world_msg", "hello");
 			Messenger.Broadcast("chat_new_world_msg", "");
 			Assert.Equal(new[] { "hello" }, main.transform.Find("Chat/ChatView").GetComponent<UITextList>().lines);
+			Assert.Equal("hello", Text(main, "Chat/ChatView/Label"));
+			Assert.Equal("hello\n", Text(hud, "ExceptClose/BottomLeft/Chat/Label"));
 		}
 		finally
 		{
@@ -1134,7 +1137,7 @@ public class GangTests
 	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
 
 	// War job 36: the server's pushes reach the HUD: the scores, the top-three rows (guild and player halves) and, in the last
-	// minutes, a countdown that hides itself at the end.
+	// minutes, a countdown that hides itself at the end, when the war has ended and the map says so on a click.
 	[Fact]
 	public void WarHudShowsScoresRanksAndCountdown()
 	{
@@ -1154,6 +1157,9 @@ public class GangTests
 			TowerTests.Deliver(new C2062_GC_GANG_WAR_END_TIME { remainTime = 2500 });
 			Assert.True(hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
 			TowerTests.Until(() => !hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
+			Assert.Equal(GangWarBattleState.WAR_END, Shown<GangWar>(WindowResId.GangWarPanel).BattleState);
+			UICamera.Click(WindowStack.Instance.GetWindow(WindowResId.GangWarPanel).transform.Find("Map/Whole/Fuhuodian2").gameObject);
+			Assert.Equal(LS.Str("gang_war_YiJieShu"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
 		}
 		finally
 		{

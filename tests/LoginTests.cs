@@ -374,7 +374,8 @@ public class LoginGameTests
 		});
 	}
 
-	// Issue 26: the server's function states reach the home screen (the noob week button shows, Facebook's hides); a
+	// Issue 26: the server's function states reach the home screen (the noob week button shows, Facebook's hides, the
+	// first recharge's shows in its state 1 and hides in its state 3); a
 	// recharge is refused while the server keeps it closed, and once open goes to the billing stand-in with the
 	// offer's first-purchase diamonds and comes back unpaid.
 	[Fact]
@@ -382,9 +383,10 @@ public class LoginGameTests
 	{
 		((Dictionary<int, object>)DATA.GetItemsByFilename("recharge"))[101] = new RechargeData { id = 101, product = "p101", addDiamond = 60, firstMultiple = 2, goodsId = 5 };
 		foreach (int state in new[] { 0, 1 })
-			GameSession.Home(new[] { "push 20010146 funStatusList[0].key=404 funStatusList[0].state=" + state + " funStatusList[1].key=407 funStatusList[1].state=1 funStatusList[2].key=402" }, bigMap =>
+			GameSession.Home(new[] { "push 20010146 funStatusList[0].key=404 funStatusList[0].state=" + state + " funStatusList[1].key=407 funStatusList[1].state=1 funStatusList[2].key=402 funStatusList[3].key=410 funStatusList[3].state=" + (1 + 2 * state) }, bigMap =>
 			{
 				Assert.True(((GameObject)bigMap.mainUIPanel.mainUIButton.Find("Button5NookWeek")).activeSelf);
+				Assert.Equal(state == 0, ((GameObject)bigMap.mainUIPanel.mainUIButton.Find("ButtonFirstRecharge")).activeSelf);
 				Assert.False(((GameObject)bigMap.mainUIPanel.mainUIButton.Find("ButtonFacebook")).activeSelf);
 				int calls = SignInSdk.Calls.Count;
 				ApplicationGlobal.tooltip.TooltipErrorMessage("");
@@ -404,7 +406,8 @@ public class LoginGameTests
 	}
 
 	// Issue 26: the profile's return-to-login button leaves the game through the SDK's account switch, which the
-	// native side answers with a logout: the session is reset and the big map gives way to the server list.
+	// native side answers with a logout: the session is reset and the big map gives way to the server list; the start
+	// signs in again, and the home screen comes back with its profile button working.
 	[Fact]
 	public void ProfileReturnsToTheLoginThroughTheSdkSwitch()
 	{
@@ -413,13 +416,18 @@ public class LoginGameTests
 			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("RoleInfoButton"));
 			var profile = (PlayerInformationPanel)WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel);
 			int calls = SignInSdk.Calls.Count;
+			LoginVO login = GlobalData.LoginVo;
 			UICamera.Click(((UIButton)profile.Find("Button_ReturnLogin")).gameObject);
 			Assert.Equal("OnUserInterface 4 ", SignInSdk.Calls[calls]);
 			Assert.Equal(SceneDefinition.SERVER_LIST, ApplicationGlobal.gameController.sceneDefinition);
 			Assert.Null(bigMap.mainUIPanel);
-			Assert.Null(GlobalData.LoginVo.Userid);
+			Assert.NotSame(login, GlobalData.LoginVo);
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
-			Assert.False(SDKClass.GetInstance().IsSdkLoginSuccess);
+			Assert.Equal("OnLogin", SignInSdk.Calls[calls + 1]);
+			GameSession.TickUntil(() => ApplicationGlobal.gameController.GetSceneInstance() is BigMapInstance again && again.mainUIPanel != null);
+			bigMap = (BigMapInstance)ApplicationGlobal.gameController.GetSceneInstance();
+			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("RoleInfoButton"));
+			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.PlayerInformationPanel));
 		});
 	}
 

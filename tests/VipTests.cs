@@ -419,12 +419,14 @@ public class VipTests
 
 	// Jobs 22 and 23, on the shipped trophy row of card 1001 and its star levels: the exchange slot shows the
 	// card's fragment progress; short of trophies the exchange only tips, with enough it sends the request; the
-	// card opens its preview.
+	// card opens its preview; the fragments that the exchange adds show in the open window, and a click on its mask
+	// closes it.
 	[Fact]
 	public void GoldsteinExchangeShowsProgressAndExchanges()
 	{
 		bool sent = false;
-		GameSession.Run(new[] { "on 20076030 20076031 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=30 cardList[0].risingStarNum=60" }, server =>
+		GameSession.Run(new[] { "on 20076030 20076031 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=30 cardList[0].risingStarNum=60",
+			"on 20201005 20076036 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=40 cardList[0].risingStarNum=60", "on 20201005 20201006" }, server =>
 		{
 			server.Received += frame => sent |= System.BitConverter.ToInt16(frame, 2) == 1005;
 			CardModel.Instance.CG_CARD_INFO();
@@ -439,9 +441,11 @@ public class VipTests
 			GlobalData.PlayerVo.cup = 10;
 			TowerTests.Click(slot, "ExchangeBtn");
 			GameSession.TickUntil(() => sent);
+			GameSession.TickUntil(() => ((UILabel)slot.Find("ProcessLabel")).text == "40/60");
 			TowerTests.Click(slot, "CardBtn");
 			WindowStack.Instance.GetWindow(WindowResId.CardPreviewPanel).Close();
-			panel.Close();
+			UICamera.Click(panel.gameObject);
+			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.GoldsteinExchangePanel));
 		});
 		GlobalData.PlayerVo.GetCardsList().Clear();
 	}

@@ -111,5 +111,5 @@ public enum CardSystemEvent
     GUIDE_CARD_AGAIN,
     ON_SCROLL_EFFECT_ON,
     OnCreateNewCard,
-    UPDATEINFO,
+    UPDATEINFO = CARDSYSTEM_HAVECARD,
 }

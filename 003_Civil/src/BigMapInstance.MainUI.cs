@@ -36,6 +36,7 @@ public partial class BigMapInstance
 				bigMap.mainUIPanel.mainUIButtonLeftTip.CheckRead();
 				bigMap.mainUIPanel.mainUIButtonLeftTip.CheckInviteList();
 				Messenger.BroadcastProtocol(C2001_GC_GET_FUNCTION_STATUS.CmdKey.ToString(), new C2001_GC_GET_FUNCTION_STATUS { funStatusList = GlobalData.PlayerVo.FunStatus.ToArray() });
+				PlayerModel.Instance.ShowFirstRecharge();
 				Messenger.Broadcast<long>(OnLineRewardManage.ONLINERWARD_CHANGETIME, OnLineRewardManage.GetInstance().RemainTime);
 				bigMap.BuildChat();
 			}

@@ -9,7 +9,7 @@ using UnityEngine;
 /// The start: the component that the engine puts in the start scene next to its "UI Root". Awake makes the
 /// services, marks the scene as the login scene (SERVER_LIST) and starts the models' handlers; Start hands
 /// over to the SDK with the launch data (ResPath.DataPath/launch.json) and has it show its announcements, then
-/// signs in (SDK_LOGIN). Update hands the game what the server sent and, once the server list of a sign-in has
+/// signs in (SDK_LOGIN), and again after a logout. Update hands the game what the server sent and, once the server list of a sign-in has
 /// come, chooses the server (SDK_SELECT_SERVER). On that choice it connects to that server of the list and logs
 /// in; once logged in the session starts, and the player's data opens the big map.
 /// </summary>
@@ -39,6 +39,7 @@ public class GameStart : MonoBehaviour
 		Messenger.AddListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
 		Messenger.AddListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.AddListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
+		Messenger.AddListener(SDKEvent.SDK_LOGOUT_ADAPTER.ToString(), SignIn);
 		ApplicationGlobal.gameController.AddListener(BigMapInstance.MainUI);
 		ApplicationGlobal.gameController.AddListener(BigMapInstance.City);
 		ApplicationGlobal.gameController.AddListener(WarInstance.Battle);
@@ -48,6 +49,12 @@ public class GameStart : MonoBehaviour
 	{
 		SDKClass.Instance.OnLaunchData(File.ReadAllText(Path.Combine(ResPath.DataPath, "launch.json")));
 		Messenger.Broadcast(SDKEvent.SDK_NOTICE.ToString());
+		SignIn();
+	}
+
+	/// <summary>Signs in: at the start, and again after a logout (SDK_LOGOUT_ADAPTER), as the login scene would.</summary>
+	private void SignIn()
+	{
 		Messenger.Broadcast(SDKEvent.SDK_LOGIN.ToString());
 	}
 
@@ -67,6 +74,7 @@ public class GameStart : MonoBehaviour
 		Messenger.RemoveListenerProtocol(C2001_GC_PLATFORM_AUTH.CmdKey.ToString(), OnAuth);
 		Messenger.RemoveListenerProtocol(C2001_GC_PLAYER.CmdKey.ToString(), OnPlayer);
 		Messenger.RemoveListener(SDKEvent.SDK_SELECT_SERVER.ToString(), OnSelectServer);
+		Messenger.RemoveListener(SDKEvent.SDK_LOGOUT_ADAPTER.ToString(), SignIn);
 		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(BigMapInstance.MainUI);
 		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(BigMapInstance.City);
 		if (ApplicationGlobal.gameController) ApplicationGlobal.gameController.RemoveListener(WarInstance.Battle);

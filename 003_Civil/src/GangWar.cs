@@ -90,7 +90,8 @@ public class GangWar : JallavanDialogBase
 	public void CloseButtonClick() { Close(); }
 	public void FangDa() { map.FangDa(); }
 	public void Suoxiao() { map.Suoxiao(); }
-	public void SetZhanDouJieShu() { }
+	/// <summary>The war's countdown has run out: the map's clicks now say that the war has ended.</summary>
+	public void SetZhanDouJieShu() { BattleState = GangWarBattleState.WAR_END; }
 
 	/// <summary>
 	/// index is the point's number, 1 to 5 (its map id is index + 1); the panel is told whether the point can be

@@ -18,6 +18,14 @@ public partial class PlayerModel
 	private void GC_GET_FUNCTION_STATUS(object obj)
 	{
 		GlobalData.PlayerVo.SetFunStatus(((C2001_GC_GET_FUNCTION_STATUS)obj).funStatusList);
+		ShowFirstRecharge();
+	}
+
+	/// <summary>The first recharge's state (function 410: 1 or 2 open, 3 taken) goes to the home screen's button.</summary>
+	public void ShowFirstRecharge()
+	{
+		ListFunStatus firstRecharge = GlobalData.PlayerVo.GetFunStatus(FunctionStateType.FIRST_RECHARGE_REWARDS);
+		if (firstRecharge != null) Messenger.Broadcast<byte>(FirstRechargeEvent.FIRSTCHARGE_STATE.ToString(), firstRecharge.state);
 	}
 
 	/// <summary>The reply names only the player; the name is the one this client asked for.</summary>

@@ -75,7 +75,7 @@ public class DomamolDialogBase : WindowBase
 {
 }
 
-/// <summary>The generic dialog; allowMaskClick lets a click on its mask (the dialog's root) reach OnClick.</summary>
+/// <summary>The generic dialog; allowMaskClick lets a click on its mask (the dialog's root) reach OnClick, or close the dialog where none is set.</summary>
 public class JallavanDialogBase : DomamolDialogBase
 {
 	public bool allowMaskClick;
@@ -83,6 +83,6 @@ public class JallavanDialogBase : DomamolDialogBase
 
 	protected override void Initialize()
 	{
-		UIEventListener.Get(gameObject).onClick = go => { if (allowMaskClick && OnClick != null) OnClick(go); };
+		UIEventListener.Get(gameObject).onClick = go => { if (allowMaskClick) { if (OnClick != null) OnClick(go); else Close(); } };
 	}
 }
