@@ -226,7 +226,10 @@ Save("law_stone_attr", new Law_stone_attrData { id = 700301, runeType = 1, level
 Save("law_compose", new Law_composeData { id = 1, runeType = 1, level = 2, consumeId = 70005, probability = "40_60|60_80|80_100|100_100" });
 
 // Chat: a quick phrase, a system marquee, a reward's personal line and a city-war message (the city-war log's entry).
-Save("fast_chat", new Fast_chatData { id = 3, showType = 1, __content = "fast_chat_3", __contentSelect = "fast_chat_select_3", __btnContent = "fast_chat_btn_3", __tip = "fast_chat_tip_3" });
+// Quick chat: 3 the world's, 4 a battle face, 5 the city siege's face ("atlas;frames;frames a second").
+Save("fast_chat", new Fast_chatData { id = 3, showType = 1, __content = "fast_chat_3", __contentSelect = "fast_chat_select_3", __btnContent = "fast_chat_btn_3", __tip = "fast_chat_tip_3" },
+	new Fast_chatData { id = 4, sendType = 1, iconName = "face;01-04;8", __content = "fast_chat_4" },
+	new Fast_chatData { id = 5, sendType = 2, iconName = "face;05-08;8", __content = "fast_chat_5" });
 Save("broadcast", new BroadcastData { id = 1, info = "broadcast_1", scope = 0, type = 1, priority = 1 });
 Save("item_reward_reason", new Item_reward_reasonData { id = 1, addChat = 1, __info = "item_reward_reason_1" });
 Save("city_war_log", new City_war_logData { id = 1, __log = "city_war_log_1" });
