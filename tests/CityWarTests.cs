@@ -71,12 +71,13 @@ public class CityWarTests
 
 	// Jobs 1, 15, 13, 12 and 2: the city's flag, stronghold and defenders (own player listed first), the
 	// protection countdown; a pushed newcomer joins the defenders; tapping another defender opens private chat;
-	// the horn is sent once confirmed; back leaves the city.
+	// a face picked from the quick chat bar (the shipped siege face) shows in its bubble; the horn is sent once
+	// confirmed; back leaves the city.
 	[Fact]
 	public void EnterACityFollowItsPushesAndLeave()
 	{
 		long end = TimeManager.Instance.ServerTimeNow + 3_600_900;
-		GameSession.Run(new[] { HoldInfo + " protectTime=" + end }, server =>
+		GameSession.Run(new[] { HoldInfo + " protectTime=" + end, "on 20106311 20106312 modelId=5" }, server =>
 		{
 			var sent = new ConcurrentQueue<byte[]>();
 			var panel = Enter(sent, server);
@@ -98,6 +99,12 @@ public class CityWarTests
 			var chat = (ChatSelectPanel)WindowStack.Instance.GetWindow(WindowResId.ChatSelectPanel);
 			Assert.Equal("Bob", Text(chat, "nameLbl"));
 			chat.Close();
+
+			MainUIQuickChatPanel quick = panel.mainUIQuickChatPanel;
+			TowerTests.Click(quick, "faceBtn");
+			UICamera.Click(((UIGrid)quick.Find("selectFaceGrid")).transform.Find("5").gameObject);
+			GameSession.TickUntil(() => quick.GetComponentInChildren<MainUIQuickChatItem>() != null);
+			Assert.Equal("fast_chat_5", quick.GetComponentInChildren<MainUIQuickChatItem>().transform.Find("whole/Label").GetComponent<UILabel>().text);
 
 			TowerTests.Click(panel, "ButtonHorn");
 			Ok();
