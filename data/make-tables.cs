@@ -117,15 +117,24 @@ Save("output_goto", new Output_gotoData { id = 1, item_id = 2001, type = 1, func
 Save("player_icon", new Player_iconData { id = 1, icon_id = 1 });
 
 // Consumes: 70005 a guild's creation and feast, 70006 and 70007 the gold and diamond worship (the latter
-// with an ore), 70008 a stronghold's attack (an ore).
+// with an ore), 70008 a stronghold's attack (an ore), 70009 a troop card's six equipment slots (an ore each).
 Save("consume",
 	new ConsumeData { id = 70005, consume_diamond = 300, consume_item = "" },
 	new ConsumeData { id = 70006, consume_gold = 1000, consume_item = "" },
 	new ConsumeData { id = 70007, consume_diamond = 50, consume_item = "3101" },
-	new ConsumeData { id = 70008, consume_item = "3102" });
+	new ConsumeData { id = 70008, consume_item = "3102" },
+	new ConsumeData { id = 70009, consume_item = "3101,3101,3101,3101,3101,3101" });
 Save("consume_item",
 	new Consume_itemData { id = 3101, item_model_id = 2001, number = 1 },
 	new Consume_itemData { id = 3102, item_model_id = 2001, number = 1 });
+// The troop card 1002's slot materials (consume 70009) at each quality from its own (2) to the top (common 501) at
+// grade 0, by the id card, quality and grade joined as text (CardBeginnerManager): 100220 to 100250.
+var beginners = new DataBase[4];
+for (int quality = 2; quality <= 5; quality++)
+{
+	beginners[quality - 2] = new Card_beginnerData { id = int.Parse("1002" + quality + "0"), consume_id = 70009 };
+}
+Save("card_beginner", beginners);
 
 // Missions: a main mission (in city 1), a daily and a grow one; the home screen's city, its dungeon and place,
 // the city's sweep, and city 2 on the road from it.

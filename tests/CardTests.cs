@@ -407,6 +407,25 @@ public class CardTests
 		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
+	// Issue 34 job 5: the shipped troop card's tile (card_beginner row 100220) shows its six slot materials (beside the
+	// hidden template), the equipped one's ore.
+	[Fact]
+	public void ShippedTroopCardTileShowsItsMaterials()
+	{
+		GameSession.Home(new[] { "on 20076030 20076031 cardList[0].cardModelId=1002 cardList[0].cardAcquire=1 cardList[0].cardQuality=2 " +
+			"cardList[0].equipList[0].itemId=2001" }, bigMap =>
+		{
+			TowerTests.Click(bigMap.mainUIPanel, "CardButton");
+			Transform grid = ((UIGrid)WindowStack.Instance.GetWindow(WindowResId.CardPanel).Find("CardGrid")).transform;
+			GameSession.TickUntil(() => grid.childCount == 1);
+			Transform materials = grid.Find("1002/1002/Materials");
+			Assert.Equal(7, materials.childCount);
+			Assert.Equal("2001", materials.Find("0/Sprite_Icon").GetComponent<UISprite>().spriteName);
+			WindowStack.Instance.DestoryAll();
+		});
+		GlobalData.PlayerVo.GetCardsList().Clear();
+	}
+
 	// Job 12: the grades' cards screen shows a row per grade; cards of grades above the player's best are locked.
 	[Fact]
 	public void GradeRowsLockTheCardsAboveTheBestGrade()

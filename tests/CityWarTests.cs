@@ -187,8 +187,8 @@ public class CityWarTests
 	{
 		((Dictionary<int, object>)DATA.GetItemsByFilename("common"))[2] = new CommonData { id = 2, __val = "100" };
 		((Dictionary<int, object>)DATA.GetItemsByFilename("city_war_stronghold"))[5] = new City_war_strongholdData { id = 5, position = "100,50", iconList = "1,2", gold = 30, attackConsumeId = 70 };
-		Table("consume", new ConsumeData { id = 70, consume_item = "71" });
-		Table("consume_item", new Consume_itemData { id = 71, item_model_id = 11, number = 5 });
+		((Dictionary<int, object>)DATA.GetItemsByFilename("consume"))[70] = new ConsumeData { id = 70, consume_item = "71" };
+		((Dictionary<int, object>)DATA.GetItemsByFilename("consume_item"))[71] = new Consume_itemData { id = 71, item_model_id = 11, number = 5 };
 		var hold = panel.GetComponentInChildren<CityWarStrongHoldItem>();
 		TowerTests.Click(hold, "Button");
 		TowerTests.Click(hold, "ButtonCheck");
