@@ -283,4 +283,17 @@ public class CruciataTests
 			TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 0 });
 		}
 	}
+
+	// Issue 34 job 6: the token's tooltip counts the tokens in the bag (a bag item's id is not its model).
+	[Fact]
+	public void TokenTooltipCountsTheOwnedTokens()
+	{
+		WarGod("tokenCount=1 dungeonList[0].dungeonId=42 dungeonList[0].leftCount=1", new[] { "push 20231002 backpackList[0].itemId=5 backpackList[0].itemModelId=110091 backpackList[0].numb=4" }, (server, panel) =>
+		{
+			GameSession.TickUntil(() => GlobalData.ItemDataMng.items.Count == 1);
+			TowerTests.Click(panel, "SpriteToken");
+			Assert.EndsWith("：4", ((UILabel)panel.GetComponentInChildren<CruciataShadowTooltip>().Find("LabelNum")).text);
+		});
+		GlobalData.ItemDataMng.items.Clear();
+	}
 }

@@ -7,7 +7,8 @@ using Assets.Scripts.UIModule.Bag.DataModel;
 /// of GlobalData.CruciataGodDataMng with the first commit's stage items, under the tokens left. The items' events: a
 /// challenge goes through the lineup, whose start sends the fight; with no tokens the token shop opens, its price items
 /// (recharge, the token item, the token packs) whose buy opens the recharge shop, uses the token item or buys the pack.
-/// The token's icon shows the token item's tooltip. The model's replies redraw it.
+/// The token's icon shows the token item's tooltip (which counts the bag's items of its itemId as the model). The model's
+/// replies redraw it.
 /// </summary>
 public class CruciataShadowPanel : JallavanDialogBase
 {
@@ -39,7 +40,7 @@ public class CruciataShadowPanel : JallavanDialogBase
 		tooltip.Hide();
 		UIEventListener.Get((Find("Button_Back") as UIButton).gameObject).onClick = Close;
 		UIEventListener.Get((Find("Shop/Button_CloseShop") as UIButton).gameObject).onClick = go => shop.SetActive(false);
-		UIEventListener.Get((Find("SpriteToken") as UISprite).gameObject).onClick = go => tooltip.Show(GlobalData.ItemDataMng.GetItemData(TokenItem));
+		UIEventListener.Get((Find("SpriteToken") as UISprite).gameObject).onClick = go => tooltip.Show(new ItemVo(TokenItem) { itemId = TokenItem });
 		foreach (CruciataShadowEvent reply in replies)
 			Messenger.AddListener(reply.ToString(), Refresh);
 	}
