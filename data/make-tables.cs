@@ -285,6 +285,9 @@ Save("city_buy_vilatity", new City_buy_vilatityData { id = 1, diamond = 10 }, ne
 // War-god dungeons: a stage of the first layer (CruciataGodDataMng lists the table's stages) and its attempt's price.
 Save("war_god_dungeon", new War_god_dungeonData { id = 1, layers = 1, name = "war_god_dungeon_1", degreeName = "war_god_dungeon_degree_1", levelLimit = 1, sweepLevel = 1, battleId = 1, battleOutputIds = "3001" });
 Save("war_god_buy_dun_pri", new War_god_buy_dun_priData { id = 1, layers = 1, count = 1, diamond = 20 });
+// The war-god shop's token packs (3 and 5 tokens) and the price of the n-th token bought (the last row's after).
+Save("war_god_buy_token_count", new War_god_buy_token_countData { id = 1, count = 3 }, new War_god_buy_token_countData { id = 2, count = 5 });
+Save("war_god_buy_token_pri", new War_god_buy_token_priData { id = 1, diamond = 10 }, new War_god_buy_token_priData { id = 2, diamond = 20 }, new War_god_buy_token_priData { id = 3, diamond = 30 });
 
 // VIP shop: a good (the ore's output 3001 for consume 70005's diamonds) that the server's shop list names.
 Save("vip_shop", new Vip_shopData { id = 1, output_id = 3001, consume_id = 70005 });

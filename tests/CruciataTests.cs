@@ -235,17 +235,13 @@ public class CruciataTests
 
 	static void Press(Component item, string path) => UICamera.Click(item.transform.Find(path).gameObject);
 
-	// Job 8: with no tokens the challenge opens the token shop: recharge, the token item and a row for each token pack,
+	// Job 8: with no tokens the challenge opens the token shop: recharge, the token item and a row for each shipped token pack,
 	// which costs the next purchases' prices summed (the table's last price past its end); a pack's buy sends its id and
 	// the reply sets the tokens. With the day's purchases used up "+" offers none. The token's icon shows its tooltip:
 	// its icon and where it comes from.
 	[Fact]
 	public void NoTokensOpenTheShopWhosePackIsBought()
 	{
-		((Dictionary<int, object>)DATA.GetItemsByFilename("war_god_buy_token_count"))[1] = new War_god_buy_token_countData { id = 1, count = 3 };
-		var prices = (Dictionary<int, object>)DATA.GetItemsByFilename("war_god_buy_token_pri");
-		prices[1] = new War_god_buy_token_priData { id = 1, diamond = 10 };
-		prices[2] = new War_god_buy_token_priData { id = 2, diamond = 20 };
 		((Dictionary<int, object>)DATA.GetItemsByFilename("item"))[110091] = new ItemData { id = 110091, icon = 7, __info = "src" };
 		int pack = 0;
 		try
@@ -260,8 +256,8 @@ public class CruciataTests
 				Transform shop = ((UIGrid)panel.Find("Shop/ShopGrid")).transform;
 				UICruciataShadowPriceItem row = null;
 				GameSession.TickUntil(() => (row = shop.GetComponentsInChildren<UICruciataShadowPriceItem>().FirstOrDefault(r => (r.data as CruciataPriceVO)?.index == 3)) != null);
-				Assert.Equal(3, shop.childCount);
-				Assert.Equal("60", row.transform.Find("LabelShow").GetComponent<UILabel>().text);
+				Assert.Equal(4, shop.childCount);
+				Assert.Equal("80", row.transform.Find("LabelShow").GetComponent<UILabel>().text);
 				Assert.Equal("x3", row.transform.Find("Type2/LabelNum").GetComponent<UILabel>().text);
 				Press(row, "Button_Go");
 				GameSession.TickUntil(() => ((UILabel)panel.Find("LabelToken")).text == "3" && Stage(panel, 41) != null);
@@ -279,7 +275,6 @@ public class CruciataTests
 		}
 		finally
 		{
-			prices.Clear();
 			TowerTests.Deliver(new C2001_GC_UPDATE_DIAMOND { diamond = 0 });
 		}
 	}
