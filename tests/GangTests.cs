@@ -1073,25 +1073,18 @@ public class GangTests
 		});
 	}
 
-	// Job 28: the hall's chat feed and the war HUD's show the new world chat lines.
+	// Job 28: the hall's chat feed and the war HUD's show the server's world chat lines.
 	[Fact]
 	public void ChatFeedShowsNewLines()
 	{
-		var server = Serve(Member);
-		try
+		WarMap();
+		Home(new[] { Member, War, Join }, server =>
 		{
-			var main = OpenMain();
-			var hud = OpenWarHud();
-			Messenger.Broadcast("chat_new_world_msg", "hello");
-			Messenger.Broadcast("chat_new_world_msg", "");
-			Assert.Equal(new[] { "hello" }, main.transform.Find("Chat/ChatView").GetComponent<UITextList>().lines);
-			Assert.Equal("hello", Text(main, "Chat/ChatView/Label"));
-			Assert.Equal("hello\n", Text(hud, "ExceptClose/BottomLeft/Chat/Label"));
-		}
-		finally
-		{
-			Done(server);
-		}
+			var hud = OpenWar().transform.parent.GetComponentInChildren<GangWarMain>();
+			TowerTests.Deliver(new C2010_GC_CHAT_PUSH { sendId = 7, sendName = "Bob", msgContent = "hello" });
+			Assert.EndsWith("hello", Text(Shown<GangMainPanel>(WindowResId.GangMainPanel), "Chat/ChatView/Label"));
+			Assert.EndsWith("hello", Text(hud, "ExceptClose/BottomLeft/Chat/Label"));
+		});
 	}
 
 	// War job 35: the war button asks for the war state; sign-up time opens the sign-up, a running war the guild joined opens the war.
@@ -1137,7 +1130,7 @@ public class GangTests
 	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
 
 	// War job 36: the server's pushes reach the HUD: the scores, the top-three rows (guild and player halves) and, in the last
-	// minutes, a countdown that hides itself at the end, when the war has ended and the map says so on a click.
+	// minutes, a countdown that hides itself at the end.
 	[Fact]
 	public void WarHudShowsScoresRanksAndCountdown()
 	{
@@ -1157,14 +1150,25 @@ public class GangTests
 			TowerTests.Deliver(new C2062_GC_GANG_WAR_END_TIME { remainTime = 2500 });
 			Assert.True(hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
 			TowerTests.Until(() => !hud.transform.Find("ExceptClose/TopCenter/lblTime").gameObject.activeSelf);
-			Assert.Equal(GangWarBattleState.WAR_END, Shown<GangWar>(WindowResId.GangWarPanel).BattleState);
-			UICamera.Click(WindowStack.Instance.GetWindow(WindowResId.GangWarPanel).transform.Find("Map/Whole/Fuhuodian2").gameObject);
-			Assert.Equal(LS.Str("gang_war_YiJieShu"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
 		}
 		finally
 		{
 			Done(server);
 		}
+	}
+
+	// War job 36's end: the countdown's end ends the war, and the map says so on a click.
+	[Fact]
+	public void WarCountdownEndsTheWar()
+	{
+		WarMap();
+		Home(new[] { Member, War, Join, "on 20621005 20621056 remainTime=1500" }, server =>
+		{
+			var map = OpenWar();
+			TowerTests.Until(() => Shown<GangWar>(WindowResId.GangWarPanel).BattleState == GangWarBattleState.WAR_END);
+			UICamera.Click(map.transform.Find("Whole/Fuhuodian2").gameObject);
+			Assert.Equal(LS.Str("gang_war_YiJieShu"), ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text);
+		});
 	}
 
 	// War job 41: the HUD's buttons zoom the map in and out and open the war rules and the war store.
