@@ -417,7 +417,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 22 and 23, on the shipped trophy row of card 1001 and its star levels: the exchange slot shows the
+	// Jobs 22 and 23, opened from the home screen's card shop, on the shipped trophy row of card 1001 and its star levels: the exchange slot shows the
 	// card's fragment progress; short of trophies the exchange only tips, with enough it sends the request; the
 	// card opens its preview; the fragments that the exchange adds show in the open window, and a click on its mask
 	// closes it.
@@ -425,20 +425,21 @@ public class VipTests
 	public void GoldsteinExchangeShowsProgressAndExchanges()
 	{
 		bool sent = false;
-		GameSession.Run(new[] { "on 20076030 20076031 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=30 cardList[0].risingStarNum=60",
-			"on 20201005 20076036 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=40 cardList[0].risingStarNum=60", "on 20201005 20201006" }, server =>
+		GameSession.Home(new[] { "push 20076031 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=30 cardList[0].risingStarNum=60",
+			"on 20201001 20201002 cupCount=5", "on 20201005 20076036 cardList[0].cardModelId=1001 cardList[0].cardStar=1 cardList[0].cardItemNum=40 cardList[0].risingStarNum=60",
+			"on 20201005 20201006" }, (server, bigMap) =>
 		{
 			server.Received += frame => sent |= System.BitConverter.ToInt16(frame, 2) == 1005;
-			CardModel.Instance.CG_CARD_INFO();
-			GameSession.TickUntil(() => GlobalData.PlayerVo.GetCardVoByModelId(1001) != null);
-			var panel = WindowStack.Instance.OpenWindow(WindowResId.GoldsteinExchangePanel);
+			UICamera.Click((GameObject)bigMap.mainUIPanel.mainUIButton.Find("MysteryButton"));
+			GameSession.TickUntil(() => GlobalData.PlayerVo.cup == 5);
+			UICamera.Click(((UIButton)WindowStack.Instance.GetWindow(WindowResId.CardBagPanel).Find("btnExchange")).gameObject);
+			var panel = WindowStack.Instance.GetWindow(WindowResId.GoldsteinExchangePanel);
 			var slot = (GoldsteinExchangeItem)panel.Find("ExchangeCard1");
 			Assert.Equal("30/60", ((UILabel)slot.Find("ProcessLabel")).text);
 			Assert.Equal(0.5f, ((UISlider)slot.Find("Slider")).value);
-			GlobalData.PlayerVo.cup = 5;
 			TowerTests.Click(slot, "ExchangeBtn");
 			Assert.Equal(LS.Str("Bar_001"), Tip());
-			GlobalData.PlayerVo.cup = 10;
+			TowerTests.Deliver(new C2020_GC_PUB_FREE_DRINK { cupCount = 10 });
 			TowerTests.Click(slot, "ExchangeBtn");
 			GameSession.TickUntil(() => sent);
 			GameSession.TickUntil(() => ((UILabel)slot.Find("ProcessLabel")).text == "40/60");
