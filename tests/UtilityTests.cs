@@ -80,14 +80,15 @@ public class UtilityTests
 		Assert.Equal(ResPath.PersistentDataPath + "/new.ab", AssetUtility.GetResourcePath("new.ab"));
 		Assert.Equal(ResPath.PersistentDataPath + "/other.ab", AssetUtility.GetResourcePath("other.ab"));
 
-		// UITool reads the screen once, when first used (read again here, as a home screen may have used it):
-		// 2400x1080 against its 1280x720 design.
+		// UITool reads the screen once, when first used (a screen may have used it before, so a fresh load of the game's
+		// assembly reads it here): 2400x1080 against its 1280x720 design.
 		Screen.SetResolution(2400, 1080, true);
-		typeof(UITool).TypeInitializer.Invoke(null, null);
-		Assert.Equal(new Vector3(200, 100, 0), UITool.AdaptiveScreenPos(new Vector3(375, 150, 9)));
-		Assert.Equal(new Vector3(200, 100, 0), UITool.AdaptivePos(new Vector3(300, 150, 9)));
-		Assert.Equal(new Vector3(330, 20, 30), UITool.AjustPos(new Vector3(10, 20, 30)));
-		Assert.Equal(new Vector3(-230, 20, 30), UITool.AjustScreenPos(new Vector3(10, 20, 30)));
+		Type tool = new System.Runtime.Loader.AssemblyLoadContext("screen", true).LoadFromAssemblyPath(typeof(UITool).Assembly.Location).GetType("UITool");
+		Vector3 Adapt(string method, Vector3 pos) => (Vector3)tool.GetMethod(method).Invoke(null, new object[] { pos });
+		Assert.Equal(new Vector3(200, 100, 0), Adapt("AdaptiveScreenPos", new Vector3(375, 150, 9)));
+		Assert.Equal(new Vector3(200, 100, 0), Adapt("AdaptivePos", new Vector3(300, 150, 9)));
+		Assert.Equal(new Vector3(330, 20, 30), Adapt("AjustPos", new Vector3(10, 20, 30)));
+		Assert.Equal(new Vector3(-230, 20, 30), Adapt("AjustScreenPos", new Vector3(10, 20, 30)));
 
 		var btn = new GameObject("Btn");
 		btn.transform.parent = new GameObject("Panel").transform;
