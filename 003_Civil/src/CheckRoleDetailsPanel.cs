@@ -31,11 +31,7 @@ public class CheckRoleDetailsPanel : JallavanDialogBase
 	private void GC_GET_PLAYER_INFO(object obj)
 	{
 		C2001_GC_GET_PLAYER_INFO data = (C2001_GC_GET_PLAYER_INFO)obj;
-		if (data.status != 0)
-		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(data.status));
-			return;
-		}
+		if (ErrorInfo.Refused(data.status)) return;
 		RoleDetails.SetRoleInfo(data);
 		(Find("Label_Name") as UILabel).text = RoleDetails.PlayerName;
 		(Find("Label_Level") as UILabel).text = RoleDetails.PlayerLevel.ToString();

@@ -45,18 +45,21 @@ public class GangWar : JallavanDialogBase
 
 	private void OnJoin(object msg)
 	{
-		GangWarSyncInfo info = GlobalData.GangDataMng.gangWarInfo;
-		info.SetData((C2062_GC_JOIN_GANG_WAR_SECEN)msg);
-		hud.SetScore(info.gangScore, info.score);
-		map.SetListData(info.gangWarPointList);
-		map.SetFuhuodianCount(info.characterInfo.fuhuodian, info.fuhuodianOtherCount);
+		GlobalData.GangDataMng.gangWarInfo.SetData((C2062_GC_JOIN_GANG_WAR_SECEN)msg);
+		DrawScene();
 		map.SetChacterLoc();
 	}
 
 	private void OnSceneInfo(object msg)
 	{
+		GlobalData.GangDataMng.gangWarInfo.SetData((C2062_GC_GANG_WAR_UPDATE_SECEN_INFO)msg);
+		DrawScene();
+	}
+
+	/// <summary>The scores, the points' owners and the camp's crowd as the war's sync info holds them.</summary>
+	private void DrawScene()
+	{
 		GangWarSyncInfo info = GlobalData.GangDataMng.gangWarInfo;
-		info.SetData((C2062_GC_GANG_WAR_UPDATE_SECEN_INFO)msg);
 		hud.SetScore(info.gangScore, info.score);
 		map.SetListData(info.gangWarPointList);
 		map.SetFuhuodianCount(info.characterInfo.fuhuodian, info.fuhuodianOtherCount);

@@ -39,11 +39,7 @@ public class GangWarSignUp : JallavanDialogBase
 	private void OnApply(object msg)
 	{
 		C2062_GC_APPLY_GANG_WAR data = (C2062_GC_APPLY_GANG_WAR)msg;
-		if (data.status != 0)
-		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(data.status));
-			return;
-		}
+		if (ErrorInfo.Refused(data.status)) return;
 		SetState(true, timeOut, state);
 	}
 }

@@ -10,11 +10,7 @@ public partial class PlayerModel
 	private void GC_BUY_RATIONS(object obj)
 	{
 		var data = (C2001_GC_BUY_RATIONS)obj;
-		if (data.status != 0)
-		{
-			ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(data.status));
-			return;
-		}
+		if (ErrorInfo.Refused(data.status)) return;
 		GlobalData.PlayerVo.CurrPower = data.ration;
 		GlobalData.PlayerVo.TotalPurchaseFatigueTime = data.buyTimes;
 		GlobalData.PlayerVo.RemainingPurchaseFatigueTime = data.leftBuyTimes;

@@ -10,14 +10,8 @@ public class SettingModel
 	/// <summary>Registers the CDKEY and settings replies; the start calls it with the other models' Init.</summary>
 	public void Init()
 	{
-		NetService.Add(C2026_GC_CDKEY.CmdKey, obj => ShowError(((C2026_GC_CDKEY)obj).status));
-		NetService.Add(C2026_GC_SETTING_OPTION.CmdKey, obj => ShowError(((C2026_GC_SETTING_OPTION)obj).status));
-	}
-
-	/// <summary>A refused code or setting shows the server's error.</summary>
-	private static void ShowError(short status)
-	{
-		if (status != 0) ApplicationGlobal.tooltip.TooltipErrorMessage(ErrorInfo.GetInfo(status));
+		NetService.Add(C2026_GC_CDKEY.CmdKey, obj => ErrorInfo.Refused(((C2026_GC_CDKEY)obj).status));
+		NetService.Add(C2026_GC_SETTING_OPTION.CmdKey, obj => ErrorInfo.Refused(((C2026_GC_SETTING_OPTION)obj).status));
 	}
 
 	public void CG_CDKEY(string code)
