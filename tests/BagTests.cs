@@ -6,6 +6,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class BagTests
 {
 	// Config rows read their names through LSTransfer, which the start hands to LS.

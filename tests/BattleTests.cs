@@ -9,6 +9,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class BattleTests
 {
 	static string Views([CallerFilePath] string file = "")

@@ -66,6 +66,7 @@ static class GameSession
 		ApplicationGlobal.gameController.EnterScene(SceneDefinition.SERVER_LIST);
 		SignInSdk.GameServer = setting;
 		HeartModel.Instance.Stop();
+		TimerTaskManager.Instance.UnRegister(OnLineRewardManage.GetInstance().OnLineRwardTimeTask); // the online reward's countdown
 		NetService.Close();
 		WindowStack.Instance.GetWindow(WindowResId.NoticePanel)?.Close();
 		UnityEngine.Object.DestroyImmediate(boot);
@@ -101,8 +102,18 @@ static class GameSession
 }
 
 [Collection("Engine")]
-public class CardTests
+[RestoresTables]
+public class CardTests : IDisposable
 {
+	// The player's cards as the test found them: the cards that a test's server sends name the test's own rows.
+	readonly List<Civil.Data.Card.CardVO> cards = new List<Civil.Data.Card.CardVO>(GlobalData.PlayerVo.GetCardsList());
+
+	public void Dispose()
+	{
+		GlobalData.PlayerVo.GetCardsList().Clear();
+		GlobalData.PlayerVo.GetCardsList().AddRange(cards);
+	}
+
 	// Job 7: a diamond draw reaches the server; its reply stores the cards and reaches the tavern's listener.
 	[Fact]
 	public void TavernDrawStoresTheCardsAndReachesTheTavern()

@@ -8,6 +8,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class ChatJobTests : IDisposable
 {
 	readonly GameObject boot;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class ChatTests
 {
 	static C2010_GC_CHAT_PUSH Push(int channel, long sender, string text)

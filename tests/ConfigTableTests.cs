@@ -6,7 +6,44 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
+/// <summary>
+/// Puts the config tables back as the test found them: the rows that it cleared, replaced or added go back in the
+/// tables read before it, and a table first read during it gets its shipped rows again. Each table keeps its
+/// dictionary, which the program may hold.
+/// </summary>
+[AttributeUsage(AttributeTargets.Class)]
+public class RestoresTablesAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+{
+	Dictionary<string, Dictionary<int, object>> found;
+
+	public override void Before(MethodInfo test)
+	{
+		found = ConfigTableTests.ReadTables().Where(t => t.Value != null).ToDictionary(t => t.Key, t => new Dictionary<int, object>(t.Value));
+	}
+
+	public override void After(MethodInfo test)
+	{
+		var tables = ConfigTableTests.ReadTables();
+		foreach (var name in tables.Keys.ToList())
+		{
+			Dictionary<int, object> table = tables[name], rows;
+			if (table == null)
+				continue;
+			if (!found.TryGetValue(name, out rows))
+			{
+				tables.Remove(name);
+				rows = (Dictionary<int, object>)DATA.GetItemsByFilename(name);
+				tables[name] = table;
+			}
+			table.Clear();
+			foreach (var row in rows)
+				table[row.Key] = row.Value;
+		}
+	}
+}
+
 [Collection("Engine")]
+[RestoresTables]
 public class ConfigTableTests
 {
 	public static IEnumerable<object[]> RowTypes()
@@ -45,10 +82,16 @@ public class ConfigTableTests
 		}
 	}
 
+	/// <summary>The tables that DATA has read, by name.</summary>
+	public static Dictionary<string, Dictionary<int, object>> ReadTables()
+	{
+		return (Dictionary<string, Dictionary<int, object>>)typeof(DATA).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+	}
+
 	/// <summary>Forgets the tables that DATA has read, so that they are read again from the shipped files.</summary>
 	public static void ShippedTables()
 	{
-		((Dictionary<string, Dictionary<int, object>>)typeof(DATA).GetField("tables", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+		ReadTables().Clear();
 	}
 
 	// The start loads every shipped table through DATA (each row keyed by its id) with no exception, and the

@@ -8,6 +8,7 @@ using Xunit;
 
 // War-god stages (issue 20 jobs 3-9), big sail (jobs 10-13) and the sweep result's repeat (issue 11 job 6).
 [Collection("Engine")]
+[RestoresTables]
 public class CruciataTests
 {
 	static string Tip() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text;

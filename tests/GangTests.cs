@@ -7,6 +7,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class GangTests
 {
 	// Job 1's link: the controller broadcasts its reply under GC_GET_GANG, GangPanel listens under

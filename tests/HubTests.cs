@@ -5,6 +5,7 @@ using Xunit;
 
 // Dungeon hub, cruciata, big sail, homestead, profile and friends (issue 20).
 [Collection("Engine")]
+[RestoresTables]
 public class HubTests
 {
 	// Sends a request through the game's model, the stand-in server answers from the script, and

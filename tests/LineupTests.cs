@@ -9,6 +9,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class LineupTests
 {
 	const string Fight = "on 20528100 20528102 strategosModelId=301 cardModelIdList[0].cardModelId=7101";

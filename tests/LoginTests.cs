@@ -7,6 +7,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class LoginTests
 {
 	static void Boot([CallerFilePath] string file = "")
@@ -255,6 +256,7 @@ public class LoginTests
 }
 
 [Collection("Engine")]
+[RestoresTables]
 public class LoginGameTests
 {
 	// Job 3: the start signs in, chooses the recent server of the list, logs in, and the player's data opens the big

@@ -6,6 +6,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class MissionTests
 {
 	static void Task(int id, int type)

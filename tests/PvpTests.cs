@@ -1,6 +1,7 @@
 using System.Linq;
 using Xunit;
 [Collection("Engine")]
+[RestoresTables]
 public class PvpTests
 {
 	// Jobs 15 and 16: the colosseum screen asks for its state and shows the attempts left; entering goes

@@ -4,6 +4,7 @@ using Xunit;
 
 // LS hands its lookup to LSTransfer, which the config table tests set too; both touch the game's static state.
 [Collection("Engine")]
+[RestoresTables]
 public class ServicesTests
 {
 	[Fact]
@@ -32,6 +33,7 @@ public class ServicesTests
 }
 
 [Collection("Engine")]
+[RestoresTables]
 public class TimerTaskTests
 {
 	static void Run(float seconds)

@@ -6,6 +6,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class StartTests
 {
 	static string Views([CallerFilePath] string file = "")
@@ -37,6 +38,8 @@ public class StartTests
 		Assert.Equal("Notice", ((UILabel)notice.Find("CommonWindow/Label_Title")).text);
 
 		notice.Close();
+		// The server list that this frame's sign-in asked for doesn't answer the next test's start.
+		SDKClass.Instance.StopAllCoroutines();
 		Object.DestroyImmediate(boot);
 		Object.DestroyImmediate(ApplicationGlobal.UIRoot);
 	}

@@ -3,6 +3,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class StoneMatrixTests
 {
 	static void Row(string table, int id, object row)

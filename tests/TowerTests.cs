@@ -9,6 +9,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class TowerTests
 {
 	// The services as the start makes them, the views, and the stand-in server answering from a script.

@@ -81,19 +81,32 @@ public class UtilityTests
 		Assert.Equal(ResPath.PersistentDataPath + "/other.ab", AssetUtility.GetResourcePath("other.ab"));
 
 		// UITool reads the screen once, when first used (a screen may have used it before, so a fresh load of the game's
-		// assembly reads it here): 2400x1080 against its 1280x720 design.
+		// assembly reads it here): 2400x1080 against its 1280x720 design. The copy is unloaded again and the screen put back.
+		int width = Screen.width, height = Screen.height;
+		bool full = Screen.fullScreen;
 		Screen.SetResolution(2400, 1080, true);
-		Type tool = new System.Runtime.Loader.AssemblyLoadContext("screen", true).LoadFromAssemblyPath(typeof(UITool).Assembly.Location).GetType("UITool");
-		Vector3 Adapt(string method, Vector3 pos) => (Vector3)tool.GetMethod(method).Invoke(null, new object[] { pos });
-		Assert.Equal(new Vector3(200, 100, 0), Adapt("AdaptiveScreenPos", new Vector3(375, 150, 9)));
-		Assert.Equal(new Vector3(200, 100, 0), Adapt("AdaptivePos", new Vector3(300, 150, 9)));
-		Assert.Equal(new Vector3(330, 20, 30), Adapt("AjustPos", new Vector3(10, 20, 30)));
-		Assert.Equal(new Vector3(-230, 20, 30), Adapt("AjustScreenPos", new Vector3(10, 20, 30)));
+		WeakReference copy;
+		try
+		{
+			copy = AdaptAtThisScreen();
+		}
+		finally
+		{
+			Screen.SetResolution(width, height, full);
+		}
+		for (int i = 0; copy.IsAlive && i < 20; i++)
+		{
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+		}
+		Assert.False(copy.IsAlive);
 
 		var btn = new GameObject("Btn");
 		btn.transform.parent = new GameObject("Panel").transform;
 		btn.transform.parent.parent = new GameObject("UI Root").transform;
-		Assert.Equal("UI Root/Panel/Btn", CommonUtil.GetHierachyPath(btn));
+		string path = CommonUtil.GetHierachyPath(btn);
+		UnityEngine.Object.DestroyImmediate(btn.transform.root.gameObject); // not left for the start to find as its "UI Root"
+		Assert.Equal("UI Root/Panel/Btn", path);
 		Assert.Equal("", CommonUtil.GetHierachyPath(null));
 		Assert.Equal(2, CommonUtil.GetList(new List<object> { 1, null, "x" }).Count);
 		Assert.Empty(CommonUtil.GetList((object[])null));
@@ -102,6 +115,28 @@ public class UtilityTests
 		Assert.Equal(LS.Str("cs_recharge_fuhao_1") + "6.5", CommonUtil.MoneyString("6.50", 1));
 		Assert.EndsWith("0", CommonUtil.MoneyString("abc", 1));
 		Assert.Equal(1, CommonUtil.BoolToByte(true));
+	}
+
+	// Checks UITool's adaption in a copy of the game's assembly, loaded and unloaded here so that no look-up of the
+	// program's types finds it afterwards; the copy's context is returned to wait for.
+	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+	static WeakReference AdaptAtThisScreen()
+	{
+		var context = new System.Runtime.Loader.AssemblyLoadContext("screen", true);
+		try
+		{
+			Type tool = context.LoadFromAssemblyPath(typeof(UITool).Assembly.Location).GetType("UITool");
+			Vector3 Adapt(string method, Vector3 pos) => (Vector3)tool.GetMethod(method).Invoke(null, new object[] { pos });
+			Assert.Equal(new Vector3(200, 100, 0), Adapt("AdaptiveScreenPos", new Vector3(375, 150, 9)));
+			Assert.Equal(new Vector3(200, 100, 0), Adapt("AdaptivePos", new Vector3(300, 150, 9)));
+			Assert.Equal(new Vector3(330, 20, 30), Adapt("AjustPos", new Vector3(10, 20, 30)));
+			Assert.Equal(new Vector3(-230, 20, 30), Adapt("AjustScreenPos", new Vector3(10, 20, 30)));
+		}
+		finally
+		{
+			context.Unload();
+		}
+		return new WeakReference(context);
 	}
 
 	[Fact]

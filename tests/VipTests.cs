@@ -3,6 +3,7 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
+[RestoresTables]
 public class VipTests
 {
 	static string Tip()

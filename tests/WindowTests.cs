@@ -5,8 +5,17 @@ using UnityEngine;
 using Xunit;
 
 [Collection("Engine")]
-public class WindowTests
+[RestoresTables]
+public class WindowTests : System.IDisposable
 {
+	// With no "UI Root" at hand, the layers make a bare one; it goes again, so that no start finds it in place of its own.
+	readonly bool hadRoot = GameObject.Find("UI Root") != null;
+
+	public void Dispose()
+	{
+		if (!hadRoot) Object.DestroyImmediate(GameObject.Find("UI Root"));
+	}
+
 	class Listener : IWindowListener
 	{
 		public readonly List<string> log = new List<string>();
