@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
@@ -67,10 +69,26 @@ static class GameSession
 		SignInSdk.GameServer = setting;
 		HeartModel.Instance.Stop();
 		TimerTaskManager.Instance.UnRegister(OnLineRewardManage.GetInstance().OnLineRwardTimeTask); // the online reward's countdown
-		NetService.Close();
+		Disconnect();
 		WindowStack.Instance.GetWindow(WindowResId.NoticePanel)?.Close();
 		UnityEngine.Object.DestroyImmediate(boot);
 		UnityEngine.Object.DestroyImmediate(ApplicationGlobal.UIRoot);
+	}
+
+	/// <summary>
+	/// Closes the connection and drops what it leaves: the frames that came after the last dispatch, and the disconnect
+	/// that its reading thread reports once closed. The next test's dispatch would hand them to its own game.
+	/// </summary>
+	public static void Disconnect()
+	{
+		FieldInfo disconnected = typeof(NetService).GetField("disconnected", BindingFlags.NonPublic | BindingFlags.Static);
+		bool reading = typeof(NetService).GetField("client", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) != null;
+		NetService.Close();
+		var clock = Stopwatch.StartNew();
+		while (reading && !(bool)disconnected.GetValue(null) && clock.ElapsedMilliseconds < 1000)
+			System.Threading.Thread.Sleep(1);
+		disconnected.SetValue(null, false);
+		((ConcurrentQueue<byte[]>)typeof(NetService).GetField("received", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
 	}
 
 	/// <summary>Runs the program to the home screen: the server sends the player, the start opens the big map.</summary>
@@ -103,17 +121,8 @@ static class GameSession
 
 [Collection("Engine")]
 [RestoresTables]
-public class CardTests : IDisposable
+public class CardTests
 {
-	// The player's cards as the test found them: the cards that a test's server sends name the test's own rows.
-	readonly List<Civil.Data.Card.CardVO> cards = new List<Civil.Data.Card.CardVO>(GlobalData.PlayerVo.GetCardsList());
-
-	public void Dispose()
-	{
-		GlobalData.PlayerVo.GetCardsList().Clear();
-		GlobalData.PlayerVo.GetCardsList().AddRange(cards);
-	}
-
 	// Job 7: a diamond draw reaches the server; its reply stores the cards and reaches the tavern's listener.
 	[Fact]
 	public void TavernDrawStoresTheCardsAndReachesTheTavern()

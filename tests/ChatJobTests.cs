@@ -16,6 +16,8 @@ public class ChatJobTests : IDisposable
 	readonly List<byte[]> sent = new List<byte[]>();
 	readonly BigMapInstance bigMap;
 	readonly ChatPanel chat;
+	// GlobalData before the constructor's session, which RestoresTables (run after the constructor) doesn't see.
+	readonly GlobalDataSnapshot managers = new GlobalDataSnapshot();
 
 	// The start as the host runs it, the stand-in server answering from the test's script and sending the player at
 	// level 10, and the big map's chat panel that its builder made on the scene layer.
@@ -47,6 +49,7 @@ public class ChatJobTests : IDisposable
 	{
 		GameSession.Stop(boot);
 		server.Stop();
+		managers.Restore();
 	}
 
 	static void Deliver(ProtocolBase msg)

@@ -8,14 +8,8 @@ using Xunit;
 
 [Collection("Engine")]
 [RestoresTables]
-public class CityTests : IDisposable
+public class CityTests
 {
-	// The city data that a test built from its own rows is built again from the shipped ones, which RestoresTables put back.
-	public void Dispose()
-	{
-		GlobalData.CitySystemVo = GlobalData.Initialized(new CitySystemVo());
-	}
-
 	static ExploreList Run(params RewardList[] rewards) => new ExploreList { rewardList = rewards };
 
 	// Job 8's data step: many explores of a city (GC_MANY_EXPLORE_CITY) give one row a run, keyed from 1,

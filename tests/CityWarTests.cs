@@ -10,14 +10,8 @@ using Xunit;
 // City war (issue 12): the jobs run from the start with the stand-in server answering from a script.
 [Collection("Engine")]
 [RestoresTables]
-public class CityWarTests : IDisposable
+public class CityWarTests
 {
-	// The city data that a test built from its own rows is built again from the shipped ones, which RestoresTables put back.
-	public void Dispose()
-	{
-		GlobalData.CitySystemVo = GlobalData.Initialized(new CitySystemVo());
-	}
-
 	// Each city war reply is broadcast under one name and heard under another; both must be the same event.
 	[Theory]
 	[InlineData(CityWarEvent.OPEN_CITY_HOLD_PANEL, CityWarEvent.GET_HOLD_INFO)]

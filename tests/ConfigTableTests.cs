@@ -9,20 +9,24 @@ using Xunit;
 /// <summary>
 /// Puts the config tables back as the test found them: the rows that it cleared, replaced or added go back in the
 /// tables read before it, and a table first read during it gets its shipped rows again. Each table keeps its
-/// dictionary, which the program may hold.
+/// dictionary, which the program may hold. GlobalData's managers go back too (GlobalDataSnapshot), so none holds
+/// what the test's own server sent about the test's own rows.
 /// </summary>
 [AttributeUsage(AttributeTargets.Class)]
 public class RestoresTablesAttribute : Xunit.Sdk.BeforeAfterTestAttribute
 {
 	Dictionary<string, Dictionary<int, object>> found;
+	GlobalDataSnapshot managers;
 
 	public override void Before(MethodInfo test)
 	{
+		managers = new GlobalDataSnapshot();
 		found = ConfigTableTests.ReadTables().Where(t => t.Value != null).ToDictionary(t => t.Key, t => new Dictionary<int, object>(t.Value));
 	}
 
 	public override void After(MethodInfo test)
 	{
+		managers.Restore();
 		var tables = ConfigTableTests.ReadTables();
 		foreach (var name in tables.Keys.ToList())
 		{
@@ -39,6 +43,93 @@ public class RestoresTablesAttribute : Xunit.Sdk.BeforeAfterTestAttribute
 			foreach (var row in rows)
 				table[row.Key] = row.Value;
 		}
+	}
+}
+
+/// <summary>
+/// GlobalData as it stands: each static field's value, and the fields of every object of the game's (and every list,
+/// dictionary and array) that those reach. Restore writes them all back, so a manager that a test replaced or filled
+/// in place holds again what it held, and each object keeps its identity, which the program's models may hold.
+/// </summary>
+public class GlobalDataSnapshot
+{
+	readonly List<(FieldInfo, object)> statics = new List<(FieldInfo, object)>();
+	readonly Dictionary<object, object[]> objects = new Dictionary<object, object[]>(ReferenceEqualityComparer.Instance);
+	static readonly Dictionary<Type, FieldInfo[]> fieldsOf = new Dictionary<Type, FieldInfo[]>();
+
+	public GlobalDataSnapshot()
+	{
+		foreach (var field in typeof(GlobalData).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		{
+			if (field.IsLiteral)
+				continue;
+			object value = field.GetValue(null);
+			if (!field.IsInitOnly)
+				statics.Add((field, value));
+			Reach(value);
+		}
+	}
+
+	public void Restore()
+	{
+		foreach (var (field, value) in statics)
+			field.SetValue(null, value);
+		foreach (var held in objects)
+		{
+			if (held.Key is Array array)
+				Array.Copy(held.Value, array, array.Length);
+			else
+			{
+				var fields = Fields(held.Key.GetType());
+				for (var i = 0; i < fields.Length; i++)
+					fields[i].SetValue(held.Key, held.Value[i]);
+			}
+		}
+	}
+
+	static bool Held(Type type)
+	{
+		return type.IsArray ? type.GetArrayRank() == 1 : type.Assembly == typeof(GlobalData).Assembly && !typeof(Delegate).IsAssignableFrom(type)
+			|| type.Namespace == "System.Collections.Generic" || type.Namespace == "System.Collections";
+	}
+
+	static FieldInfo[] Fields(Type type)
+	{
+		FieldInfo[] fields;
+		if (!fieldsOf.TryGetValue(type, out fields))
+		{
+			var all = new List<FieldInfo>();
+			for (var t = type; t != null; t = t.BaseType)
+				all.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly));
+			fieldsOf[type] = fields = all.ToArray();
+		}
+		return fields;
+	}
+
+	void Reach(object value)
+	{
+		Type type = value?.GetType();
+		if (value == null || value is UnityEngine.Object || type.IsPrimitive || type.IsEnum)
+			return;
+		if (type.IsValueType)
+		{
+			foreach (var field in Fields(type))
+				Reach(field.GetValue(value));
+			return;
+		}
+		if (!Held(type) || objects.ContainsKey(value))
+			return;
+		object[] values;
+		if (value is Array array)
+		{
+			values = new object[array.Length];
+			Array.Copy(array, values, array.Length);
+		}
+		else
+			values = Fields(type).Select(f => f.GetValue(value)).ToArray();
+		objects[value] = values;
+		foreach (var held in values)
+			Reach(held);
 	}
 }
 

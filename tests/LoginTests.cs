@@ -555,7 +555,7 @@ public class LoginNetTests
 		finally
 		{
 			HeartModel.Instance.Stop();
-			NetService.Close();
+			GameSession.Disconnect();
 			server.Stop();
 		}
 	}

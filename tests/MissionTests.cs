@@ -225,7 +225,7 @@ public class MissionTests
 		}
 		finally
 		{
-			NetService.Close();
+			GameSession.Disconnect();
 			server.Stop();
 		}
 	}

@@ -45,7 +45,7 @@ public class NetTests
 		finally
 		{
 			Messenger.RemoveListenerProtocol("20781002", listener);
-			NetService.Close();
+			GameSession.Disconnect();
 			server.Stop();
 		}
 	}
@@ -72,7 +72,7 @@ public class NetTests
 		}
 		finally
 		{
-			NetService.Close();
+			GameSession.Disconnect();
 			listener.Stop();
 		}
 	}

@@ -30,7 +30,7 @@ public class TowerTests
 
 	internal static void Stop(GameServer server)
 	{
-		NetService.Close();
+		GameSession.Disconnect();
 		server.Stop();
 	}
 
