@@ -89,8 +89,10 @@ public class GlobalDataSnapshot
 
 	static bool Held(Type type)
 	{
-		return type.IsArray ? type.GetArrayRank() == 1 : type.Assembly == typeof(GlobalData).Assembly && !typeof(Delegate).IsAssignableFrom(type)
-			|| type.Namespace == "System.Collections.Generic" || type.Namespace == "System.Collections";
+		if (type.IsArray)
+			return type.GetArrayRank() == 1;
+		return type.Namespace == "System.Collections.Generic" || type.Namespace == "System.Collections"
+			|| type.Assembly == typeof(GlobalData).Assembly && !type.IsSubclassOf(typeof(Delegate));
 	}
 
 	static FieldInfo[] Fields(Type type)
