@@ -106,9 +106,9 @@ public class CheckRoleDetailsVo : IDispose
             string attribute = vo[0];
             string percent = vo[1];
             string vv = vo[2];
-            // float.Parse uses the current culture, so a decimal separator that does not match the
-            // culture will fail or misread.
-            des.value = float.Parse(vv);
+            // float.Parse uses the invariant culture, so the value reads the same on every device
+            // locale.
+            des.value = float.Parse(vv, System.Globalization.CultureInfo.InvariantCulture);
             des.isPercent = IsPercent(percent, attribute);
             // Stones that share a name are merged into one entry and their values summed. For
             // example, two stones worth 5 and 3 give one entry worth 8. The first stone's
