@@ -374,7 +374,7 @@ public class CitySystemVo : IDispose
 
     public bool isPassCityDungeon(int id)
     {
-        CitySystemDungeonVo cur = CityDungeonDictionary[id];
+        CitySystemDungeonVo cur = CityDungeonDictionary.ContainsKey(id) ? CityDungeonDictionary[id] : null;
         return cur != null && cur.IsPass;
     }
 
