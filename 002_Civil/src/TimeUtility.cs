@@ -100,9 +100,9 @@ public class TimeUtility
 
             // DateTime.Parse rejects an hour of 24, so "24:00:00" is handled here as running to
             // the end of the day.
-            if (endTime == "24:00:00" && serverNow >= time1)
+            if (endTime == "24:00:00")
             {
-                return true;
+                return serverNow >= time1;
             }
             var time2 = DateTime.Parse(endTime, System.Globalization.DateTimeFormatInfo.InvariantInfo).TimeOfDay;
 
