@@ -89,9 +89,9 @@ public class PrefabVariable
                     _gameObject = (GameObject)value;
                     return _gameObject;
                 }
-                // When TypeName is not "GameObject", value must be a GameObject or a
-                // MonoBehaviour; other objects fail this cast.
-                var ptrClassObj = (MonoBehaviour)(object)value;
+                // When TypeName is not "GameObject", value is expected to be a GameObject or a
+                // Component; other objects resolve to no GameObject.
+                var ptrClassObj = value as Component;
                 if (ptrClassObj)
                 {
                     _gameObject = ptrClassObj.gameObject;
