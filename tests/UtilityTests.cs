@@ -20,8 +20,7 @@ public class UtilityTests
 		File.WriteAllText(Path.Combine(src, "a.txt"), "alpha");
 		File.WriteAllText(Path.Combine(src, "sub", "b.txt"), "beta");
 		int completed = 0;
-		// The archive's path comes first and the folder second, as FastZip.CreateZip takes them.
-		ZipUtility.Zip(Path.Combine(root, "data.zip"), src, null, (s, e) => completed++);
+		ZipUtility.Zip(src, Path.Combine(root, "data.zip"), null, (s, e) => completed++);
 		Assert.Equal(2, completed);
 		Assert.True(ZipUtility.UnZip(Path.Combine(root, "data.zip")));
 		string back = Path.Combine(root, "data");

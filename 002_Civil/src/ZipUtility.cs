@@ -55,7 +55,7 @@ public class ZipUtility {
 		fastZip.CreateEmptyDirectories = true;
 		// Recurses into subfolders with no filter. Empty folders are kept because
 		// CreateEmptyDirectories is set.
-		fastZip.CreateZip(toZip, savePath, true, string.Empty);        
+		fastZip.CreateZip(savePath, toZip, true, string.Empty);        
 	}
 
 	private static void onProgress(object sender, ProgressEventArgs e)
