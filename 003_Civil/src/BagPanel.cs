@@ -214,12 +214,12 @@ public class BagPanel : JallavanDialogBase
                 break;
         }
 
-        // Clearing the selection makes the list rebuild select the first slot of the new category.
-        mSelectItemIndex = -1;
         // Throttles repeated clicks on the same tab to one rebuild per second. Switching to a
         // different tab rebuilds at once.
         if (lastOnClickTime + 1 < Time.time || oldType != type)
         {
+            // Clearing the selection makes the list rebuild select the first slot of the new category.
+            mSelectItemIndex = -1;
             lastOnClickTime = Time.time;
             oldType = type;
             UpdateItemList();
@@ -550,12 +550,11 @@ public class BagPanel : JallavanDialogBase
     }
 
     /// <summary>
-    /// Appends the item, then also writes it into the first null slot. The padded list therefore
-    /// ends up holding it twice and grows by one each time.
+    /// Writes the item into the first null slot, or appends it when no slot is free.
     /// </summary>
     void UpdateUseItem(ItemVo item)
     {
-        ItemDataList.Add(item);
+        bool placed = false;
         var count = ItemDataList.Count;
 
         for (int i = 0; i < count; i++)
@@ -563,9 +562,12 @@ public class BagPanel : JallavanDialogBase
             if (ItemDataList[i] == null)
             {
                 ItemDataList[i] = item;
+                placed = true;
                 break;
             }
         }
+        if (!placed)
+            ItemDataList.Add(item);
 
         itemsListGrid.UpdateData(ItemDataList);
         SetTipState();
