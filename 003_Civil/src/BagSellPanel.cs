@@ -106,7 +106,7 @@ public class BagSellPanel : JallavanDialogBase
         }
         else
         {
-            num = 1;
+            num = item.numb;
         }
 
         UpdatePrice();
