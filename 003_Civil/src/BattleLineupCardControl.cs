@@ -112,7 +112,7 @@ public class BattleLineupCardControl : ScriptBehaviour
     {
         base.Update();
         // 长按时弹出卡牌详细信息
-        if (isPress && isShow == false && downTime - upTime > longClickDuration)
+        if (isPress && isShow == false && Time.realtimeSinceStartup - downTime > longClickDuration)
         {
             isShow = true;
             // isShow is already set, so a tile with no card does not re-enter this branch on later
