@@ -93,6 +93,7 @@ public class BattleLineupContainerControl : MonoBehaviour
             if (i < oldNum)
             {
                 if (tabCardList[i] == null) continue;
+                tabCardList[i].gameObject.SetActive(true);
                 tabCardList[i].SetData(_cardList[i], cardType);
             }
             else
@@ -116,6 +117,11 @@ public class BattleLineupContainerControl : MonoBehaviour
             }
         }
 
+        for (int i = newNum; i < oldNum; i++)
+        {
+            if (tabCardList[i] != null)
+                tabCardList[i].gameObject.SetActive(false);
+        }
     }
     // 排序类型标题
     private static string GetCardTypeTitle(LineupCardType cardType)
