@@ -972,7 +972,6 @@ public class BattleLineupPanel : JallavanDialogBase {
 		curStrategos = infoVo.curStrategos;
 		SetPanelStrategosData();
 
-		cardVOList.Clear();
 		// After this line cardVOList is the same list object as the embattle's curCardList, so
 		// later Clear/Add calls edit the fair-play lineup directly.
 		cardVOList = infoVo.curCardList;
