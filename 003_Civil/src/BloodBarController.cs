@@ -174,6 +174,7 @@ public class BloodBarController
         if (_viewerList.ContainsKey(id) == true) {
             GameObject.Destroy(_viewerList[id].gameObject);
             _viewerList.Remove(id);
+            _buffList.Remove(id);
         }
     }
 
