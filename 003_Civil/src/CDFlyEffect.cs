@@ -47,6 +47,7 @@ public class CDFlyEffect
     public void Dispose()
     {
         // Fields are cleared at once so the next Show builds a fresh object.
+        TimerTaskManager.Instance.UnRegister(timerTask);
         UnityEngine.Object.Destroy(obj, 0.05f);
         obj = null;
         timer = null;
