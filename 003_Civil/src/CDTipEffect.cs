@@ -37,6 +37,8 @@ public class CDTipEffect
 
     public void Dispose()
     {
+        TimerTaskManager.Instance.UnRegister(timerTask);
+        timerTask = null;
         UnityEngine.Object.Destroy(obj, 0.05f);
         obj = null;
         timer = null;
