@@ -596,8 +596,8 @@ public class CardBagPanel : JallavanDialogBase
 		else if (GlobalData.PlayerVo.DiamondCount <= 0)
 		{
 			// The countdown also runs when no free draws remain, so the timer label keeps
-			// updating.
-			if(!IsInvoking("RightCoolTime"))
+			// updating; it stops once the time is up.
+			if(GlobalData.PlayerVo.DiamondTime > 0 && !IsInvoking("RightCoolTime"))
 			{
 				InvokeRepeating("RightCoolTime",1,1);
 			}
