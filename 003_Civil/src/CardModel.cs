@@ -82,11 +82,10 @@ public class CardModel
 		
 		CardVO data = GlobalData.PlayerVo.GetCardVoByModelId (recv.cardModelId);
 		if (null == data) {
-			new CardVO();
+			data = new CardVO();
 		}
 		
-		// When the card is not found locally, data stays null here, since the new CardVO above is
-		// discarded.
+		// When the card is not found locally, a new CardVO stands in for it here.
 		data.IsNew = false;
 		data.GetPass = 0;
 		data.CardStar = (int)recv.cardStar;
