@@ -198,9 +198,9 @@ public class ChatItem : ScriptBehaviour
             if (heightLabel != null)
             {
                 heightLabel.text = s;
-                // Both operands are int, so the division truncates before CeilToInt. A 50-high
-                // label gives 2 lines and a 66-high label gives 3.
-                minLabel = Mathf.CeilToInt(heightLabel.height / 22);
+                // The division is done in float, so CeilToInt rounds up a partial line. A 50-high
+                // label gives 3 lines and a 66-high label gives 3.
+                minLabel = Mathf.CeilToInt(heightLabel.height / 22f);
             }
             nameLabel.text = FormatHelper(chatInfoData);
         }
@@ -216,7 +216,7 @@ public class ChatItem : ScriptBehaviour
             if (heightLabel != null)
             {
                 heightLabel.text = personalData.Msg;
-                minLabel = Mathf.CeilToInt(heightLabel.height / 22);
+                minLabel = Mathf.CeilToInt(heightLabel.height / 22f);
             }
             // TimeStamp is read as milliseconds since the Unix epoch and shown in local time.
             nameLabel.text = GetDateTime(personalData.TimeStamp).ToString("yyyy-MM-dd HH:mm:ss");
@@ -234,7 +234,7 @@ public class ChatItem : ScriptBehaviour
             if (heightLabel != null)
             {
                 heightLabel.text = systemData.Msg;
-                minLabel = Mathf.CeilToInt(heightLabel.height / 22);
+                minLabel = Mathf.CeilToInt(heightLabel.height / 22f);
             }
             nameLabel.text = "[" + LS.StrWithCharp("chat_system") + "]";
             msgLabel.text = systemData.Msg;
