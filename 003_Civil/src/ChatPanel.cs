@@ -187,7 +187,7 @@ public class ChatPanel : WindowLayerBase
 
     public override void Dispose()
     {
-        WindowStack.Instance.RemoveListener(new ChatListener());
+        WindowStack.Instance.RemoveListener(chatListener);
         Messenger.RemoveListener<long>(ChatEvent.ChatWithSomeOne.ToString(), OnClickUrl);
         Messenger.RemoveListener<ChannelType>(ChatEvent.UpdatedMsgList.ToString(), OnUpdatedMsgList);
         Messenger.RemoveListener<long>(ChatEvent.OnSelectFriend.ToString(), OnSelectFriend);
@@ -787,8 +787,9 @@ public class ChatPanel : WindowLayerBase
             {
                 list = GlobalData.Chatvo.GetMsgsByChannelType2(type);
             }
-            chatContentScroll.Init(list, OnChatItemInit);
             float height = GetDistance(list);
+            chatContentScroll.distance = (int)(height);
+            chatContentScroll.Init(list, OnChatItemInit);
             if (list != null && list.Count > 0)
             {
                 if (chatScrollPanel.height <= height)
