@@ -610,6 +610,10 @@ public class Marx
             public RoutePlanResult Paln(ArrayList nodeList, string originID, string destID)
             {
                 PlanCourse planCourse = new PlanCourse(nodeList, originID);
+                if (originID == destID)
+                {
+                    return new RoutePlanResult(new string[0], 0);
+                }
                 EdgeNode node = this.GetMinWeightRudeNode(planCourse, nodeList, originID);
                 while (node != null)
                 {
@@ -644,12 +648,10 @@ public class Marx
             }
             private RoutePlanResult GetResult(PlanCourse planCourse, string destID)
             {
-                // A destination equal to the origin has no entry, so ep is null here and reading
-                // its Weight throws.
+                // A destination equal to the origin is answered in Paln before this is reached.
                 PassedPath ep = planCourse[destID];
-                // Unreached nodes keep double.MaxValue, which differs from int.MaxValue, so this
-                // test does not catch them; they return an empty path with weight double.MaxValue.
-                if (ep.Weight == int.MaxValue)
+                // Unreached nodes keep double.MaxValue, so they return a null path.
+                if (ep.Weight == double.MaxValue)
                 {
                     RoutePlanResult null1 = new RoutePlanResult(null, int.MaxValue);
                     return null1;
