@@ -76,8 +76,9 @@ public class CityPassEffectControl : WindowControl
         SingletonMono<UIPriorityManager>.Instance.busy = false;
         if (passEffect != null)
         {          
-            // Destroy is given the component, not its GameObject, so only the script is removed.
-            GameObject.Destroy(passEffect);
+            // Destroy is given the component's GameObject, so the whole effect is removed.
+            GameObject.Destroy(passEffect.gameObject);
+            passEffect = null;
         }
     }
 
@@ -85,7 +86,7 @@ public class CityPassEffectControl : WindowControl
     {
         if (passEffect != null)
         {
-            GameObject.Destroy(passEffect);
+            GameObject.Destroy(passEffect.gameObject);
         }
     }
 }
