@@ -50,11 +50,11 @@ public class CityWarAddVitalityPanel : JallavanDialogBase
         object data = DATA.GetItemInFileById(ConfigName.City_buy_vilatity, num + 1);
         if (data == null)
         {
-            // Past the last row, key Count - 1 is used; with 10 rows this is id 9, not the
+            // Past the last row, key Count is used; with 10 rows this is id 10, the
             // largest.
             Dictionary<int, object> dict_user = (Dictionary<int, object>)DATA.GetItemsByFilename(ConfigName.City_buy_vilatity);
             int key = dict_user.Count;
-            data = DATA.GetItemInFileById(ConfigName.City_buy_vilatity, key - 1);
+            data = DATA.GetItemInFileById(ConfigName.City_buy_vilatity, key);
         }
         City_buy_vilatityData vo=(City_buy_vilatityData)data;
         lblShow.text = vo.diamond.ToString();
