@@ -34,7 +34,11 @@ public class CommonRulePanel : JallavanDialogBase
     /// </summary>
     public void SetDesData(string[] titleArray, string[] conentArray, string lblTitle)
     {
-        // Only the list is cleared. Rows made by earlier calls stay as children of grid.
+        // Rows made by earlier calls are removed from grid before the list is cleared.
+        foreach (GameObject old in desList)
+        {
+            NGUITools.Destroy(old);
+        }
         desList.Clear();
         labelTitle.text = lblTitle;
 
