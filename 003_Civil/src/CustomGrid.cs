@@ -209,6 +209,7 @@ public class CustomGrid : MonoBehaviour {
 
         //============================================================
         // 아이템 싹 지운다
+        StopAllCoroutines();
         ItemClear();
 
         //리스트 갯수 0개
@@ -283,6 +284,7 @@ public class CustomGrid : MonoBehaviour {
 
         if (_isReady == false)
         {
+            ItemClear();
             StartCoroutine(SetList());
         }
     }
@@ -290,7 +292,7 @@ public class CustomGrid : MonoBehaviour {
 
     void ItemClear()
     {
-        if (itemList == null || itemList.Count == 0) return;
+        if (itemList == null) return;
 
         for (int i = itemList.Count - 1; i >= 0; i--) {
             BaseCustomItem _item = itemList[i];
@@ -299,7 +301,8 @@ public class CustomGrid : MonoBehaviour {
         }
 
         if (_fItem != null) {
-            Destroy(_fItem.gameObject);
+            if (_fItem.gameObject != ItemGo)
+                Destroy(_fItem.gameObject);
             _fItem = null;
         }
 
