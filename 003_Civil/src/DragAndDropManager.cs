@@ -224,9 +224,9 @@ public class DragAndDropManager : MonoBehaviour {
         // of it; a distance of 6.0 already fails.
         if (!LimitedPos.Equals(Vector3.zero))
         {
-            // Prefers the area marker; when there is no area, _troop has to be set or this line
-            // throws.
-            Vector3 currPos = _area != null ? _area.position : _troop.position;
+            // Prefers the area marker, then the troop; with neither (a troop model that failed to
+            // load) the drop is measured from the origin.
+            Vector3 currPos = _area != null ? _area.position : _troop != null ? _troop.position : Vector3.zero;
             if (Vector3.Distance(currPos, LimitedPos) >= 6)
             {
                 return Civil.Modules.Battle.Misc.SkillsError.POS_LIMITED;
@@ -678,7 +678,7 @@ public class DragAndDropManager : MonoBehaviour {
                     // Passes z as x and x as y, matching the way the born range stores map
                     // coordinates. The returned grid position is doubled just like SetCurrPos
                     // doubles its values.
-                    Vector2 pos = GetTroopBornPos(_troop.position.z, _troop.position.x);
+                    Vector2 pos = _troop != null ? GetTroopBornPos(_troop.position.z, _troop.position.x) : Vector2.zero;
                     targetX = pos.x * 2;
                     targetY = pos.y * 2;
                     // GetTroopBornPos returns (0,0) when outside the range or when nothing free is
@@ -1025,7 +1025,7 @@ public class DragAndDropManager : MonoBehaviour {
     }
 
     /// <summary>
-    /// The finish listener is removed under a different key from the one AddListener used.
+    /// Removes every listener under the same key that AddListener used.
     /// </summary>
     public void OnDestroy()
     {
