@@ -331,8 +331,7 @@ public class EffectManager : MonoBehaviour
         try
         {
             // A live object already stored for this id is kept and not shown twice. A destroyed
-            // one compares equal to null and is replaced; Add would then throw on the existing
-            // key, and the catch below only prints the trace.
+            // one compares equal to null and is replaced under the same key.
             if (!_dropSkillBuffObjs.ContainsKey(id) || _dropSkillBuffObjs[id] == null)
             {
                 // autoDestroy is false, so the object stays until RemoveDropSkillBuff takes it
@@ -350,7 +349,7 @@ public class EffectManager : MonoBehaviour
                     // 5).
                     buffObj.transform.position = new Vector3(y, 1, x);
                     buffObj.transform.rotation = default(Quaternion);
-                    _dropSkillBuffObjs.Add(id, buffObj);
+                    _dropSkillBuffObjs[id] = buffObj;
                 }
             }
         }
