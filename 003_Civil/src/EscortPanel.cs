@@ -297,6 +297,7 @@ public class EscortPanel : JallavanDialogBase
 
     void OnFinishCD()
     {
+        this.endTimes = 0;
         this.buttonEscort.GetComponent<BoxCollider>().enabled = true;
         this.buttonEscort.SetState(UIButtonColor.State.Normal, true);
         // This enables the escort button without rechecking leftTimes, and only ever sets the
