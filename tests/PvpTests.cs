@@ -66,7 +66,7 @@ public class PvpTests
 			var panel = WindowStack.Instance.OpenWindow(WindowResId.FairPlayingPanel);
 			GameSession.TickUntil(() => ((UILabel)panel.Find("LabelCount")).text == "40");
 			Assert.True(((UILabel)panel.Find("LabelCountTips")).gameObject.activeSelf);
-			var tile = ((UIScrollView)panel.Find("ScrollView")).transform.Find("0");
+			var tile = ((UIGrid)panel.Find("Grid")).transform.Find("0");
 			Assert.True(tile.Find("SpriteLock").gameObject.activeSelf);
 			Assert.Equal(3, GlobalData.FairPlayingManager.embattleDic[0].deckId);
 			panel.Close();
@@ -314,7 +314,7 @@ public class PvpTests
 			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("card"))[7102] = new CardData { id = 7102 };
 			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("strategos"))[301] = new StrategosData { id = 301 };
 			var panel = WindowStack.Instance.OpenWindow(WindowResId.FairPlayingPanel);
-			var tiles = ((UIScrollView)panel.Find("ScrollView")).transform;
+			var tiles = ((UIGrid)panel.Find("Grid")).transform;
 			GameSession.TickUntil(() => tiles.Find("0") != null);
 			UICamera.Click(tiles.Find("0").gameObject);
 			var lineup = (BattleLineupPanel)WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel);

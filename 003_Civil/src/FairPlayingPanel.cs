@@ -102,10 +102,17 @@ public class FairPlayingPanel : JallavanDialogBase
     /// </summary>
     public void SetFairPlayingData(C2077_GC_GET_FAIR_PLAY_INFO data)
     {
+        foreach (var item in levelDic.Values)
+        {
+            if (item != null)
+            {
+                NGUITools.Destroy(item.gameObject);
+            }
+        }
         levelDic.Clear();
         for (int i = 0 ; i< data.fairPlayRoomList.Length ; i++)
         {
-            GameObject obj = NGUITools.AddChild(scrollView.gameObject, levelItem);
+            GameObject obj = NGUITools.AddChild(grid.gameObject, levelItem);
             // The tile's name holds its room type, and the click handler parses it back.
             obj.name = data.fairPlayRoomList[i].type.ToString();
             obj.SetActive(true);
