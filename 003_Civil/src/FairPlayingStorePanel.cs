@@ -75,11 +75,12 @@ public class FairPlayingStorePanel : JallavanDialogBase
             GameObject obj = NGUITools.AddChild(grid.gameObject, goodPrefab);
 
             Fair_play_goodsData vo = DATA.GetItemInFileById("fair_play_goods", goodsList[i].goodsId) as Fair_play_goodsData;
-            // If one goods id has no config row, the build stops there. That row's clone stays
-            // inactive, and no later goods are added.
+            // If one goods id has no config row, that row's clone is removed and the build
+            // goes on with the later goods.
             if(vo == null)
             {
-                return;
+                DestroyImmediate(obj);
+                continue;
             }
             obj.SetActive(true);
             FairPlayingStoreItem comp = NGUITools.AddMissingComponent<FairPlayingStoreItem>(obj);
