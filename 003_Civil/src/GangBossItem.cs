@@ -71,10 +71,10 @@ public class GangBossItem : ScriptBehaviour
         bool bossIsDie = data.state == (short)Gang_bossData.BossState.Die;
         bool isReceiveReward = data.isReceive == 1;
 
-        // killTime is milliseconds since the Unix epoch; it is added onto the local-time epoch so
-        // the label shows the player's local clock.
-        DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-        this.labelKillTime.text = dt.AddMilliseconds(data.killTime).ToString("MM/dd HH:mm");
+        // killTime is milliseconds since the Unix epoch; it is added onto the UTC epoch and then
+        // converted so the label shows the player's local clock.
+        DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        this.labelKillTime.text = dt.AddMilliseconds(data.killTime).ToLocalTime().ToString("MM/dd HH:mm");
 
         this.killLayer.SetActive(bossIsDie && isReceiveReward);
         this.rewardBox.SetActive(bossIsDie && !isReceiveReward);
