@@ -177,5 +177,6 @@ public class GangCreatePanel : JallavanDialogBase
     void OnSelectIcon(int id)
     {
         spIcon.spriteName = "gonghui-" + id;
+        iconId = id;
     }
 }
