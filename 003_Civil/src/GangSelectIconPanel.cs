@@ -111,10 +111,10 @@ public class GangSelectIconPanel : JallavanDialogBase
         {
             for (int i = 0; i < iconListCount; i++)
             {
-                // Destroys the old items but doesn't clear the list, so a second call leaves
-                // destroyed entries in front and the index below points at them.
+                // Destroys the old items; the list is cleared below so indexes start afresh.
                 DestroyImmediate(flagIconList[i].gameObject);
             }
+            flagIconList.Clear();
         }
 
         Dictionary<int, Gang_iconData> dictionary = GlobalData.GangDataMng.gangIconData;
