@@ -118,13 +118,13 @@ public class GangShengYanStatePanel : JallavanDialogBase
     }
 
     /// <summary>
-    /// The timestamp is passed to TimeSpan as 100-nanosecond ticks and added to the local time of
+    /// The timestamp in milliseconds is converted to a TimeSpan and added to the local time of
     /// 1970-01-01.
     /// </summary>
     private DateTime GetDateTime(System.Int64 timeStamp)
     {
         DateTime dateTimeStart = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        TimeSpan toNow = new TimeSpan(timeStamp);
+        TimeSpan toNow = new TimeSpan(timeStamp * TimeSpan.TicksPerMillisecond);
         DateTime targetDt = dateTimeStart.Add(toNow);
         return targetDt;
     }
