@@ -82,12 +82,15 @@ public class GangWarPlayerItem : BaseItem
         labelPlayerName.text = member.playerName;
         labelPlayerLevel.text = LS.Str("tongyidengjixianshi") + member.level;
 
-        // The streak shows from three wins up but is never hidden here, so a reused row keeps an
-        // earlier streak label visible.
+        // The streak shows from three wins up and is hidden otherwise.
         if(member.winCount >= winningStreakShowLimit)
         {
             labelWinnningStreak.text = LS.Str("gang_war05") + member.winCount;
             labelWinnningStreak.gameObject.SetActive(true);
+        }
+        else
+        {
+            labelWinnningStreak.gameObject.SetActive(false);
         }
 		
 		// Server state 0, 1 and 2 map to watching, matching and fighting; other values keep the
