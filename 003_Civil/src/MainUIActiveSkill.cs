@@ -102,6 +102,9 @@ public class MainUIActiveSkill : MainUISkillInterface, ICheckOutArea
         if (tip.status != 0)
             return;
 
+        if (this.skillVo == null)
+            return;
+
         Transform BattleTalkLayer = this.transform.FindChild("BattleTalkLayer");
         SingletonMono<GuideBattleTalkController>.Instance.AddBattlTalk(BattleTalkLayer, tip, this.skillVo.FoodConsume);
     }
@@ -208,6 +211,8 @@ public class MainUIActiveSkill : MainUISkillInterface, ICheckOutArea
         }
         else {
             ApplicationGlobal.tooltip.CloseBattleTooltip();
+            if (isUse)
+                return;
             // A release within 50 pixels of the press cancels the cast. A longer drag broadcasts
             // END_SKILL_DRAG.
             if (Vector3.Distance(startPos, followPos) > 50)
