@@ -132,7 +132,7 @@ public class MainUIBossPanel : WindowControl
             temp.SetActive(true);
         }
 
-        for (var i = need_num - 1; i < lineList.Count; i++)
+        for (var i = Math.Max(need_num - 1, 0); i < lineList.Count; i++)
         {
             lineList[i].SetActive(false);
         }
