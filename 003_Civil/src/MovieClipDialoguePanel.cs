@@ -225,11 +225,11 @@ public class MovieClipDialoguePanel : JallavanDialogBase
         {
             UpdateDialogue(listDialogue[dialogueIndex]);
         }
-        else
+        else if (listDialogue.Count > 0)
         {
             // Once the index is past the end, the last line is passed only as a dummy argument;
-            // UpdateDialogue ignores it and runs the end-of-dialogue branch. With an empty list
-            // this index is -1 and throws.
+            // UpdateDialogue ignores it and runs the end-of-dialogue branch. An empty list means
+            // that branch has already run, so the click is ignored.
             UpdateDialogue(listDialogue[listDialogue.Count - 1]);
         }
     }
