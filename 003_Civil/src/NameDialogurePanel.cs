@@ -152,8 +152,7 @@ public class NameDialogurePanel : JallavanDialogBase
         NGUITools.SetActive(transName, false);
 
         // Item i starts after i * 0.2 s; only the last item carries the finish callback, so
-        // closing waits for the last animation. With no items the callback never runs and the
-        // panel is not closed here.
+        // closing waits for the last animation. With no items the panel is closed at once.
         for (int i = 0, listCount = listAward.Count; i < listCount; i++)
         {
             if (i == listCount - 1)
@@ -165,6 +164,10 @@ public class NameDialogurePanel : JallavanDialogBase
             {
                 listAward[i].PlayAnimation(vec3TweenTarget, 0.3f, i * 0.2f);
             }
+        }
+        if (listAward.Count == 0)
+        {
+            AwardAnimationFinish();
         }
     }
 
@@ -298,11 +301,10 @@ public class NameDialogurePanel : JallavanDialogBase
         {
             for (int i = newCount; i < count; i++)
             {
-                // Extra objects are destroyed but their entries stay in listAward, so a later
-                // larger reward list can reach destroyed items and AwardAnimation still iterates
-                // them.
+                // Extra objects are destroyed and their entries are removed from listAward.
                 NGUITools.Destroy(listAward[i].transform.gameObject);
             }
+            listAward.RemoveRange(newCount, count - newCount);
         }
 
         for (int i = 0; i < newCount; i++)
