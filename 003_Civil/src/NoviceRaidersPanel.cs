@@ -225,7 +225,7 @@ public class NoviceRaidersPanel : JallavanDialogBase
         }
         // Example: tab 1 at y=250 opening 3 sub-tabs puts tab 2 at 250 - 180 - 82 = -12.
         positionY -= GetSubTabHeight(index);
-        for (int j = index + 1; j < tabDic.Count; j++)
+        for (int j = index + 1; j <= tabDic.Count; j++)
         {
             positionY -= tabHeight;
             tabDic[j].TabGo.transform.localPosition = new Vector3(0f, positionY, 0f);
