@@ -154,7 +154,7 @@ public class OpController : MonoBattleOperteBase
 			routeController.SetShowDis(showColorDistance - areaRoadius);
 			routeController.transform.localRotation = Quaternion.LookRotation(areaRouteColorEffect.transform.localPosition - routeController.transform.localPosition);
 		}
-		else if (selectedPlayer != null)  Cancel();
+		else if (selectedPlayer != null && !CanSelectPuppet(selectedPlayer))  Cancel();
 	}
 	bool IsWalkable(Vector3 pos)
 	{
@@ -281,7 +281,7 @@ public class OpController : MonoBattleOperteBase
         {
             return false;
         }
-		if (isEnemyTroop(p.VO))
+		if (p != null && isEnemyTroop(p.VO))
 		{
 			NavToPos(p);
 		}
