@@ -180,20 +180,27 @@ public class OutputManager
 	/// </summary>
 	public OutputDataVO SortOutputData(OutputDataVO outputData)
 	{
-		// List.Sort is not stable, and this comparer ignores y and never returns a consistent
-		// order, so the resulting order is not defined by it.
-		outputData.NewOwnLists.Sort((OutputDataBaseVO x, OutputDataBaseVO y) => (x.ItemType != OutputType.ITEM) ? 0 : 1);
-		// The second pass gives an order only when x is an item; other entries compare as equal.
-		// The result of the first pass is not kept by this sort.
+		// List.Sort is not stable; this pass places non-items before items.
+		outputData.NewOwnLists.Sort((OutputDataBaseVO x, OutputDataBaseVO y) => ((x.ItemType != OutputType.ITEM) ? 0 : 1).CompareTo((y.ItemType != OutputType.ITEM) ? 0 : 1));
+		// The second pass keeps non-items before items and orders items by ascending quality;
+		// other entries compare as equal.
 		outputData.NewOwnLists.Sort(delegate(OutputDataBaseVO x, OutputDataBaseVO y)
 		{
+			int num = ((x.ItemType != OutputType.ITEM) ? 0 : 1).CompareTo((y.ItemType != OutputType.ITEM) ? 0 : 1);
+			if (num != 0)
+			{
+				return num;
+			}
 			if (x.ItemType == OutputType.ITEM)
 			{
 				if (x.Quality > y.Quality)
 				{
 					return 1;
 				}
-				return -1;
+				if (x.Quality < y.Quality)
+				{
+					return -1;
+				}
 			}
 			return 0;
 		});
