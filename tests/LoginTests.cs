@@ -325,8 +325,8 @@ public class LoginGameTests
 						&& ((UILabel)w.GetComponentInChildren<FuBenSingleItem>().Find("FuBenName")).text == "fuben_name_1"),
 					("ShopButton", WindowResId.ShopPanel, w => Array.FindAll(w.GetComponentsInChildren<ShopItem>(), i => i.data != null).Length == 2),
 					("GangButton", WindowResId.GangApplyPanel, w => ((UILabel)w.Find("LabelConst")).text == "300"),
-					("PKButton", WindowResId.PVPOpenInfoPanel, w => ((UIScrollView)w.Find("ScrollView")).transform.Find("1_0") != null
-						&& ((UIScrollView)w.Find("ScrollView")).transform.Find("2_2") != null),
+					("PKButton", WindowResId.PVPOpenInfoPanel, w => ((UIGrid)w.Find("Grid")).transform.Find("1_0") != null
+						&& ((UIGrid)w.Find("Grid")).transform.Find("2_2") != null),
 					("Button4Strategy", WindowResId.NoviceRaidersPanel, w => w.transform.Find("TabScrollView/2") != null) })
 				{
 					Assert.True(UICamera.Click((GameObject)buttons.Find(button)), button);

@@ -120,7 +120,7 @@ public class PvpTests
 		{
 			((System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("fair_pvp_open"))[1] = new Fair_pvp_openData { id = 1, pvpType = 2, order = 3 };
 			var hub = (PVPOpenInfoPanel)WindowStack.Instance.OpenWindow(WindowResId.PVPOpenInfoPanel);
-			var list = ((UIScrollView)hub.Find("ScrollView")).transform;
+			var list = ((UIGrid)hub.Find("Grid")).transform;
 			GameSession.TickUntil(() => list.Find("3_2") != null);
 			Assert.True(list.Find("0_0/SpriteLock").gameObject.activeSelf);
 			UICamera.Click(list.Find("0_0").gameObject);

@@ -78,12 +78,19 @@ public class PVPOpenInfoPanel : JallavanDialogBase
     {
         // Each type may appear only once per reply, because Add below throws when a key is already
         // present.
+        foreach (var pair in entranceItemDic)
+        {
+            if (pair.Value != null)
+            {
+                NGUITools.Destroy(pair.Value.gameObject);
+            }
+        }
         entranceItemDic.Clear();
 
         for (int i = 0; i < data.pvpList.Length; i++)
         {
             int type = data.pvpList[i].pvpType;
-            GameObject go = NGUITools.AddChild(scrollView.gameObject, entranceItem);
+            GameObject go = NGUITools.AddChild(grid.gameObject, entranceItem);
             // The name is "order_type", for example "3_1" for a type 1 entry with configured order
             // 3. It begins with the order so that sorting by name follows the configuration, and
             // the click handler reads the type back from the part after the underscore.
