@@ -47,6 +47,7 @@ public class PyramidItem : MonoBehaviour
     {
         // State 0 is not open, 2 is already held, 1 is challengeable; other values do nothing on
         // click.
+        if (pyramidVo == null) return;
         if (pyramidVo.state == 0)
         {
             ApplicationGlobal.tooltip.TooltipErrorMessage(LS.Str("pyramid_not_open"));
