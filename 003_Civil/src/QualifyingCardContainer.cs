@@ -61,6 +61,7 @@ public class QualifyingCardContainer : ScriptBehaviour
         
         count = cards.Length;
         int cardId = 0;
+        int itemIndex = 0;
         float baseNum = 1.5f;
         for (int i = 0; i < count; i++)
         {
@@ -83,9 +84,8 @@ public class QualifyingCardContainer : ScriptBehaviour
                 cardItemList.Add(item);
                 cardObj.transform.localPosition = new Vector3(180 * (column- baseNum), -230*row);
             }
-            // Indexed by position in the id list, so a skipped id before a real one shifts items
-            // out of step with the list.
-            cardItemList[i].SetData(card, CanGet);
+            // Indexed by count of valid ids, so skipped ids keep items in step with the list.
+            cardItemList[itemIndex++].SetData(card, CanGet);
         }
         transform.localPosition = containerPos;
 
