@@ -14,12 +14,14 @@ public class RoleController : MonoBehaviour
     bool isFlashing;
 
     Material[] materials;
+    Material[][] savedMaterials;
+    Color[][] savedColors;
 
     bool isSkin;
 
 	/// <summary>
-	/// Takes the materials of the first renderer only; every other renderer is later reset to this
-	/// same array. Without skinned meshes it expects at least one MeshRenderer.
+	/// Saves the materials and colours of every renderer so each can later be reset to its own.
+	/// Without skinned meshes it expects at least one MeshRenderer.
 	/// </summary>
 	void Awake()
 	{
@@ -35,10 +37,17 @@ public class RoleController : MonoBehaviour
             materials = skinnedMeshRenderer[0].materials;
         }
 
-        if (materials != null && materials.Length>0)
+        Renderer[] renderers = isSkin ? (Renderer[])skinnedMeshRenderer : meshRenderers;
+        savedMaterials = new Material[renderers.Length][];
+        savedColors = new Color[renderers.Length][];
+        for (int i = 0; i < renderers.Length; i++)
         {
-            // The first material's colour is kept so the flash can fade back to it.
-            mainColor = materials[0].GetColor("_Color");
+            savedMaterials[i] = i == 0 ? materials : renderers[i].materials;
+            savedColors[i] = new Color[savedMaterials[i].Length];
+            for (int j = 0; j < savedMaterials[i].Length; j++)
+            {
+                savedColors[i][j] = savedMaterials[i][j].GetColor("_Color");
+            }
         }
 
 	}
@@ -83,7 +92,7 @@ public class RoleController : MonoBehaviour
             for (int i = 0; i < skinnedMeshRenderer.Length; i++)
             {
                 var v = skinnedMeshRenderer[i];
-                v.materials = materials;
+                v.materials = savedMaterials[i];
             }
         }
         else
@@ -91,7 +100,7 @@ public class RoleController : MonoBehaviour
             for (int i = 0; i < meshRenderers.Length; i++)
             {
                 var v = meshRenderers[i];
-                v.materials = materials;
+                v.materials = savedMaterials[i];
             }
 
         }
@@ -123,7 +132,7 @@ public class RoleController : MonoBehaviour
     {
         Dictionary<string, object> properties = new Dictionary<string, object>();
         // Scaling white by 5 gives a colour well above 1 for a strong overbright flash.
-        properties.Add("_Color", flashingColor * 5) ;
+        properties.Add("_Color", Color.white * 5) ;
         MaterialController.SetFlashingMaterial(renderer,id, properties);
     }
 
@@ -135,7 +144,7 @@ public class RoleController : MonoBehaviour
 
     /// <summary>
     /// The flash steps down over about 0.2 seconds: 0.1 s at full strength, then white at 2.5, then
-    /// 1.5, then the saved main colour.
+    /// 1.5, then the saved colours.
     /// </summary>
     IEnumerator CancelMaterialFlashing()
     {
@@ -180,8 +189,7 @@ public class RoleController : MonoBehaviour
     }
 
     /// <summary>
-    /// Writes to the flashingColor field, so this colour also carries into any later setFlashing
-    /// call.
+    /// Writes to the flashingColor field.
     /// </summary>
     void updateRenderSecond(Renderer renderer)
     {
@@ -197,18 +205,16 @@ public class RoleController : MonoBehaviour
     }
     void updateRenderNormal(Renderer renderer)
     {
-        flashingColor = mainColor;
-        flashingColor.a = 1;
-
+        Renderer[] arr = isSkin ? (Renderer[])skinnedMeshRenderer : meshRenderers;
+        int index = Array.IndexOf(arr, renderer);
         Material[] mals = renderer.materials;
         int count = mals.Length;
         for (int i = 0; i < count; i++)
         {
-            renderer.materials[i].SetColor("_Color", flashingColor);
+            renderer.materials[i].SetColor("_Color", savedColors[index][i]);
         }
     }
 
-    Color mainColor = Color.white;
     void updateRender(Renderer renderer)
     {
         flashingColor = Color.white * 2.5f;
