@@ -19,10 +19,10 @@ public class ScoopItem : MonoBehaviour
 
     void InitUI()
     {
-        UISprite Icon = itemIcon.transform.Find("Sprite_Icon").GetComponent<UISprite>();
-        UILabel NumLabel = itemNum.transform.Find("Label_Num").GetComponent<UILabel>();
-        UISprite FrameBg = IconFrameBg.transform.Find("Sprite_IconBg").GetComponent<UISprite>();
-        UISprite backgroup = itemBg.transform.Find("Background").GetComponent<UISprite>();
+        itemIcon = transform.Find("Sprite_Icon").GetComponent<UISprite>();
+        itemNum = transform.Find("Label_Num").GetComponent<UILabel>();
+        IconFrameBg = transform.Find("Sprite_IconBg").GetComponent<UISprite>();
+        itemBg = transform.Find("Background").GetComponent<UISprite>();
     }
 
     public void UpdateItem(ItemVo data)
