@@ -482,9 +482,8 @@ public class SmallCardPrefabInfoManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The material slots are created only once per tile, sized to the first card's consume list.
-    /// Later cards reuse that count, so a longer list is cut short and a shorter one makes items[i]
-    /// throw.
+    /// The material slots are sized to the current card's consume list; slots are added or removed
+    /// when a later card needs a different count.
     /// </summary>
     private void UpdateAdvanceItems()
     {
@@ -496,13 +495,23 @@ public class SmallCardPrefabInfoManager : MonoBehaviour
         if (listMaterial == null)
         {
             listMaterial = new List<SmallMaterial>();
+        }
+        if (listMaterial.Count != count)
+        {
             GameObject smallTrans = null;
-            for (int i = 0; i < count; i++)
+            for (int i = listMaterial.Count; i < count; i++)
             {
                 smallTrans = NGUITools.AddChild(transMaterials.gameObject, transformMaterial.gameObject);
+                NGUITools.SetActive(smallTrans, true);
                 smallTrans.name = i.ToString();
                 SmallMaterial s = new SmallMaterial(smallTrans.transform);
                 listMaterial.Add(s);
+            }
+            while (listMaterial.Count > count)
+            {
+                int last = listMaterial.Count - 1;
+                NGUITools.Destroy(listMaterial[last].transform.gameObject);
+                listMaterial.RemoveAt(last);
             }
             // Hides the template slot after it has been cloned, so only the copies are shown.
             NGUITools.SetActive(transformMaterial.gameObject, false);
