@@ -175,6 +175,7 @@ public class StoneMatrixZhenfa : WindowBase
 	protected override void Show()
 	{
 		base.Show();
+		isTweening = false;
 		ShowLockState();
 		RefreshData();
 		StoneMatrixModel.Instance.CG_LAW_SYSTEM();
@@ -801,9 +802,9 @@ public class StoneMatrixZhenfa : WindowBase
 				go = GetAttriDescsObj(attrs[i].id);
 			}
 			
-			// AddComponent is called even on reused rows; GetAttriDescsObj and the cleanup above
+			// Reused rows keep their one component; GetAttriDescsObj and the cleanup above
 			// read the row's data through GetComponent.
-			var sde_item = go.AddComponent<StoneMatrixzhenfaItem>();
+			var sde_item = go.AddMissingComponent<StoneMatrixzhenfaItem>();
 			sde_item.data = attrs[i];
 			if (sde_item.data.isChange && !isRefresh) {
 				if (isHas) {	//属性已经出现过，现在是更改强化等级
