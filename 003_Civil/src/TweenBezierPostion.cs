@@ -67,6 +67,7 @@ class TweenBezierPostion : MonoBehaviour
         // first frame.
         duration = curDistance / speed;
         t = 0;
+        move = true;
 
 
         StartCoroutine(Shoot());
@@ -93,8 +94,7 @@ class TweenBezierPostion : MonoBehaviour
     }
 
     /// <summary>
-    /// Once move is false, later Init calls start a coroutine that leaves at once; only the
-    /// Inspector path in Update resets move.
+    /// Sets move to false when the tween ends; each Init call sets it again before starting.
     /// </summary>
     void callback()
     {
