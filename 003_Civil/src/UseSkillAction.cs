@@ -111,6 +111,7 @@ class UseSkillAction : BasicAction
             return false;
         }
 
+        skillId = mainUISkill.SkillVo.SkillId;
         return true;
     }
 
