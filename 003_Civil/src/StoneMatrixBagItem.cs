@@ -311,14 +311,14 @@ public class StoneMatrixBagItem : BaseItem
         if (percent)
         {
             // Percent values are stored as fractions, e.g. 0.125 is shown as "+12.5%".
-            float rate = float.Parse(attr_value);
+            float rate = float.Parse(attr_value, System.Globalization.CultureInfo.InvariantCulture);
             rate = rate * 100;
             rate = (float)System.Math.Round((double)rate, 2);
             ret = "+" + rate.ToString() + "%";
         }
         else
         {
-            float rate = float.Parse(attr_value);
+            float rate = float.Parse(attr_value, System.Globalization.CultureInfo.InvariantCulture);
             rate = (float)System.Math.Round((double)rate, 2);
             ret = "+" + rate.ToString() + "";
         }

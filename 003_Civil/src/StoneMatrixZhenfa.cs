@@ -696,7 +696,7 @@ public class StoneMatrixZhenfa : WindowBase
 			string pType = attrs_[1];	//属性类型
 			string vStr = attrs_[2];	//属性值
 			
-			sdes.value = float.Parse(vStr);
+			sdes.value = float.Parse(vStr, System.Globalization.CultureInfo.InvariantCulture);
 			
 			sdes.isPercent = StoneMatrixBagItem.IsPercent(pType,vType);
 			sdes.isChange = true;
