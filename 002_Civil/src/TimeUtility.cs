@@ -39,11 +39,9 @@ public class TimeUtility
 
     public static string FormatDate(long millisecondDate)
     {
-        // The 1970 epoch is moved into local time, so the result shows local clock time.
-        // millisecondDate counts milliseconds from that epoch.
-        DateTime Jan1_1970InLocal = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-        long SinceJan1_1970 = Jan1_1970InLocal.Ticks;
-        var dt = new DateTime(SinceJan1_1970 + (millisecondDate * TimeSpan.TicksPerMillisecond));
+        // millisecondDate counts milliseconds from the UTC 1970 epoch; the sum is converted to
+        // local time, with the offset of that date, so the result shows local clock time.
+        var dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(millisecondDate).ToLocalTime();
         
         // Prints month/day and time with no year, for example "03/07 09:05:02".
         return string.Format("{0:00}/{1:00}", dt.Month, dt.Day) + " " + string.Format("{0:00}:{1:00}:{2:00}", dt.Hour, dt.Minute, dt.Second);
@@ -51,9 +49,7 @@ public class TimeUtility
 
     public static string FormatLongDate(long millisecondDate)
     {
-        DateTime Jan1_1970InLocal = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-        long SinceJan1_1970 = Jan1_1970InLocal.Ticks;
-        var dt = new DateTime(SinceJan1_1970 + (millisecondDate * TimeSpan.TicksPerMillisecond));
+        var dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(millisecondDate).ToLocalTime();
         return Convert.ToDateTime(dt).ToString("yyyy-MM-dd HH:mm:ss");
     }
 
@@ -73,9 +69,7 @@ public class TimeUtility
 
     public static bool IsScheduledTime(string stratTime, string endTime, listFairPlayWeekt[] weeks)
     {
-        DateTime Jan1_1970InLocal = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-        long SinceJan1_1970 = Jan1_1970InLocal.Ticks;
-        var nowDt = new DateTime(SinceJan1_1970 + (TimeManager.Instance.ServerTimeNow * TimeSpan.TicksPerMillisecond));
+        var nowDt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(TimeManager.Instance.ServerTimeNow).ToLocalTime();
         var nextDt = nowDt;
 
         // DayOfWeek numbers Sunday as 0, while weeks may use 7 for Sunday.

@@ -274,10 +274,8 @@ public class ChatItem : ScriptBehaviour
     private DateTime GetDateTime(long timeStamp)
     {
         DateTime time = DateTime.MinValue;
-        // The epoch is converted to local time before the milliseconds are added, so the result is
-        // already local.
-        DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-        time = startTime.AddMilliseconds(timeStamp);
+        // The milliseconds are added to the UTC epoch and the sum is converted to local time.
+        time = new System.DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(timeStamp).ToLocalTime();
         return time;
     }
 }

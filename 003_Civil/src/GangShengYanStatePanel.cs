@@ -118,14 +118,14 @@ public class GangShengYanStatePanel : JallavanDialogBase
     }
 
     /// <summary>
-    /// The timestamp in milliseconds is converted to a TimeSpan and added to the local time of
-    /// 1970-01-01.
+    /// The timestamp in milliseconds is converted to a TimeSpan, added to the UTC epoch and
+    /// converted to local time.
     /// </summary>
     private DateTime GetDateTime(System.Int64 timeStamp)
     {
-        DateTime dateTimeStart = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+        DateTime dateTimeStart = new System.DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         TimeSpan toNow = new TimeSpan(timeStamp * TimeSpan.TicksPerMillisecond);
-        DateTime targetDt = dateTimeStart.Add(toNow);
+        DateTime targetDt = dateTimeStart.Add(toNow).ToLocalTime();
         return targetDt;
     }
      
