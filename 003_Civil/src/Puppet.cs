@@ -421,7 +421,8 @@ public class Puppet : BlockObj, IEntityBase
         Vector3 pos = new Vector3(x, Position.y, z);
         clearNav();
         // Server stops closer than 1 unit are ignored to avoid visible snapping; farther ones
-        // teleport the unit. Reset is told not to play idle while the unit is attacking.
+        // teleport the unit. Only an attacking unit is set to idle here, as in Sync_Reset; a moving
+        // one idles in Update once its path is cleared.
         if (Vector3.Distance(Position, pos) >= 1)
         {
             Reset(pos, State.Equals(PlayerState.attack));
