@@ -83,11 +83,11 @@ public class MainUIActiveSkill : MainUISkillInterface, ICheckOutArea
         effect = Find("Effect_UIjineng") as GameObject;
         HideEffects(0);
         UIEventListener.Get(skillSprite.gameObject).onPress = OnPress;
-        Messenger.AddListener(((BattleEvent)BattleEvent.CHECK_SKILL_STATUS).ToString(), OnCheckSkill);
-        Messenger.AddListener<int>(((SkillEvent)SkillEvent.USE_GENERALSKILL).ToString(), UseSkill);
-        Messenger.AddListener<int>(((SkillEvent)SkillEvent.REBACK_GENERALSKILL).ToString(), RebackSkill);
-        Messenger.AddListener(((SkillEvent)SkillEvent.UPDATE_ALPHA).ToString(), ShadeAlpha);
-        Messenger.AddListener<int>(((BattleEvent)BattleEvent.BATTLE_STATUS_CHANGE).ToString(), HideEffects);
+        Messenger.AddListener(BattleEvent.CHECK_SKILL_STATUS.ToString(), OnCheckSkill);
+        Messenger.AddListener<int>(SkillEvent.USE_GENERALSKILL.ToString(), UseSkill);
+        Messenger.AddListener<int>(SkillEvent.REBACK_GENERALSKILL.ToString(), RebackSkill);
+        Messenger.AddListener(SkillEvent.UPDATE_ALPHA.ToString(), ShadeAlpha);
+        Messenger.AddListener<int>(BattleEvent.BATTLE_STATUS_CHANGE.ToString(), HideEffects);
         // Listens for battle tip protocol messages. Only tips with type 1 and status 0 add a
         // battle talk line.
         Messenger.AddListenerProtocol(20041061.ToString(), OnBattleTip);
@@ -206,7 +206,7 @@ public class MainUIActiveSkill : MainUISkillInterface, ICheckOutArea
                 return;
             }
             startPos = new Vector3(Input.mousePosition.x, Input.mousePosition.y);
-            Messenger.Broadcast(((SkillEvent)SkillEvent.BEGIN_SKILL_DRAG).ToString(),
+            Messenger.Broadcast(SkillEvent.BEGIN_SKILL_DRAG.ToString(),
                 skillVo, this);
         }
         else {
@@ -217,7 +217,7 @@ public class MainUIActiveSkill : MainUISkillInterface, ICheckOutArea
             // END_SKILL_DRAG.
             if (Vector3.Distance(startPos, followPos) > 50)
             {
-                Messenger.Broadcast(((SkillEvent)SkillEvent.END_SKILL_DRAG).ToString(),
+                Messenger.Broadcast(SkillEvent.END_SKILL_DRAG.ToString(),
                     skillVo, this);
             }
             else {
@@ -303,11 +303,11 @@ public class MainUIActiveSkill : MainUISkillInterface, ICheckOutArea
 
     public override void Dispose()
     {
-        Messenger.RemoveListener(((BattleEvent)BattleEvent.CHECK_SKILL_STATUS).ToString(), OnCheckSkill);
-        Messenger.RemoveListener<int>(((SkillEvent)SkillEvent.USE_GENERALSKILL).ToString(), UseSkill);
-        Messenger.RemoveListener<int>(((SkillEvent)SkillEvent.REBACK_GENERALSKILL).ToString(), RebackSkill);
-        Messenger.RemoveListener(((SkillEvent)SkillEvent.UPDATE_ALPHA).ToString(), ShadeAlpha);
-        Messenger.RemoveListener<int>(((BattleEvent)BattleEvent.BATTLE_STATUS_CHANGE).ToString(), HideEffects);
+        Messenger.RemoveListener(BattleEvent.CHECK_SKILL_STATUS.ToString(), OnCheckSkill);
+        Messenger.RemoveListener<int>(SkillEvent.USE_GENERALSKILL.ToString(), UseSkill);
+        Messenger.RemoveListener<int>(SkillEvent.REBACK_GENERALSKILL.ToString(), RebackSkill);
+        Messenger.RemoveListener(SkillEvent.UPDATE_ALPHA.ToString(), ShadeAlpha);
+        Messenger.RemoveListener<int>(BattleEvent.BATTLE_STATUS_CHANGE.ToString(), HideEffects);
         Messenger.RemoveListenerProtocol(20041061.ToString(), OnBattleTip);		
     }
 }

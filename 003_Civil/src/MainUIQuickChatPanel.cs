@@ -59,7 +59,7 @@ public partial class MainUIQuickChatPanel : WindowControl
         Messenger.AddListener<object>(MainUIQuickChatPanel.SetMineInLeft,SetMineLoc);
         Messenger.AddListener<object>(MainUIQuickChatPanel.SetLeftPos,SetLeftScreenPos);
         Messenger.AddListener<object>(MainUIQuickChatPanel.SetRightPos,SetRightScreenPos);
-        Messenger.AddListener(((GameEvent)GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL).ToString(),PlayAnimation);
+        Messenger.AddListener(GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL.ToString(),PlayAnimation);
 
         // In battle the button only appears once the battle has started or the guide returns UI
         // control; in the city it appears at once.
@@ -74,7 +74,7 @@ public partial class MainUIQuickChatPanel : WindowControl
         Messenger.RemoveListener<object>(MainUIQuickChatPanel.SetMineInLeft,SetMineLoc);
         Messenger.RemoveListener<object>(MainUIQuickChatPanel.SetLeftPos,SetLeftScreenPos);
         Messenger.RemoveListener<object>(MainUIQuickChatPanel.SetRightPos,SetRightScreenPos);
-        Messenger.RemoveListener(((GameEvent)GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL).ToString(),PlayAnimation);
+        Messenger.RemoveListener(GameEvent.BATTLE_GUIDE_RECOVER_UI_CONTROL.ToString(),PlayAnimation);
     }
     #endregion
 

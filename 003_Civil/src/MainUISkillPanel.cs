@@ -21,9 +21,9 @@ public class MainUISkillPanel : WindowControl
         _skills[1].Initialize();
         _skills[2].Initialize();
 
-        Messenger.AddListener<object>(((BattleEvent)BattleEvent.INIT_GENERAL).ToString(), OnInitGeneralMsg);
-        Messenger.AddListener(((SkillEvent)SkillEvent.END_SKILL_DRAG).ToString(), UseGeneralSkill);
-        Messenger.AddListener<int>(((BattleEvent)BattleEvent.DEL_GENERAL).ToString(), RebackGeneralSkill);
+        Messenger.AddListener<object>(BattleEvent.INIT_GENERAL.ToString(), OnInitGeneralMsg);
+        Messenger.AddListener(SkillEvent.END_SKILL_DRAG.ToString(), UseGeneralSkill);
+        Messenger.AddListener<int>(BattleEvent.DEL_GENERAL.ToString(), RebackGeneralSkill);
     }
 
     public MainUIActiveSkill GetGeneralSkillByIndex(int postionIndex)
@@ -39,7 +39,7 @@ public class MainUISkillPanel : WindowControl
             return;
         var vo = val as C2004_GC_INIT_GENERAL;
         var generalId = vo.generalId;
-        Messenger.Broadcast<int>(((BattleEvent)BattleEvent.GENERAL_BASICS_DATA_INITD).ToString(), generalId);
+        Messenger.Broadcast<int>(BattleEvent.GENERAL_BASICS_DATA_INITD.ToString(), generalId);
         for (var i = 0; i < vo.fightGeneralList.Length; i++)
         {
             var skillVOGroup = vo.fightGeneralList[i];
@@ -53,7 +53,7 @@ public class MainUISkillPanel : WindowControl
 
     private void RebackGeneralSkill(int skillId)
     {
-        Messenger.Broadcast<int>(((SkillEvent)SkillEvent.REBACK_GENERALSKILL).ToString(), skillId);
+        Messenger.Broadcast<int>(SkillEvent.REBACK_GENERALSKILL.ToString(), skillId);
     }
 
     private void UseGeneralSkill(object skillVo, object manager)
@@ -64,8 +64,8 @@ public class MainUISkillPanel : WindowControl
 
     public override void Dispose()
     {
-        Messenger.RemoveListener<object>(((BattleEvent)BattleEvent.INIT_GENERAL).ToString(), OnInitGeneralMsg);
-        Messenger.RemoveListener(((SkillEvent)SkillEvent.END_SKILL_DRAG).ToString(), UseGeneralSkill);
-        Messenger.RemoveListener<int>(((BattleEvent)BattleEvent.DEL_GENERAL).ToString(), RebackGeneralSkill);
+        Messenger.RemoveListener<object>(BattleEvent.INIT_GENERAL.ToString(), OnInitGeneralMsg);
+        Messenger.RemoveListener(SkillEvent.END_SKILL_DRAG.ToString(), UseGeneralSkill);
+        Messenger.RemoveListener<int>(BattleEvent.DEL_GENERAL.ToString(), RebackGeneralSkill);
     }
 }
