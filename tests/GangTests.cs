@@ -537,11 +537,18 @@ public class GangTests
 			Click(picker, "table/3");
 			Click(picker, "Button_Select");
 			Assert.Equal("gonghui-3", create.transform.Find("SpriteIcon").GetComponent<UISprite>().spriteName);
+			// A refused create keeps the panel open; the emblem picked after it is the one sent next.
+			server = Restart(server, "on 20351009 20351010 status=1");
+			Click(create, "Button_Create");
+			TowerTests.Until(() => ((UILabel)ApplicationGlobal.tooltip.Find("ErrorMessage")).text == ErrorInfo.GetInfo(1));
+			Click(create, "SpriteIcon");
+			Click(Shown<GangSelectIconPanel>(WindowResId.GangIconSelectPanel), "table/2");
+			Click(Shown<GangSelectIconPanel>(WindowResId.GangIconSelectPanel), "Button_Select");
 			server = Restart(server, "on 20351009 20351010", "on 20351001 20351004 gangId=5 gangName=Ours job=10");
 			var sent = Sent(server);
 			Click(create, "Button_Create");
 			var request = Request<C2035_CG_CREATE_GANG_1009>(sent);
-			Assert.Equal(("Ours", 3, 1), (request.gangName, request.iconId, request.approveRule));
+			Assert.Equal(("Ours", 2, 1), (request.gangName, request.iconId, request.approveRule));
 			Shown<GangMainPanel>(WindowResId.GangMainPanel);
 		}
 		finally

@@ -396,7 +396,19 @@ public class MissionTests
 		UICamera.Click(panel.gameObject);
 		Assert.Equal("B", label.text);
 		EngineLoop.Tick(0.5f);
-		Serve(new[] { "on 20131009 20131010" }, () => UICamera.Click(panel.gameObject), () => panel == null);
+		// A click after the last line, while the reply is awaited, is ignored: no exception is logged.
+		var exceptions = new List<string>();
+		Application.LogCallback log = (message, stack, type) => { if (type == LogType.Exception) exceptions.Add(message); };
+		Application.logMessageReceived += log;
+		try
+		{
+			Serve(new[] { "on 20131009 20131010" }, () => { UICamera.Click(panel.gameObject); EngineLoop.Tick(0.5f); UICamera.Click(panel.gameObject); }, () => panel == null);
+		}
+		finally
+		{
+			Application.logMessageReceived -= log;
+		}
+		Assert.Empty(exceptions);
 		Assert.True(panel == null);
 	}
 	// Job 10 on the home screen: the grow mission button shows its red point once the server's missions hold a grow
@@ -594,6 +606,7 @@ public class MissionTests
 		LS.Init();
 		Row("item", 501, new ItemData { id = 501, icon = 7 });
 		Row("new_output", 990012, new New_outputData { id = 990012, output_item = "501:1:3:3" });
+		Row("new_output", 990013, new New_outputData { id = 990013, output_item = "0" });
 		GlobalData.OutputDataMng.InitData();
 		var task = new TaskData { id = 910031, info = "Who are you?", talkId = 88, rewardOutPutId = 990012 };
 		string name = GlobalData.PlayerVo.playerName;
@@ -616,6 +629,14 @@ public class MissionTests
 			UICamera.Click(((UIButton)panel.Find("button_certain")).gameObject);
 			GameSession.TickUntil(() => { lock (keys) return keys.Contains(1009); });
 			panel.Close();
+
+			// No rewards: the talk's reply closes the dialogue at once (its handler looks the mission up in the task table).
+			task.rewardOutPutId = 990013;
+			Row("task", task.id, task);
+			panel = (NameDialogurePanel)WindowStack.Instance.OpenWindow(WindowResId.NameDialogurePanel);
+			panel.ShowAwards(task);
+			UICamera.Click(((UIButton)panel.Find("button_certain")).gameObject);
+			GameSession.TickUntil(() => panel == null);
 		});
 		GlobalData.PlayerVo.playerName = name;
 	}
