@@ -331,6 +331,9 @@ public class CityWarTests
 				TowerTests.Click(panel, "SureButton");
 				var buy = WindowStack.Instance.GetWindow(WindowResId.CityWarAddVitalityPanel);
 				GameSession.TickUntil(() => Text(buy, "LabelShow") == "20");
+				// Past the table's last row (id 2) the price stays the last row's.
+				TowerTests.Deliver(new C3036_GC_CITY_GET_BUY_VILATILY { buyCount = 2 });
+				Assert.Equal("20", Text(buy, "LabelShow"));
 				TowerTests.Click(buy, "Button_Go");
 				GameSession.TickUntil(() => GlobalData.CitySystemVo.leftBuyVitalityCount == 3);
 				panel.Close();

@@ -123,6 +123,11 @@ public class PvpTests
 			var list = ((UIGrid)hub.Find("Grid")).transform;
 			GameSession.TickUntil(() => list.Find("3_2") != null);
 			Assert.True(list.Find("0_0/SpriteLock").gameObject.activeSelf);
+			// Shown again, the hub asks again; the reply's tiles replace the old ones.
+			var old = list.GetChild(0);
+			WindowStack.Instance.OpenWindow(WindowResId.PVPOpenInfoPanel);
+			GameSession.TickUntil(() => old.parent != list || list.childCount > 2);
+			Assert.Equal(2, list.childCount);
 			UICamera.Click(list.Find("0_0").gameObject);
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.QualifyingPanel));
 			UICamera.Click(list.Find("3_2").gameObject);
@@ -327,12 +332,13 @@ public class PvpTests
 	}
 
 	// Fair play job 12: the lobby's shop button opens the shop, which asks for its goods; buying sends the
-	// request, whose reply updates the points and shows the tip. Goods over the points left send nothing.
+	// request, whose reply updates the points and shows the tip. Goods over the points left send nothing; goods
+	// with no row (99) are left out.
 	[Fact]
 	public void FairPlayShopBuysWithPoints()
 	{
 		int buys = 0;
-		GameSession.Run(new[] { "on 20771003 20771004 leftScore=40", "on 20771019 20771020 leftScore=40 fairPlayGoodList[0].goodsId=5 fairPlayGoodList[1].goodsId=6",
+		GameSession.Run(new[] { "on 20771003 20771004 leftScore=40", "on 20771019 20771020 leftScore=40 fairPlayGoodList[0].goodsId=99 fairPlayGoodList[1].goodsId=5 fairPlayGoodList[2].goodsId=6",
 			"on 20771021 20771022 leftScore=10 goodsId=5" }, server =>
 		{
 			server.Received += frame => buys += System.BitConverter.ToInt16(frame, 2) == 1021 ? 1 : 0;
