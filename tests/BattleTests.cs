@@ -255,11 +255,12 @@ public class BattleTests
 	}
 
 	// Job 7: a buff dropped on the map, clicked, is asked of the server once; a second click at once is not sent.
+	// An own unit held and let go over the buff, which is no unit, takes the release.
 	[Fact]
 	public void DroppedBuffClickedIsAskedFor()
 	{
 		var sent = new System.Collections.Concurrent.ConcurrentQueue<byte[]>();
-		InBattle(() =>
+		WithUnits(() =>
 		{
 			EffectManager.AddDropSkillBuff(5, 1, "Effect_pwpipei01", 2, 1, "");
 			EngineLoop.Tick(1f / 30f);
@@ -271,7 +272,10 @@ public class BattleTests
 			Assert.Equal(5, Sent<C2004_CG_BUFF_USE_1063>(sent, 1063).id);
 			GameSession.TickUntil(() => true);
 			Assert.Equal(1, Count(sent, 1063));
-		}, sent);
+			Puppet mine = SceneUtil.GetPlayer(7);
+			op.OnMouseDown(BatteleScreenOperateType.Troop, mine.Viewer, mine.Position);
+			Assert.True(op.OnMouseUp(BatteleScreenOperateType.Troop, buff, buff.transform.position));
+		}, sent, 7, 1);
 	}
 
 	// Job 8: the server's attack turns the attacker on its target; buffs and states come and go on the unit.

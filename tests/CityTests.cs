@@ -117,6 +117,8 @@ public class CityTests
 		CityMapManager map = CityMapManager.Instance;
 		map.InitMap();
 		Assert.Equal(new[] { "1" }, map.FindWayStrings(1, 2));
+		// A route from a city to itself passes no city.
+		Assert.Empty(map.FindWayStrings(1, 1));
 		Edge road = map.FindWayPoints(2, 1, out bool isNormal);
 		Assert.False(isNormal);
 		Assert.Equal(1, road.WayPoints.id);

@@ -45,6 +45,8 @@ public class UtilityTests
 		Assert.True(TimeUtility.IsScheduledTime("10:00:00", "11:00:00", wednesday));
 		Assert.False(TimeUtility.IsScheduledTime("09:00:00", "10:00:00", wednesday));
 		Assert.True(TimeUtility.IsScheduledTime("10:00:00", "24:00:00", wednesday));
+		// Before the start of a window that runs to midnight.
+		Assert.False(TimeUtility.IsScheduledTime("11:00:00", "24:00:00", wednesday));
 		Assert.False(TimeUtility.IsScheduledTime("00:00:00", "24:00:00", new[] { new listFairPlayWeekt { week = 7 } }));
 		Assert.False(TimeUtility.IsScheduledTime("00:00:00", "24:00:00", new listFairPlayWeekt[0]));
 		double ago = TimeUtility.NowTimeSpan(TimeManager.Instance.ServerTimeNow - 60000).TotalSeconds;
