@@ -336,10 +336,17 @@ public class BagTests
 				server.Received += f => { if (System.BitConverter.ToInt16(f, 0) == 2023) lock (sent) sent.Add(System.BitConverter.ToInt16(f, 2) + ":" + System.BitConverter.ToInt64(f, 4) + "x" + System.BitConverter.ToInt32(f, 12)); };
 				var bag = WindowStack.Instance.OpenWindow(WindowResId.BagPanel);
 				var grid = (CustomGrid)bag.Find("gridTable");
+				// Clicking the same tab twice within a second keeps the first slot selected for use.
+				TowerTests.Click(bag, "tabBtn1");
+				TowerTests.Click(bag, "tabBtn1");
 				TowerTests.Click(bag, "btnUse");
 				var dialog = (BagSellPanel)WindowStack.Instance.GetWindow(WindowResId.BagSellPanel);
 				TowerTests.Click(dialog, "goMinus");
 				Assert.Equal("4/5", ((UILabel)dialog.Find("lblSellNum")).text);
+				// Max picks the whole stack.
+				TowerTests.Click(dialog, "goMax");
+				Assert.Equal("5/5", ((UILabel)dialog.Find("lblSellNum")).text);
+				TowerTests.Click(dialog, "goMinus");
 				TowerTests.Click(dialog, "btnSell");
 				GameSession.TickUntil(() => WindowStack.Instance.GetWindow(WindowResId.BagSellPanel) == null);
 				Assert.Equal("1", grid.GetItem(0).transform.Find("Label_Num").GetComponent<UILabel>().text);

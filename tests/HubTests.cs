@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Net.Package;
 using UnityEngine;
 using Xunit;
@@ -196,26 +197,29 @@ public class HubTests
 	}
 
 	// Profile job 26: another player's details, opened as the chat's menu opens them, ask the server for that
-	// player; the reply fills the details (cards, attributes, and the stones merged by name, 5 + 3, "basept"
-	// counting as a percent) and shows the name and level.
+	// player; the reply fills the details (cards, attributes, and the stones merged by name, 5 + 3.5 read the same
+	// on a comma-decimal device, "basept" counting as a percent) and shows the name and level.
 	[Fact]
 	public void RoleDetailsAskForThePlayerAndShowTheReply()
 	{
 		var rows = (System.Collections.Generic.Dictionary<int, object>)DATA.GetItemsByFilename("law_stone_attr");
 		rows[701] = new Law_stone_attrData { id = 701, name = "Iron", attributes = "atk_basept_5" };
-		rows[702] = new Law_stone_attrData { id = 702, name = "Iron", attributes = "atk_base_3" };
+		rows[702] = new Law_stone_attrData { id = 702, name = "Iron", attributes = "atk_base_3.5" };
 		GlobalData.StoneDataMng = new StoneDataManager();
 		var server = TowerTests.Start(new[] { "on 20010157 20010158 playerId=9 name=Rival level=30 attrList[0].attrId=atk attrList[0].attrValue=12 "
 			+ "playerCardList[0].cardId=1001 playerCardList[0].star=4 playerCardList[0].quality=2 lawIdList[0].lawId=701 lawIdList[1].lawId=702" });
 		var panel = (CheckRoleDetailsPanel)WindowStack.Instance.OpenWindow(WindowResId.CheckRoleDetailsPanel);
+		CultureInfo culture = CultureInfo.CurrentCulture;
 		try
 		{
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 			panel.SetRoleDetailsData(9L, 0);
 			TowerTests.Until(() => ((UILabel)panel.Find("Label_Name")).text == "Rival");
 			Assert.Equal("30", ((UILabel)panel.Find("Label_Level")).text);
 		}
 		finally
 		{
+			CultureInfo.CurrentCulture = culture;
 			panel.Close();
 			TowerTests.Stop(server);
 			rows.Remove(701);
@@ -225,7 +229,7 @@ public class HubTests
 		Assert.Equal(1001, Assert.Single(details.RivalCardList).CardModelId);
 		Assert.Equal(12, details.ChekStrategosAttrs.GetAttributeValueVo("atk").TotalValue);
 		StoneMatrixDescription stone = Assert.Single(details.stoneDesList);
-		Assert.Equal(8, stone.value);
+		Assert.Equal(8.5f, stone.value);
 		Assert.True(stone.isPercent);
 	}
 
