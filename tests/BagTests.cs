@@ -79,7 +79,7 @@ public class BagTests
 		rows.Remove(501);
 	}
 
-	// Job 10: the server's reward messages reach the reward totals: an output becomes amounts, new items and one
+	// The server's reward messages reach the reward totals: an output becomes amounts, new items and one
 	// summary line (zero amounts stay out of it, an empty one gives none); an output reward becomes its items, a
 	// reward of an unknown type dropped.
 	[Fact]
@@ -118,7 +118,7 @@ public class BagTests
 		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
 	}
 
-	// Job 5: an item icon shows the item's sprite, quality frame and count; holding it shows its tooltip.
+	// An item icon shows the item's sprite, quality frame and count; holding it shows its tooltip.
 	[Fact]
 	public void AnItemIconShowsItsItemAndATooltipWhileHeld()
 	{
@@ -149,7 +149,7 @@ public class BagTests
 		}
 	}
 
-	// Job 7's data: an item's sources grouped by kind, the kinds that can be gone to first.
+	// An item's sources grouped by kind, the kinds that can be gone to first.
 	[Fact]
 	public void AnItemsSourcesListOpenKindsFirst()
 	{
@@ -174,7 +174,7 @@ public class BagTests
 		return go.AddComponent<T>();
 	}
 
-	// Job 6: the material panel shows the item and its owned count; its compose button hides it and runs
+	// The material panel shows the item and its owned count; its compose button hides it and runs
 	// the caller's action.
 	[Fact]
 	public void TheMaterialPanelsComposeButtonRunsTheCallersAction()
@@ -232,7 +232,7 @@ public class BagTests
 		return $" backpackList[{index}].itemId={itemId} backpackList[{index}].itemModelId={modelId} backpackList[{index}].numb={numb}";
 	}
 
-	// Job 1: the home screen's bag button opens the server's container on all items in a 400-slot grid; a tab
+	// The home screen's bag button opens the server's container on all items in a 400-slot grid; a tab
 	// lists only the items of its type; a tab whose type holds an item marked for a tip shows its red dot.
 	[Fact]
 	public void TheBagsTabsShowTheItemsOfTheirType()
@@ -267,7 +267,7 @@ public class BagTests
 		}
 	}
 
-	// Jobs 7-8 (item sources): the panel shows the item's progress and a row per kind of source, the open kind
+	// Item sources: the panel shows the item's progress and a row per kind of source, the open kind
 	// first; of the war-god forts the last three stay, an unlocked one pushing out the oldest; a locked one tips why,
 	// an open one goes to its screen (the store's route).
 	[Fact]
@@ -314,7 +314,7 @@ public class BagTests
 		}
 	}
 
-	// Jobs 2-4: use and sell open the quantity dialog on the selected item and send the count chosen; the server's
+	// Use and sell open the quantity dialog on the selected item and send the count chosen; the server's
 	// success closes the dialog. The server's count change redraws the slot, its added item fills the next slot,
 	// and its removed item leaves the grid.
 	[Fact]
@@ -370,7 +370,7 @@ public class BagTests
 		}
 	}
 
-	// Jobs 9 and 11: an output row is found by id (an unknown id throws); its rewards become a row of icons,
+	// An output row is found by id (an unknown id throws); its rewards become a row of icons,
 	// or a centred one, trimmed to the count asked.
 	[Fact]
 	public void AnOutputRowBecomesARowOfIcons()
@@ -401,7 +401,7 @@ public class BagTests
 		}
 	}
 
-	// Jobs 13, 20: the formation the server pushes at the start is kept before the stone matrix first opens; the
+	// The formation the server pushes at the start is kept before the stone matrix first opens; the
 	// frame lists the bag's stones, each with its icon, count and bonus; a click puts it into the formation, and
 	// the count the server then sends shows in the list.
 	[Fact]

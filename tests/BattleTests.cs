@@ -17,7 +17,7 @@ public class BattleTests
 		return Path.Combine(Path.GetDirectoryName(file), "..", "views");
 	}
 
-	// Job 16: pressing a commander skill's slot shows the skill's tooltip; letting go hides it.
+	// Pressing a commander skill's slot shows the skill's tooltip; letting go hides it.
 	[Fact]
 	public void SkillTooltipShowsTheSkill()
 	{
@@ -78,7 +78,7 @@ public class BattleTests
 		});
 	}
 
-	// Job 1: the server's fight init loads the battle level; the scene takes the camp's camera, the map's
+	// The server's fight init loads the battle level; the scene takes the camp's camera, the map's
 	// path grid, blood bars and its phases; the server's init end and begin mark the battle started.
 	[Fact]
 	public void FightInitLoadsTheBattleScene()
@@ -103,7 +103,7 @@ public class BattleTests
 		Assert.Null(SceneManager.Instance);
 	}
 
-	// Job 3: a unit the server adds gets its puppet (own units an AI), its bar and, a second later, the
+	// A unit the server adds gets its puppet (own units an AI), its bar and, a second later, the
 	// trail under it; a removed unit is gone from the scene.
 	[Fact]
 	public void AddedUnitGetsPuppetAndBar()
@@ -150,7 +150,7 @@ public class BattleTests
 		return msg;
 	}
 
-	// Job 4: an own unit ordered at an enemy asks the server to attack it (the enemy's z, x); ordered to
+	// An own unit ordered at an enemy asks the server to attack it (the enemy's z, x); ordered to
 	// a point, it asks to go there with no target. An enemy unit's orders are not sent.
 	[Fact]
 	public void UnitOrdersGoToTheServer()
@@ -185,7 +185,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 11: surrendering from the battle HUD sends the surrender.
+	// Surrendering from the battle HUD sends the surrender.
 	[Fact]
 	public void SurrenderIsSent()
 	{
@@ -197,7 +197,7 @@ public class BattleTests
 		}, sent);
 	}
 
-	// Job 2: with the server's init done and the scene's count-down over, the client asks to stand to;
+	// With the server's init done and the scene's count-down over, the client asks to stand to;
 	// the server's yes starts the fighting phase.
 	[Fact]
 	public void CountDownThenHandshakeStartsTheFight()
@@ -215,7 +215,7 @@ public class BattleTests
 
 	static WarInstance War => (WarInstance)ApplicationGlobal.gameController.GetSceneInstance();
 
-	// Job 29: the HUD's surrender asks first; confirmed, the surrender is sent.
+	// The HUD's surrender asks first; confirmed, the surrender is sent.
 	[Fact]
 	public void HudSurrenderAsksThenSends()
 	{
@@ -254,7 +254,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 7: a buff dropped on the map, clicked, is asked of the server once; a second click at once is not sent.
+	// A buff dropped on the map, clicked, is asked of the server once; a second click at once is not sent.
 	// An own unit held and let go over the buff, which is no unit, takes the release.
 	[Fact]
 	public void DroppedBuffClickedIsAskedFor()
@@ -278,7 +278,7 @@ public class BattleTests
 		}, sent, 7, 1);
 	}
 
-	// Job 8: the server's attack turns the attacker on its target; buffs and states come and go on the unit.
+	// The server's attack turns the attacker on its target; buffs and states come and go on the unit.
 	[Fact]
 	public void ServerEffectsReachTheUnits()
 	{
@@ -298,8 +298,8 @@ public class BattleTests
 		}, null, 7, 1, 8, 2);
 	}
 
-	// Job 12: back online in the fight, the client asks for the battle's state; the reply brings in the
-	// units the server has and takes out those it hasn't. Job 24: it also resets the guide's state.
+	// Back online in the fight, the client asks for the battle's state; the reply brings in the
+	// units the server has and takes out those it hasn't. It also resets the guide's state.
 	[Fact]
 	public void ReconnectResyncsTheUnits()
 	{
@@ -319,7 +319,7 @@ public class BattleTests
 		}, sent, 7, 1);
 	}
 
-	// Jobs 13 and 14: the server's result ends the battle and, after the finish, shows the result screen (a
+	// The server's result ends the battle and, after the finish, shows the result screen (a
 	// win: its drops); a tap on it, once its lock is over, leaves for the city.
 	[Fact]
 	public void ResultEndsTheBattleWithItsScreen()
@@ -343,7 +343,7 @@ public class BattleTests
 		});
 	}
 
-	// Job 14: a lost king's fight (10003) offers to fight again; that goes to the city, the result screen gone, and
+	// A lost king's fight (10003) offers to fight again; that goes to the city, the result screen gone, and
 	// opens the lineup for the fight.
 	[Fact]
 	public void LostKingFightRetriesThroughTheLineup()
@@ -364,7 +364,7 @@ public class BattleTests
 		}, null, true, 10003);
 	}
 
-	// Job 9: a unit's bar shows its HP and the server's dialog over it until hidden; the unit hides and shows its
+	// A unit's bar shows its HP and the server's dialog over it until hidden; the unit hides and shows its
 	// bar; at no HP the bar goes.
 	[Fact]
 	public void BarShowsHpAndDialog()
@@ -388,7 +388,7 @@ public class BattleTests
 		}, null, 7, 1);
 	}
 
-	// Job 27: the server's supply lights the HUD's slots one by one up to the new value.
+	// The server's supply lights the HUD's slots one by one up to the new value.
 	[Fact]
 	public void SupplyLightsTheSlots()
 	{
@@ -403,7 +403,7 @@ public class BattleTests
 		});
 	}
 
-	// Job 25: the server's hand, once the battle is ready, is drawn in the HUD; a card the supply covers is lit.
+	// The server's hand, once the battle is ready, is drawn in the HUD; a card the supply covers is lit.
 	[Fact]
 	public void HandIsDrawnInTheHud()
 	{
@@ -428,7 +428,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 28: a boss shows in the HUD's boss frame; its HP fills the bar with a mark each 1000.
+	// A boss shows in the HUD's boss frame; its HP fills the bar with a mark each 1000.
 	[Fact]
 	public void BossHpFillsTheBossBar()
 	{
@@ -456,7 +456,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 30: the HUD's face button, shown once the battle's guide is over, offers the battle's faces; one
+	// The HUD's face button, shown once the battle's guide is over, offers the battle's faces; one
 	// picked is sent to the server.
 	[Fact]
 	public void QuickChatFaceIsSent()
@@ -494,7 +494,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 31: the commander's portrait takes the commander's name; in the tactics battle (10008) none.
+	// The commander's portrait takes the commander's name; in the tactics battle (10008) none.
 	[Fact]
 	public void PortraitTakesTheCommander()
 	{
@@ -518,7 +518,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 15: a PvP fight (the server's fight init with pvp set) loads behind the versus screen, which shows
+	// A PvP fight (the server's fight init with pvp set) loads behind the versus screen, which shows
 	// the player's and the opponent's grades and the opponent's name, and goes once the battle has loaded.
 	[Fact]
 	public void PvpFightLoadsBehindTheVersusScreen()
@@ -566,7 +566,7 @@ public class BattleTests
 		File.WriteAllText(Path.Combine(ResPath.ConfigPath, "guide.xml"), "<guides>" + xml + "</guides>");
 	}
 
-	// Jobs 17, 18, 23: the server's guide start, in a begun battle, queues the guide's steps from guide.xml;
+	// The server's guide start, in a begun battle, queues the guide's steps from guide.xml;
 	// its dialogue step opens the dialogue and, once that closes, the finished guide is reported.
 	[Fact]
 	public void GuideRunsItsDialogueAndReportsTheEnd()
@@ -611,7 +611,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 5: a hand card dragged out onto the map asks the server to use it; the server's yes (0)
+	// A hand card dragged out onto the map asks the server to use it; the server's yes (0)
 	// consumes it, a refusal puts it back in the hand.
 	[Theory]
 	[InlineData(0)]
@@ -661,7 +661,7 @@ public class BattleTests
 		Input.mousePosition = Vector3.zero;
 	}
 
-	// Job 6: the commander skill dragged out of its slot onto the map asks the server to cast it.
+	// The commander skill dragged out of its slot onto the map asks the server to cast it.
 	[Fact]
 	public void SkillDraggedOutIsCast()
 	{
@@ -682,7 +682,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 10: the enemy's card and commander skill show, in order, in the HUD's enemy strip; the skill plays its banner.
+	// The enemy's card and commander skill show, in order, in the HUD's enemy strip; the skill plays its banner.
 	[Fact]
 	public void EnemyActionsShowInTheStrip()
 	{
@@ -709,7 +709,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 26: the server's commander skills fill the HUD's slots (a closed one dark); a press let go
+	// The server's commander skills fill the HUD's slots (a closed one dark); a press let go
 	// where it began casts nothing.
 	[Fact]
 	public void CommanderSkillsFillTheSlots()
@@ -745,7 +745,7 @@ public class BattleTests
 		}
 	}
 
-	// Job 19: the guide's tip shows its bubble over a circle mask; a click ends the step (and the guide).
+	// The guide's tip shows its bubble over a circle mask; a click ends the step (and the guide).
 	[Fact]
 	public void GuideTipAdvancesOnClick()
 	{
@@ -765,7 +765,7 @@ public class BattleTests
 		}, sent);
 	}
 
-	// Job 22: the guide's move step frames the unit; the order to the marked cell ends the step.
+	// The guide's move step frames the unit; the order to the marked cell ends the step.
 	[Fact]
 	public void GuideMoveEndsOnTheOrder()
 	{
@@ -785,7 +785,7 @@ public class BattleTests
 		}, sent, 7, 1);
 	}
 
-	// Job 20: the guide's card step frames the guided card; that card dragged near the mark is used and ends the step.
+	// The guide's card step frames the guided card; that card dragged near the mark is used and ends the step.
 	[Fact]
 	public void GuideCardEndsWhenTheCardIsUsed()
 	{
@@ -815,7 +815,7 @@ public class BattleTests
 		}, sent);
 	}
 
-	// Job 21: the guide's skill step frames the skill; a refused cast keeps the step, the server's yes ends it.
+	// The guide's skill step frames the skill; a refused cast keeps the step, the server's yes ends it.
 	[Fact]
 	public void GuideSkillEndsWhenTheCastIsTaken()
 	{

@@ -123,7 +123,7 @@ static class GameSession
 [RestoresTables]
 public class CardTests
 {
-	// Job 7: a diamond draw reaches the server; its reply stores the cards and reaches the tavern's listener.
+	// A diamond draw reaches the server; its reply stores the cards and reaches the tavern's listener.
 	[Fact]
 	public void TavernDrawStoresTheCardsAndReachesTheTavern()
 	{
@@ -149,7 +149,7 @@ public class CardTests
 		Assert.False(GlobalData.PlayerVo.GetCardVoByModelId(7102).IsNew);
 	}
 
-	// Jobs 7 and 13: the free-draw state lands on the player and refreshes the tavern button's badge.
+	// The free-draw state lands on the player and refreshes the tavern button's badge.
 	[Fact]
 	public void FreeDrawStateRefreshesTheTavernBadge()
 	{
@@ -173,7 +173,7 @@ public class CardTests
 		Assert.Equal(3, GlobalData.PlayerVo.cup);
 	}
 
-	// Jobs 8 and 11: bought wine tells the tavern; a refused star upgrade shows the error and reports card 0,
+	// Bought wine tells the tavern; a refused star upgrade shows the error and reports card 0,
 	// an accepted one updates the held card.
 	[Fact]
 	public void WineAndStarUpgradeRepliesAndARefusal()
@@ -210,7 +210,7 @@ public class CardTests
 		Assert.Equal(5f, card.tempAttrValue.GetTotalValue(card.CardAtrributeVo.GetAttributeValueVo("atk")));
 	}
 
-	// Job 2's reply: the embattle update makes its general the current one with the merged swords and cards
+	// The embattle reply: the embattle update makes its general the current one with the merged swords and cards
 	// and tells the general screens; a refused update changes nothing.
 	[Fact]
 	public void EmbattleUpdateSetsTheCurrentGeneral()
@@ -243,7 +243,7 @@ public class CardTests
 		return row;
 	}
 
-	// Job 7: the tavern asks for its free draws on opening; a gold draw's reply shows the drawn card (the
+	// The tavern asks for its free draws on opening; a gold draw's reply shows the drawn card (the
 	// shipped card 1001) in its pack, and a tap on the pack reveals the card's face with its name.
 	[Fact]
 	public void TavernShowsFreeDrawsAndRevealsAGoldDraw()
@@ -275,7 +275,7 @@ public class CardTests
 		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
-	// Job 8: the tavern's wine button opens the cellar, a row per pub_wine row; buying with enough diamonds (as
+	// The tavern's wine button opens the cellar, a row per pub_wine row; buying with enough diamonds (as
 	// the server counts them) reaches the server, short of diamonds it asks first and sends nothing.
 	[Fact]
 	public void CellarBuysWineOnlyWithEnoughDiamonds()
@@ -310,7 +310,7 @@ public class CardTests
 		}
 	}
 
-	// Job 9: a troop card's preview shows a skill icon per skill of its troop row.
+	// A troop card's preview shows a skill icon per skill of its troop row.
 	[Fact]
 	public void PreviewShowsTheTroopSkills()
 	{
@@ -344,7 +344,7 @@ public class CardTests
 		});
 	}
 
-	// Job 13: the card button badges a new (red-dot) card first; without one, a card with the pieces to rise a star.
+	// The card button badges a new (red-dot) card first; without one, a card with the pieces to rise a star.
 	[Fact]
 	public void CardButtonBadgesNewCardsBeforeUpgrades()
 	{
@@ -379,7 +379,7 @@ public class CardTests
 		}
 	}
 
-	// Jobs 10 and 11: the card screen (the home screen's card button) asks for the player's cards and shows a tile each. A tile's tap opens the
+	// The card screen (the home screen's card button) asks for the player's cards and shows a tile each. A tile's tap opens the
 	// get-way screen for an unheld card, the property or magic screen for a held troop or skill card (a troop
 	// row naming the card makes it a troop card), and converts when the pieces suffice; a card's star-up sends
 	// the upgrade, whose reply redraws its stars.
@@ -427,7 +427,7 @@ public class CardTests
 		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
-	// Issue 34 job 5: the shipped troop card's tile (card_beginner row 100220) shows its six slot materials (beside the
+	// The shipped troop card's tile (card_beginner row 100220) shows its six slot materials (beside the
 	// hidden template), the equipped one's ore.
 	[Fact]
 	public void ShippedTroopCardTileShowsItsMaterials()
@@ -446,7 +446,7 @@ public class CardTests
 		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
-	// Job 12: the grades' cards screen shows a row per grade; cards of grades above the player's best are locked.
+	// The grades' cards screen shows a row per grade; cards of grades above the player's best are locked.
 	[Fact]
 	public void GradeRowsLockTheCardsAboveTheBestGrade()
 	{

@@ -93,7 +93,7 @@ public class ChatJobTests : IDisposable
 		return msg;
 	}
 
-	// Jobs 1 and 5: the home screen's chat button slides the big map's chat panel in on the world channel; a tab
+	// The home screen's chat button slides the big map's chat panel in on the world channel; a tab
 	// lists its channel's messages; close slides it out.
 	[Fact]
 	public void TheHomeScreensChatButtonOpensTheChatOnTheWorldChannel()
@@ -117,7 +117,7 @@ public class ChatJobTests : IDisposable
 		Assert.False(GlobalData.Chatvo.ChatState);
 	}
 
-	// Job 2: a message goes to the server on its channel; the server's push shows it.
+	// A message goes to the server on its channel; the server's push shows it.
 	[Fact]
 	public void SendGoesToTheServerAndItsPushRefreshesTheList()
 	{
@@ -195,7 +195,7 @@ public class ChatJobTests : IDisposable
 		Assert.False(Find<UIInput>("Input").gameObject.activeSelf);
 	}
 
-	// Job 7: a tap on a sender's face opens the menu on them: it asks to be friends, or opens the big map's chat on
+	// A tap on a sender's face opens the menu on them: it asks to be friends, or opens the big map's chat on
 	// the private channel with them, where the whisper goes to them; one's own id has no menu.
 	[Fact]
 	public void APlayersMenuWhispersOrAsksToBeFriends()
@@ -265,7 +265,7 @@ public class ChatJobTests : IDisposable
 		}
 	}
 
-	// Job 10: the fireworks notice goes to the server; its fireworks push plays the big map's fireworks for 15 s,
+	// The fireworks notice goes to the server; its fireworks push plays the big map's fireworks for 15 s,
 	// and a push during the show starts the 15 s again.
 	[Fact]
 	public void AFireworksNoticeGoesToTheServerAndItsPushPlaysTheFireworks()
@@ -283,7 +283,7 @@ public class ChatJobTests : IDisposable
 		Assert.False(fireworks.activeSelf);
 	}
 
-	// Job 9: the server's scope-0 system messages scroll on the big map's marquee one at a time, a message with a
+	// The server's scope-0 system messages scroll on the big map's marquee one at a time, a message with a
 	// priority before those waiting; the marquee hides when none is left.
 	[Fact]
 	public void SystemMessagesScrollOnTheMarqueePriorityFirst()

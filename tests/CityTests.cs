@@ -12,7 +12,7 @@ public class CityTests
 {
 	static ExploreList Run(params RewardList[] rewards) => new ExploreList { rewardList = rewards };
 
-	// Job 8's data step: many explores of a city (GC_MANY_EXPLORE_CITY) give one row a run, keyed from 1,
+	// Many explores of a city (GC_MANY_EXPLORE_CITY) give one row a run, keyed from 1,
 	// and the total adds the goods up by item; a reward type the sweep doesn't know is left out; the next
 	// reply replaces the rows.
 	[Fact]
@@ -70,7 +70,7 @@ public class CityTests
 		return GlobalData.CitySystemVo;
 	}
 
-	// Jobs 1, 7 and 9: entering the big map loads the cities (dungeon 101 passed opens city 1, and city 2 after
+	// Entering the big map loads the cities (dungeon 101 passed opens city 1, and city 2 after
 	// it); exploring group 2 opens it and its chest; a chest is received; a refused request changes nothing.
 	[Fact]
 	public void MapLoadsThenAGroupIsExploredAndAChestReceived()
@@ -106,7 +106,7 @@ public class CityTests
 		}
 	}
 
-	// Issue 8, jobs 11 and 12: the road graph holds the open cities; a route goes the shorter way, the road
+	// The road graph holds the open cities; a route goes the shorter way, the road
 	// found backwards is flagged; opening city 3 adds its roads.
 	[Fact]
 	public void RoadGraphPlansRoutesAndGrowsWithOpenedCities()
@@ -129,7 +129,7 @@ public class CityTests
 		Assert.Equal(new UnityEngine.Vector3(30, -40, 0), BigMapCoordinate.Map[city.CityDictionary[2].BaseData.coordinate_id]);
 	}
 
-	// Job 8: the explore button of the passed city 1 asks for its explore info and opens the discovery dialog
+	// The explore button of the passed city 1 asks for its explore info and opens the discovery dialog
 	// with the explores left; one is bought, then many explores show their total, which closes.
 	[Fact]
 	public void ExploreACityFromItsPanel()
@@ -195,7 +195,7 @@ public class CityTests
 
 	static bool Sent(ConcurrentQueue<byte[]> sent, short command) => sent.Any(f => BitConverter.ToInt16(f, 2) == command);
 
-	// Jobs 2, 11 and 4: tapping the player's city offers Enter; a guide's move to city 2 opens its panel when
+	// Tapping the player's city offers Enter; a guide's move to city 2 opens its panel when
 	// the camera arrives, with the fight of its dungeon; the fight walks the role there (the server told of the
 	// new city) and opens the fight dialog, whose fight asks for dungeon 102; the won result passes city 2.
 	[Fact]
@@ -222,7 +222,7 @@ public class CityTests
 		});
 	}
 
-	// Job 3: from city 1 the panel of the passed city 2 offers Go to, which walks the role there along the road,
+	// From city 1 the panel of the passed city 2 offers Go to, which walks the role there along the road,
 	// the home screen's walking tip naming the city meanwhile.
 	[Fact]
 	public void GoToWalksTheRoleToThePassedCity()
@@ -240,7 +240,7 @@ public class CityTests
 		});
 	}
 
-	// Jobs 5 and 6: the sweep of the passed city 1 shows its name and rewards; once sends CG_CITY_SWEEP, whose
+	// The sweep of the passed city 1 shows its name and rewards; once sends CG_CITY_SWEEP, whose
 	// runs show on the result panel; "once again" there sweeps city 1 again.
 	[Fact]
 	public void SweepACityThenAgainFromTheResult()
@@ -276,7 +276,7 @@ public class CityTests
 		});
 	}
 
-	// Job 10: the plot before exploring group 102 types its text; a tap shows it all, the next asks to explore.
+	// The plot before exploring group 102 types its text; a tap shows it all, the next asks to explore.
 	[Fact]
 	public void StoryPlotTypesItsTextThenExplores()
 	{
@@ -297,7 +297,7 @@ public class CityTests
 		});
 	}
 
-	// Job 12: a won stronghold attack plays the win effect when the map shows again, then the city just passed
+	// A won stronghold attack plays the win effect when the map shows again, then the city just passed
 	// plays the pass effect on the next city load; each frees the popup queue when done.
 	[Fact]
 	public void WinThenPassEffectsPlayInTurn()
@@ -319,7 +319,7 @@ public class CityTests
 		});
 	}
 
-	// Issue 8, job 15: a shop walker, cloned from the map's role, walks the road from city 1 to city 2, goes
+	// A shop walker, cloned from the map's role, walks the road from city 1 to city 2, goes
 	// back to the pool on arriving, and the next walker reuses it.
 	[Fact]
 	public void ShopWalkerWalksARoadAndIsReused()
@@ -372,7 +372,7 @@ public class CityTests
 		});
 	}
 
-	// Issue 8, job 14: a mouse drag moves the map camera, clamped to its area; nothing moves while a unit is selected.
+	// A mouse drag moves the map camera, clamped to its area; nothing moves while a unit is selected.
 	[Fact]
 	public void MapCameraDragsWithinItsArea()
 	{

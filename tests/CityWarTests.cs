@@ -7,7 +7,7 @@ using Net.Package;
 using UnityEngine;
 using Xunit;
 
-// City war (issue 12): the jobs run from the start with the stand-in server answering from a script.
+// City war: the jobs run from the start with the stand-in server answering from a script.
 [Collection("Engine")]
 [RestoresTables]
 public class CityWarTests
@@ -54,7 +54,7 @@ public class CityWarTests
 		+ " cityStrongholdList[0].strongholdType=2 cityStrongholdList[0].playerId=9 cityStrongholdList[0].playerName=Bob"
 		+ " cityPlayerList[0].playerId=9 cityPlayerList[0].name=Bob cityPlayerList[1].playerId=7 cityPlayerList[1].name=Me";
 
-	// Job 1: entering a city (CityInnerPanel.SetCityInnerData) asks for its hold info; the reply fills the screen.
+	// Entering a city (CityInnerPanel.SetCityInnerData) asks for its hold info; the reply fills the screen.
 	static CityInnerPanel Enter(ConcurrentQueue<byte[]> sent, GameServer server, long protectTime = 0)
 	{
 		server.Received += sent.Enqueue;
@@ -70,7 +70,7 @@ public class CityWarTests
 
 	static void Ok() => UICamera.Click(ApplicationGlobal.alert.Find("Button_Ok") as GameObject);
 
-	// Jobs 1, 15, 13, 12 and 2: the city's flag, stronghold and defenders (own player listed first), the
+	// The city's flag, stronghold and defenders (own player listed first), the
 	// protection countdown; a pushed newcomer joins the defenders; tapping another defender opens private chat;
 	// a face picked from the quick chat bar (the shipped siege face) shows in its bubble; the horn is sent once
 	// confirmed; back leaves the city.
@@ -115,7 +115,7 @@ public class CityWarTests
 		});
 	}
 
-	// Job 1's refusal: the horn is refused to a player without a gang, and nothing is sent.
+	// The horn is refused to a player without a gang, and nothing is sent.
 	[Fact]
 	public void HornNeedsAGang()
 	{
@@ -131,7 +131,7 @@ public class CityWarTests
 		});
 	}
 
-	// Jobs 7 and 8: a stronghold's praise button shows its holder (CG_CITY_GET_PRAISE_INFO); praising
+	// A stronghold's praise button shows its holder (CG_CITY_GET_PRAISE_INFO); praising
 	// (CG_CITY_PRAISE) counts it, locks the button and opens the tip's red envelope; the holder's notice
 	// opens the notice editor for the holder only.
 	[Fact]
@@ -166,7 +166,7 @@ public class CityWarTests
 		});
 	}
 
-	// Job 10: the log screen asks for the logs (CG_CITY_GET_WAR_LOGS): rows and the hold rewards waiting;
+	// The log screen asks for the logs (CG_CITY_GET_WAR_LOGS): rows and the hold rewards waiting;
 	// claiming them (CG_CITY_GET_HOLD_REWARDS) greys the button. With no rewards the claim button is hidden.
 	[Fact]
 	public void ReadTheWarLogsAndClaimTheHoldRewards()
@@ -205,7 +205,7 @@ public class CityWarTests
 		return siege;
 	}
 
-	// Jobs 3 and 6: tapping the unfolded palace's check button shows the stronghold (CG_CITY_GET_STRONGHOLD_INFO):
+	// Tapping the unfolded palace's check button shows the stronghold (CG_CITY_GET_STRONGHOLD_INFO):
 	// owner, gold, attack cost against the stock, defenders; its owner sees the give-up control, and giving it
 	// up (CG_GIVE_UP_STRONGHOLD) closes the screen; the pushed change re-flags the city.
 	[Fact]
@@ -233,7 +233,7 @@ public class CityWarTests
 		});
 	}
 
-	// Job 14: the banner picker lists the colours with the current one selected; the one tapped and
+	// The banner picker lists the colours with the current one selected; the one tapped and
 	// confirmed goes back to the caller.
 	[Fact]
 	public void ChooseABannerColour()
@@ -256,7 +256,7 @@ public class CityWarTests
 	}
 	static string Row(Component row, string path) => row.transform.Find(path).GetComponent<UILabel>().text;
 
-	// Job 9: the holder's city shop (CG_CITY_GET_GOODS_LIST) lists the goods with price, stock and crystals;
+	// The holder's city shop (CG_CITY_GET_GOODS_LIST) lists the goods with price, stock and crystals;
 	// a buy (CG_CITY_BUY_GOODS) refreshes its row and the crystals, and the row waits for its restock.
 	[Fact]
 	public void BuyInTheCityShop()
@@ -284,7 +284,7 @@ public class CityWarTests
 			panel.Close();
 		});
 	}
-	// Job 9's refusal: a player who holds nothing in the city sees why instead of the buy button.
+	// A player who holds nothing in the city sees why instead of the buy button.
 	[Fact]
 	public void OnlyTheCityHoldersBuy()
 	{
@@ -303,7 +303,7 @@ public class CityWarTests
 		});
 	}
 
-	// Job 11: a card short of vitality gets the bag's item used on it (CG_CITY_USE_VITALITY) and its vitality back;
+	// A card short of vitality gets the bag's item used on it (CG_CITY_USE_VITALITY) and its vitality back;
 	// with the item used up the buy screen opens at the next purchase's price, and buying (CG_CITY_BUY_VILATILY)
 	// updates the purchases left.
 	[Fact]
@@ -344,7 +344,7 @@ public class CityWarTests
 			}
 		});
 	}
-	// Job 4: attacking without the cost offers to buy it (CG_FIGHT_CONSUME_BUY); the bought items come to the bag
+	// Attacking without the cost offers to buy it (CG_FIGHT_CONSUME_BUY); the bought items come to the bag
 	// and the reply refreshes the cost; with the cost held the lineup opens on the stronghold's general, and
 	// entering battle sends the attack (CG_ATTACK_CITY) with the lineup's cards for the fight and closes the
 	// stronghold.
@@ -376,7 +376,7 @@ public class CityWarTests
 		});
 	}
 
-	// Job 5: the holder's adjust button opens the defence lineup (CG_GET_HOLD_STRATEGOS): the general, its
+	// The holder's adjust button opens the defence lineup (CG_GET_HOLD_STRATEGOS): the general, its
 	// unlocked slots and the owned cards; a tapped card flies into the first free slot, and the confirmed
 	// lineup is saved (CG_CITY_SET_HOLD_STRATEGOS).
 	[Fact]
@@ -417,7 +417,7 @@ public class CityWarTests
 		});
 	}
 
-	// Job 8: the holder saves the notice of the city he is in (CG_SET_CITY_NOTICE); the reply shows it on the praise screen.
+	// The holder saves the notice of the city he is in (CG_SET_CITY_NOTICE); the reply shows it on the praise screen.
 	[Fact]
 	public void HolderSetsTheCityNotice()
 	{

@@ -6,7 +6,7 @@ using Net.Package;
 using UnityEngine;
 using Xunit;
 
-// War-god stages (issue 20 jobs 3-9), big sail (jobs 10-13) and the sweep result's repeat (issue 11 job 6).
+// War-god stages, big sail and the sweep result's repeat.
 [Collection("Engine")]
 [RestoresTables]
 public class CruciataTests
@@ -36,7 +36,7 @@ public class CruciataTests
 		return msg;
 	}
 
-	// Jobs 10 and 13: the big sail screen asks for the channels and lists them (id, score, the sweep of a captured
+	// The big sail screen asks for the channels and lists them (id, score, the sweep of a captured
 	// one) under the attempts left; the buy button buys attempts, whose reply tips and updates the count.
 	[Fact]
 	public void BigSailListsTheChannelsAndBuysAttempts()
@@ -58,7 +58,7 @@ public class CruciataTests
 		});
 	}
 
-	// Job 11: a channel's fight goes through the lineup, whose start sends it; a won fight scores its channel and the
+	// A channel's fight goes through the lineup, whose start sends it; a won fight scores its channel and the
 	// finish opens the next, which the list shows; a lost one scores nothing; a refused fight shows the error.
 	[Fact]
 	public void ChannelFightGoesThroughTheLineupAndScores()
@@ -99,7 +99,7 @@ public class CruciataTests
 		return panel;
 	}
 
-	// Job 12 and issue 11 job 6: a captured channel's sweep shows one row for each run; "once again" sweeps the same
+	// A captured channel's sweep shows one row for each run; "once again" sweeps the same
 	// channel or fort again.
 	[Fact]
 	public void SweepResultShowsTheRunsAndSweepsAgain()
@@ -176,7 +176,7 @@ public class CruciataTests
 
 	static void Debounce() => UnityEngine.Object.DestroyImmediate(SingletonMono<GameBehaviourUtils>.Instance.gameObject);
 
-	// Jobs 3-7: the war-god screen lists the stages under the tokens left; a stage's challenge goes through the lineup,
+	// The war-god screen lists the stages under the tokens left; a stage's challenge goes through the lineup,
 	// whose start sends the fight; "+" buys an attempt at the layer's price once confirmed; the sweep (three stars), the
 	// box and the help (fewer stars) send their requests; each reply redraws the stage: attempts, tokens, boxes, the
 	// help's countdown.
@@ -236,7 +236,7 @@ public class CruciataTests
 
 	static void Press(Component item, string path) => UICamera.Click(item.transform.Find(path).gameObject);
 
-	// Job 8: with no tokens the challenge opens the token shop: recharge, the token item and a row for each shipped token pack,
+	// With no tokens the challenge opens the token shop: recharge, the token item and a row for each shipped token pack,
 	// which costs the next purchases' prices summed (the table's last price past its end); a pack's buy sends its id and
 	// the reply sets the tokens. With the day's purchases used up "+" offers none. The token's icon shows its tooltip:
 	// its icon and where it comes from.
@@ -280,7 +280,7 @@ public class CruciataTests
 		}
 	}
 
-	// Issue 34 job 6: the token's tooltip counts the tokens in the bag (a bag item's id is not its model).
+	// The token's tooltip counts the tokens in the bag (a bag item's id is not its model).
 	[Fact]
 	public void TokenTooltipCountsTheOwnedTokens()
 	{

@@ -10,7 +10,7 @@ using Xunit;
 [RestoresTables]
 public class GangTests
 {
-	// Job 1's link: the controller broadcasts its reply under GC_GET_GANG, GangPanel listens under
+	// The controller broadcasts its reply under GC_GET_GANG, GangPanel listens under
 	// GangEvent_0; a dismissal (GC_CHANGE_TIME) reaches the panel's GangEvent_11 the same way.
 	[Fact]
 	public void ControllerEventsReachThePanelListeners()
@@ -69,7 +69,7 @@ public class GangTests
 		Enumerable.Range(0, table.childCount).Select(table.GetChild).Where(t => t.gameObject.activeSelf)
 			.Select(t => t.Find(label).GetComponent<UILabel>().text).ToArray();
 
-	// Jobs 23 and 34: the rules dialog shows the boss rules' two rows, then the war rules' five (rows are
+	// The rules dialog shows the boss rules' two rows, then the war rules' five (rows are
 	// cloned as needed), and a guild rules call hides the rows it doesn't use.
 	[Fact]
 	public void HelpDialogShowsTheRulesRowsOfEachSet()
@@ -153,7 +153,7 @@ public class GangTests
 		TowerTests.Until(() => GlobalData.GangDataMng.gangWarInfo.characterInfo.curLoc == point + 1);
 	}
 
-	// War jobs 37 and 42: joining the war draws each point's owner where the layout puts it and the figure on the player's camp;
+	// War: joining the war draws each point's owner where the layout puts it and the figure on the player's camp;
 	// the scene push redraws the owners and crowds the camp, an owner push flags its point; attacks are offered only on points
 	// linked to owned ones, and the figure walks to a clicked point.
 	[Fact]
@@ -201,7 +201,7 @@ public class GangTests
 		Assert.Equal(3, GangWarCharacterInfo.GetNormalIndex(4));
 	}
 
-	// Boss job 30 (the screen's part; BossButtonOpensTheBossScreen takes the route from the guild screen):
+	// Boss (the screen's part; BossButtonOpensTheBossScreen takes the route from the guild screen):
 	// opened with the guild's boss info at hand, the screen draws a card per boss and the first alive boss's
 	// hp and level; once every boss is dead only the finished note shows.
 	[Fact]
@@ -359,7 +359,7 @@ public class GangTests
 		return Shown<GangApplyPanel>(WindowResId.GangApplyPanel);
 	}
 
-	// Job 1: with a guild the reply opens the main panel (hall shows the guild), without one the guild list.
+	// With a guild the reply opens the main panel (hall shows the guild), without one the guild list.
 	[Fact]
 	public void GuildScreenOpensTheMainPanelForAMember()
 	{
@@ -377,7 +377,7 @@ public class GangTests
 		}
 	}
 
-	// Jobs 1 and 2: without a guild the reply is the guild list: rows sorted by level, a full guild shows its tip.
+	// Without a guild the reply is the guild list: rows sorted by level, a full guild shows its tip.
 	[Fact]
 	public void GuildScreenListsTheGuildsForAPlayerWithout()
 	{
@@ -397,7 +397,7 @@ public class GangTests
 		}
 	}
 
-	// Job 3: a name search replaces the rows with the found guilds; a blank search reloads the whole list.
+	// A name search replaces the rows with the found guilds; a blank search reloads the whole list.
 	[Fact]
 	public void SearchReplacesTheRowsAndABlankSearchReloads()
 	{
@@ -421,7 +421,7 @@ public class GangTests
 		}
 	}
 
-	// Job 4: applying moves the row to the top as applied; cancelling turns it back.
+	// Applying moves the row to the top as applied; cancelling turns it back.
 	[Fact]
 	public void ApplyAndCancelSwitchTheRow()
 	{
@@ -452,7 +452,7 @@ public class GangTests
 		return others;
 	}
 
-	// Jobs 27 and 5: the other guilds are listed with a switch button; a confirmed switch leaves and applies, and its reply
+	// The other guilds are listed with a switch button; a confirmed switch leaves and applies, and its reply
 	// closes the guild panels.
 	[Fact]
 	public void OtherGuildsOfferASwitch()
@@ -475,7 +475,7 @@ public class GangTests
 		}
 	}
 
-	// Job 29: pushes of a new guild and of another guild's dismissal add and drop its row; the own guild's dismissal leaves it.
+	// Pushes of a new guild and of another guild's dismissal add and drop its row; the own guild's dismissal leaves it.
 	[Fact]
 	public void GuildPushesUpdateTheOtherGuilds()
 	{
@@ -496,7 +496,7 @@ public class GangTests
 		}
 	}
 
-	// Job 6: one click applies to the open-rule guilds that have room, else to those that review.
+	// One click applies to the open-rule guilds that have room, else to those that review.
 	[Fact]
 	public void OneClickAppliesToOpenGuildsFirst()
 	{
@@ -516,7 +516,7 @@ public class GangTests
 		}
 	}
 
-	// Job 7: a named guild is created with the emblem picked (the picker starts on the prefab's first emblem), and the
+	// A named guild is created with the emblem picked (the picker starts on the prefab's first emblem), and the
 	// guild info that follows opens the main panel.
 	[Fact]
 	public void CreatingAGuildOpensTheMainPanel()
@@ -557,7 +557,7 @@ public class GangTests
 		}
 	}
 
-	// Job 8: the hall shows the guild's info, contribution and log rows, and the war state's notice.
+	// The hall shows the guild's info, contribution and log rows, and the war state's notice.
 	[Fact]
 	public void HallShowsInfoLogAndWarNotice()
 	{
@@ -581,7 +581,7 @@ public class GangTests
 		}
 	}
 
-	// Job 9: the leader picks another emblem; the guild's new emblem goes to the server and the reply keeps it.
+	// The leader picks another emblem; the guild's new emblem goes to the server and the reply keeps it.
 	[Fact]
 	public void LeaderChangesTheEmblem()
 	{
@@ -608,7 +608,7 @@ public class GangTests
 		}
 	}
 
-	// Job 10: the leader edits the notice; it is sent with the emblem, and the guild's info push shows it in the hall.
+	// The leader edits the notice; it is sent with the emblem, and the guild's info push shows it in the hall.
 	[Fact]
 	public void LeaderEditsTheNotice()
 	{
@@ -630,7 +630,7 @@ public class GangTests
 		}
 	}
 
-	// Job 11: the members are listed leader first, then online before offline, with the guild's count.
+	// The members are listed leader first, then online before offline, with the guild's count.
 	[Fact]
 	public void MembersAreListedLeaderThenOnline()
 	{
@@ -648,7 +648,7 @@ public class GangTests
 		}
 	}
 
-	// Job 12: the leader appoints a member; the reply closes the popup and the job push changes the member's job.
+	// The leader appoints a member; the reply closes the popup and the job push changes the member's job.
 	[Fact]
 	public void LeaderAppointsAMember()
 	{
@@ -672,7 +672,7 @@ public class GangTests
 		}
 	}
 
-	// Job 13: the leader kicks a member; the kick push takes the row away.
+	// The leader kicks a member; the kick push takes the row away.
 	[Fact]
 	public void LeaderKicksAMember()
 	{
@@ -691,7 +691,7 @@ public class GangTests
 		}
 	}
 
-	// Job 14: on his own row the leader dismisses the guild (the hall counts down), then cancels it.
+	// On his own row the leader dismisses the guild (the hall counts down), then cancels it.
 	[Fact]
 	public void LeaderDismissesThenCancels()
 	{
@@ -715,7 +715,7 @@ public class GangTests
 		}
 	}
 
-	// Job 14: a member leaves; the guild screen opens again without a guild (the list).
+	// A member leaves; the guild screen opens again without a guild (the list).
 	[Fact]
 	public void MemberLeavesAndSeesTheList()
 	{
@@ -735,7 +735,7 @@ public class GangTests
 		}
 	}
 
-	// Job 15: the leader changes the join rule; it is sent and the label shows it at once.
+	// The leader changes the join rule; it is sent and the label shows it at once.
 	[Fact]
 	public void LeaderChangesTheJoinRule()
 	{
@@ -756,7 +756,7 @@ public class GangTests
 		}
 	}
 
-	// Job 16: the leader reviews the join requests; an accepted one leaves the list.
+	// The leader reviews the join requests; an accepted one leaves the list.
 	[Fact]
 	public void LeaderAcceptsAJoinRequest()
 	{
@@ -779,7 +779,7 @@ public class GangTests
 		}
 	}
 
-	// Job 18: a free worship of a member is sent; the reply uses up the day's worship, so the row's button goes and the worship screen closes.
+	// A free worship of a member is sent; the reply uses up the day's worship, so the row's button goes and the worship screen closes.
 	[Fact]
 	public void FreeWorshipOfAMember()
 	{
@@ -801,7 +801,7 @@ public class GangTests
 		}
 	}
 
-	// Job 17: a click on another member's row opens the chat/inspect popup for him; on the player's own row nothing opens.
+	// A click on another member's row opens the chat/inspect popup for him; on the player's own row nothing opens.
 	[Fact]
 	public void MemberRowOpensTheChatPopup()
 	{
@@ -827,7 +827,7 @@ public class GangTests
 			Table("gang_level", id, new Gang_levelData { id = id, exp = 100 * id, count = 10 * id });
 	}
 
-	// Job 19: the level-up screen shows the next cost; leveling up is sent and the hall is fetched again.
+	// The level-up screen shows the next cost; leveling up is sent and the hall is fetched again.
 	[Fact]
 	public void LevelUpRefetchesTheHall()
 	{
@@ -851,7 +851,7 @@ public class GangTests
 		}
 	}
 
-	// Job 20: the shop shows the balances and opens goods by guild level; a purchase replaces the balances.
+	// The shop shows the balances and opens goods by guild level; a purchase replaces the balances.
 	[Fact]
 	public void ShopBuysAGoods()
 	{
@@ -882,7 +882,7 @@ public class GangTests
 		}
 	}
 
-	// Job 24: the main panel's buttons open the tasks, mercenaries and other guilds; the rules open as the guild rules.
+	// The main panel's buttons open the tasks, mercenaries and other guilds; the rules open as the guild rules.
 	[Fact]
 	public void MainPanelOpensTheSubFeatures()
 	{
@@ -914,7 +914,7 @@ public class GangTests
 		GlobalData.VipMng.CurrentVipLevel = 0;
 	}
 
-	// Job 21: with no feast running the feast screen opens; the VIP-0 player may hold feast 1 only; holding it refetches the hall.
+	// With no feast running the feast screen opens; the VIP-0 player may hold feast 1 only; holding it refetches the hall.
 	[Fact]
 	public void HoldingAFeastRefetchesTheHall()
 	{
@@ -941,7 +941,7 @@ public class GangTests
 		}
 	}
 
-	// Job 21: with a feast running the click shows its state: kind, guests and log.
+	// With a feast running the click shows its state: kind, guests and log.
 	[Fact]
 	public void RunningFeastShowsItsState()
 	{
@@ -962,7 +962,7 @@ public class GangTests
 		}
 	}
 
-	// Job 22: a running feast invites the player; joining shows the giver's envelope, opening it is sent and closes it.
+	// A running feast invites the player; joining shows the giver's envelope, opening it is sent and closes it.
 	[Fact]
 	public void JoiningAFeastOpensTheRedEnvelope()
 	{
@@ -985,7 +985,7 @@ public class GangTests
 		}
 	}
 
-	// Job 25: the task screen asks for the tasks and lists them; a refresh replaces the offer; an accepted task's button turns
+	// The task screen asks for the tasks and lists them; a refresh replaces the offer; an accepted task's button turns
 	// to submit, and submitting it takes it off the list and refetches the hall.
 	[Fact]
 	public void GuildTasksAreAcceptedAndSubmitted()
@@ -1023,7 +1023,7 @@ public class GangTests
 		}
 	}
 
-	// Job 26: the mercenary screen lists the player's stationed cards and his others; a card is stationed in the first free
+	// The mercenary screen lists the player's stationed cards and his others; a card is stationed in the first free
 	// slot, a mercenary recalled, and each reply moves the card between the lists.
 	[Fact]
 	public void MercenariesAreStationedListedAndRecalled()
@@ -1051,7 +1051,7 @@ public class GangTests
 		});
 	}
 
-	// Job 26 from the lineup: a battle that takes mercenaries lists the guild's; a tap rents one (after the alert's OK), and the reply
+	// From the lineup, a battle that takes mercenaries lists the guild's; a tap rents one (after the alert's OK), and the reply
 	// puts it into the lineup sent to the server.
 	[Fact]
 	public void RentingAMercenaryFromTheLineup()
@@ -1081,7 +1081,7 @@ public class GangTests
 		});
 	}
 
-	// Job 28: the hall's chat feed and the war HUD's show the server's world chat lines.
+	// The hall's chat feed and the war HUD's show the server's world chat lines.
 	[Fact]
 	public void ChatFeedShowsNewLines()
 	{
@@ -1095,7 +1095,7 @@ public class GangTests
 		});
 	}
 
-	// War job 35: the war button asks for the war state; sign-up time opens the sign-up, a running war the guild joined opens the war.
+	// War: the war button asks for the war state; sign-up time opens the sign-up, a running war the guild joined opens the war.
 	[Fact]
 	public void WarButtonOpensSignUpOrWar()
 	{
@@ -1117,7 +1117,7 @@ public class GangTests
 		}
 	}
 
-	// War job 35's sign-up: during the sign-up the guild that hasn't signed up sends its application; the reply shows it signed up.
+	// War sign-up: during the sign-up the guild that hasn't signed up sends its application; the reply shows it signed up.
 	[Fact]
 	public void GuildSignsUpForTheWar()
 	{
@@ -1137,7 +1137,7 @@ public class GangTests
 
 	static GangWarMain OpenWarHud() => WindowStack.Instance.OpenWindow(WindowResId.GangWarPanel).GetComponentInChildren<GangWarMain>();
 
-	// War job 36: the server's pushes reach the HUD: the scores, the top-three rows (guild and player halves) and, in the last
+	// War: the server's pushes reach the HUD: the scores, the top-three rows (guild and player halves) and, in the last
 	// minutes, a countdown that hides itself at the end.
 	[Fact]
 	public void WarHudShowsScoresRanksAndCountdown()
@@ -1165,7 +1165,7 @@ public class GangTests
 		}
 	}
 
-	// War job 36's end: the countdown's end ends the war, and the map says so on a click.
+	// War end: the countdown's end ends the war, and the map says so on a click.
 	[Fact]
 	public void WarCountdownEndsTheWar()
 	{
@@ -1179,7 +1179,7 @@ public class GangTests
 		});
 	}
 
-	// War job 41: the HUD's buttons zoom the map in and out and open the war rules and the war store.
+	// War: the HUD's buttons zoom the map in and out and open the war rules and the war store.
 	[Fact]
 	public void WarHudOpensRulesAndStore()
 	{
@@ -1203,7 +1203,7 @@ public class GangTests
 		}
 	}
 
-	// War job 43: a pushed war state of war's end (with no countdown running) closes the war screen.
+	// War: a pushed war state of war's end (with no countdown running) closes the war screen.
 	[Fact]
 	public void WarEndStateClosesTheWar()
 	{
@@ -1236,7 +1236,7 @@ public class GangTests
 		return boss;
 	}
 
-	// Boss job 30 from the guild screen: the boss button opens the boss screen, whose request's reply draws the live boss.
+	// Boss, from the guild screen: the boss button opens the boss screen, whose request's reply draws the live boss.
 	[Fact]
 	public void BossButtonOpensTheBossScreen()
 	{
@@ -1251,7 +1251,7 @@ public class GangTests
 		}
 	}
 
-	// Boss job 31: the attack goes through the lineup screen, whose start sends the attack on the selected boss; a refused
+	// Boss: the attack goes through the lineup screen, whose start sends the attack on the selected boss; a refused
 	// attack asks for the boss info again.
 	[Fact]
 	public void AttackingABossGoesThroughTheLineup()
@@ -1278,7 +1278,7 @@ public class GangTests
 		});
 	}
 
-	// Boss job 31's check: with no attempts left the attack is refused on the client and the lineup stays shut.
+	// Boss check: with no attempts left the attack is refused on the client and the lineup stays shut.
 	[Fact]
 	public void NoAttemptLeftRefusesTheBossAttack()
 	{
@@ -1295,7 +1295,7 @@ public class GangTests
 		}
 	}
 
-	// Boss job 32: a dead boss's reward box sends the claim; the reply marks it claimed and its card shows the kill layer.
+	// Boss: a dead boss's reward box sends the claim; the reply marks it claimed and its card shows the kill layer.
 	[Fact]
 	public void ClaimingADeadBossReward()
 	{
@@ -1316,7 +1316,7 @@ public class GangTests
 		}
 	}
 
-	// Boss job 33: the ranking screen asks for the damage ranks: a row for each, and the player's own rank in its own row.
+	// Boss: the ranking screen asks for the damage ranks: a row for each, and the player's own rank in its own row.
 	[Fact]
 	public void DamageRankingListsTheRanksAndTheOwn()
 	{
@@ -1336,7 +1336,7 @@ public class GangTests
 		}
 	}
 
-	// War job 40: the HUD's trophy opens the rankings, which ask for the war's guild and player ranks and list them; the
+	// War: the HUD's trophy opens the rankings, which ask for the war's guild and player ranks and list them; the
 	// history button asks for the last war's.
 	[Fact]
 	public void WarRankingsAreListed()
@@ -1372,7 +1372,7 @@ public class GangTests
 	const string PointInfo = "on 20621019 20621020 memberList[0].playerId=42 memberList[0].playerName=Hero memberList[0].level=30"
 		+ " enemyList[0].playerId=0";
 
-	// War job 38: on the point it stands on the player opens its panel, which shows the point, its progress and the players
+	// War: on the point it stands on the player opens its panel, which shows the point, its progress and the players
 	// there (rebels on the enemy side); the attack starts a fight and the panel shows the matching until the server's state
 	// push for the player sends him into the war.
 	[Fact]
@@ -1396,7 +1396,7 @@ public class GangTests
 		});
 	}
 
-	// War jobs 39 and 36: the leader's command pushed to the guild goes from the war screen to its HUD, which scrolls it, and lights
+	// War: the leader's command pushed to the guild goes from the war screen to its HUD, which scrolls it, and lights
 	// its point on the map.
 	[Fact]
 	public void LeaderCommandPushScrollsOnTheHudAndLightsThePoint()
@@ -1421,7 +1421,7 @@ public class GangTests
 		}
 	}
 
-	// War job 39: on a point's panel the leader sends his command on it (0 on a point his guild doesn't hold); the reply closes
+	// War: on a point's panel the leader sends his command on it (0 on a point his guild doesn't hold); the reply closes
 	// the panel.
 	[Fact]
 	public void LeaderCommandIsSent()

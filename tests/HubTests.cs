@@ -4,7 +4,7 @@ using Net.Package;
 using UnityEngine;
 using Xunit;
 
-// Dungeon hub, cruciata, big sail, homestead, profile and friends (issue 20).
+// Dungeon hub, cruciata, big sail, homestead, profile and friends.
 [Collection("Engine")]
 [RestoresTables]
 public class HubTests
@@ -37,7 +37,7 @@ public class HubTests
 		TowerTests.Deliver(new C2047_GC_GET_FARM_INFO { openCount = 2, plantList = new[] { new listPlant { landIndex = 2, seedId = 8, endTime = 900, receiveCount = 1 } } });
 	}
 
-	// Homestead job 14: the farm info reply fills the plots (1-based land indexes).
+	// Homestead: the farm info reply fills the plots (1-based land indexes).
 	[Fact]
 	public void FarmInfoFillsThePlots()
 	{
@@ -51,7 +51,7 @@ public class HubTests
 		Assert.Equal(50, Plot(2).endTime);
 	}
 
-	// Homestead job 15: planting a seed on the first plot.
+	// Homestead: planting a seed on the first plot.
 	[Fact]
 	public void PlantingASeedFillsThePlot()
 	{
@@ -61,7 +61,7 @@ public class HubTests
 		Assert.Equal(300, Plot(0).endTime);
 	}
 
-	// Homestead jobs 16-19: harvest, open land, finish at once and clean, each on its plot.
+	// Homestead: harvest, open land, finish at once and clean, each on its plot.
 	[Fact]
 	public void HarvestOpenQuickFinishAndCleanChangeTheirPlot()
 	{
@@ -87,7 +87,7 @@ public class HubTests
 		Assert.Equal(8, Plot(1).seedId);
 	}
 
-	// Profile job 25: the level messages show on the home screen: an exp gain with its level and exp, then the
+	// Profile: the level messages show on the home screen: an exp gain with its level and exp, then the
 	// level info that the level model asks for.
 	[Fact]
 	public void LevelAndExpFromTheServerShowOnTheHomeScreen()
@@ -120,7 +120,7 @@ public class HubTests
 		return msg;
 	}
 
-	// Profile job 20: the new name goes to the server; its reply renames the player and the panel.
+	// Profile: the new name goes to the server; its reply renames the player and the panel.
 	[Fact]
 	public void RenameIsSentAndTheReplyRenamesThePlayer()
 	{
@@ -160,7 +160,7 @@ public class HubTests
 		Assert.Equal("Old", GlobalData.PlayerVo.playerName);
 	}
 
-	// Profile jobs 21, 22, 24: the CDKEY goes out with the typed code and its refusal shows the server's error;
+	// Profile: the CDKEY goes out with the typed code and its refusal shows the server's error;
 	// sound and music toggle from the player's settings and are saved as one value on close; VIP opens its panel.
 	[Fact]
 	public void CdkeySettingsAndVipGoThroughTheProfile()
@@ -196,7 +196,7 @@ public class HubTests
 		}
 	}
 
-	// Profile job 26: another player's details, opened as the chat's menu opens them, ask the server for that
+	// Profile: another player's details, opened as the chat's menu opens them, ask the server for that
 	// player; the reply fills the details (cards, attributes, and the stones merged by name, 5 + 3.5 read the same
 	// on a comma-decimal device, "basept" counting as a percent) and shows the name and level.
 	[Fact]
@@ -233,7 +233,7 @@ public class HubTests
 		Assert.True(stone.isPercent);
 	}
 
-	// Friends job 27: the friend screen lists the server's friends (online first) and requests (a player who
+	// Friends: the friend screen lists the server's friends (online first) and requests (a player who
 	// asked twice once); a friend's gift button gives stamina, and agreeing to all makes the requests friends.
 	[Fact]
 	public void FriendScreenListsFriendsAndRequestsGivesAndAgrees()
@@ -272,7 +272,7 @@ public class HubTests
 		return new FuBenLocalItem { fuBenType = type, fuBenFunctionId = functionId, fuBenIndex = index, fuBenCdTime = cd, fuBenName = "F" + functionId };
 	}
 
-	// Hub jobs 1-2: the hub asks for the dungeons and lists them in the table's order, each with its tries or
+	// Hub: the hub asks for the dungeons and lists them in the table's order, each with its tries or
 	// its cooldown; a cooling dungeon refuses entry with a tip, a ready one opens its screen.
 	[Fact]
 	public void DungeonHubListsTriesAndCooldownsAndEntersADungeon()
@@ -304,7 +304,7 @@ public class HubTests
 		}
 	}
 
-	// Jobs 20 and 21: the home screen's button opens golden touch, which asks for its state when shown and shows the
+	// The home screen's button opens golden touch, which asks for its state when shown and shows the
 	// uses left, price and gold; a use sends its request and the reply shows the gold got (with the crit) and asks the
 	// state again; a refused use tips.
 	[Fact]

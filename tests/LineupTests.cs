@@ -79,7 +79,7 @@ public class LineupTests
 		return sent;
 	}
 
-	// Job 1: the lineup asks for the battle's lineup; the reply fills the slots and the card library;
+	// The lineup asks for the battle's lineup; the reply fills the slots and the card library;
 	// slots past the general's grids are locked.
 	[Fact]
 	public void OpeningShowsTheLineupAndTheLibrary()
@@ -96,7 +96,7 @@ public class LineupTests
 		});
 	}
 
-	// Jobs 2 and 6: a tap on a library card sends the lineup with it added; its reply moves it into a slot.
+	// A tap on a library card sends the lineup with it added; its reply moves it into a slot.
 	// A tap on the slot sends the lineup without it. Entering battle runs the caller's fight callback.
 	[Fact]
 	public void EquipUnequipAndEnterBattle()
@@ -123,7 +123,7 @@ public class LineupTests
 			Assert.Equal(7101, ((CardVO)WarSceneLoader.CardList[0]).CardModelId);
 		});
 	}
-	// Jobs 3 and 4: the tabs show one group each; clear-all (after the alert's OK) sends twelve empty slots;
+	// The tabs show one group each; clear-all (after the alert's OK) sends twelve empty slots;
 	// dragging slot 0 onto slot 1 swaps the two cards and sends the new order.
 	[Fact]
 	public void TabsClearAllAndDragReorder()
@@ -154,7 +154,7 @@ public class LineupTests
 		});
 	}
 
-	// Job 5: the change button lists the player's generals; the one picked is sent as the battle's main general
+	// The change button lists the player's generals; the one picked is sent as the battle's main general
 	// and the reply rebuilds the view.
 	[Fact]
 	public void ChangingTheGeneralAsksTheServer()

@@ -26,7 +26,7 @@ public class LoginTests
 		Assert.True(done());
 	}
 
-	// Jobs 1-2 and 8: the SDK login stores the account, takes the launch data's mask words and fetches the server list.
+	// The SDK login stores the account, takes the launch data's mask words and fetches the server list.
 	[Fact]
 	public void SdkLoginStoresTheTestAccountAndFetchesTheServerList()
 	{
@@ -75,7 +75,6 @@ public class LoginTests
 		}
 	}
 
-	// Job 4
 	[Fact]
 	public void NoticeStacksEntriesAndCloses()
 	{
@@ -91,7 +90,6 @@ public class LoginTests
 		Assert.Null(WindowStack.Instance.GetWindow(WindowResId.NoticePanel));
 	}
 
-	// Job 6
 	[Fact]
 	public void LogoutResetsTheSessionAndGoesBackToTheServerList()
 	{
@@ -109,7 +107,7 @@ public class LoginTests
 		Assert.False(SDKClass.GetInstance().IsSdkLoginSuccess);
 	}
 
-	// Job 6: switching account asks the SDK's user screen; exit goes through the SDK, whose answer quits the game.
+	// Switching account asks the SDK's user screen; exit goes through the SDK, whose answer quits the game.
 	[Fact]
 	public void SwitchAccountAndExitGoThroughTheSdk()
 	{
@@ -122,7 +120,7 @@ public class LoginTests
 		Assert.True(Application.quitRequested);
 	}
 
-	// Jobs 7, 8: the SDK extras reach the stand-in; launch data and other params are taken in.
+	// The SDK extras reach the stand-in; launch data and other params are taken in.
 	[Fact]
 	public void SdkExtrasReachTheStandInAndItsDataIsTakenIn()
 	{
@@ -154,7 +152,7 @@ public class LoginTests
 		ApplicationGlobal.alert.Alert.gameObject.SetActive(false);
 	}
 
-	// Job 13: a route line spreads its markers along the route; they move, take the colour and hide past the shown distance.
+	// A route line spreads its markers along the route; they move, take the colour and hide past the shown distance.
 	[Fact]
 	public void RouteLineMarkersMoveTakeTheColourAndHidePastTheShownDistance()
 	{
@@ -184,7 +182,6 @@ public class LoginTests
 		public void Execute(SceneEvent evt, SceneBase scene) { log.Add(evt + " " + scene.CurrentSceneDefine); }
 	}
 
-	// Job 16
 	[Fact]
 	public void EnterSceneTellsListenersAndMakesTheSceneInstance()
 	{
@@ -200,7 +197,7 @@ public class LoginTests
 		Assert.Equal(SceneDefinition.sdBigMap, controller.GetSceneInstance().LastSceneDefine);
 	}
 
-	// Jobs 22, 27: the screen is found by its WindowResId name; the rules dialog stacks its rows.
+	// The screen is found by its WindowResId name; the rules dialog stacks its rows.
 	[Fact]
 	public void RulesDialogFromWindowResIdStacksRows()
 	{
@@ -222,7 +219,6 @@ public class LoginTests
 		public void OnCloseWindow(WindowBase w) { }
 	}
 
-	// Job 24
 	[Fact]
 	public void OpenEffectByTypeTellsTheWindowStackWhenComplete()
 	{
@@ -238,7 +234,7 @@ public class LoginTests
 		Assert.Equal(1, log.opened);
 	}
 
-	// Jobs 25, 28: the tooltip, a WindowControl, finds its label.
+	// The tooltip, a WindowControl, finds its label.
 	[Fact]
 	public void ErrorTooltipShowsTheMessageAndHidesOnEmpty()
 	{
@@ -259,7 +255,7 @@ public class LoginTests
 [RestoresTables]
 public class LoginGameTests
 {
-	// Job 3: the start signs in, chooses the recent server of the list, logs in, and the player's data opens the big
+	// The start signs in, chooses the recent server of the list, logs in, and the player's data opens the big
 	// map with the home screen, with no exception on the way.
 	[Fact]
 	public void StartSignsInChoosesTheServerAndOpensTheBigMapWithTheHomeScreen()
@@ -290,7 +286,7 @@ public class LoginGameTests
 		Assert.Equal("Hero", GlobalData.PlayerVo.playerName);
 	}
 
-	// Jobs 17-18 and the shipped data: each home screen button opens its screen, as the shipped tables give it, with no
+	// The shipped data: each home screen button opens its screen, as the shipped tables give it, with no
 	// exception (the dungeon hub lists the table's ten entries, the shop its two offers, the guild's apply screen the
 	// creation cost, the PvP hub its modes in the table's order, the guide book its tabs); the mission and position
 	// buttons run on the server's missions and city; the toggle tweens the button bar down and back up.
@@ -352,7 +348,7 @@ public class LoginGameTests
 		Assert.Empty(exceptions);
 	}
 
-	// Job 21: the left tips show what the server sent: an unread mail, a friend request, a stamina gift to claim (the
+	// The left tips show what the server sent: an unread mail, a friend request, a stamina gift to claim (the
 	// hint); each opens its screen, the friend screen listing the request.
 	[Fact]
 	public void LeftTipsShowWhatTheServerSentAndOpenTheirScreens()
@@ -376,7 +372,7 @@ public class LoginGameTests
 		});
 	}
 
-	// Issue 26: the server's function states reach the home screen (the noob week button shows, Facebook's hides, the
+	// The server's function states reach the home screen (the noob week button shows, Facebook's hides, the
 	// first recharge's shows in its state 1 and hides in its state 3); a
 	// recharge is refused while the server keeps it closed, and once open goes to the billing stand-in with the
 	// offer's first-purchase diamonds and comes back unpaid.
@@ -407,7 +403,7 @@ public class LoginGameTests
 			});
 	}
 
-	// Issue 26: the profile's return-to-login button leaves the game through the SDK's account switch, which the
+	// The profile's return-to-login button leaves the game through the SDK's account switch, which the
 	// native side answers with a logout: the session is reset and the big map gives way to the server list; the start
 	// signs in again, and the home screen comes back with its profile button working.
 	[Fact]
@@ -433,7 +429,7 @@ public class LoginGameTests
 		});
 	}
 
-	// Job 10: the big map's join and leave replies are broadcast as scene enter/exit events.
+	// The big map's join and leave replies are broadcast as scene enter/exit events.
 	[Fact]
 	public void BigMapJoinAndLeaveRepliesAreBroadcast()
 	{
@@ -458,7 +454,7 @@ public class LoginGameTests
 		Assert.Equal(new[] { "enter", "leave", "leave" }, heard);
 	}
 
-	// Jobs 19-20 (and issue 18's jobs 6, 23): world chat lines from the server show on the home screen's chat line,
+	// World chat lines from the server show on the home screen's chat line,
 	// the last five kept; the home screen asks for the online reward mark at its start, and the server's countdown
 	// shows the reward button with the time left.
 	[Fact]
@@ -480,7 +476,7 @@ public class LoginGameTests
 		});
 	}
 
-	// Job 23: the start registers the "go to" routes: one opens its screen, the house shop switches scene first.
+	// The start registers the "go to" routes: one opens its screen, the house shop switches scene first.
 	[Fact]
 	public void GoToRoutesOpenTheirScreens()
 	{
@@ -532,7 +528,6 @@ public class LoginGameTests
 [Collection("Net")]
 public class LoginNetTests
 {
-	// Job 9
 	[Fact]
 	public void HeartbeatReplySetsTheServerClock()
 	{

@@ -24,7 +24,7 @@ public class MissionTests
 		return new listMission { missionId = id, missionState = state, missionProgressList = new[] { new listMissionProgress { curProgress = cur, maxProgress = 5 } } };
 	}
 
-	// Mission lists (job 1's data): the main mission is the unfinished main one; daily ones are kept by state.
+	// Mission lists: the main mission is the unfinished main one; daily ones are kept by state.
 	[Fact]
 	public void MissionListGivesTheMainMissionAndTheDailyStates()
 	{
@@ -73,7 +73,7 @@ public class MissionTests
 		return new listWeekTasks { taskId = id, state = (byte)state, targetsList = new listTargets[0] };
 	}
 
-	// Noob week day tasks (jobs 15-17's rules): each small type shows its first unclaimed task by priority,
+	// Noob week day tasks: each small type shows its first unclaimed task by priority,
 	// claimable first; the shop tab (9) is added when the day has goods; a submitted task gives way to the next.
 	[Fact]
 	public void NoobWeekDayShowsOneTaskForEachSmallTypeClaimableFirst()
@@ -100,7 +100,7 @@ public class MissionTests
 		Assert.Throws<KeyNotFoundException>(() => week.GetCurDayTask((TaskType)4));
 	}
 
-	// Online reward (jobs 21-22's rules): rows sort claimable, pending, claimed; a claim marks its row claimed.
+	// Online reward: rows sort claimable, pending, claimed; a claim marks its row claimed.
 	[Fact]
 	public void OnlineRewardsSortByStateAndAClaimMovesTheRowLast()
 	{
@@ -125,7 +125,7 @@ public class MissionTests
 		}
 	}
 
-	// Job 23's rule: the countdown goes down a second each second and stops at zero.
+	// The countdown goes down a second each second and stops at zero.
 	[Fact]
 	public void OnlineCountdownStopsAtZero()
 	{
@@ -166,7 +166,7 @@ public class MissionTests
 		return titles.ToArray();
 	}
 
-	// Jobs 11-13: the guide book opens on its Q&A tab; a tab and a sub-tab show their resource rows, whose go button
+	// The guide book opens on its Q&A tab; a tab and a sub-tab show their resource rows, whose go button
 	// goes to the module through the item sources' switch (function 14, the suite, opens with the popup sound).
 	[Fact]
 	public void GuideBookShowsTabsAndTheirRowsAndAsksForAModule()
@@ -230,7 +230,7 @@ public class MissionTests
 		}
 	}
 
-	// Jobs 22-23: the reward list is fetched from the server; a claim reply marks its row claimed, a
+	// The reward list is fetched from the server; a claim reply marks its row claimed, a
 	// refused one shows its error and leaves the row.
 	[Fact]
 	public void OnlineRewardListComesFromTheServerAndAClaimMarksItsRow()
@@ -250,7 +250,7 @@ public class MissionTests
 		Assert.Equal(2, rows.m_listOnLineRewardVo[1].State);
 	}
 
-	// Jobs 21-22 on the screen: the window lists each reward's minutes and state; claiming the claimable row
+	// On the screen, the window lists each reward's minutes and state; claiming the claimable row
 	// goes to the server and its reply turns the row's button into the claimed stamp.
 	[Fact]
 	public void OnlineRewardWindowListsRowsAndAClaimStampsTheRow()
@@ -283,7 +283,7 @@ public class MissionTests
 		}
 	}
 
-	// Jobs 14, 16-17: opening the event asks for its base info and marks; the chests, the day's tabs with their red
+	// Opening the event asks for its base info and marks; the chests, the day's tabs with their red
 	// points and the day's task rows with their rewards follow from the replies.
 	[Fact]
 	public void NoobWeekOpensWithChestsTabsTasksAndRedPoints()
@@ -314,13 +314,13 @@ public class MissionTests
 			Assert.True(panel.transform.Find("Tabs/1/SpriteHint").gameObject.activeSelf);
 			Assert.True(panel.transform.Find("Day1/SpriteHint").gameObject.activeSelf);
 			Assert.Equal("3", rows.GetChild(0).Find("Goods/OutputContainer").GetChild(0).Find("Label_Num").GetComponent<UILabel>().text);
-			// Job 16: another tab shows its own tasks.
+			// Another tab shows its own tasks.
 			UICamera.Click(panel.transform.Find("Tabs/2").gameObject);
 			EngineLoop.Tick(0.02f);
 			Assert.Equal("Win", rows.GetChild(0).Find("LabelName").GetComponent<UILabel>().text);
 			UICamera.Click(panel.transform.Find("Tabs/1").gameObject);
 			EngineLoop.Tick(0.02f);
-			// Job 17: the row's button submits the task; the reply takes it off the day's list.
+			// The row's button submits the task; the reply takes it off the day's list.
 			GameObject done = panel.transform.Find("LabelTipsDone").gameObject;
 			Assert.False(done.activeSelf);
 			Serve(new[] { "on 20751009 20751010 taskId=9951" }, () => UICamera.Click(rows.GetChild(0).Find("Btn").gameObject), () => done.activeSelf);
@@ -332,7 +332,7 @@ public class MissionTests
 		}
 	}
 
-	// Job 9: the achievement tip shows the task's name and text and hides itself after 2 s.
+	// The achievement tip shows the task's name and text and hides itself after 2 s.
 	[Fact]
 	public void AchievementTipShowsTheTaskAndHidesAfterTwoSeconds()
 	{
@@ -355,7 +355,7 @@ public class MissionTests
 		UnityEngine.Object.Destroy(go);
 	}
 
-	// Jobs 1-2: the mission list comes from the server; the main mission waiting there is submitted by
+	// The mission list comes from the server; the main mission waiting there is submitted by
 	// itself, and the main mission the server adds next becomes the current one.
 	[Fact]
 	public void MissionsLoadAndTheWaitingMainMissionIsSubmitted()
@@ -374,7 +374,7 @@ public class MissionTests
 		Assert.Equal(GcMissionVo.MissionState_FINISH, GlobalData.MissionDataMng.GCMissionVo.GetMissionById(910011).missionState);
 	}
 
-	// Job 3: the movie dialogue shows its lines one click at a time; after the last one it acknowledges the
+	// The movie dialogue shows its lines one click at a time; after the last one it acknowledges the
 	// talk of the accepted main mission and closes on the server's reply.
 	[Fact]
 	public void MovieDialogueAdvancesByClicksAndAcknowledgesTheTalk()
@@ -411,7 +411,7 @@ public class MissionTests
 		Assert.Empty(exceptions);
 		Assert.True(panel == null);
 	}
-	// Job 10 on the home screen: the grow mission button shows its red point once the server's missions hold a grow
+	// On the home screen, the grow mission button shows its red point once the server's missions hold a grow
 	// mission waiting for its reward.
 	[Fact]
 	public void GrowMissionButtonShowsItsRedPointWhileARewardWaits()
@@ -428,7 +428,7 @@ public class MissionTests
 		});
 	}
 
-	// Job 10: grow missions split into in progress and claimable (the red point); an add keeps what was there;
+	// Grow missions split into in progress and claimable (the red point); an add keeps what was there;
 	// a full list stops at a missing entry.
 	[Fact]
 	public void GrowMissionsSplitIntoInProgressAndClaimable()
@@ -458,7 +458,7 @@ public class MissionTests
 		return row;
 	}
 
-	// Jobs 7-8: the big map builds the guide, which asks the server what is finished, then focuses its first step's
+	// The big map builds the guide, which asks the server what is finished, then focuses its first step's
 	// target on the home screen with the text bubble under locked input (the UI's and the map's cameras); a click on
 	// the target saves the step; the next step waits for its view to open, and a camera move ends it with its stage,
 	// which unlocks the input.
@@ -512,7 +512,7 @@ public class MissionTests
 		return go;
 	}
 
-	// Battle jobs 13-14 (the result screens): a win shows its stars page, which the first background click turns to
+	// Battle result screens: a win shows its stars page, which the first background click turns to
 	// the drops; a lost king fight shows the lose layer with its retry; the tower result shows its energy left.
 	[Fact]
 	public void ResultScreensShowWinLoseAndTowerRewards()
@@ -538,7 +538,7 @@ public class MissionTests
 		UnityEngine.Object.DestroyImmediate(go);
 	}
 
-	// Jobs 15, 18-20: a later day is refused with a tip, an earlier one asked for; the day's good is bought and its
+	// A later day is refused with a tip, an earlier one asked for; the day's good is bought and its
 	// row turns sold; a locked chest previews its rewards, a ready one is claimed and the event asked for again; the
 	// check button previews the last day's card.
 	[Fact]
@@ -598,7 +598,7 @@ public class MissionTests
 		});
 	}
 
-	// Jobs 4-5: the naming dialogue offers a random name; the chosen one is sent, and the accepting reply closes
+	// The naming dialogue offers a random name; the chosen one is sent, and the accepting reply closes
 	// the dialogue and renames the player. The rewards dialogue lists the mission's rewards; its confirm sends the talk.
 	[Fact]
 	public void NamingAndRewardDialoguesSendTheNameAndTheTalk()

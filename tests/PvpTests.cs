@@ -4,7 +4,7 @@ using Xunit;
 [RestoresTables]
 public class PvpTests
 {
-	// Jobs 15 and 16: the colosseum screen asks for its state and shows the attempts left; entering goes
+	// The colosseum screen asks for its state and shows the attempts left; entering goes
 	// through the lineup, whose enter button sends the challenge; a cooldown shuts the entry, a refusal changes nothing.
 	[Fact]
 	public void ColosseumShowsAttemptsAndChallenges()
@@ -37,7 +37,7 @@ public class PvpTests
 		});
 	}
 
-	// Qualifying job 2's data: the info reply fills QualifyingMng and places the score on the ladder's grade.
+	// Qualifying data: the info reply fills QualifyingMng and places the score on the ladder's grade.
 	[Fact]
 	public void QualifyingInfoFillsTheManager()
 	{
@@ -55,7 +55,7 @@ public class PvpTests
 		});
 	}
 
-	// Fair play job 1: the lobby asks for its rooms; the reply loads each room's deck, shows the points left
+	// Fair play: the lobby asks for its rooms; the reply loads each room's deck, shows the points left
 	// and a tile per room, locked outside its weekdays.
 	[Fact]
 	public void FairPlayLobbyShowsRoomsAndPoints()
@@ -73,7 +73,7 @@ public class PvpTests
 		});
 	}
 
-	// Fair play job 3: the matching screen counts the seconds and sends the match request for the chosen room
+	// Fair play: the matching screen counts the seconds and sends the match request for the chosen room
 	// at the fourth; from then on the cancel button is shut.
 	[Fact]
 	public void MatchScreenSendsTheMatchRequest()
@@ -94,7 +94,7 @@ public class PvpTests
 		});
 	}
 
-	// Job 10's save: the lineup is sent as exactly the grid's slots, empty ones as card 0.
+	// The lineup save: the lineup is sent as exactly the grid's slots, empty ones as card 0.
 	[Fact]
 	public void FairPlayLineupFillsEveryGridSlot()
 	{
@@ -108,7 +108,7 @@ public class PvpTests
 		mng.CurLevel = 1;
 		Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => mng.GetCurEmbattle());
 	}
-	// Jobs 1 and 2: the hub asks for the modes and shows a tile for each ("order_type"); a mode out of its
+	// The hub asks for the modes and shows a tile for each ("order_type"); a mode out of its
 	// days stays shut, an open one leads to its lobby.
 	[Fact]
 	public void PvpHubShowsTheModesAndOpensFairPlay()
@@ -167,7 +167,7 @@ public class PvpTests
 
 	static bool Active(QualifyingPanel panel, string name) => ((UnityEngine.GameObject)panel.Find(name)).activeSelf;
 
-	// Jobs 3 and 4: matching goes through the lineup; a second click in the first three seconds cancels
+	// Matching goes through the lineup; a second click in the first three seconds cancels
 	// (nothing sent), a run past them sends the match request; the server's removal ends it.
 	[Fact]
 	public void RankedMatchingStartsCancelsAndSends()
@@ -201,7 +201,7 @@ public class PvpTests
 		});
 	}
 
-	// Job 5: a waiting wood chest is claimed; the reply opens the chest window with the chest's name and its reward,
+	// A waiting wood chest is claimed; the reply opens the chest window with the chest's name and its reward,
 	// and the count drops; while another wood chest waits, the window's button claims it. An empty chest sends
 	// nothing; before the season starts matching is refused.
 	[Fact]
@@ -232,7 +232,7 @@ public class PvpTests
 		});
 	}
 
-	// Job 6: when the timer chest's countdown ends the screen asks for it again; the reply's chest lights it.
+	// When the timer chest's countdown ends the screen asks for it again; the reply's chest lights it.
 	[Fact]
 	public void TimerChestRefreshesWhenItsCountdownEnds()
 	{
@@ -247,7 +247,7 @@ public class PvpTests
 
 	static string Row(WindowBase window, int row, string label) => ((UIGrid)window.Find("Grid")).transform.GetChild(row).Find(label).GetComponent<UILabel>().text;
 
-	// Job 7: the season, rank, grade cards and tips buttons open their windows: the season window shows the player's
+	// The season, rank, grade cards and tips buttons open their windows: the season window shows the player's
 	// season and its ranking from the server, the rank window the ranking of the type it asks for (101), the tips
 	// window the season rewards of the table.
 	[Fact]
@@ -286,7 +286,7 @@ public class PvpTests
 		seasons.Remove(1);
 	}
 
-	// Job 8: a match's result that reaches the next tier shows the old grade, then the new one after the
+	// A match's result that reaches the next tier shows the old grade, then the new one after the
 	// rise; the shown grade moves on.
 	[Fact]
 	public void GradeRiseShowsAfterTheMatch()
@@ -303,7 +303,7 @@ public class PvpTests
 		});
 	}
 
-	// Fair play job 2: a room's tile opens the lineup, which asks for the room's deck; the reply loads the
+	// Fair play: a room's tile opens the lineup, which asks for the room's deck; the reply loads the
 	// fixed general and cards into the slots and the card library.
 	[Fact]
 	public void FairPlayRoomLoadsItsDeckIntoTheLineup()
@@ -331,7 +331,7 @@ public class PvpTests
 		});
 	}
 
-	// Fair play job 12: the lobby's shop button opens the shop, which asks for its goods; buying sends the
+	// Fair play: the lobby's shop button opens the shop, which asks for its goods; buying sends the
 	// request, whose reply updates the points and shows the tip. Goods over the points left send nothing; goods
 	// with no row (99) are left out.
 	[Fact]
@@ -364,7 +364,7 @@ public class PvpTests
 		});
 	}
 
-	// Fair play jobs 13 and 14: the lobby's rules button shows the four rule rows; a score push updates the
+	// Fair play: the lobby's rules button shows the four rule rows; a score push updates the
 	// points left and hides the cap notice below the cap.
 	[Fact]
 	public void FairPlayRulesAndScorePush()

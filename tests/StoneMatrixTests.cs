@@ -29,7 +29,7 @@ public class StoneMatrixTests
 		return keys;
 	}
 
-	// Jobs 13-16, 19: the formation shows the server's stones (slots past its list locked) and their attributes; a stone
+	// The formation shows the server's stones (slots past its list locked) and their attributes; a stone
 	// goes into the first open slot, comes off through its tip; a clear is sent and the formation asked for again.
 	[Fact]
 	public void FormationShowsEquipsTakesOffAndClears()
@@ -59,7 +59,7 @@ public class StoneMatrixTests
 				Click(panel, "Panel/Right/TopInfoTip/BtnSprite_TakeOff");
 				GameSession.TickUntil(() => panel.GetState(1) == 1);
 
-				// Job 19: the tip of a stone leads to where it is obtained.
+				// The tip of a stone leads to where it is obtained.
 				Click(panel, "Panel/Caos/BtnSprite_jinghuacao1");
 				Click(panel, "Panel/Right/TopInfoTip/BtnSprite_OutPut");
 				WindowStack.Instance.GetWindow(WindowResId.OutputGotoPanel).Close();
@@ -75,7 +75,7 @@ public class StoneMatrixTests
 		});
 	}
 
-	// Jobs 17-18: three stones go into the compose slots (rate 60 from the table); the powder adds 10 a click and
+	// Three stones go into the compose slots (rate 60 from the table); the powder adds 10 a click and
 	// comes off again; the compose is sent and its success clears the slots.
 	[Fact]
 	public void ComposeTakesStonesPowderAndSucceeds()

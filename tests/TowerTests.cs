@@ -70,7 +70,7 @@ public class TowerTests
 
 	static string Text(ScriptBehaviour window, string name) => ((UILabel)window.Find(name)).text;
 
-	// Jobs 1, 2 and 3: the home screen's dungeon hub opens the tower, which asks for the tower and shows its floors
+	// The home screen's dungeon hub opens the tower, which asks for the tower and shows its floors
 	// and resources; a card of the current floor opens its difficulty with the defenders and rewards the server
 	// sends, then its fight.
 	[Fact]
@@ -107,7 +107,7 @@ public class TowerTests
 			Click(dungeon, "Sprite_EnterBattle");
 			Assert.Equal(LS.Str("tower_tip_shujubucunzai"), Text(ApplicationGlobal.tooltip, "ErrorMessage"));
 
-			// Job 3: with its lineup rule the dungeon goes to the lineup screen, whose start sends the fight.
+			// With its lineup rule the dungeon goes to the lineup screen, whose start sends the fight.
 			Deliver(new C2080_GC_TOWER_BATTLE_INFO { level = 1, difficulty = 2, lineUpRuleId = 1, buffList = new buffList[0], defence = new defenceList[0] });
 			Click(dungeon, "Sprite_EnterBattle");
 			Assert.NotNull(WindowStack.Instance.GetWindow(WindowResId.BattleLineupPanel));
@@ -121,7 +121,7 @@ public class TowerTests
 		});
 	}
 
-	// Job 7: with too few stars the star chest only previews its rewards; with enough it is opened.
+	// With too few stars the star chest only previews its rewards; with enough it is opened.
 	[Fact]
 	public void StarChestPreviewsThenOpens()
 	{
@@ -148,7 +148,7 @@ public class TowerTests
 		}
 	}
 
-	// Job 5: a chest floor's panel opens a chest; the reply updates the openings left and the chest window shows one
+	// A chest floor's panel opens a chest; the reply updates the openings left and the chest window shows one
 	// row for each reward: its icon, its name in the quality's colour and its count.
 	[Fact]
 	public void ChestPanelOpensAChestAndShowsTheRewards()
@@ -182,7 +182,7 @@ public class TowerTests
 		}
 	}
 
-	// Job 4: with chests left, "next floor" asks first; the accepted level-up moves the tower on and closes the panel.
+	// With chests left, "next floor" asks first; the accepted level-up moves the tower on and closes the panel.
 	[Fact]
 	public void NextFloorAfterConfirmLevelsUpAndClosesThePanel()
 	{
@@ -201,7 +201,7 @@ public class TowerTests
 		}
 	}
 
-	// Job 6: a statue floor's buff bought with runes is marked exchanged; too few runes is refused.
+	// A statue floor's buff bought with runes is marked exchanged; too few runes is refused.
 	[Fact]
 	public void StatueBuffIsExchangedWithRunes()
 	{
@@ -251,7 +251,7 @@ public class TowerTests
 		}
 	}
 
-	// Job 9: the snapshot taken before a fight tells a new clear and a passed floor from the server's later state.
+	// The snapshot taken before a fight tells a new clear and a passed floor from the server's later state.
 	[Fact]
 	public void BattleSnapshotTellsNewClearAndPassedFloor()
 	{
@@ -269,7 +269,7 @@ public class TowerTests
 		Assert.False(snapshot.IsNewPassLevelFloor());
 	}
 
-	// Job 8: the tower shop asks for its list; buying a goods with enough scraps goes to the server and the
+	// The tower shop asks for its list; buying a goods with enough scraps goes to the server and the
 	// reply marks it bought; too few scraps is refused.
 	[Fact]
 	public void TowerShopBuysAGoodsWithScraps()

@@ -24,7 +24,7 @@ public class VipTests
 		GlobalData.VipMng.CurrentVipLevel = 0;
 	}
 
-	// Jobs 7 and 6: the day's ration purchases come from the server at the start; buying asks at the day's next price, and on "ok"
+	// The day's ration purchases come from the server at the start; buying asks at the day's next price, and on "ok"
 	// sends the purchase, whose reply sets the rations and the purchases left; short of diamonds the same "ok" asks to
 	// recharge instead and opens the shop; a refused purchase only tips.
 	[Fact]
@@ -89,7 +89,7 @@ public class VipTests
 		});
 	}
 
-	// Job 8: the next VIP level that allows more purchases and how many more, from the shipped rows (one more
+	// The next VIP level that allows more purchases and how many more, from the shipped rows (one more
 	// every five levels); the top level keeps its own limit; an unknown kind gives nothing.
 	[Fact]
 	public void NextVipLevelForMorePurchases()
@@ -110,7 +110,7 @@ public class VipTests
 		new VipBuyData().Initialize();
 	}
 
-	// Job 5: the VIP shop asks for its goods when shown and lists them with their reward and price; a good's buy
+	// The VIP shop asks for its goods when shown and lists them with their reward and price; a good's buy
 	// sends its slot and the reply marks it sold; the refresh count shows.
 	[Fact]
 	public void VipShopListsItsGoodsAndBuysOne()
@@ -147,7 +147,7 @@ public class VipTests
 		GlobalData.VipShopMng.VipShopDic.Clear();
 	}
 
-	// Jobs 26 and 28: the pyramid's map reply lists the pyramids and chests; an opened chest is marked taken;
+	// The pyramid's map reply lists the pyramids and chests; an opened chest is marked taken;
 	// a refused chest shows its error and changes nothing.
 	[Fact]
 	public void PyramidMapAndChests()
@@ -174,7 +174,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 17 and 18: the mining screen asks for its info and shows the tries left; entering goes through the
+	// The mining screen asks for its info and shows the tries left; entering goes through the
 	// lineup, whose start sends the battle request; a cooldown shuts the entry, a refused info only tips.
 	[Fact]
 	public void ScoopDiamondShowsTriesAndEntersTheBattle()
@@ -216,7 +216,7 @@ public class VipTests
 		return new listEmail { id = id, title = "T" + id, content = "C" + id, from = "GM", date = date, state = state };
 	}
 
-	// Jobs 13-16: the mailbox lists the mails (new first, an old one dated red); opening a new mail shows it and
+	// The mailbox lists the mails (new first, an old one dated red); opening a new mail shows it and
 	// marks it read; the read button deletes it; a pushed mail adds a row and drops the one the box gave up.
 	[Fact]
 	public void MailboxListsReadsDeletesAndTakesPushes()
@@ -263,7 +263,7 @@ public class VipTests
 		}
 	}
 
-	// Job 1 (data layer): the shop's reply fills the recharge total and the
+	// Data layer: the shop's reply fills the recharge total and the
 	// goods bought and fires SHOP_DATA; the offers come from the recharge table; a refused reply only tips.
 	[Fact]
 	public void ShopReplyFillsTheShopData()
@@ -302,7 +302,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 9, 11 and 12 (data layer): the escort's reply
+	// Data layer: the escort's reply
 	// lists the routes and attempts; a won battle marks its route passed; a refused sweep only tips.
 	[Fact]
 	public void EscortRoutesResultAndRefusedSweep()
@@ -339,7 +339,7 @@ public class VipTests
 		GlobalData.OutputDataMng.InitData();
 	}
 
-	// Jobs 1-4: the shop asks for its data and lists the shown offers under the VIP progress; an offer's tap pays
+	// The shop asks for its data and lists the shown offers under the VIP progress; an offer's tap pays
 	// through the billing stand-in, which answers unpaid; the VIP button opens the VIP screen, which asks for the
 	// waiting gifts and claims one; the server's VIP pushes (at the start and on an upgrade) set the level and the
 	// recharge toward the next, which the shop's progress shows.
@@ -393,7 +393,7 @@ public class VipTests
 		}
 	}
 
-	// Job 19: the mining result shows the damage, its share of the boss's health and one cell a reward.
+	// The mining result shows the damage, its share of the boss's health and one cell a reward.
 	[Fact]
 	public void ScoopDiamondResultShowsDamageShareAndRewards()
 	{
@@ -418,7 +418,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 22 and 23, opened from the home screen's card shop, on the shipped trophy row of card 1001 and its star levels: the exchange slot shows the
+	// Opened from the home screen's card shop, on the shipped trophy row of card 1001 and its star levels: the exchange slot shows the
 	// card's fragment progress; short of trophies the exchange only tips, with enough it sends the request; the
 	// card opens its preview; the fragments that the exchange adds show in the open window, and a click on its mask
 	// closes it.
@@ -452,7 +452,7 @@ public class VipTests
 		GlobalData.PlayerVo.GetCardsList().Clear();
 	}
 
-	// Jobs 24 and 25: a box's tap asks the server, whose index picks the box that opens (the others turn over
+	// A box's tap asks the server, whose index picks the box that opens (the others turn over
 	// later); take-all short of diamonds asks to recharge, with enough it sends the request and the boxes go.
 	[Fact]
 	public void ExchangeBoxesOpenOneAndTakeAll()
@@ -494,7 +494,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 26-28: the pyramid map shows the pyramids and chests; a closed chest previews its rewards, a ready one
+	// The pyramid map shows the pyramids and chests; a closed chest previews its rewards, a ready one
 	// opens and the map refreshes; an open pyramid goes through the lineup, whose start sends the challenge; the
 	// challenge's refusal shows its error.
 	[Fact]
@@ -550,7 +550,7 @@ public class VipTests
 		return routes;
 	}
 
-	// Jobs 9 and 10: the escort screen asks for the routes and shows the attempts left, the first route chosen
+	// The escort screen asks for the routes and shows the attempts left, the first route chosen
 	// with its rewards; a tap on a locked route still chooses it.
 	[Fact]
 	public void EscortScreenShowsRoutesAndChoosesOne()
@@ -581,7 +581,7 @@ public class VipTests
 		}
 	}
 
-	// Jobs 11 and 12: with the first route passed, escorting goes through the lineup, whose start sends the
+	// With the first route passed, escorting goes through the lineup, whose start sends the
 	// chosen route; the sweep's reply opens the sweep result and sets attempts and cooldown; the cooldown refuses the next sweep.
 	[Fact]
 	public void EscortStartsTheBattleAndSweepsTheChosenRoute()
