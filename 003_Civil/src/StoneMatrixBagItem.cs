@@ -110,18 +110,18 @@ public class StoneMatrixBagItem : BaseItem
 
         spriteIcon.spriteName = stonebg;
 
-        // attributes must hold at least three underscore-separated parts: stat key, value and
-        // percent flag, or indexing throws.
+        // attributes must hold at least three underscore-separated parts: stat key, percent flag
+        // and value, or indexing throws.
         string[] tmp = attriData.attributes.Split('_');
         string attri = tmp[0];
-        string attr_value = tmp[1];
-        string ispercent = tmp[2];
+        string ispercent = tmp[1];
+        string attr_value = tmp[2];
 
         string stoneicon = RemarkSprite(fuhaokaitou, attri);
         spriteIconFuHao.spriteName = stoneicon;
 		
         // Argument order matches the three-parameter GetDesc: value then flag.
-        string desc = GetDesc(attri, ispercent, attr_value);
+        string desc = GetDesc(attri, attr_value, ispercent);
         lblMiaoShu.text = attriData.name;
         lblValue.text = desc;
     }
@@ -296,7 +296,7 @@ public class StoneMatrixBagItem : BaseItem
     }
 
     /// <summary>
-    /// The name four-argument overload passes attr_value and ispercent in the opposite order to how
+    /// The name four-argument overload passes attr_value and ispercent in the same order as
     /// SetSpriteData calls the three-argument one.
     /// </summary>
     public static string GetDesc(string attri, string attr_value, string ispercent, string name)
