@@ -98,16 +98,16 @@ public class StoneMatrixInfoTip : ScriptBehaviour
         string remark = string.Empty;
         string sprite = StoneMatrixBagItem.BgSprite(attriData.level, attriData.runeType, out remark);
         icon.spriteName = sprite;
-        // attributes must have at least three '_'-separated parts: type, count, then mod.
+        // attributes must have at least three '_'-separated parts: type, percent flag, then mod (the value).
         string[] nums = attriData.attributes.Split('_');
         string stype = nums[0];
-        string bablistCounts = nums[1];
+        string ispercent = nums[1];
         string mod = nums[2];
         string iSprite = StoneMatrixBagItem.RemarkSprite(remark, stype);
         iconFuHao.spriteName = iSprite;
         // Rune type 0 icons are moved down by 4 units.
         iconFuHao.transform.localPosition = new Vector3(0, attriData.runeType == 0 ? -4 : 0, 0);
-        string desc = StoneMatrixBagItem.GetDesc(stype, mod, bablistCounts);
+        string desc = StoneMatrixBagItem.GetDesc(stype, mod, ispercent);
         labelAttrTitle.text = attriData.name;
         labelAttr.text = desc;
         labelLevel.text = attriData.level.ToString();
