@@ -64,26 +64,26 @@ public class OutputDataBaseVO {
 	/// </summary>
 	public void XmlData(string data)
     {
-        string[] array = data.Split(new char[] { ':' }, StringSplitOptions.None);
-        this.outputid = int.Parse(array[0]);
-        int num = int.Parse(array[1]);
-        if (num == 1)
+        string[] parts = data.Split(new char[] { ':' }, StringSplitOptions.None);
+        this.outputid = int.Parse(parts[0]);
+        int typeCode = int.Parse(parts[1]);
+        if (typeCode == 1)
         {
             this.itemType = OutputType.ITEM;
         }
-        else if (num == 2)
+        else if (typeCode == 2)
         {
             this.itemType = OutputType.CARD;
         }
-        int num2 = int.Parse(array[2]);
-        int num3 = int.Parse(array[3]);
-        if (num2 != num3)
+        int minCount = int.Parse(parts[2]);
+        int maxCount = int.Parse(parts[3]);
+        if (minCount != maxCount)
         {
-            this.number = (num2 + "-" + num3).ToString();
+            this.number = (minCount + "-" + maxCount).ToString();
         }
         else
         {
-            this.number = array[2].Equals("0") ? string.Empty : array[2];
+            this.number = parts[2].Equals("0") ? string.Empty : parts[2];
         }
         // The return value is thrown away. This call is made only so that quality is filled in
         // right after parsing.

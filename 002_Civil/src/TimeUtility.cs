@@ -18,21 +18,21 @@ public class TimeUtility
         // Tr is in milliseconds. Example: 3723000 is 0 days, 1 hour, 2 minutes, 3 seconds. Type 3
         // prints "01:02:03", type 2 prints "02:03" and type 1 prints "3". Days are never printed,
         // and any other type returns an empty string.
-        long num = Tr / 86400000;//一天的额毫秒=（1000*60*60*24）=86400000
-        long num2 = (Tr - num * 86400000) / 3600000;//小时=天一共=时+分+秒  所以要减去剩余的秒，在除以一小时剩余的秒
-        long num3 = ((Tr - num * 86400000) - num2 * 3600000) / 60000;//分
-        long num4 = (((Tr - num * 86400000) - num2 * 3600000) - num3 * 60000) / 1000;//秒
+        long days = Tr / 86400000;//一天的额毫秒=（1000*60*60*24）=86400000
+        long hours = (Tr - days * 86400000) / 3600000;//小时=天一共=时+分+秒  所以要减去剩余的秒，在除以一小时剩余的秒
+        long minutes = ((Tr - days * 86400000) - hours * 3600000) / 60000;//分
+        long seconds = (((Tr - days * 86400000) - hours * 3600000) - minutes * 60000) / 1000;//秒
         if (type == 1)
         {
-            str = num4.ToString();
+            str = seconds.ToString();
         }
         else if (type == 2)
         {
-            str = ((num3 > 9) ? num3.ToString() : ("0" + num3)) + ":" + ((num4 > 9) ? num4.ToString() : ("0" + num4));
+            str = ((minutes > 9) ? minutes.ToString() : ("0" + minutes)) + ":" + ((seconds > 9) ? seconds.ToString() : ("0" + seconds));
         }
         else if (type == 3)
         {
-            str = ((num2 > 9) ? num2.ToString() : ("0" + num2)) + ":" + ((num3 > 9) ? num3.ToString() : ("0" + num3)) + ":" + ((num4 > 9) ? num4.ToString() : ("0" + num4));
+            str = ((hours > 9) ? hours.ToString() : ("0" + hours)) + ":" + ((minutes > 9) ? minutes.ToString() : ("0" + minutes)) + ":" + ((seconds > 9) ? seconds.ToString() : ("0" + seconds));
         }
         return str;
     }

@@ -173,9 +173,9 @@ public class CityWarSiegePanel : JallavanDialogBase
         // falls short.
         bool shortage = ownitemnum < consumeItemStruct.number;
 
-        int num = consumeItemStruct.number;
-        costNumstr = num.ToString();
-        if (num >= 10000)
+        int costCount = consumeItemStruct.number;
+        costNumstr = costCount.ToString();
+        if (costCount >= 10000)
         {
             // Counts of 10000 or more are shown in units of ten thousand with integer division, so
             // 25300 shows as 2 plus the unit suffix and the remainder is dropped.
@@ -228,8 +228,8 @@ public class CityWarSiegePanel : JallavanDialogBase
                 return;
             }
 
-            int num = GlobalData.CitySystemVo.GetDefendNum();
-            if (num == 0)
+            int defendCount = GlobalData.CitySystemVo.GetDefendNum();
+            if (defendCount == 0)
             {
                 ApplicationGlobal.tooltip.TooltipErrorMessage(LS.Str("ex_c_city_war_ui_desc_53"));
                 return;
@@ -258,9 +258,9 @@ public class CityWarSiegePanel : JallavanDialogBase
         }
         // consumeItemStruct is set by OnConsumeBuy, which SetHoldData calls before the panel can
         // be used, so it must run before any fight click.
-        int num2 = GlobalData.ItemDataMng.GetItemNumByModelId(consumeItemStruct.item_model_id);
+        int ownedCount = GlobalData.ItemDataMng.GetItemNumByModelId(consumeItemStruct.item_model_id);
 
-        if (listStrategos.Count > 0 && num2 >= consumeItemStruct.number)
+        if (listStrategos.Count > 0 && ownedCount >= consumeItemStruct.number)
         {
             // The siege request is deferred: the lineup panel later calls Fight through
             // StartFightFun, which sends the attack and closes this panel.
@@ -272,9 +272,9 @@ public class CityWarSiegePanel : JallavanDialogBase
             panel.SetPanelInCityWarSiege(listStrategos);
 
         }
-        else if (num2 < consumeItemStruct.number)
+        else if (ownedCount < consumeItemStruct.number)
         {
-            int buyNum = consumeItemStruct.number - num2;
+            int buyNum = consumeItemStruct.number - ownedCount;
             // The shortfall is bought in whole packs of size price, rounding up: shortfall 250
             // with price 100 gives 3 packs, 300 total.
             int payNum = (int)System.Math.Ceiling(buyNum * 1.0f / price);
@@ -484,10 +484,10 @@ public class CityWarSiegePanel : JallavanDialogBase
 
             if (CurStrongholdType == CityWarStrongholdType.PALACE)
             {
-                int num = GlobalData.CitySystemVo.GetDefendNum();
-                // On a palace the last num icons are darkened and framed, num being the player's
-                // defend count.
-                if (i >= imax - num)
+                int defendCount = GlobalData.CitySystemVo.GetDefendNum();
+                // On a palace the last defendCount icons are darkened and framed, defendCount being
+                // the player's defend count.
+                if (i >= imax - defendCount)
                 {
                     frame.gameObject.SetActive(true);
                     flag.color = Color.black;

@@ -109,7 +109,7 @@ public class NoviceRaidersPanel : JallavanDialogBase
         }
         // First tab sits at y=250 and each next tab is tabHeight lower, e.g. tab 3 at 250 - 2*82 =
         // 86.
-        float num = 250f;
+        float tabY = 250f;
         Dictionary<int, NoviceRaidersTab>.Enumerator enumerator2 = tabDic.GetEnumerator();
         while (enumerator2.MoveNext())
         {
@@ -118,28 +118,28 @@ public class NoviceRaidersPanel : JallavanDialogBase
             // The button name carries the tab key; OnClickTab parses it back, so names must stay
             // "tab" or "tab_sub".
             go.name = enumerator2.Current.Key.ToString();
-            go.transform.localPosition = new Vector3(0f, num, 0f);
+            go.transform.localPosition = new Vector3(0f, tabY, 0f);
             go.transform.FindChild("Label").GetComponent<UILabel>().text = LS.Str("ex_c_NoviceRaiders_tab_" + enumerator2.Current.Key);
             UIEventListener.Get(go).onClick = OnClickTab;
             enumerator2.Current.Value.TabGo = go;
             UpdateTabArrows(go, enumerator2.Current.Value);
             List<int> subData = enumerator2.Current.Value.subData;
             // Sub-tabs start 70 below their parent and step down by tabSubHeight: -70, -130, -190.
-            float num2 = -70f;
+            float subTabY = -70f;
             for (int i = 0; i < subData.Count; i++)
             {
                 if (subData[i] != 0)
                 {
                     GameObject gameObject = NGUITools.AddChild(go.transform.FindChild("SubTab").gameObject, tabSubBtn);
                     gameObject.name = go.name + "_" + subData[i];
-                    gameObject.transform.localPosition = new Vector3(0f, num2, 0f);
+                    gameObject.transform.localPosition = new Vector3(0f, subTabY, 0f);
                     gameObject.transform.FindChild("Label").GetComponent<UILabel>().text = LS.Str("ex_c_NoviceRaiders_tab_" + enumerator2.Current.Key + "_sub_" + subData[i]);
                     UIEventListener.Get(gameObject).onClick = OnClickTab;
                     enumerator2.Current.Value.subGo.Add(gameObject);
-                    num2 -= tabSubHeight;
+                    subTabY -= tabSubHeight;
                 }
             }
-            num -= tabHeight;
+            tabY -= tabHeight;
         }
     }
 
@@ -149,33 +149,33 @@ public class NoviceRaidersPanel : JallavanDialogBase
     /// </summary>
     private void OnClickTab(GameObject go)
     {
-        string[] array = go.name.Split('_');
-        if (array.Length >= 0)
+        string[] nameParts = go.name.Split('_');
+        if (nameParts.Length >= 0)
         {
-            int num = int.Parse(array[0]);
+            int tabIndex = int.Parse(nameParts[0]);
             // Old selection is cleared before curTab/curSubTab are replaced, so the previous
             // toggles are switched off.
             ResetTabSprite(false);
-            curTab = tabDic[num].TabGo;
+            curTab = tabDic[tabIndex].TabGo;
             // A top-level click points curSubTab at the hidden template so no real sub-tab stays
             // highlighted.
-            curSubTab = ((array.Length <= 1) ? tabSubBtn : go);
+            curSubTab = ((nameParts.Length <= 1) ? tabSubBtn : go);
             ResetTabSprite(true);
             // Only top-level clicks expand or collapse; sub-tab clicks leave the layout as is.
-            if (array.Length <= 1)
+            if (nameParts.Length <= 1)
             {
-                UpdatePos(num, go.transform.localPosition.y);
-                UpdateTabArrows(go, tabDic[num]);
+                UpdatePos(tabIndex, go.transform.localPosition.y);
+                UpdateTabArrows(go, tabDic[tabIndex]);
             }
             DeletConent();
-            switch ((TabType)int.Parse(array[0]))
+            switch ((TabType)int.Parse(nameParts[0]))
             {
                 case TabType.QAndA:
                     SetQAndAData();
                     break;
                 case TabType.ResourcesObtain:
                     // Clicking the tab header itself shows sub-tab 1.
-                    SetResourcesObtainData(num, (array.Length <= 1) ? 1 : int.Parse(array[1]));
+                    SetResourcesObtainData(tabIndex, (nameParts.Length <= 1) ? 1 : int.Parse(nameParts[1]));
                     break;
             }
             // Zero bounds plus ResetPosition scroll the new content back to its top.
@@ -261,7 +261,7 @@ public class NoviceRaidersPanel : JallavanDialogBase
         desList.Clear();
         // Entries are stacked by their measured label heights plus 50 spacing, so MakePixelPerfect
         // must run first to size the labels.
-        float num = -20f;
+        float entryY = -20f;
         for (int i = 0; i < list.Count; i++)
         {
             GameObject gameObject = NGUITools.AddChild(contentListC.gameObject, original);
@@ -275,8 +275,8 @@ public class NoviceRaidersPanel : JallavanDialogBase
             component.MakePixelPerfect();
             component2.MakePixelPerfect();
             desList.Add(gameObject);
-            gameObject.transform.localPosition = new Vector3(0f, num, 0f);
-            num -= (float)(component.height + component2.height + 50);
+            gameObject.transform.localPosition = new Vector3(0f, entryY, 0f);
+            entryY -= (float)(component.height + component2.height + 50);
         }
     }
 

@@ -20,18 +20,18 @@ public class OutputGoToItem : MonoBehaviour
 	{
 		// mList must hold at least one entry; the heading comes from the first one.
 		this.labelName.text = mList[0].function_name;
-		int num = 3;
-		int num2 = this.list_place.Count;
-		int num3 = mList.Count;
-		if (num3 > num)
+		int maxRows = 3;
+		int existingRows = this.list_place.Count;
+		int targetRows = mList.Count;
+		if (targetRows > maxRows)
 		{
-			num3 = num;
+			targetRows = maxRows;
 		}
-		if (num3 > num2)
+		if (targetRows > existingRows)
 		{
 			GameObject gameObject = null;
 			OutputGoToPlace outputGoToPlace = null;
-			for (int i = num2; i < num3; i++)
+			for (int i = existingRows; i < targetRows; i++)
 			{
 				// The hidden "GoToItem" child of the grid is the template, so each copy is
 				// switched on after it is cloned.
@@ -44,13 +44,13 @@ public class OutputGoToItem : MonoBehaviour
 		}
 		else
 		{
-			for (int j = num3; j < num2; j++)
+			for (int j = targetRows; j < existingRows; j++)
 			{
 				// Destroy only takes effect at the end of the frame, so the rows are also taken
 				// out of the list right away to keep indices in step with mList.
 				UnityEngine.Object.Destroy(this.list_place[j].gameObject);
 			}
-			this.list_place.RemoveRange(num3, num2 - num3);
+			this.list_place.RemoveRange(targetRows, existingRows - targetRows);
 		}
 		int count = this.list_place.Count;
 		for (int k = 0; k < count; k++)

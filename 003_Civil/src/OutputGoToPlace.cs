@@ -103,16 +103,16 @@ public class OutputGoToPlace : MonoBehaviour
 	/// </summary>
 	private void JumpShop(int functionId)
 	{
-		int num = functionId;
-		if (num != 3)
+		int shopFunctionId = functionId;
+		if (shopFunctionId != 3)
 		{
-			if (num != 34)
+			if (shopFunctionId != 34)
 			{
-				if (num != 43)
+				if (shopFunctionId != 43)
 				{
-					if (num != 50)
+					if (shopFunctionId != 50)
 					{
-						if (num == 62)
+						if (shopFunctionId == 62)
 						{
 							WindowQueueManager.Instance.Goto(WindowSourceType.HappyShop, null);
 						}
@@ -150,10 +150,10 @@ public class OutputGoToPlace : MonoBehaviour
 	/// </summary>
 	public static void JumptoOther(int tmpName)
 	{
-		int num = tmpName;
-		if (num != 14)
+		int otherFunctionId = tmpName;
+		if (otherFunctionId != 14)
 		{
-			if (num == 19)
+			if (otherFunctionId == 19)
 			{
 				WindowQueueManager.Instance.Goto(WindowSourceType.StarSystem, null);
 			}
@@ -170,20 +170,20 @@ public class OutputGoToPlace : MonoBehaviour
 	/// </summary>
 	private void JumpRelicFuBen(int jumpId)
 	{
-		int num = jumpId;
-		switch (num)
+		int relicFunctionId = jumpId;
+		switch (relicFunctionId)
 		{
 		case 55:
 			WindowQueueManager.Instance.Goto(WindowSourceType.TrinityGhostRoom, null);
 			break;
 		default:
-			switch (num)
+			switch (relicFunctionId)
 			{
 			case 61:
 				WindowQueueManager.Instance.Goto(WindowSourceType.FightingMonster, null);
 				break;
 			default:
-				switch (num)
+				switch (relicFunctionId)
 				{
 				case 65:
 					WindowQueueManager.Instance.Goto(WindowSourceType.MayaLandDreamlandFuben, null);
@@ -380,16 +380,16 @@ public class OutputGoToPlace : MonoBehaviour
 		{
 		case 1:
 		{
-			int num = functionId;
-			if (num != 3)
+			int shopFunctionId = functionId;
+			if (shopFunctionId != 3)
 			{
-				if (num != 34)
+				if (shopFunctionId != 34)
 				{
-					if (num != 43)
+					if (shopFunctionId != 43)
 					{
-						if (num != 50)
+						if (shopFunctionId != 50)
 						{
-							if (num == 62)
+							if (shopFunctionId == 62)
 							{
 								tips = GlobalData.FunctionOpenVO.NotOpenTips(EFunctions.HAPPY_SHOP);
 							}
@@ -486,20 +486,20 @@ public class OutputGoToPlace : MonoBehaviour
 			break;
 		case 8:
 		{
-			int num2 = functionId;
-			switch (num2)
+			int relicFunctionId = functionId;
+			switch (relicFunctionId)
 			{
 			case 55:
 				tips = GlobalData.FunctionOpenVO.NotOpenTips(EFunctions.PHANTOM);
 				break;
 			default:
-				switch (num2)
+				switch (relicFunctionId)
 				{
 				case 61:
 					tips = GlobalData.FunctionOpenVO.NotOpenTips(EFunctions.MONSTER);
 					break;
 				default:
-					switch (num2)
+					switch (relicFunctionId)
 					{
 					case 65:
 						tips = GlobalData.FunctionOpenVO.NotOpenTips(EFunctions.MAYACRAZY);

@@ -47,18 +47,18 @@ public class OutputGotoPanel : JallavanDialogBase
 		int quality = itemData.quality;
 		string spriteName = Util.Instance.GetArmFrameSpriteNameByQualityType((byte)quality, 13);
 		this.sprite_Quality.spriteName = spriteName;
-		string text = string.Empty;
-		string spriteName2 = StoneMatrixBagItem.BgSprite(data.level, data.runeType, out text);
+		string remarkPrefix = string.Empty;
+		string spriteName2 = StoneMatrixBagItem.BgSprite(data.level, data.runeType, out remarkPrefix);
 		SpriteProxy.SetSpriteProxy(this.sprite_icon, 4);
 		this.sprite_icon.spriteName = spriteName2;
 		// Only the first '_' part of attributes is used, for the rune remark sprite.
-		string[] array = data.attributes.Split(new char[]
+		string[] attributeParts = data.attributes.Split(new char[]
 		{
 			'_'
 		});
-		string ramarkQ = array[0];
+		string ramarkQ = attributeParts[0];
 		NGUITools.SetActive(this.sprite_icon2.gameObject, true);
-		this.sprite_icon2.spriteName = StoneMatrixBagItem.RemarkSprite(text, ramarkQ);
+		this.sprite_icon2.spriteName = StoneMatrixBagItem.RemarkSprite(remarkPrefix, ramarkQ);
 		int itemNumByModelId = GlobalData.ItemDataMng.GetItemNumByModelId(itemId);
 		this.UpdateOutput(itemId, itemNumByModelId.ToString());
 	}
@@ -92,13 +92,13 @@ public class OutputGotoPanel : JallavanDialogBase
 		// that is not a number, and a zero denominator gives infinity or NaN, not an exception.
 		if (content.Contains("/"))
 		{
-			string[] array = content.Split(new char[]
+			string[] progressParts = content.Split(new char[]
 			{
 				'/'
 			});
-			int num = int.Parse(array[0]);
-			int num2 = int.Parse(array[1]);
-			this.progress_bar.value = (float)num * 1f / (float)num2;
+			int current = int.Parse(progressParts[0]);
+			int total = int.Parse(progressParts[1]);
+			this.progress_bar.value = (float)current * 1f / (float)total;
 		}
 		else
 		{
@@ -136,12 +136,12 @@ public class OutputGotoPanel : JallavanDialogBase
 				int count2 = goToTypeList.Count;
 				while (j < count2)
 				{
-					bool flag = GlobalData.CruciataVO.GetFrotById(goToTypeList[j].target_id).state != FortState.LOCK;
+					bool fortUnlocked = GlobalData.CruciataVO.GetFrotById(goToTypeList[j].target_id).state != FortState.LOCK;
 					if (list.Count < 3)
 					{
 						list.Add(goToTypeList[j]);
 					}
-					else if (flag)
+					else if (fortUnlocked)
 					{
 						list[0] = list[1];
 						list[1] = list[2];

@@ -32,33 +32,33 @@ public class OutputManager
 		gameObject.name = "OutputContainer";
 		gameObject.transform.localScale = Vector3.one;
 		OutputDataVO newOutPut = this.datamanager.GetNewOutPut(id);
-		int num = newOutPut.NewOwnLists.Count;
+		int count = newOutPut.NewOwnLists.Count;
 		// A maxCount of zero or below means no limit; a positive value trims the list, so 5
 		// entries with maxCount 3 give 3 icons.
-		if (num > maxCount && maxCount > 0)
+		if (count > maxCount && maxCount > 0)
 		{
-			num = maxCount;
+			count = maxCount;
 		}
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < count; i++)
 		{
-			GameObject gameObject2 = CivilCommonItem.AddCommonItem(gameObject, new Vector2(0f, 0f));
-			gameObject2.name = i.ToString();
-			gameObject2.AddComponent<OutputItemControl>();
-			OutputItemControl component = gameObject2.GetComponent<OutputItemControl>();
+			GameObject itemObject = CivilCommonItem.AddCommonItem(gameObject, new Vector2(0f, 0f));
+			itemObject.name = i.ToString();
+			itemObject.AddComponent<OutputItemControl>();
+			OutputItemControl component = itemObject.GetComponent<OutputItemControl>();
 			if (isHorizotal)
 			{
 				// Offsets grow from zero, so with spacex 120 the icons sit at x = 0, 120, 240 and
 				// the row extends right from the container origin rather than being centred.
-				gameObject2.transform.localPosition = new Vector3((float)(spacex * i), 0f);
+				itemObject.transform.localPosition = new Vector3((float)(spacex * i), 0f);
 			}
 			else
 			{
-				gameObject2.transform.localPosition = new Vector3(0f, (float)(spacey * i));
+				itemObject.transform.localPosition = new Vector3(0f, (float)(spacey * i));
 			}
 			// Assigning transform.parent keeps world position, so the local position set just
 			// above is only kept as written while the new container sits at the world origin with
 			// unit scale.
-			gameObject2.transform.parent = gameObject.transform;
+			itemObject.transform.parent = gameObject.transform;
 			component.SetData(newOutPut.NewOwnLists[i]);
 		}
 		return gameObject;
@@ -75,36 +75,36 @@ public class OutputManager
 		gameObject.name = "OutputContainer";
 		gameObject.transform.localScale = Vector3.one;
 		OutputDataVO newOutPut = this.datamanager.GetNewOutPut(id);
-		int num = newOutPut.NewOwnLists.Count;
-		if (num > maxCount && maxCount > 0)
+		int count = newOutPut.NewOwnLists.Count;
+		if (count > maxCount && maxCount > 0)
 		{
-			num = maxCount;
+			count = maxCount;
 		}
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < count; i++)
 		{
-			GameObject gameObject2 = CivilCommonItem.AddCommonItem(gameObject, new Vector2(0f, 0f));
-			gameObject2.name = i.ToString();
-			gameObject2.AddComponent<OutputItemControl>();
-			UILabel component = gameObject2.transform.Find("CommonItem/Label_Num").GetComponent<UILabel>();
+			GameObject itemObject = CivilCommonItem.AddCommonItem(gameObject, new Vector2(0f, 0f));
+			itemObject.name = i.ToString();
+			itemObject.AddComponent<OutputItemControl>();
+			UILabel component = itemObject.transform.Find("CommonItem/Label_Num").GetComponent<UILabel>();
 			component.pivot = UIWidget.Pivot.Left;
 			component.transform.localPosition = v;
 			component.transform.localScale = Vector3.one * 2.5f;
-			OutputItemControl component2 = gameObject2.GetComponent<OutputItemControl>();
+			OutputItemControl component2 = itemObject.GetComponent<OutputItemControl>();
 			if (isHorizotal)
 			{
-				gameObject2.transform.localPosition = new Vector3((float)(spacex * i), 0f);
+				itemObject.transform.localPosition = new Vector3((float)(spacex * i), 0f);
 			}
 			else
 			{
-				gameObject2.transform.localPosition = new Vector3(0f, (float)(spacey * i));
+				itemObject.transform.localPosition = new Vector3(0f, (float)(spacey * i));
 			}
 			// A single item is placed at (0, 55) instead of the origin, overriding the spacing
 			// layout.
-			if (num == 1)
+			if (count == 1)
 			{
-				gameObject2.transform.localPosition = new Vector3(0f, 55f, 0f);
+				itemObject.transform.localPosition = new Vector3(0f, 55f, 0f);
 			}
-			gameObject2.transform.parent = gameObject.transform;
+			itemObject.transform.parent = gameObject.transform;
 			component2.SetData(newOutPut.NewOwnLists[i]);
 		}
 		return gameObject;
@@ -123,28 +123,28 @@ public class OutputManager
 		gameObject.transform.localScale = Vector3.one;
 		gameObject.transform.localPosition = Vector3.zero;
 		OutputDataVO newOutPut = this.datamanager.GetNewOutPut(id);
-		int num = newOutPut.NewOwnLists.Count;
+		int count = newOutPut.NewOwnLists.Count;
 		// The default maxCount of -1 means no limit; only a positive value trims.
-		if (num > maxCount && maxCount > 0)
+		if (count > maxCount && maxCount > 0)
 		{
-			num = maxCount;
+			count = maxCount;
 		}
 		// Half the span in slots, used to centre the row: for 3 items it is 1, so the offsets are
 		// -120, 0 and 120 with spacing 120; for 4 items it is 1.5, giving -180, -60, 60 and 180.
-		float num2 = ((float)num - 1f) / 2f;
-		for (int i = 0; i < num; i++)
+		float halfSpan = ((float)count - 1f) / 2f;
+		for (int i = 0; i < count; i++)
 		{
-			GameObject gameObject2 = ResourceLoader.Instantiate("Prefabs/Common/OutputItemSprite", gameObject);
-			OutputItemControl component = gameObject2.GetComponent<OutputItemControl>();
+			GameObject itemObject = ResourceLoader.Instantiate("Prefabs/Common/OutputItemSprite", gameObject);
+			OutputItemControl component = itemObject.GetComponent<OutputItemControl>();
 			if (isHorizotal)
 			{
-				gameObject2.transform.localPosition = ((!isCenter) ? new Vector3((float)(spacex * i), 0f) : new Vector3((float)spacex * ((float)i - num2), 0f));
+				itemObject.transform.localPosition = ((!isCenter) ? new Vector3((float)(spacex * i), 0f) : new Vector3((float)spacex * ((float)i - halfSpan), 0f));
 			}
 			else
 			{
-				gameObject2.transform.localPosition = ((!isCenter) ? new Vector3(0f, (float)(spacey * i)) : new Vector3(0f, (float)spacey * ((float)i - num2)));
+				itemObject.transform.localPosition = ((!isCenter) ? new Vector3(0f, (float)(spacey * i)) : new Vector3(0f, (float)spacey * ((float)i - halfSpan)));
 			}
-			gameObject2.transform.parent = gameObject.transform;
+			itemObject.transform.parent = gameObject.transform;
 			component.SetData(newOutPut.NewOwnLists[i]);
 		}
 		return gameObject;
@@ -166,10 +166,10 @@ public class OutputManager
 		int count = newOutPut.NewOwnLists.Count;
 		for (int i = 0; i < count; i++)
 		{
-			GameObject gameObject2 = ResourceLoader.Instantiate("Prefabs/Common/OutputItemSprite", gameObject);
-			OutputItemControl component = gameObject2.GetComponent<OutputItemControl>();
-			gameObject2.transform.localPosition = new Vector3((float)(spacex * i), 0f, 0f);
-			gameObject2.transform.parent = gameObject.transform;
+			GameObject itemObject = ResourceLoader.Instantiate("Prefabs/Common/OutputItemSprite", gameObject);
+			OutputItemControl component = itemObject.GetComponent<OutputItemControl>();
+			itemObject.transform.localPosition = new Vector3((float)(spacex * i), 0f, 0f);
+			itemObject.transform.parent = gameObject.transform;
 			component.SetData(newOutPut.NewOwnLists[i]);
 		}
 		return gameObject;
@@ -186,10 +186,10 @@ public class OutputManager
 		// other entries compare as equal.
 		outputData.NewOwnLists.Sort(delegate(OutputDataBaseVO x, OutputDataBaseVO y)
 		{
-			int num = ((x.ItemType != OutputType.ITEM) ? 0 : 1).CompareTo((y.ItemType != OutputType.ITEM) ? 0 : 1);
-			if (num != 0)
+			int typeOrder = ((x.ItemType != OutputType.ITEM) ? 0 : 1).CompareTo((y.ItemType != OutputType.ITEM) ? 0 : 1);
+			if (typeOrder != 0)
 			{
-				return num;
+				return typeOrder;
 			}
 			if (x.ItemType == OutputType.ITEM)
 			{
