@@ -71,14 +71,16 @@ public class CityWarTests
 	static void Ok() => UICamera.Click(ApplicationGlobal.alert.Find("Button_Ok") as GameObject);
 
 	// The city's flag, stronghold and defenders (own player listed first), the
-	// protection countdown; a pushed newcomer joins the defenders; tapping another defender opens private chat;
+	// protection countdown; the stronghold's attacker from the player's gang shows blue, from the list and from a
+	// pushed attack; a pushed newcomer joins the defenders; tapping another defender opens private chat;
 	// a face picked from the quick chat bar (the shipped siege face) shows in its bubble; the horn is sent once
 	// confirmed; back leaves the city.
 	[Fact]
 	public void EnterACityFollowItsPushesAndLeave()
 	{
 		long end = TimeManager.Instance.ServerTimeNow + 3_600_900;
-		GameSession.Run(new[] { HoldInfo + " protectTime=" + end, "on 20106311 20106312 modelId=5" }, server =>
+		string attack = " cityStrongholdList[0].isFire=1 cityStrongholdList[0].attackName=Zed cityStrongholdList[0].attackId=8 cityStrongholdList[0].attackGangId=2";
+		GameSession.Run(new[] { HoldInfo + " protectTime=" + end + attack, "on 20106311 20106312 modelId=5" }, server =>
 		{
 			var sent = new ConcurrentQueue<byte[]>();
 			var panel = Enter(sent, server);
@@ -91,6 +93,10 @@ public class CityWarTests
 			Assert.Equal(new Vector3(100, 50, 0), hold.transform.localPosition);
 			Assert.Contains("Bob", Text(hold, "lblPlayerName"));
 			Assert.Equal(new[] { "[00ff00]Me[-]", "[ffffff]Bob[-]" }, panel.GetComponentsInChildren<CityWarDefenseItem>().Select(d => Text(d, "lblName")));
+
+			Assert.Equal("[00b4ff]Zed[-]", Text(hold, "lblAttack"));
+			TowerTests.Deliver(new C3036_GC_CITY_PUSH_ATTACK_INFO { strongholdId = 5, isAttack = 1, attackName = "Ann", attackId = 10, attackGangId = 2 });
+			Assert.Equal("[00b4ff]Ann[-]", Text(hold, "lblAttack"));
 
 			TowerTests.Deliver(new C3036_GC_PUSH_CITY_ADD_PLAYER { playerId = 8, name = "Cid" });
 			var defenders = panel.GetComponentsInChildren<CityWarDefenseItem>();

@@ -821,7 +821,7 @@ public class CityWarStrongHoldVo
         gangName = data.gangName;
         gangIcon = data.gangIcon;
         attackId = data.attackId;
-        attackGangId = data.attackId;
+        attackGangId = data.attackGangId;
     }
 
     public void SetData(C3036_GC_CITY_PUSH_STRONGHOLD_INFO data)
@@ -839,6 +839,6 @@ public class CityWarStrongHoldVo
         attackName = data.attackName;
         isFire = data.isAttack;
         attackId = data.attackId;
-        attackGangId = data.attackId;
+        attackGangId = data.attackGangId;
     }
 }
