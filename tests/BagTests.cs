@@ -80,8 +80,8 @@ public class BagTests
 	}
 
 	// The server's reward messages reach the reward totals: an output becomes amounts, new items and one
-	// summary line (zero amounts stay out of it, an empty one gives none); an output reward becomes its items, a
-	// reward of an unknown type dropped.
+	// summary line (zero amounts stay out of it, an empty one gives none); an output reward keeps its source and
+	// becomes its items, a reward of an unknown type dropped.
 	[Fact]
 	public void RewardMessagesSumUpForDisplay()
 	{
@@ -91,7 +91,7 @@ public class BagTests
 		var seen = new List<string>();
 		OutputTotalVO total = GlobalData.OutputDataMng.OutputTotal;
 		ProtocolAction output = msg => seen.Add(total.Gold + "|" + string.Join(",", total.newItemList.ConvertAll(i => i.numb)) + "|" + total.AwardString);
-		ProtocolAction reward = msg => seen.Add(string.Join(",", total.newItemList.ConvertAll(i => i.itemModelId + "x" + i.numb)));
+		ProtocolAction reward = msg => seen.Add(total.Source + "|" + string.Join(",", total.newItemList.ConvertAll(i => i.itemModelId + "x" + i.numb)));
 		Messenger.AddListenerProtocol(C2001_GC_OUTPUT.CmdKey.ToString(), output);
 		Messenger.AddListenerProtocol(C2001_GC_OUTPUT_REWARD.CmdKey.ToString(), reward);
 		try
@@ -109,7 +109,7 @@ public class BagTests
 		}
 		Assert.Equal(new[] {
 			"50|3|" + LS.Str("file_cs_GameLabelConstant_7") + LS.Str("file_cs_GameLabelConstant_3") + "x50," + name + "x3",
-			"501x4",
+			"7|501x4",
 			"0||" }, seen);
 	}
 

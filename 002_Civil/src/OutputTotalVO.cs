@@ -136,19 +136,20 @@ public class OutputTotalVO
     }
 
     /// <summary>
-    /// Both reward entry points share GetOutPutType, which clears earlier lists and amounts.
+    /// Both reward entry points share GetOutPutType, which clears earlier lists and amounts, so the
+    /// source is set after it.
     /// AwardString stays empty on this path.
     /// </summary>
     public void SetOutPutData(C2001_GC_OUTPUT_REWARD value)
     {
-        this.Source = (int)value.source;
         this.GetOutPutType(value.rewardList);
+        this.Source = (int)value.source;
     }
 
     public void SetBattleOutPutData(C2004_GC_PLAYER_RESULT_FIGHT value)
     {
-        this.Source = (int)value.source;
         this.GetOutPutType(value.rewardList);
+        this.Source = (int)value.source;
     }
 
     /// <summary>
