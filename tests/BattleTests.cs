@@ -551,7 +551,8 @@ public class BattleTests
 		}
 	}
 
-	// Writes guide.xml (read once a run): guides 7 to 11, each one step of an action with one item.
+	// Writes guide.xml (read once a run): guides 7 to 11, each one step of an action with one item; guide 12, two
+	// dialogue steps.
 	static void Guides()
 	{
 		string xml = "";
@@ -562,12 +563,15 @@ public class BattleTests
 			(10, "card", "'id':'1003','tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Drag','audio':'0'"),
 			(11, "skill", "'tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Cast','audio':'0'") })
 			xml += "<guide id=\"" + id + "\">" + System.Security.SecurityElement.Escape(("[{'action':'" + action + "','timer':'0','data':[{" + fields + "}]}]").Replace('\'', '"')) + "</guide>";
+		string step = "{'action':'dialogue','timer':'0','data':[{'icon':'1','name':'n','content':'{0}','audio':'0','side':'0'}]}";
+		xml += "<guide id=\"12\">" + System.Security.SecurityElement.Escape(("[" + step.Replace("{0}", "Hi") + "," + step.Replace("{0}", "Bye") + "]").Replace('\'', '"')) + "</guide>";
 		Directory.CreateDirectory(ResPath.ConfigPath);
 		File.WriteAllText(Path.Combine(ResPath.ConfigPath, "guide.xml"), "<guides>" + xml + "</guides>");
 	}
 
 	// The server's guide start, in a begun battle, queues the guide's steps from guide.xml;
-	// its dialogue step opens the dialogue and, once that closes, the finished guide is reported.
+	// its dialogue step opens the dialogue and, once that closes, the finished guide is reported. A later guide
+	// of two dialogue steps shows both in turn.
 	[Fact]
 	public void GuideRunsItsDialogueAndReportsTheEnd()
 	{
@@ -586,6 +590,14 @@ public class BattleTests
 			Assert.Null(WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel));
 			Assert.Equal(7, Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId);
 			Assert.False(GlobalData.SceneVo.isBattleGuid);
+			TowerTests.Deliver(new C2004_GC_GUIDANCE_START { guidanceId = 12 });
+			foreach (string content in new[] { "Hi", "Bye" })
+			{
+				GameSession.TickUntil(() => (dialogue = WindowStack.Instance.GetWindow(WindowResId.IntroDialoguePanel)) != null);
+				Assert.Equal(content, ((UILabel)dialogue.Find("Label_Content")).text);
+				UICamera.Click(dialogue.gameObject);
+			}
+			GameSession.TickUntil(() => Sent<C2004_CG_END_GUIDANCE_1045>(sent, 1045).guidanceId == 12);
 		}, sent);
 	}
 

@@ -162,10 +162,10 @@ public abstract class BasicAction : MonoBehaviour
         this.guidId = guideId;
         timer = int.Parse(jd["timer"].ToString());
         actionList = (JsonArray)jd["data"];
-        // curAction is read with the previous actionIndex before the index is reset to 0;
+        // The index left by the previous group is reset before the first action is read;
         // RunNextAction reads it again from index 0.
-        curAction = (JsonObject)actionList[this.actionIndex];
         actionIndex = 0;
+        curAction = (JsonObject)actionList[this.actionIndex];
         actionCount = actionList.Count;
         if (logicCheck <= 0)
             InitEventListeners();
