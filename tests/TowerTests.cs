@@ -201,7 +201,8 @@ public class TowerTests
 		}
 	}
 
-	// A statue floor's buff bought with runes is marked exchanged; too few runes is refused.
+	// A statue floor's buff bought with runes is marked exchanged; too few runes is refused, also for a buff
+	// that the buff table lacks.
 	[Fact]
 	public void StatueBuffIsExchangedWithRunes()
 	{
@@ -211,7 +212,7 @@ public class TowerTests
 			Assert.NotNull(TowerModel.Instance);
 			Deliver(new C2080_GC_TOWER_RESOURCE_INFO { rune = 10, energy = 1 });
 			Deliver(new C2080_GC_TOWER_EXCHANGE_INFO { level = 2, exchangeKlasseList = new[] {
-				new exchangeKlasseList { klasse = 1, cost = 50, type = 2, value = 3 }, new exchangeKlasseList { klasse = 2, cost = 5, type = 2, value = 4 } } });
+				new exchangeKlasseList { klasse = 1, cost = 50, type = 1, value = 999 }, new exchangeKlasseList { klasse = 2, cost = 5, type = 2, value = 4 } } });
 			var panel = (TowerBuffPanel)WindowStack.Instance.OpenWindow(WindowResId.TowerBuffPanel);
 			panel.SetTowerLevel(2);
 			TowerBuffItem[] items = panel.GetComponentsInChildren<TowerBuffItem>();

@@ -100,11 +100,10 @@ public class TowerBuffItem : ScriptBehaviour
         // as an amount of energy.
         if (Data.type == 1)
         { 
-            // If the id is missing, getTitel returns an empty string, but buffData.icon is still
-            // read.
+            // If the id is missing, getTitel returns an empty string and the icon is left blank.
             Tower_buffData buffData = DATA.GetItemInFileById("tower_buff", Data.value) as Tower_buffData;
             labelTitel.text = getTitel(buffData);
-            spriteIcon.spriteName = buffData.icon.ToString();
+            spriteIcon.spriteName = buffData == null ? string.Empty : buffData.icon.ToString();
 
         }else
         {
