@@ -563,8 +563,8 @@ public class BattleTests
 			(10, "card", "'id':'1003','tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Drag','audio':'0'"),
 			(11, "skill", "'tx':'1','tz':'1','width':'1','height':'1','twidth':'1','theight':'1','left':'0','content':'Cast','audio':'0'") })
 			xml += "<guide id=\"" + id + "\">" + System.Security.SecurityElement.Escape(("[{'action':'" + action + "','timer':'0','data':[{" + fields + "}]}]").Replace('\'', '"')) + "</guide>";
-		string step = "{'action':'dialogue','timer':'0','data':[{'icon':'1','name':'n','content':'{0}','audio':'0','side':'0'}]}";
-		xml += "<guide id=\"12\">" + System.Security.SecurityElement.Escape(("[" + step.Replace("{0}", "Hi") + "," + step.Replace("{0}", "Bye") + "]").Replace('\'', '"')) + "</guide>";
+		string step = "{'action':'dialogue','timer':'0','data':[{'icon':'1','name':'n','content':'Hi','audio':'0','side':'0'}]}";
+		xml += "<guide id=\"12\">" + System.Security.SecurityElement.Escape(("[" + step + "," + step.Replace("Hi", "Bye") + "]").Replace('\'', '"')) + "</guide>";
 		Directory.CreateDirectory(ResPath.ConfigPath);
 		File.WriteAllText(Path.Combine(ResPath.ConfigPath, "guide.xml"), "<guides>" + xml + "</guides>");
 	}
