@@ -1269,7 +1269,7 @@ public class GangTests
 				TowerTests.Until(() => LineupTests.Shows(LineupTests.Slot(lineup, 0), 7101));
 				UICamera.Click((GameObject)lineup.Find("Button_Enter"));
 				Assert.Equal(1, Request<C2078_CG_ATTACK_GANG_BOSS_1007>(sent).bossId);
-				TowerTests.Until(() => { lock (sent) return sent.Count(f => System.BitConverter.ToInt16(f, 2) == 1001) == 2; });
+				TowerTests.Until(() => { lock (sent) return sent.Count(f => System.BitConverter.ToInt16(f, 0) == 2078 && System.BitConverter.ToInt16(f, 2) == 1001) == 2; });
 			}
 			finally
 			{
